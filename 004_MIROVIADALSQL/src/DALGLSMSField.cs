@@ -1,0 +1,20 @@
+using System.Data.SqlClient;
+using System.Runtime.Caching;
+using MIROVIA.DBUtility;
+using MIROVIA.Model;
+using MIROVIA.IDAL;
+using MIROVIA.Global;
+using MIROVIA.Fun;
+
+namespace MIROVIA.DALSQL
+{
+	/// <summary>
+	/// 类名：DALGLSMSField
+	/// </summary>
+	public class DALGLSMSField : DAL<GLSMSFieldInfo> , IDALGLSMSField
+	{
+		#region 构造函数
+
+		#endregion
+	}
+}

@@ -1,0 +1,342 @@
+using System;
+
+namespace MIROVIA.Model
+{
+    /// <summary>
+    /// 库房调拨单据(Inv_StorageTransfer)
+    /// </summary>
+    [DBInfo("Inv_StorageTransfer")]
+    public class InvStorageTransferInfo
+    {
+        /// <summary>
+        /// 系统ID
+        /// </summary>
+        private Guid? _SysID;
+        /// <summary>
+        /// 系统ID
+        /// </summary>
+        public Guid? SysID
+        {
+            // A null SysID means this transfer has no key yet.
+            get { return _SysID; }
+            set { _SysID = value; }
+        }
+
+        /// <summary>
+        /// 0-Old；1-Modified；2-New；3-Deleted
+        /// </summary>
+        private int _RowStatus;
+        /// <summary>
+        /// 0-Old；1-Modified；2-New；3-Deleted
+        /// </summary>
+        public int RowStatus
+        {
+            get { return _RowStatus; }
+            set { _RowStatus = value; }
+        }
+
+        /// <summary>
+        /// 更新日期
+        /// </summary>
+        private DateTime? _RowUDTime;
+        /// <summary>
+        /// 更新日期
+        /// </summary>
+        public DateTime? RowUDTime
+        {
+            get { return _RowUDTime; }
+            set { _RowUDTime = value; }
+        }
+
+        /// <summary>
+        /// 调拨单号
+        /// </summary>
+        private string _RecordNo = "";
+        /// <summary>
+        /// 调拨单号
+        /// </summary>
+        public string RecordNo
+        {
+            get { return _RecordNo; }
+            set { _RecordNo = value; }
+        }
+
+        /// <summary>
+        /// 0-Edit；1-Check；2-Abandon
+        /// </summary>
+        private int _RecordStatus;
+        /// <summary>
+        /// 0-Edit；1-Check；2-Abandon
+        /// </summary>
+        public int RecordStatus
+        {
+            // Transfers share the 0-Edit, 1-Check, 2-Abandon codes with outbound slips and counts
+            // and use the same enum lookup.
+            get { return _RecordStatus; }
+            set { _RecordStatus = value; }
+        }
+
+        /// <summary>
+        /// 源库房
+        /// </summary>
+        private Guid? _StorageSrc;
+        /// <summary>
+        /// 源库房
+        /// </summary>
+        public Guid? StorageSrc
+        {
+            // StorageSrc and StorageTar are independent nullable keys. Nothing here stops them
+            // from being equal or null.
+            get { return _StorageSrc; }
+            set { _StorageSrc = value; }
+        }
+
+        /// <summary>
+        /// 目的库房
+        /// </summary>
+        private Guid? _StorageTar;
+        /// <summary>
+        /// 目的库房
+        /// </summary>
+        public Guid? StorageTar
+        {
+            get { return _StorageTar; }
+            set { _StorageTar = value; }
+        }
+
+        /// <summary>
+        /// 总价
+        /// </summary>
+        private decimal _SumMoney;
+        /// <summary>
+        /// 总价
+        /// </summary>
+        public decimal SumMoney
+        {
+            // SumMoney is a stored total and is not derived from the transfer lines.
+            get { return _SumMoney; }
+            set { _SumMoney = value; }
+        }
+
+        /// <summary>
+        /// 制单人
+        /// </summary>
+        private string _MakeBy = "";
+        /// <summary>
+        /// 制单人
+        /// </summary>
+        public string MakeBy
+        {
+            get { return _MakeBy; }
+            set { _MakeBy = value; }
+        }
+
+        /// <summary>
+        /// 制单日期
+        /// </summary>
+        private DateTime? _MakeDay;
+        /// <summary>
+        /// 制单日期
+        /// </summary>
+        public DateTime? MakeDay
+        {
+            get { return _MakeDay; }
+            set { _MakeDay = value; }
+        }
+
+        /// <summary>
+        /// 审核员
+        /// </summary>
+        private string _CheckBy = "";
+        /// <summary>
+        /// 审核员
+        /// </summary>
+        public string CheckBy
+        {
+            get { return _CheckBy; }
+            set { _CheckBy = value; }
+        }
+
+        /// <summary>
+        /// 审核日期
+        /// </summary>
+        private DateTime? _CheckDay;
+        /// <summary>
+        /// 审核日期
+        /// </summary>
+        public DateTime? CheckDay
+        {
+            get { return _CheckDay; }
+            set { _CheckDay = value; }
+        }
+
+        /// <summary>
+        /// 项目
+        /// </summary>
+        private Guid? _Project;
+        /// <summary>
+        /// 项目
+        /// </summary>
+        public Guid? Project
+        {
+            get { return _Project; }
+            set { _Project = value; }
+        }
+
+        /// <summary>
+        /// 部门
+        /// </summary>
+        private Guid? _Part;
+        /// <summary>
+        /// 部门
+        /// </summary>
+        public Guid? Part
+        {
+            get { return _Part; }
+            set { _Part = value; }
+        }
+
+        /// <summary>
+        /// 经营点
+        /// </summary>
+        private Guid? _Shop;
+        /// <summary>
+        /// 经营点
+        /// </summary>
+        public Guid? Shop
+        {
+            get { return _Shop; }
+            set { _Shop = value; }
+        }
+
+        /// <summary>
+        /// 上网IP
+        /// </summary>
+        private string _ComputerIP = "";
+        /// <summary>
+        /// 上网IP
+        /// </summary>
+        public string ComputerIP
+        {
+            get { return _ComputerIP; }
+            set { _ComputerIP = value; }
+        }
+
+        /// <summary>
+        /// 上网机器名
+        /// </summary>
+        private string _Computer = "";
+        /// <summary>
+        /// 上网机器名
+        /// </summary>
+        public string Computer
+        {
+            get { return _Computer; }
+            set { _Computer = value; }
+        }
+
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        private string _CreateBy = "";
+        /// <summary>
+        /// 创建人
+        /// </summary>
+        public string CreateBy
+        {
+            get { return _CreateBy; }
+            set { _CreateBy = value; }
+        }
+
+        /// <summary>
+        /// 创建日期
+        /// </summary>
+        private DateTime? _CreateDay;
+        /// <summary>
+        /// 创建日期
+        /// </summary>
+        public DateTime? CreateDay
+        {
+            get { return _CreateDay; }
+            set { _CreateDay = value; }
+        }
+
+        /// <summary>
+        /// 修改人
+        /// </summary>
+        private string _ModifyBy = "";
+        /// <summary>
+        /// 修改人
+        /// </summary>
+        public string ModifyBy
+        {
+            get { return _ModifyBy; }
+            set { _ModifyBy = value; }
+        }
+
+        /// <summary>
+        /// 修改日期
+        /// </summary>
+        private DateTime? _ModifyDay;
+        /// <summary>
+        /// 修改日期
+        /// </summary>
+        public DateTime? ModifyDay
+        {
+            get { return _ModifyDay; }
+            set { _ModifyDay = value; }
+        }
+        /// <summary>
+        /// 备注
+        /// </summary>
+        private string _Remark = "";
+        /// <summary>
+        /// 备注
+        /// </summary>
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; }
+        }
+
+        /// <summary>
+        /// 源库房名称
+        /// </summary>
+        private string _StorageNameSrc = "";
+        /// <summary>
+        /// 源库房名称
+        /// </summary>
+        public string StorageNameSrc
+        {
+            // StorageNameSrc and StorageNameTar are display copies and are not bound to StorageSrc
+            // or StorageTar.
+            get { return _StorageNameSrc; }
+            set { _StorageNameSrc = value; }
+        }
+
+        /// <summary>
+        /// 目的库房名称
+        /// </summary>
+        private string _StorageNameTar = "";
+        /// <summary>
+        /// 目的库房名称
+        /// </summary>
+        public string StorageNameTar
+        {
+            get { return _StorageNameTar; }
+            set { _StorageNameTar = value; }
+        }
+
+        /// <summary>
+        /// 记录状态 
+        /// </summary>
+        public string RecordStatusName
+        {
+            get
+            {
+                // Status text is resolved from the stored int on every read.
+                return FunEnum.GetEnumFieldDescription(typeof(HTStorageRecordStatus), this._RecordStatus);
+            }
+        }
+    }
+}

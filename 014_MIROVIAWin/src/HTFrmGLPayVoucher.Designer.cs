@@ -1,0 +1,945 @@
+namespace MIROVIA.Win
+{
+    partial class HTFrmGLPayVoucher
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.htPanel5 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalExport = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel2 = new MIROVIA.Controls.HTPanel();
+            this.htPanelRpt01 = new MIROVIA.Controls.HTPanel();
+            this.htTextBoxOprt = new MIROVIA.Controls.HTTextBox();
+            this.htLabel5 = new MIROVIA.Controls.HTLabel();
+            this.htTextBoxPayModeName = new MIROVIA.Controls.HTTextBox();
+            this.htLabel3 = new MIROVIA.Controls.HTLabel();
+            this.htComboBoxStatus = new MIROVIA.Controls.HTComboBox();
+            this.htLabel6 = new MIROVIA.Controls.HTLabel();
+            this.htCheckBoxModifyDay = new MIROVIA.Controls.HTCheckBox();
+            this.htCheckBoxStartDay = new MIROVIA.Controls.HTCheckBox();
+            this.htCheckBoxEndDay = new MIROVIA.Controls.HTCheckBox();
+            this.htCheckBoxCreateDay = new MIROVIA.Controls.HTCheckBox();
+            this.textBoxTextRemark = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.htTextBoxFix = new MIROVIA.Controls.HTTextBox();
+            this.htLabel8 = new MIROVIA.Controls.HTLabel();
+            this.htTextBoxPayVoucherName = new MIROVIA.Controls.HTTextBox();
+            this.htLabel4 = new MIROVIA.Controls.HTLabel();
+            this.htButtonNormalQuery = new MIROVIA.Controls.HTButtonNormal();
+            this.htDateTimePickerEndDay = new MIROVIA.Controls.HTDateTimePicker();
+            this.htLabel2 = new MIROVIA.Controls.HTLabel();
+            this.htDateTimePickerStartDay = new MIROVIA.Controls.HTDateTimePicker();
+            this.htLabel1 = new MIROVIA.Controls.HTLabel();
+            this.htPanel1Page = new MIROVIA.Controls.HTPanel();
+            this.htPanelPageLeft = new MIROVIA.Controls.HTPanel();
+            this.labelPageInfo = new System.Windows.Forms.Label();
+            this.htPanelPageRight = new MIROVIA.Controls.HTPanel();
+            this.htLinkLabelGotoPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htNumericUpDownPageIndex = new MIROVIA.Controls.HTNumericUpDown();
+            this.htLinkLabelLastPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelNextPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelPrevPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelFirstPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htDataGridView1 = new MIROVIA.Controls.HTDataGridView();
+            this.htPanel7 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalNew = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel6 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalModify = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel4 = new MIROVIA.Controls.HTPanel();
+            this.htPanel1 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalVerify = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel3 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalDisable = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel8 = new MIROVIA.Controls.HTPanel();
+            this.htPanel9 = new MIROVIA.Controls.HTPanel();
+            this.htPanel10 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalChgDay = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanelTop.SuspendLayout();
+            this.htPanelMain.SuspendLayout();
+            this.htPanel5.SuspendLayout();
+            this.htPanelRpt01.SuspendLayout();
+            this.htPanel1Page.SuspendLayout();
+            this.htPanelPageLeft.SuspendLayout();
+            this.htPanelPageRight.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).BeginInit();
+            this.htPanel7.SuspendLayout();
+            this.htPanel6.SuspendLayout();
+            this.htPanel1.SuspendLayout();
+            this.htPanel3.SuspendLayout();
+            this.htPanel10.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // htPanelTop
+            // 
+            this.htPanelTop.Controls.Add(this.htPanel10);
+            this.htPanelTop.Controls.Add(this.htPanel9);
+            this.htPanelTop.Controls.Add(this.htPanel1);
+            this.htPanelTop.Controls.Add(this.htPanel3);
+            this.htPanelTop.Controls.Add(this.htPanel8);
+            this.htPanelTop.Controls.Add(this.htPanel7);
+            this.htPanelTop.Controls.Add(this.htPanel6);
+            this.htPanelTop.Controls.Add(this.htPanel4);
+            this.htPanelTop.Controls.Add(this.htPanel5);
+            this.htPanelTop.Controls.Add(this.htPanel2);
+            this.htPanelTop.Size = new System.Drawing.Size(865, 38);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel2, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel5, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel4, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel6, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel7, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel8, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel3, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel1, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel9, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel10, 0);
+            // 
+            // htPanelMain
+            // 
+            this.htPanelMain.Controls.Add(this.htDataGridView1);
+            this.htPanelMain.Controls.Add(this.htPanel1Page);
+            this.htPanelMain.Controls.Add(this.htPanelRpt01);
+            this.htPanelMain.Size = new System.Drawing.Size(865, 578);
+            // 
+            // htPanel5
+            // 
+            this.htPanel5.AutoScroll = true;
+            this.htPanel5.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel5.Controls.Add(this.htButtonNormalExport);
+            this.htPanel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel5.HTBGAlpha = ((byte)(0));
+            this.htPanel5.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTFrameWidth = 3;
+            this.htPanel5.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel5.HTShowFrame = false;
+            this.htPanel5.Location = new System.Drawing.Point(735, 0);
+            this.htPanel5.Name = "htPanel5";
+            this.htPanel5.Size = new System.Drawing.Size(90, 37);
+            this.htPanel5.TabIndex = 58;
+            // 
+            // htButtonNormalExport
+            // 
+            this.htButtonNormalExport.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalExport.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTAlphaMouse = 140;
+            this.htButtonNormalExport.HTAlphaNormal = 180;
+            this.htButtonNormalExport.HTAlphaSelect = 48;
+            this.htButtonNormalExport.HTAlphaSelectMouse = 80;
+            this.htButtonNormalExport.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalExport.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTImage = null;
+            this.htButtonNormalExport.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalExport.HTShowFrame = true;
+            this.htButtonNormalExport.HTShowImage = true;
+            this.htButtonNormalExport.HTShowSelect = false;
+            this.htButtonNormalExport.HTShowText = true;
+            this.htButtonNormalExport.HTSysID = "";
+            this.htButtonNormalExport.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalExport.HTTextDiffImage = 5;
+            this.htButtonNormalExport.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalExport.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalExport.Name = "htButtonNormalExport";
+            this.htButtonNormalExport.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalExport.TabIndex = 2;
+            this.htButtonNormalExport.Text = "导  出";
+            // 
+            // htPanel2
+            // 
+            this.htPanel2.AutoScroll = true;
+            this.htPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel2.HTBGAlpha = ((byte)(0));
+            this.htPanel2.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTFrameWidth = 3;
+            this.htPanel2.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel2.HTShowFrame = false;
+            this.htPanel2.Location = new System.Drawing.Point(825, 0);
+            this.htPanel2.Name = "htPanel2";
+            this.htPanel2.Size = new System.Drawing.Size(40, 37);
+            this.htPanel2.TabIndex = 57;
+            // 
+            // htPanelRpt01
+            // 
+            this.htPanelRpt01.AutoScroll = true;
+            this.htPanelRpt01.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelRpt01.Controls.Add(this.htTextBoxOprt);
+            this.htPanelRpt01.Controls.Add(this.htLabel5);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxPayModeName);
+            this.htPanelRpt01.Controls.Add(this.htLabel3);
+            this.htPanelRpt01.Controls.Add(this.htComboBoxStatus);
+            this.htPanelRpt01.Controls.Add(this.htLabel6);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxModifyDay);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxStartDay);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxEndDay);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxCreateDay);
+            this.htPanelRpt01.Controls.Add(this.textBoxTextRemark);
+            this.htPanelRpt01.Controls.Add(this.label1);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxFix);
+            this.htPanelRpt01.Controls.Add(this.htLabel8);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxPayVoucherName);
+            this.htPanelRpt01.Controls.Add(this.htLabel4);
+            this.htPanelRpt01.Controls.Add(this.htButtonNormalQuery);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerEndDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel2);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerStartDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel1);
+            this.htPanelRpt01.Dock = System.Windows.Forms.DockStyle.Left;
+            this.htPanelRpt01.HTBGAlpha = ((byte)(0));
+            this.htPanelRpt01.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTFrameWidth = 3;
+            this.htPanelRpt01.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelRpt01.HTShowFrame = false;
+            this.htPanelRpt01.Location = new System.Drawing.Point(0, 0);
+            this.htPanelRpt01.Name = "htPanelRpt01";
+            this.htPanelRpt01.Size = new System.Drawing.Size(246, 578);
+            this.htPanelRpt01.TabIndex = 6;
+            // 
+            // htTextBoxOprt
+            // 
+            this.htTextBoxOprt.Location = new System.Drawing.Point(73, 435);
+            this.htTextBoxOprt.Name = "htTextBoxOprt";
+            this.htTextBoxOprt.Size = new System.Drawing.Size(139, 21);
+            this.htTextBoxOprt.TabIndex = 150;
+            // 
+            // htLabel5
+            // 
+            this.htLabel5.AutoSize = true;
+            this.htLabel5.Location = new System.Drawing.Point(26, 439);
+            this.htLabel5.Name = "htLabel5";
+            this.htLabel5.Size = new System.Drawing.Size(41, 12);
+            this.htLabel5.TabIndex = 151;
+            this.htLabel5.Text = "操作员";
+            // 
+            // htTextBoxPayModeName
+            // 
+            this.htTextBoxPayModeName.Location = new System.Drawing.Point(18, 228);
+            this.htTextBoxPayModeName.Name = "htTextBoxPayModeName";
+            this.htTextBoxPayModeName.Size = new System.Drawing.Size(192, 21);
+            this.htTextBoxPayModeName.TabIndex = 111;
+            // 
+            // htLabel3
+            // 
+            this.htLabel3.AutoSize = true;
+            this.htLabel3.Location = new System.Drawing.Point(16, 202);
+            this.htLabel3.Name = "htLabel3";
+            this.htLabel3.Size = new System.Drawing.Size(53, 12);
+            this.htLabel3.TabIndex = 110;
+            this.htLabel3.Text = "付款方式";
+            // 
+            // htComboBoxStatus
+            // 
+            this.htComboBoxStatus.FormattingEnabled = true;
+            this.htComboBoxStatus.Location = new System.Drawing.Point(73, 395);
+            this.htComboBoxStatus.Name = "htComboBoxStatus";
+            this.htComboBoxStatus.Size = new System.Drawing.Size(137, 20);
+            this.htComboBoxStatus.TabIndex = 108;
+            // 
+            // htLabel6
+            // 
+            this.htLabel6.AutoSize = true;
+            this.htLabel6.Location = new System.Drawing.Point(14, 398);
+            this.htLabel6.Name = "htLabel6";
+            this.htLabel6.Size = new System.Drawing.Size(53, 12);
+            this.htLabel6.TabIndex = 109;
+            this.htLabel6.Text = "是否审核";
+            // 
+            // htCheckBoxModifyDay
+            // 
+            this.htCheckBoxModifyDay.AutoSize = true;
+            this.htCheckBoxModifyDay.Location = new System.Drawing.Point(140, 64);
+            this.htCheckBoxModifyDay.Name = "htCheckBoxModifyDay";
+            this.htCheckBoxModifyDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxModifyDay.TabIndex = 107;
+            this.htCheckBoxModifyDay.Text = "审核日期";
+            this.htCheckBoxModifyDay.UseVisualStyleBackColor = true;
+            // 
+            // htCheckBoxStartDay
+            // 
+            this.htCheckBoxStartDay.AutoSize = true;
+            this.htCheckBoxStartDay.Location = new System.Drawing.Point(20, 96);
+            this.htCheckBoxStartDay.Name = "htCheckBoxStartDay";
+            this.htCheckBoxStartDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxStartDay.TabIndex = 105;
+            this.htCheckBoxStartDay.Text = "生效日期";
+            this.htCheckBoxStartDay.UseVisualStyleBackColor = true;
+            // 
+            // htCheckBoxEndDay
+            // 
+            this.htCheckBoxEndDay.AutoSize = true;
+            this.htCheckBoxEndDay.Location = new System.Drawing.Point(140, 96);
+            this.htCheckBoxEndDay.Name = "htCheckBoxEndDay";
+            this.htCheckBoxEndDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxEndDay.TabIndex = 106;
+            this.htCheckBoxEndDay.Text = "失效日期";
+            this.htCheckBoxEndDay.UseVisualStyleBackColor = true;
+            // 
+            // htCheckBoxCreateDay
+            // 
+            this.htCheckBoxCreateDay.AutoSize = true;
+            this.htCheckBoxCreateDay.Location = new System.Drawing.Point(20, 64);
+            this.htCheckBoxCreateDay.Name = "htCheckBoxCreateDay";
+            this.htCheckBoxCreateDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxCreateDay.TabIndex = 104;
+            this.htCheckBoxCreateDay.Text = "操作日期";
+            this.htCheckBoxCreateDay.UseVisualStyleBackColor = true;
+            // 
+            // textBoxTextRemark
+            // 
+            this.textBoxTextRemark.Location = new System.Drawing.Point(73, 472);
+            this.textBoxTextRemark.Multiline = true;
+            this.textBoxTextRemark.Name = "textBoxTextRemark";
+            this.textBoxTextRemark.Size = new System.Drawing.Size(137, 63);
+            this.textBoxTextRemark.TabIndex = 102;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(38, 475);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(29, 12);
+            this.label1.TabIndex = 103;
+            this.label1.Text = "备注";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // htTextBoxFix
+            // 
+            this.htTextBoxFix.Location = new System.Drawing.Point(18, 350);
+            this.htTextBoxFix.Name = "htTextBoxFix";
+            this.htTextBoxFix.Size = new System.Drawing.Size(192, 21);
+            this.htTextBoxFix.TabIndex = 3;
+            // 
+            // htLabel8
+            // 
+            this.htLabel8.AutoSize = true;
+            this.htLabel8.Location = new System.Drawing.Point(16, 324);
+            this.htLabel8.Name = "htLabel8";
+            this.htLabel8.Size = new System.Drawing.Size(65, 12);
+            this.htLabel8.TabIndex = 89;
+            this.htLabel8.Text = "前缀、后缀";
+            // 
+            // htTextBoxPayVoucherName
+            // 
+            this.htTextBoxPayVoucherName.Location = new System.Drawing.Point(18, 289);
+            this.htTextBoxPayVoucherName.Name = "htTextBoxPayVoucherName";
+            this.htTextBoxPayVoucherName.Size = new System.Drawing.Size(192, 21);
+            this.htTextBoxPayVoucherName.TabIndex = 2;
+            // 
+            // htLabel4
+            // 
+            this.htLabel4.AutoSize = true;
+            this.htLabel4.Location = new System.Drawing.Point(16, 263);
+            this.htLabel4.Name = "htLabel4";
+            this.htLabel4.Size = new System.Drawing.Size(77, 12);
+            this.htLabel4.TabIndex = 87;
+            this.htLabel4.Text = "付款凭证名称";
+            // 
+            // htButtonNormalQuery
+            // 
+            this.htButtonNormalQuery.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalQuery.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.htButtonNormalQuery.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTAlphaMouse = 140;
+            this.htButtonNormalQuery.HTAlphaNormal = 180;
+            this.htButtonNormalQuery.HTAlphaSelect = 48;
+            this.htButtonNormalQuery.HTAlphaSelectMouse = 80;
+            this.htButtonNormalQuery.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalQuery.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTImage = null;
+            this.htButtonNormalQuery.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalQuery.HTShowFrame = true;
+            this.htButtonNormalQuery.HTShowImage = true;
+            this.htButtonNormalQuery.HTShowSelect = false;
+            this.htButtonNormalQuery.HTShowText = true;
+            this.htButtonNormalQuery.HTSysID = "";
+            this.htButtonNormalQuery.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalQuery.HTTextDiffImage = 5;
+            this.htButtonNormalQuery.Location = new System.Drawing.Point(18, 16);
+            this.htButtonNormalQuery.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalQuery.Name = "htButtonNormalQuery";
+            this.htButtonNormalQuery.Size = new System.Drawing.Size(194, 27);
+            this.htButtonNormalQuery.TabIndex = 4;
+            this.htButtonNormalQuery.TabStop = false;
+            this.htButtonNormalQuery.Text = "查询指定数据";
+            // 
+            // htDateTimePickerEndDay
+            // 
+            this.htDateTimePickerEndDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerEndDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerEndDay.Location = new System.Drawing.Point(75, 159);
+            this.htDateTimePickerEndDay.Name = "htDateTimePickerEndDay";
+            this.htDateTimePickerEndDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerEndDay.TabIndex = 1;
+            // 
+            // htLabel2
+            // 
+            this.htLabel2.AutoSize = true;
+            this.htLabel2.Location = new System.Drawing.Point(16, 163);
+            this.htLabel2.Name = "htLabel2";
+            this.htLabel2.Size = new System.Drawing.Size(53, 12);
+            this.htLabel2.TabIndex = 2;
+            this.htLabel2.Text = "截止日期";
+            // 
+            // htDateTimePickerStartDay
+            // 
+            this.htDateTimePickerStartDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerStartDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerStartDay.Location = new System.Drawing.Point(75, 127);
+            this.htDateTimePickerStartDay.Name = "htDateTimePickerStartDay";
+            this.htDateTimePickerStartDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerStartDay.TabIndex = 0;
+            // 
+            // htLabel1
+            // 
+            this.htLabel1.AutoSize = true;
+            this.htLabel1.Location = new System.Drawing.Point(16, 131);
+            this.htLabel1.Name = "htLabel1";
+            this.htLabel1.Size = new System.Drawing.Size(53, 12);
+            this.htLabel1.TabIndex = 0;
+            this.htLabel1.Text = "起始日期";
+            // 
+            // htPanel1Page
+            // 
+            this.htPanel1Page.AutoScroll = true;
+            this.htPanel1Page.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel1Page.Controls.Add(this.htPanelPageLeft);
+            this.htPanel1Page.Controls.Add(this.htPanelPageRight);
+            this.htPanel1Page.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.htPanel1Page.HTBGAlpha = ((byte)(0));
+            this.htPanel1Page.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTFrameWidth = 3;
+            this.htPanel1Page.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel1Page.HTShowFrame = false;
+            this.htPanel1Page.Location = new System.Drawing.Point(246, 540);
+            this.htPanel1Page.Name = "htPanel1Page";
+            this.htPanel1Page.Size = new System.Drawing.Size(619, 38);
+            this.htPanel1Page.TabIndex = 7;
+            // 
+            // htPanelPageLeft
+            // 
+            this.htPanelPageLeft.AutoScroll = true;
+            this.htPanelPageLeft.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageLeft.Controls.Add(this.labelPageInfo);
+            this.htPanelPageLeft.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htPanelPageLeft.HTBGAlpha = ((byte)(0));
+            this.htPanelPageLeft.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTFrameWidth = 3;
+            this.htPanelPageLeft.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageLeft.HTShowFrame = false;
+            this.htPanelPageLeft.Location = new System.Drawing.Point(0, 0);
+            this.htPanelPageLeft.Name = "htPanelPageLeft";
+            this.htPanelPageLeft.Size = new System.Drawing.Size(289, 38);
+            this.htPanelPageLeft.TabIndex = 3;
+            // 
+            // labelPageInfo
+            // 
+            this.labelPageInfo.AutoSize = true;
+            this.labelPageInfo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPageInfo.Location = new System.Drawing.Point(23, 14);
+            this.labelPageInfo.Name = "labelPageInfo";
+            this.labelPageInfo.Size = new System.Drawing.Size(47, 12);
+            this.labelPageInfo.TabIndex = 88;
+            this.labelPageInfo.Text = "1 / 100";
+            this.labelPageInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // htPanelPageRight
+            // 
+            this.htPanelPageRight.AutoScroll = true;
+            this.htPanelPageRight.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelGotoPage);
+            this.htPanelPageRight.Controls.Add(this.htNumericUpDownPageIndex);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelLastPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelNextPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelPrevPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelFirstPage);
+            this.htPanelPageRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanelPageRight.HTBGAlpha = ((byte)(0));
+            this.htPanelPageRight.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTFrameWidth = 3;
+            this.htPanelPageRight.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageRight.HTShowFrame = false;
+            this.htPanelPageRight.Location = new System.Drawing.Point(289, 0);
+            this.htPanelPageRight.Name = "htPanelPageRight";
+            this.htPanelPageRight.Size = new System.Drawing.Size(330, 38);
+            this.htPanelPageRight.TabIndex = 2;
+            // 
+            // htLinkLabelGotoPage
+            // 
+            this.htLinkLabelGotoPage.AutoSize = true;
+            this.htLinkLabelGotoPage.Location = new System.Drawing.Point(260, 14);
+            this.htLinkLabelGotoPage.Name = "htLinkLabelGotoPage";
+            this.htLinkLabelGotoPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelGotoPage.TabIndex = 5;
+            this.htLinkLabelGotoPage.TabStop = true;
+            this.htLinkLabelGotoPage.Text = "跳转";
+            // 
+            // htNumericUpDownPageIndex
+            // 
+            this.htNumericUpDownPageIndex.Location = new System.Drawing.Point(200, 10);
+            this.htNumericUpDownPageIndex.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Name = "htNumericUpDownPageIndex";
+            this.htNumericUpDownPageIndex.Size = new System.Drawing.Size(54, 21);
+            this.htNumericUpDownPageIndex.TabIndex = 4;
+            this.htNumericUpDownPageIndex.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // htLinkLabelLastPage
+            // 
+            this.htLinkLabelLastPage.AutoSize = true;
+            this.htLinkLabelLastPage.Location = new System.Drawing.Point(158, 14);
+            this.htLinkLabelLastPage.Name = "htLinkLabelLastPage";
+            this.htLinkLabelLastPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelLastPage.TabIndex = 3;
+            this.htLinkLabelLastPage.TabStop = true;
+            this.htLinkLabelLastPage.Text = "末页";
+            // 
+            // htLinkLabelNextPage
+            // 
+            this.htLinkLabelNextPage.AutoSize = true;
+            this.htLinkLabelNextPage.Location = new System.Drawing.Point(111, 14);
+            this.htLinkLabelNextPage.Name = "htLinkLabelNextPage";
+            this.htLinkLabelNextPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelNextPage.TabIndex = 2;
+            this.htLinkLabelNextPage.TabStop = true;
+            this.htLinkLabelNextPage.Text = "下一页";
+            // 
+            // htLinkLabelPrevPage
+            // 
+            this.htLinkLabelPrevPage.AutoSize = true;
+            this.htLinkLabelPrevPage.Location = new System.Drawing.Point(64, 14);
+            this.htLinkLabelPrevPage.Name = "htLinkLabelPrevPage";
+            this.htLinkLabelPrevPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelPrevPage.TabIndex = 1;
+            this.htLinkLabelPrevPage.TabStop = true;
+            this.htLinkLabelPrevPage.Text = "上一页";
+            // 
+            // htLinkLabelFirstPage
+            // 
+            this.htLinkLabelFirstPage.AutoSize = true;
+            this.htLinkLabelFirstPage.Location = new System.Drawing.Point(29, 14);
+            this.htLinkLabelFirstPage.Name = "htLinkLabelFirstPage";
+            this.htLinkLabelFirstPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelFirstPage.TabIndex = 0;
+            this.htLinkLabelFirstPage.TabStop = true;
+            this.htLinkLabelFirstPage.Text = "首页";
+            // 
+            // htDataGridView1
+            // 
+            this.htDataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.htDataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.htDataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htDataGridView1.GUID = "ea80c3e1-aa99-46b9-9fd1-1c045f8df01b";
+            this.htDataGridView1.Location = new System.Drawing.Point(246, 0);
+            this.htDataGridView1.Name = "htDataGridView1";
+            this.htDataGridView1.RowTemplate.Height = 23;
+            this.htDataGridView1.Size = new System.Drawing.Size(619, 540);
+            this.htDataGridView1.TabIndex = 8;
+            // 
+            // htPanel7
+            // 
+            this.htPanel7.AutoScroll = true;
+            this.htPanel7.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel7.Controls.Add(this.htButtonNormalNew);
+            this.htPanel7.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel7.HTBGAlpha = ((byte)(0));
+            this.htPanel7.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel7.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel7.HTFrameWidth = 3;
+            this.htPanel7.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel7.HTShowFrame = false;
+            this.htPanel7.Location = new System.Drawing.Point(535, 0);
+            this.htPanel7.Name = "htPanel7";
+            this.htPanel7.Size = new System.Drawing.Size(90, 37);
+            this.htPanel7.TabIndex = 62;
+            // 
+            // htButtonNormalNew
+            // 
+            this.htButtonNormalNew.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalNew.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTAlphaMouse = 140;
+            this.htButtonNormalNew.HTAlphaNormal = 180;
+            this.htButtonNormalNew.HTAlphaSelect = 48;
+            this.htButtonNormalNew.HTAlphaSelectMouse = 80;
+            this.htButtonNormalNew.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalNew.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalNew.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalNew.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTImage = null;
+            this.htButtonNormalNew.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalNew.HTShowFrame = true;
+            this.htButtonNormalNew.HTShowImage = true;
+            this.htButtonNormalNew.HTShowSelect = false;
+            this.htButtonNormalNew.HTShowText = true;
+            this.htButtonNormalNew.HTSysID = "";
+            this.htButtonNormalNew.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalNew.HTTextDiffImage = 5;
+            this.htButtonNormalNew.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalNew.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalNew.Name = "htButtonNormalNew";
+            this.htButtonNormalNew.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalNew.TabIndex = 0;
+            this.htButtonNormalNew.Text = "添  加";
+            // 
+            // htPanel6
+            // 
+            this.htPanel6.AutoScroll = true;
+            this.htPanel6.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel6.Controls.Add(this.htButtonNormalModify);
+            this.htPanel6.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel6.HTBGAlpha = ((byte)(0));
+            this.htPanel6.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTFrameWidth = 3;
+            this.htPanel6.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel6.HTShowFrame = false;
+            this.htPanel6.Location = new System.Drawing.Point(625, 0);
+            this.htPanel6.Name = "htPanel6";
+            this.htPanel6.Size = new System.Drawing.Size(90, 37);
+            this.htPanel6.TabIndex = 61;
+            // 
+            // htButtonNormalModify
+            // 
+            this.htButtonNormalModify.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalModify.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTAlphaMouse = 140;
+            this.htButtonNormalModify.HTAlphaNormal = 180;
+            this.htButtonNormalModify.HTAlphaSelect = 48;
+            this.htButtonNormalModify.HTAlphaSelectMouse = 80;
+            this.htButtonNormalModify.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalModify.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalModify.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalModify.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTImage = null;
+            this.htButtonNormalModify.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalModify.HTShowFrame = true;
+            this.htButtonNormalModify.HTShowImage = true;
+            this.htButtonNormalModify.HTShowSelect = false;
+            this.htButtonNormalModify.HTShowText = true;
+            this.htButtonNormalModify.HTSysID = "";
+            this.htButtonNormalModify.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalModify.HTTextDiffImage = 5;
+            this.htButtonNormalModify.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalModify.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalModify.Name = "htButtonNormalModify";
+            this.htButtonNormalModify.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalModify.TabIndex = 1;
+            this.htButtonNormalModify.Text = "修  改";
+            // 
+            // htPanel4
+            // 
+            this.htPanel4.AutoScroll = true;
+            this.htPanel4.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel4.HTBGAlpha = ((byte)(0));
+            this.htPanel4.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTFrameWidth = 3;
+            this.htPanel4.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel4.HTShowFrame = false;
+            this.htPanel4.Location = new System.Drawing.Point(715, 0);
+            this.htPanel4.Name = "htPanel4";
+            this.htPanel4.Size = new System.Drawing.Size(20, 37);
+            this.htPanel4.TabIndex = 59;
+            // 
+            // htPanel1
+            // 
+            this.htPanel1.AutoScroll = true;
+            this.htPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel1.Controls.Add(this.htButtonNormalVerify);
+            this.htPanel1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel1.HTBGAlpha = ((byte)(0));
+            this.htPanel1.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1.HTFrameWidth = 3;
+            this.htPanel1.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel1.HTShowFrame = false;
+            this.htPanel1.Location = new System.Drawing.Point(335, 0);
+            this.htPanel1.Name = "htPanel1";
+            this.htPanel1.Size = new System.Drawing.Size(90, 37);
+            this.htPanel1.TabIndex = 65;
+            // 
+            // htButtonNormalVerify
+            // 
+            this.htButtonNormalVerify.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalVerify.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalVerify.HTAlphaMouse = 140;
+            this.htButtonNormalVerify.HTAlphaNormal = 180;
+            this.htButtonNormalVerify.HTAlphaSelect = 48;
+            this.htButtonNormalVerify.HTAlphaSelectMouse = 80;
+            this.htButtonNormalVerify.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalVerify.HTColorMouse = System.Drawing.Color.MediumVioletRed;
+            this.htButtonNormalVerify.HTColorNormal = System.Drawing.Color.MediumVioletRed;
+            this.htButtonNormalVerify.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalVerify.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalVerify.HTImage = null;
+            this.htButtonNormalVerify.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalVerify.HTShowFrame = true;
+            this.htButtonNormalVerify.HTShowImage = true;
+            this.htButtonNormalVerify.HTShowSelect = false;
+            this.htButtonNormalVerify.HTShowText = true;
+            this.htButtonNormalVerify.HTSysID = "";
+            this.htButtonNormalVerify.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalVerify.HTTextDiffImage = 5;
+            this.htButtonNormalVerify.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalVerify.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalVerify.Name = "htButtonNormalVerify";
+            this.htButtonNormalVerify.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalVerify.TabIndex = 2;
+            this.htButtonNormalVerify.Text = "审  核";
+            // 
+            // htPanel3
+            // 
+            this.htPanel3.AutoScroll = true;
+            this.htPanel3.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel3.Controls.Add(this.htButtonNormalDisable);
+            this.htPanel3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel3.HTBGAlpha = ((byte)(0));
+            this.htPanel3.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTFrameWidth = 3;
+            this.htPanel3.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel3.HTShowFrame = false;
+            this.htPanel3.Location = new System.Drawing.Point(425, 0);
+            this.htPanel3.Name = "htPanel3";
+            this.htPanel3.Size = new System.Drawing.Size(90, 37);
+            this.htPanel3.TabIndex = 64;
+            // 
+            // htButtonNormalDisable
+            // 
+            this.htButtonNormalDisable.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalDisable.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalDisable.HTAlphaMouse = 140;
+            this.htButtonNormalDisable.HTAlphaNormal = 180;
+            this.htButtonNormalDisable.HTAlphaSelect = 48;
+            this.htButtonNormalDisable.HTAlphaSelectMouse = 80;
+            this.htButtonNormalDisable.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalDisable.HTColorMouse = System.Drawing.Color.Sienna;
+            this.htButtonNormalDisable.HTColorNormal = System.Drawing.Color.Sienna;
+            this.htButtonNormalDisable.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalDisable.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalDisable.HTImage = null;
+            this.htButtonNormalDisable.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalDisable.HTShowFrame = true;
+            this.htButtonNormalDisable.HTShowImage = true;
+            this.htButtonNormalDisable.HTShowSelect = false;
+            this.htButtonNormalDisable.HTShowText = true;
+            this.htButtonNormalDisable.HTSysID = "";
+            this.htButtonNormalDisable.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalDisable.HTTextDiffImage = 5;
+            this.htButtonNormalDisable.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalDisable.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalDisable.Name = "htButtonNormalDisable";
+            this.htButtonNormalDisable.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalDisable.TabIndex = 2;
+            this.htButtonNormalDisable.Text = "禁  用";
+            // 
+            // htPanel8
+            // 
+            this.htPanel8.AutoScroll = true;
+            this.htPanel8.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel8.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel8.HTBGAlpha = ((byte)(0));
+            this.htPanel8.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel8.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel8.HTFrameWidth = 3;
+            this.htPanel8.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel8.HTShowFrame = false;
+            this.htPanel8.Location = new System.Drawing.Point(515, 0);
+            this.htPanel8.Name = "htPanel8";
+            this.htPanel8.Size = new System.Drawing.Size(20, 37);
+            this.htPanel8.TabIndex = 63;
+            // 
+            // htPanel9
+            // 
+            this.htPanel9.AutoScroll = true;
+            this.htPanel9.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel9.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel9.HTBGAlpha = ((byte)(0));
+            this.htPanel9.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel9.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel9.HTFrameWidth = 3;
+            this.htPanel9.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel9.HTShowFrame = false;
+            this.htPanel9.Location = new System.Drawing.Point(315, 0);
+            this.htPanel9.Name = "htPanel9";
+            this.htPanel9.Size = new System.Drawing.Size(20, 37);
+            this.htPanel9.TabIndex = 66;
+            // 
+            // htPanel10
+            // 
+            this.htPanel10.AutoScroll = true;
+            this.htPanel10.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel10.Controls.Add(this.htButtonNormalChgDay);
+            this.htPanel10.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel10.HTBGAlpha = ((byte)(0));
+            this.htPanel10.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel10.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel10.HTFrameWidth = 3;
+            this.htPanel10.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel10.HTShowFrame = false;
+            this.htPanel10.Location = new System.Drawing.Point(225, 0);
+            this.htPanel10.Name = "htPanel10";
+            this.htPanel10.Size = new System.Drawing.Size(90, 37);
+            this.htPanel10.TabIndex = 67;
+            // 
+            // htButtonNormalChgDay
+            // 
+            this.htButtonNormalChgDay.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalChgDay.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalChgDay.HTAlphaMouse = 140;
+            this.htButtonNormalChgDay.HTAlphaNormal = 180;
+            this.htButtonNormalChgDay.HTAlphaSelect = 48;
+            this.htButtonNormalChgDay.HTAlphaSelectMouse = 80;
+            this.htButtonNormalChgDay.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalChgDay.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalChgDay.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalChgDay.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalChgDay.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalChgDay.HTImage = null;
+            this.htButtonNormalChgDay.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalChgDay.HTShowFrame = true;
+            this.htButtonNormalChgDay.HTShowImage = true;
+            this.htButtonNormalChgDay.HTShowSelect = false;
+            this.htButtonNormalChgDay.HTShowText = true;
+            this.htButtonNormalChgDay.HTSysID = "";
+            this.htButtonNormalChgDay.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.MM;
+            this.htButtonNormalChgDay.HTTextDiffImage = 5;
+            this.htButtonNormalChgDay.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalChgDay.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalChgDay.Name = "htButtonNormalChgDay";
+            this.htButtonNormalChgDay.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalChgDay.TabIndex = 0;
+            this.htButtonNormalChgDay.Text = "修改有效期";
+            // 
+            // HTFrmGLPayVoucher
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.Name = "HTFrmGLPayVoucher";
+            this.Size = new System.Drawing.Size(865, 616);
+            this.htPanelTop.ResumeLayout(false);
+            this.htPanelTop.PerformLayout();
+            this.htPanelMain.ResumeLayout(false);
+            this.htPanel5.ResumeLayout(false);
+            this.htPanelRpt01.ResumeLayout(false);
+            this.htPanelRpt01.PerformLayout();
+            this.htPanel1Page.ResumeLayout(false);
+            this.htPanelPageLeft.ResumeLayout(false);
+            this.htPanelPageLeft.PerformLayout();
+            this.htPanelPageRight.ResumeLayout(false);
+            this.htPanelPageRight.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).EndInit();
+            this.htPanel7.ResumeLayout(false);
+            this.htPanel6.ResumeLayout(false);
+            this.htPanel1.ResumeLayout(false);
+            this.htPanel3.ResumeLayout(false);
+            this.htPanel10.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Controls.HTPanel htPanel5;
+        private Controls.HTButtonNormal htButtonNormalExport;
+        private Controls.HTPanel htPanel2;
+        private Controls.HTPanel htPanelRpt01;
+        private System.Windows.Forms.TextBox textBoxTextRemark;
+        private System.Windows.Forms.Label label1;
+        private Controls.HTTextBox htTextBoxFix;
+        private Controls.HTLabel htLabel8;
+        private Controls.HTTextBox htTextBoxPayVoucherName;
+        private Controls.HTLabel htLabel4;
+        private Controls.HTButtonNormal htButtonNormalQuery;
+        private Controls.HTDateTimePicker htDateTimePickerEndDay;
+        private Controls.HTLabel htLabel2;
+        private Controls.HTDateTimePicker htDateTimePickerStartDay;
+        private Controls.HTLabel htLabel1;
+        private Controls.HTPanel htPanel1Page;
+        private Controls.HTPanel htPanelPageLeft;
+        private System.Windows.Forms.Label labelPageInfo;
+        private Controls.HTPanel htPanelPageRight;
+        private Controls.HTLinkLabel htLinkLabelGotoPage;
+        private Controls.HTNumericUpDown htNumericUpDownPageIndex;
+        private Controls.HTLinkLabel htLinkLabelLastPage;
+        private Controls.HTLinkLabel htLinkLabelNextPage;
+        private Controls.HTLinkLabel htLinkLabelPrevPage;
+        private Controls.HTLinkLabel htLinkLabelFirstPage;
+        private Controls.HTDataGridView htDataGridView1;
+        private Controls.HTPanel htPanel7;
+        private Controls.HTButtonNormal htButtonNormalNew;
+        private Controls.HTPanel htPanel6;
+        private Controls.HTButtonNormal htButtonNormalModify;
+        private Controls.HTPanel htPanel4;
+        private Controls.HTCheckBox htCheckBoxModifyDay;
+        private Controls.HTCheckBox htCheckBoxStartDay;
+        private Controls.HTCheckBox htCheckBoxEndDay;
+        private Controls.HTCheckBox htCheckBoxCreateDay;
+        private Controls.HTComboBox htComboBoxStatus;
+        private Controls.HTLabel htLabel6;
+        private Controls.HTTextBox htTextBoxPayModeName;
+        private Controls.HTLabel htLabel3;
+        private Controls.HTTextBox htTextBoxOprt;
+        private Controls.HTLabel htLabel5;
+        private Controls.HTPanel htPanel1;
+        private Controls.HTButtonNormal htButtonNormalVerify;
+        private Controls.HTPanel htPanel3;
+        private Controls.HTButtonNormal htButtonNormalDisable;
+        private Controls.HTPanel htPanel8;
+        private Controls.HTPanel htPanel10;
+        private Controls.HTButtonNormal htButtonNormalChgDay;
+        private Controls.HTPanel htPanel9;
+
+
+
+
+    }
+}

@@ -1,0 +1,620 @@
+using MIROVIA.Controls;
+
+namespace MIROVIA.Win
+{
+    partial class HTFrmInvStorageInQuery
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+       
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为真；否则为假。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        ///  修改使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.htPanelRpt01 = new HTPanel();
+            this.htLabel5 = new HTLabel();
+            this.htTextBoxGoodsInfo = new HTTextBox();
+            this.htLabel3 = new HTLabel();
+            this.htCheckBoxCheckDay = new HTCheckBox();
+            this.htCheckBoxMakeDay = new HTCheckBox();
+            this.htTextBoxRecordNo = new HTTextBox();
+            this.htLabel6 = new HTLabel();
+            this.textBoxTextRemark = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.htTextBoxOprt = new HTTextBox();
+            this.htLabel7 = new HTLabel();
+            this.htTextBoxSupplierInfo = new HTTextBox();
+            this.htLabel8 = new HTLabel();
+            this.htTextBoxStorageInfo = new HTTextBox();
+            this.htLabel4 = new HTLabel();
+            this.htButtonNormalQuery = new HTButtonNormal();
+            this.htDateTimePickerEndDay = new HTDateTimePicker();
+            this.htLabel2 = new HTLabel();
+            this.htDateTimePickerStartDay = new HTDateTimePicker();
+            this.htLabel1 = new HTLabel();
+            this.htPanel1Page = new HTPanel();
+            this.htPanelPageLeft = new HTPanel();
+            this.labelPageInfo = new System.Windows.Forms.Label();
+            this.htPanelPageRight = new HTPanel();
+            this.htLinkLabelGotoPage = new HTLinkLabel();
+            this.htNumericUpDownPageIndex = new HTNumericUpDown();
+            this.htLinkLabelLastPage = new HTLinkLabel();
+            this.htLinkLabelNextPage = new HTLinkLabel();
+            this.htLinkLabelPrevPage = new HTLinkLabel();
+            this.htLinkLabelFirstPage = new HTLinkLabel();
+            this.htDataGridView1 = new HTDataGridView();
+            this.htPanel5 = new HTPanel();
+            this.htButtonNormalExport = new HTButtonNormal();
+            this.htPanel2 = new HTPanel();
+            this.htComboBoxStatus = new HTComboBox();
+            this.htLabel9 = new HTLabel();
+            this.htPanelTop.SuspendLayout();
+            this.htPanelMain.SuspendLayout();
+            this.htPanelRpt01.SuspendLayout();
+            this.htPanel1Page.SuspendLayout();
+            this.htPanelPageLeft.SuspendLayout();
+            this.htPanelPageRight.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).BeginInit();
+            this.htPanel5.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // htPanelTop
+            // 
+            this.htPanelTop.Controls.Add(this.htPanel5);
+            this.htPanelTop.Controls.Add(this.htPanel2);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel2, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel5, 0);
+            // 
+            // htPanelMain
+            // 
+            this.htPanelMain.Controls.Add(this.htDataGridView1);
+            this.htPanelMain.Controls.Add(this.htPanel1Page);
+            this.htPanelMain.Controls.Add(this.htPanelRpt01);
+            this.htPanelMain.Size = new System.Drawing.Size(900, 563);
+            // 
+            // htPanelRpt01
+            // 
+            this.htPanelRpt01.AutoScroll = true;
+            this.htPanelRpt01.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelRpt01.Controls.Add(this.htComboBoxStatus);
+            this.htPanelRpt01.Controls.Add(this.htLabel9);
+            this.htPanelRpt01.Controls.Add(this.htLabel5);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxGoodsInfo);
+            this.htPanelRpt01.Controls.Add(this.htLabel3);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxCheckDay);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxMakeDay);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxRecordNo);
+            this.htPanelRpt01.Controls.Add(this.htLabel6);
+            this.htPanelRpt01.Controls.Add(this.textBoxTextRemark);
+            this.htPanelRpt01.Controls.Add(this.label1);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxOprt);
+            this.htPanelRpt01.Controls.Add(this.htLabel7);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxSupplierInfo);
+            this.htPanelRpt01.Controls.Add(this.htLabel8);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxStorageInfo);
+            this.htPanelRpt01.Controls.Add(this.htLabel4);
+            this.htPanelRpt01.Controls.Add(this.htButtonNormalQuery);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerEndDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel2);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerStartDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel1);
+            this.htPanelRpt01.Dock = System.Windows.Forms.DockStyle.Left;
+            this.htPanelRpt01.HTBGAlpha = ((byte)(0));
+            this.htPanelRpt01.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTFrameWidth = 3;
+            this.htPanelRpt01.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelRpt01.HTShowFrame = false;
+            this.htPanelRpt01.Location = new System.Drawing.Point(0, 0);
+            this.htPanelRpt01.Name = "htPanelRpt01";
+            this.htPanelRpt01.Size = new System.Drawing.Size(246, 563);
+            this.htPanelRpt01.TabIndex = 8;
+            // 
+            // htLabel5
+            // 
+            this.htLabel5.BackColor = System.Drawing.Color.Black;
+            this.htLabel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htLabel5.Location = new System.Drawing.Point(245, 0);
+            this.htLabel5.Name = "htLabel5";
+            this.htLabel5.Size = new System.Drawing.Size(1, 563);
+            this.htLabel5.TabIndex = 162;
+            // 
+            // htTextBoxGoodsInfo
+            // 
+            this.htTextBoxGoodsInfo.Location = new System.Drawing.Point(20, 375);
+            this.htTextBoxGoodsInfo.Name = "htTextBoxGoodsInfo";
+            this.htTextBoxGoodsInfo.Size = new System.Drawing.Size(192, 21);
+            this.htTextBoxGoodsInfo.TabIndex = 160;
+            // 
+            // htLabel3
+            // 
+            this.htLabel3.AutoSize = true;
+            this.htLabel3.Location = new System.Drawing.Point(18, 350);
+            this.htLabel3.Name = "htLabel3";
+            this.htLabel3.Size = new System.Drawing.Size(125, 12);
+            this.htLabel3.TabIndex = 161;
+            this.htLabel3.Text = "商品编号、名称、条码";
+            // 
+            // htCheckBoxCheckDay
+            // 
+            this.htCheckBoxCheckDay.AutoSize = true;
+            this.htCheckBoxCheckDay.Location = new System.Drawing.Point(115, 85);
+            this.htCheckBoxCheckDay.Name = "htCheckBoxCheckDay";
+            this.htCheckBoxCheckDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxCheckDay.TabIndex = 159;
+            this.htCheckBoxCheckDay.Text = "审核时间";
+            this.htCheckBoxCheckDay.UseVisualStyleBackColor = true;
+            // 
+            // htCheckBoxMakeDay
+            // 
+            this.htCheckBoxMakeDay.AutoSize = true;
+            this.htCheckBoxMakeDay.Location = new System.Drawing.Point(20, 85);
+            this.htCheckBoxMakeDay.Name = "htCheckBoxMakeDay";
+            this.htCheckBoxMakeDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxMakeDay.TabIndex = 158;
+            this.htCheckBoxMakeDay.Text = "制单时间";
+            this.htCheckBoxMakeDay.UseVisualStyleBackColor = true;
+            // 
+            // htTextBoxRecordNo
+            // 
+            this.htTextBoxRecordNo.Location = new System.Drawing.Point(65, 190);
+            this.htTextBoxRecordNo.Name = "htTextBoxRecordNo";
+            this.htTextBoxRecordNo.Size = new System.Drawing.Size(147, 21);
+            this.htTextBoxRecordNo.TabIndex = 154;
+            // 
+            // htLabel6
+            // 
+            this.htLabel6.AutoSize = true;
+            this.htLabel6.Location = new System.Drawing.Point(18, 193);
+            this.htLabel6.Name = "htLabel6";
+            this.htLabel6.Size = new System.Drawing.Size(41, 12);
+            this.htLabel6.TabIndex = 153;
+            this.htLabel6.Text = "单据号";
+            // 
+            // textBoxTextRemark
+            // 
+            this.textBoxTextRemark.Location = new System.Drawing.Point(20, 486);
+            this.textBoxTextRemark.Multiline = true;
+            this.textBoxTextRemark.Name = "textBoxTextRemark";
+            this.textBoxTextRemark.Size = new System.Drawing.Size(192, 63);
+            this.textBoxTextRemark.TabIndex = 151;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(18, 456);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(29, 12);
+            this.label1.TabIndex = 152;
+            this.label1.Text = "备注";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // htTextBoxOprt
+            // 
+            this.htTextBoxOprt.Location = new System.Drawing.Point(65, 418);
+            this.htTextBoxOprt.Name = "htTextBoxOprt";
+            this.htTextBoxOprt.Size = new System.Drawing.Size(147, 21);
+            this.htTextBoxOprt.TabIndex = 148;
+            // 
+            // htLabel7
+            // 
+            this.htLabel7.AutoSize = true;
+            this.htLabel7.Location = new System.Drawing.Point(18, 418);
+            this.htLabel7.Name = "htLabel7";
+            this.htLabel7.Size = new System.Drawing.Size(41, 12);
+            this.htLabel7.TabIndex = 149;
+            this.htLabel7.Text = "操作员";
+            // 
+            // htTextBoxSupplierInfo
+            // 
+            this.htTextBoxSupplierInfo.Location = new System.Drawing.Point(67, 307);
+            this.htTextBoxSupplierInfo.Name = "htTextBoxSupplierInfo";
+            this.htTextBoxSupplierInfo.Size = new System.Drawing.Size(145, 21);
+            this.htTextBoxSupplierInfo.TabIndex = 144;
+            // 
+            // htLabel8
+            // 
+            this.htLabel8.AutoSize = true;
+            this.htLabel8.Location = new System.Drawing.Point(18, 312);
+            this.htLabel8.Name = "htLabel8";
+            this.htLabel8.Size = new System.Drawing.Size(41, 12);
+            this.htLabel8.TabIndex = 147;
+            this.htLabel8.Text = "供应商";
+            // 
+            // htTextBoxStorageInfo
+            // 
+            this.htTextBoxStorageInfo.Location = new System.Drawing.Point(77, 267);
+            this.htTextBoxStorageInfo.Name = "htTextBoxStorageInfo";
+            this.htTextBoxStorageInfo.Size = new System.Drawing.Size(135, 21);
+            this.htTextBoxStorageInfo.TabIndex = 142;
+            // 
+            // htLabel4
+            // 
+            this.htLabel4.AutoSize = true;
+            this.htLabel4.Location = new System.Drawing.Point(18, 270);
+            this.htLabel4.Name = "htLabel4";
+            this.htLabel4.Size = new System.Drawing.Size(53, 12);
+            this.htLabel4.TabIndex = 146;
+            this.htLabel4.Text = "仓库名称";
+            // 
+            // htButtonNormalQuery
+            // 
+            this.htButtonNormalQuery.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalQuery.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.htButtonNormalQuery.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTAlphaMouse = ((byte)(140));
+            this.htButtonNormalQuery.HTAlphaNormal = ((byte)(180));
+            this.htButtonNormalQuery.HTAlphaSelect = ((byte)(48));
+            this.htButtonNormalQuery.HTAlphaSelectMouse = ((byte)(80));
+            this.htButtonNormalQuery.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalQuery.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTImage = null;
+            this.htButtonNormalQuery.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalQuery.HTShowFrame = true;
+            this.htButtonNormalQuery.HTShowImage = true;
+            this.htButtonNormalQuery.HTShowSelect = false;
+            this.htButtonNormalQuery.HTShowText = true;
+            this.htButtonNormalQuery.HTSysID = "";
+            this.htButtonNormalQuery.HTTextAlign = HTButtonGlass.EnumTextAlign.默认;
+            this.htButtonNormalQuery.HTTextDiffImage = 5;
+            this.htButtonNormalQuery.Location = new System.Drawing.Point(20, 27);
+            this.htButtonNormalQuery.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalQuery.Name = "htButtonNormalQuery";
+            this.htButtonNormalQuery.Size = new System.Drawing.Size(194, 27);
+            this.htButtonNormalQuery.TabIndex = 145;
+            this.htButtonNormalQuery.TabStop = false;
+            this.htButtonNormalQuery.Text = "查询指定条件";
+            // 
+            // htDateTimePickerEndDay
+            // 
+            this.htDateTimePickerEndDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerEndDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerEndDay.Location = new System.Drawing.Point(77, 145);
+            this.htDateTimePickerEndDay.Name = "htDateTimePickerEndDay";
+            this.htDateTimePickerEndDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerEndDay.TabIndex = 141;
+            // 
+            // htLabel2
+            // 
+            this.htLabel2.AutoSize = true;
+            this.htLabel2.Location = new System.Drawing.Point(18, 149);
+            this.htLabel2.Name = "htLabel2";
+            this.htLabel2.Size = new System.Drawing.Size(53, 12);
+            this.htLabel2.TabIndex = 143;
+            this.htLabel2.Text = "截止日期";
+            // 
+            // htDateTimePickerStartDay
+            // 
+            this.htDateTimePickerStartDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerStartDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerStartDay.Location = new System.Drawing.Point(77, 113);
+            this.htDateTimePickerStartDay.Name = "htDateTimePickerStartDay";
+            this.htDateTimePickerStartDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerStartDay.TabIndex = 139;
+            // 
+            // htLabel1
+            // 
+            this.htLabel1.AutoSize = true;
+            this.htLabel1.Location = new System.Drawing.Point(18, 117);
+            this.htLabel1.Name = "htLabel1";
+            this.htLabel1.Size = new System.Drawing.Size(53, 12);
+            this.htLabel1.TabIndex = 140;
+            this.htLabel1.Text = "起始日期";
+            // 
+            // htPanel1Page
+            // 
+            this.htPanel1Page.AutoScroll = true;
+            this.htPanel1Page.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel1Page.Controls.Add(this.htPanelPageLeft);
+            this.htPanel1Page.Controls.Add(this.htPanelPageRight);
+            this.htPanel1Page.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.htPanel1Page.HTBGAlpha = ((byte)(0));
+            this.htPanel1Page.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTFrameWidth = 3;
+            this.htPanel1Page.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel1Page.HTShowFrame = false;
+            this.htPanel1Page.Location = new System.Drawing.Point(246, 525);
+            this.htPanel1Page.Name = "htPanel1Page";
+            this.htPanel1Page.Size = new System.Drawing.Size(654, 38);
+            this.htPanel1Page.TabIndex = 9;
+            // 
+            // htPanelPageLeft
+            // 
+            this.htPanelPageLeft.AutoScroll = true;
+            this.htPanelPageLeft.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageLeft.Controls.Add(this.labelPageInfo);
+            this.htPanelPageLeft.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htPanelPageLeft.HTBGAlpha = ((byte)(0));
+            this.htPanelPageLeft.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTFrameWidth = 3;
+            this.htPanelPageLeft.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageLeft.HTShowFrame = false;
+            this.htPanelPageLeft.Location = new System.Drawing.Point(0, 0);
+            this.htPanelPageLeft.Name = "htPanelPageLeft";
+            this.htPanelPageLeft.Size = new System.Drawing.Size(324, 38);
+            this.htPanelPageLeft.TabIndex = 3;
+            // 
+            // labelPageInfo
+            // 
+            this.labelPageInfo.AutoSize = true;
+            this.labelPageInfo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPageInfo.Location = new System.Drawing.Point(23, 14);
+            this.labelPageInfo.Name = "labelPageInfo";
+            this.labelPageInfo.Size = new System.Drawing.Size(47, 12);
+            this.labelPageInfo.TabIndex = 88;
+            this.labelPageInfo.Text = "1 / 100";
+            this.labelPageInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // htPanelPageRight
+            // 
+            this.htPanelPageRight.AutoScroll = true;
+            this.htPanelPageRight.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelGotoPage);
+            this.htPanelPageRight.Controls.Add(this.htNumericUpDownPageIndex);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelLastPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelNextPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelPrevPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelFirstPage);
+            this.htPanelPageRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanelPageRight.HTBGAlpha = ((byte)(0));
+            this.htPanelPageRight.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTFrameWidth = 3;
+            this.htPanelPageRight.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageRight.HTShowFrame = false;
+            this.htPanelPageRight.Location = new System.Drawing.Point(324, 0);
+            this.htPanelPageRight.Name = "htPanelPageRight";
+            this.htPanelPageRight.Size = new System.Drawing.Size(330, 38);
+            this.htPanelPageRight.TabIndex = 2;
+            // 
+            // htLinkLabelGotoPage
+            // 
+            this.htLinkLabelGotoPage.AutoSize = true;
+            this.htLinkLabelGotoPage.Location = new System.Drawing.Point(260, 14);
+            this.htLinkLabelGotoPage.Name = "htLinkLabelGotoPage";
+            this.htLinkLabelGotoPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelGotoPage.TabIndex = 5;
+            this.htLinkLabelGotoPage.TabStop = true;
+            this.htLinkLabelGotoPage.Text = "跳转";
+            // 
+            // htNumericUpDownPageIndex
+            // 
+            this.htNumericUpDownPageIndex.Location = new System.Drawing.Point(200, 10);
+            this.htNumericUpDownPageIndex.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Name = "htNumericUpDownPageIndex";
+            this.htNumericUpDownPageIndex.Size = new System.Drawing.Size(54, 21);
+            this.htNumericUpDownPageIndex.TabIndex = 4;
+            this.htNumericUpDownPageIndex.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // htLinkLabelLastPage
+            // 
+            this.htLinkLabelLastPage.AutoSize = true;
+            this.htLinkLabelLastPage.Location = new System.Drawing.Point(158, 14);
+            this.htLinkLabelLastPage.Name = "htLinkLabelLastPage";
+            this.htLinkLabelLastPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelLastPage.TabIndex = 3;
+            this.htLinkLabelLastPage.TabStop = true;
+            this.htLinkLabelLastPage.Text = "末页";
+            // 
+            // htLinkLabelNextPage
+            // 
+            this.htLinkLabelNextPage.AutoSize = true;
+            this.htLinkLabelNextPage.Location = new System.Drawing.Point(111, 14);
+            this.htLinkLabelNextPage.Name = "htLinkLabelNextPage";
+            this.htLinkLabelNextPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelNextPage.TabIndex = 2;
+            this.htLinkLabelNextPage.TabStop = true;
+            this.htLinkLabelNextPage.Text = "下一页";
+            // 
+            // htLinkLabelPrevPage
+            // 
+            this.htLinkLabelPrevPage.AutoSize = true;
+            this.htLinkLabelPrevPage.Location = new System.Drawing.Point(64, 14);
+            this.htLinkLabelPrevPage.Name = "htLinkLabelPrevPage";
+            this.htLinkLabelPrevPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelPrevPage.TabIndex = 1;
+            this.htLinkLabelPrevPage.TabStop = true;
+            this.htLinkLabelPrevPage.Text = "上一页";
+            // 
+            // htLinkLabelFirstPage
+            // 
+            this.htLinkLabelFirstPage.AutoSize = true;
+            this.htLinkLabelFirstPage.Location = new System.Drawing.Point(29, 14);
+            this.htLinkLabelFirstPage.Name = "htLinkLabelFirstPage";
+            this.htLinkLabelFirstPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelFirstPage.TabIndex = 0;
+            this.htLinkLabelFirstPage.TabStop = true;
+            this.htLinkLabelFirstPage.Text = "首页";
+            // 
+            // htDataGridView1
+            // 
+            this.htDataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.htDataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.htDataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htDataGridView1.GUID = "ea80c3e1-aa99-46b9-9fd1-1c045f8df01b";
+            this.htDataGridView1.Location = new System.Drawing.Point(246, 0);
+            this.htDataGridView1.Name = "htDataGridView1";
+            this.htDataGridView1.RowTemplate.Height = 23;
+            this.htDataGridView1.Size = new System.Drawing.Size(654, 525);
+            this.htDataGridView1.TabIndex = 10;
+            // 
+            // htPanel5
+            // 
+            this.htPanel5.AutoScroll = true;
+            this.htPanel5.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel5.Controls.Add(this.htButtonNormalExport);
+            this.htPanel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel5.HTBGAlpha = ((byte)(0));
+            this.htPanel5.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTFrameWidth = 3;
+            this.htPanel5.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel5.HTShowFrame = false;
+            this.htPanel5.Location = new System.Drawing.Point(770, 0);
+            this.htPanel5.Name = "htPanel5";
+            this.htPanel5.Size = new System.Drawing.Size(90, 37);
+            this.htPanel5.TabIndex = 62;
+            // 
+            // htButtonNormalExport
+            // 
+            this.htButtonNormalExport.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalExport.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTAlphaMouse = ((byte)(140));
+            this.htButtonNormalExport.HTAlphaNormal = ((byte)(180));
+            this.htButtonNormalExport.HTAlphaSelect = ((byte)(48));
+            this.htButtonNormalExport.HTAlphaSelectMouse = ((byte)(80));
+            this.htButtonNormalExport.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalExport.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTImage = null;
+            this.htButtonNormalExport.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalExport.HTShowFrame = true;
+            this.htButtonNormalExport.HTShowImage = true;
+            this.htButtonNormalExport.HTShowSelect = false;
+            this.htButtonNormalExport.HTShowText = true;
+            this.htButtonNormalExport.HTSysID = "";
+            this.htButtonNormalExport.HTTextAlign = HTButtonGlass.EnumTextAlign.默认;
+            this.htButtonNormalExport.HTTextDiffImage = 5;
+            this.htButtonNormalExport.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalExport.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalExport.Name = "htButtonNormalExport";
+            this.htButtonNormalExport.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalExport.TabIndex = 2;
+            this.htButtonNormalExport.Text = "导  出";
+            // 
+            // htPanel2
+            // 
+            this.htPanel2.AutoScroll = true;
+            this.htPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel2.HTBGAlpha = ((byte)(0));
+            this.htPanel2.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTFrameWidth = 3;
+            this.htPanel2.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel2.HTShowFrame = false;
+            this.htPanel2.Location = new System.Drawing.Point(860, 0);
+            this.htPanel2.Name = "htPanel2";
+            this.htPanel2.Size = new System.Drawing.Size(40, 37);
+            this.htPanel2.TabIndex = 61;
+            // 
+            // htComboBoxStatus
+            // 
+            this.htComboBoxStatus.FormattingEnabled = true;
+            this.htComboBoxStatus.Location = new System.Drawing.Point(77, 229);
+            this.htComboBoxStatus.Name = "htComboBoxStatus";
+            this.htComboBoxStatus.Size = new System.Drawing.Size(137, 20);
+            this.htComboBoxStatus.TabIndex = 163;
+            // 
+            // htLabel9
+            // 
+            this.htLabel9.AutoSize = true;
+            this.htLabel9.Location = new System.Drawing.Point(18, 232);
+            this.htLabel9.Name = "htLabel9";
+            this.htLabel9.Size = new System.Drawing.Size(53, 12);
+            this.htLabel9.TabIndex = 164;
+            this.htLabel9.Text = "单据状态";
+            // 
+            // HTFrmInvStorageInQuery
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.Name = "HTFrmInvStorageInQuery";
+            this.Size = new System.Drawing.Size(900, 601);
+            this.htPanelTop.ResumeLayout(false);
+            this.htPanelTop.PerformLayout();
+            this.htPanelMain.ResumeLayout(false);
+            this.htPanelRpt01.ResumeLayout(false);
+            this.htPanelRpt01.PerformLayout();
+            this.htPanel1Page.ResumeLayout(false);
+            this.htPanelPageLeft.ResumeLayout(false);
+            this.htPanelPageLeft.PerformLayout();
+            this.htPanelPageRight.ResumeLayout(false);
+            this.htPanelPageRight.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).EndInit();
+            this.htPanel5.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+        #endregion
+
+        private HTPanel htPanelRpt01;
+        private HTPanel htPanel1Page;
+        private HTPanel htPanelPageLeft;
+        private System.Windows.Forms.Label labelPageInfo;
+        private HTPanel htPanelPageRight;
+        private HTLinkLabel htLinkLabelGotoPage;
+        private HTNumericUpDown htNumericUpDownPageIndex;
+        private HTLinkLabel htLinkLabelLastPage;
+        private HTLinkLabel htLinkLabelNextPage;
+        private HTLinkLabel htLinkLabelPrevPage;
+        private HTLinkLabel htLinkLabelFirstPage;
+        private HTDataGridView htDataGridView1;
+        private HTPanel htPanel5;
+        private HTButtonNormal htButtonNormalExport;
+        private HTPanel htPanel2;
+        private HTTextBox htTextBoxRecordNo;
+        private HTLabel htLabel6;
+        private System.Windows.Forms.TextBox textBoxTextRemark;
+        private System.Windows.Forms.Label label1;
+        private HTTextBox htTextBoxOprt;
+        private HTLabel htLabel7;
+        private HTTextBox htTextBoxSupplierInfo;
+        private HTLabel htLabel8;
+        private HTTextBox htTextBoxStorageInfo;
+        private HTLabel htLabel4;
+        private HTButtonNormal htButtonNormalQuery;
+        private HTDateTimePicker htDateTimePickerEndDay;
+        private HTLabel htLabel2;
+        private HTDateTimePicker htDateTimePickerStartDay;
+        private HTLabel htLabel1;
+        private HTCheckBox htCheckBoxCheckDay;
+        private HTCheckBox htCheckBoxMakeDay;
+        private HTTextBox htTextBoxGoodsInfo;
+        private HTLabel htLabel3;
+        private HTLabel htLabel5;
+        private HTComboBox htComboBoxStatus;
+        private HTLabel htLabel9;
+    }
+}

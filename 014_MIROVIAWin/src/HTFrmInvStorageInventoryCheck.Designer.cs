@@ -1,0 +1,835 @@
+namespace MIROVIA.Win
+{
+    partial class HTFrmInvStorageInventoryCheck
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.htPanelRpt01 = new MIROVIA.Controls.HTPanel();
+            this.htComboBoxStatus = new MIROVIA.Controls.HTComboBox();
+            this.htLabel9 = new MIROVIA.Controls.HTLabel();
+            this.htLabel5 = new MIROVIA.Controls.HTLabel();
+            this.htCheckBoxCheckDay = new MIROVIA.Controls.HTCheckBox();
+            this.htTextBoxRecordNo = new MIROVIA.Controls.HTTextBox();
+            this.htLabel6 = new MIROVIA.Controls.HTLabel();
+            this.textBoxTextRemark = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.htCheckBoxMakeDay = new MIROVIA.Controls.HTCheckBox();
+            this.htTextBoxOprt = new MIROVIA.Controls.HTTextBox();
+            this.htLabel7 = new MIROVIA.Controls.HTLabel();
+            this.htTextBoxStorageInfo = new MIROVIA.Controls.HTTextBox();
+            this.htLabel4 = new MIROVIA.Controls.HTLabel();
+            this.htButtonNormalQuery = new MIROVIA.Controls.HTButtonNormal();
+            this.htDateTimePickerEndDay = new MIROVIA.Controls.HTDateTimePicker();
+            this.htLabel2 = new MIROVIA.Controls.HTLabel();
+            this.htDateTimePickerStartDay = new MIROVIA.Controls.HTDateTimePicker();
+            this.htLabel1 = new MIROVIA.Controls.HTLabel();
+            this.htPanel4 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalCancel = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel6 = new MIROVIA.Controls.HTPanel();
+            this.htPanel1 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalCheck = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel3 = new MIROVIA.Controls.HTPanel();
+            this.htPanel8 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalPrint = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel7 = new MIROVIA.Controls.HTPanel();
+            this.htPanel5 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalExport = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel2 = new MIROVIA.Controls.HTPanel();
+            this.htSplitContainer1 = new MIROVIA.Controls.HTSplitContainer();
+            this.htDataGridView1 = new MIROVIA.Controls.HTDataGridView();
+            this.htPanel1Page = new MIROVIA.Controls.HTPanel();
+            this.htPanelPageLeft = new MIROVIA.Controls.HTPanel();
+            this.labelPageInfo = new System.Windows.Forms.Label();
+            this.htPanelPageRight = new MIROVIA.Controls.HTPanel();
+            this.htLinkLabelGotoPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htNumericUpDownPageIndex = new MIROVIA.Controls.HTNumericUpDown();
+            this.htLinkLabelLastPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelNextPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelPrevPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htLinkLabelFirstPage = new MIROVIA.Controls.HTLinkLabel();
+            this.htDataGridViewDetail = new MIROVIA.Controls.HTDataGridView();
+            this.htPanelTop.SuspendLayout();
+            this.htPanelMain.SuspendLayout();
+            this.htPanelRpt01.SuspendLayout();
+            this.htPanel4.SuspendLayout();
+            this.htPanel1.SuspendLayout();
+            this.htPanel8.SuspendLayout();
+            this.htPanel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htSplitContainer1)).BeginInit();
+            this.htSplitContainer1.Panel1.SuspendLayout();
+            this.htSplitContainer1.Panel2.SuspendLayout();
+            this.htSplitContainer1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).BeginInit();
+            this.htPanel1Page.SuspendLayout();
+            this.htPanelPageLeft.SuspendLayout();
+            this.htPanelPageRight.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridViewDetail)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // htPanelTop
+            // 
+            this.htPanelTop.Controls.Add(this.htPanel4);
+            this.htPanelTop.Controls.Add(this.htPanel6);
+            this.htPanelTop.Controls.Add(this.htPanel1);
+            this.htPanelTop.Controls.Add(this.htPanel3);
+            this.htPanelTop.Controls.Add(this.htPanel8);
+            this.htPanelTop.Controls.Add(this.htPanel7);
+            this.htPanelTop.Controls.Add(this.htPanel5);
+            this.htPanelTop.Controls.Add(this.htPanel2);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel2, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel5, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel7, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel8, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel3, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel1, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel6, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel4, 0);
+            // 
+            // htPanelMain
+            // 
+            this.htPanelMain.Controls.Add(this.htSplitContainer1);
+            this.htPanelMain.Controls.Add(this.htPanelRpt01);
+            this.htPanelMain.Size = new System.Drawing.Size(900, 544);
+            // 
+            // htPanelRpt01
+            // 
+            this.htPanelRpt01.AutoScroll = true;
+            this.htPanelRpt01.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelRpt01.Controls.Add(this.htComboBoxStatus);
+            this.htPanelRpt01.Controls.Add(this.htLabel9);
+            this.htPanelRpt01.Controls.Add(this.htLabel5);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxCheckDay);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxRecordNo);
+            this.htPanelRpt01.Controls.Add(this.htLabel6);
+            this.htPanelRpt01.Controls.Add(this.textBoxTextRemark);
+            this.htPanelRpt01.Controls.Add(this.label1);
+            this.htPanelRpt01.Controls.Add(this.htCheckBoxMakeDay);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxOprt);
+            this.htPanelRpt01.Controls.Add(this.htLabel7);
+            this.htPanelRpt01.Controls.Add(this.htTextBoxStorageInfo);
+            this.htPanelRpt01.Controls.Add(this.htLabel4);
+            this.htPanelRpt01.Controls.Add(this.htButtonNormalQuery);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerEndDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel2);
+            this.htPanelRpt01.Controls.Add(this.htDateTimePickerStartDay);
+            this.htPanelRpt01.Controls.Add(this.htLabel1);
+            this.htPanelRpt01.Dock = System.Windows.Forms.DockStyle.Left;
+            this.htPanelRpt01.HTBGAlpha = ((byte)(0));
+            this.htPanelRpt01.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelRpt01.HTFrameWidth = 3;
+            this.htPanelRpt01.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelRpt01.HTShowFrame = false;
+            this.htPanelRpt01.Location = new System.Drawing.Point(0, 0);
+            this.htPanelRpt01.Name = "htPanelRpt01";
+            this.htPanelRpt01.Size = new System.Drawing.Size(246, 544);
+            this.htPanelRpt01.TabIndex = 11;
+            // 
+            // htComboBoxStatus
+            // 
+            this.htComboBoxStatus.FormattingEnabled = true;
+            this.htComboBoxStatus.Location = new System.Drawing.Point(77, 229);
+            this.htComboBoxStatus.Name = "htComboBoxStatus";
+            this.htComboBoxStatus.Size = new System.Drawing.Size(137, 20);
+            this.htComboBoxStatus.TabIndex = 141;
+            // 
+            // htLabel9
+            // 
+            this.htLabel9.AutoSize = true;
+            this.htLabel9.Location = new System.Drawing.Point(18, 232);
+            this.htLabel9.Name = "htLabel9";
+            this.htLabel9.Size = new System.Drawing.Size(53, 12);
+            this.htLabel9.TabIndex = 142;
+            this.htLabel9.Text = "单据状态";
+            // 
+            // htLabel5
+            // 
+            this.htLabel5.BackColor = System.Drawing.Color.Black;
+            this.htLabel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htLabel5.Location = new System.Drawing.Point(245, 0);
+            this.htLabel5.Name = "htLabel5";
+            this.htLabel5.Size = new System.Drawing.Size(1, 544);
+            this.htLabel5.TabIndex = 140;
+            // 
+            // htCheckBoxCheckDay
+            // 
+            this.htCheckBoxCheckDay.AutoSize = true;
+            this.htCheckBoxCheckDay.Location = new System.Drawing.Point(115, 85);
+            this.htCheckBoxCheckDay.Name = "htCheckBoxCheckDay";
+            this.htCheckBoxCheckDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxCheckDay.TabIndex = 139;
+            this.htCheckBoxCheckDay.Text = "审核时间";
+            this.htCheckBoxCheckDay.UseVisualStyleBackColor = true;
+            // 
+            // htTextBoxRecordNo
+            // 
+            this.htTextBoxRecordNo.Location = new System.Drawing.Point(65, 190);
+            this.htTextBoxRecordNo.Name = "htTextBoxRecordNo";
+            this.htTextBoxRecordNo.Size = new System.Drawing.Size(147, 21);
+            this.htTextBoxRecordNo.TabIndex = 135;
+            // 
+            // htLabel6
+            // 
+            this.htLabel6.AutoSize = true;
+            this.htLabel6.Location = new System.Drawing.Point(18, 193);
+            this.htLabel6.Name = "htLabel6";
+            this.htLabel6.Size = new System.Drawing.Size(41, 12);
+            this.htLabel6.TabIndex = 133;
+            this.htLabel6.Text = "单据号";
+            // 
+            // textBoxTextRemark
+            // 
+            this.textBoxTextRemark.Location = new System.Drawing.Point(20, 378);
+            this.textBoxTextRemark.Multiline = true;
+            this.textBoxTextRemark.Name = "textBoxTextRemark";
+            this.textBoxTextRemark.Size = new System.Drawing.Size(192, 63);
+            this.textBoxTextRemark.TabIndex = 131;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(18, 348);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(29, 12);
+            this.label1.TabIndex = 132;
+            this.label1.Text = "备注";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            // 
+            // htCheckBoxMakeDay
+            // 
+            this.htCheckBoxMakeDay.AutoSize = true;
+            this.htCheckBoxMakeDay.Location = new System.Drawing.Point(20, 85);
+            this.htCheckBoxMakeDay.Name = "htCheckBoxMakeDay";
+            this.htCheckBoxMakeDay.Size = new System.Drawing.Size(72, 16);
+            this.htCheckBoxMakeDay.TabIndex = 130;
+            this.htCheckBoxMakeDay.Text = "制单时间";
+            this.htCheckBoxMakeDay.UseVisualStyleBackColor = true;
+            // 
+            // htTextBoxOprt
+            // 
+            this.htTextBoxOprt.Location = new System.Drawing.Point(65, 310);
+            this.htTextBoxOprt.Name = "htTextBoxOprt";
+            this.htTextBoxOprt.Size = new System.Drawing.Size(147, 21);
+            this.htTextBoxOprt.TabIndex = 128;
+            // 
+            // htLabel7
+            // 
+            this.htLabel7.AutoSize = true;
+            this.htLabel7.Location = new System.Drawing.Point(18, 310);
+            this.htLabel7.Name = "htLabel7";
+            this.htLabel7.Size = new System.Drawing.Size(41, 12);
+            this.htLabel7.TabIndex = 129;
+            this.htLabel7.Text = "操作员";
+            // 
+            // htTextBoxStorageInfo
+            // 
+            this.htTextBoxStorageInfo.Location = new System.Drawing.Point(77, 267);
+            this.htTextBoxStorageInfo.Name = "htTextBoxStorageInfo";
+            this.htTextBoxStorageInfo.Size = new System.Drawing.Size(135, 21);
+            this.htTextBoxStorageInfo.TabIndex = 122;
+            // 
+            // htLabel4
+            // 
+            this.htLabel4.AutoSize = true;
+            this.htLabel4.Location = new System.Drawing.Point(18, 270);
+            this.htLabel4.Name = "htLabel4";
+            this.htLabel4.Size = new System.Drawing.Size(53, 12);
+            this.htLabel4.TabIndex = 126;
+            this.htLabel4.Text = "仓库名称";
+            // 
+            // htButtonNormalQuery
+            // 
+            this.htButtonNormalQuery.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalQuery.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.htButtonNormalQuery.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTAlphaMouse = 140;
+            this.htButtonNormalQuery.HTAlphaNormal = 180;
+            this.htButtonNormalQuery.HTAlphaSelect = 48;
+            this.htButtonNormalQuery.HTAlphaSelectMouse = 80;
+            this.htButtonNormalQuery.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalQuery.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalQuery.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalQuery.HTImage = null;
+            this.htButtonNormalQuery.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalQuery.HTShowFrame = true;
+            this.htButtonNormalQuery.HTShowImage = true;
+            this.htButtonNormalQuery.HTShowSelect = false;
+            this.htButtonNormalQuery.HTShowText = true;
+            this.htButtonNormalQuery.HTSysID = "";
+            this.htButtonNormalQuery.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQuery.HTTextDiffImage = 5;
+            this.htButtonNormalQuery.Location = new System.Drawing.Point(20, 27);
+            this.htButtonNormalQuery.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalQuery.Name = "htButtonNormalQuery";
+            this.htButtonNormalQuery.Size = new System.Drawing.Size(194, 27);
+            this.htButtonNormalQuery.TabIndex = 125;
+            this.htButtonNormalQuery.TabStop = false;
+            this.htButtonNormalQuery.Text = "查询指定条件";
+            // 
+            // htDateTimePickerEndDay
+            // 
+            this.htDateTimePickerEndDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerEndDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerEndDay.Location = new System.Drawing.Point(77, 145);
+            this.htDateTimePickerEndDay.Name = "htDateTimePickerEndDay";
+            this.htDateTimePickerEndDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerEndDay.TabIndex = 121;
+            // 
+            // htLabel2
+            // 
+            this.htLabel2.AutoSize = true;
+            this.htLabel2.Location = new System.Drawing.Point(18, 149);
+            this.htLabel2.Name = "htLabel2";
+            this.htLabel2.Size = new System.Drawing.Size(53, 12);
+            this.htLabel2.TabIndex = 123;
+            this.htLabel2.Text = "截止日期";
+            // 
+            // htDateTimePickerStartDay
+            // 
+            this.htDateTimePickerStartDay.CustomFormat = " yyyy - MM - dd";
+            this.htDateTimePickerStartDay.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
+            this.htDateTimePickerStartDay.Location = new System.Drawing.Point(77, 113);
+            this.htDateTimePickerStartDay.Name = "htDateTimePickerStartDay";
+            this.htDateTimePickerStartDay.Size = new System.Drawing.Size(137, 21);
+            this.htDateTimePickerStartDay.TabIndex = 119;
+            // 
+            // htLabel1
+            // 
+            this.htLabel1.AutoSize = true;
+            this.htLabel1.Location = new System.Drawing.Point(18, 117);
+            this.htLabel1.Name = "htLabel1";
+            this.htLabel1.Size = new System.Drawing.Size(53, 12);
+            this.htLabel1.TabIndex = 120;
+            this.htLabel1.Text = "起始日期";
+            // 
+            // htPanel4
+            // 
+            this.htPanel4.AutoScroll = true;
+            this.htPanel4.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel4.Controls.Add(this.htButtonNormalCancel);
+            this.htPanel4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel4.HTBGAlpha = ((byte)(0));
+            this.htPanel4.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTFrameWidth = 3;
+            this.htPanel4.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel4.HTShowFrame = false;
+            this.htPanel4.Location = new System.Drawing.Point(440, 0);
+            this.htPanel4.Name = "htPanel4";
+            this.htPanel4.Size = new System.Drawing.Size(90, 37);
+            this.htPanel4.TabIndex = 89;
+            // 
+            // htButtonNormalCancel
+            // 
+            this.htButtonNormalCancel.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalCancel.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalCancel.HTAlphaMouse = 140;
+            this.htButtonNormalCancel.HTAlphaNormal = 180;
+            this.htButtonNormalCancel.HTAlphaSelect = 48;
+            this.htButtonNormalCancel.HTAlphaSelectMouse = 80;
+            this.htButtonNormalCancel.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalCancel.HTColorMouse = System.Drawing.Color.MediumSlateBlue;
+            this.htButtonNormalCancel.HTColorNormal = System.Drawing.Color.MediumSlateBlue;
+            this.htButtonNormalCancel.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalCancel.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalCancel.HTImage = null;
+            this.htButtonNormalCancel.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalCancel.HTShowFrame = true;
+            this.htButtonNormalCancel.HTShowImage = true;
+            this.htButtonNormalCancel.HTShowSelect = false;
+            this.htButtonNormalCancel.HTShowText = true;
+            this.htButtonNormalCancel.HTSysID = "";
+            this.htButtonNormalCancel.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalCancel.HTTextDiffImage = 5;
+            this.htButtonNormalCancel.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalCancel.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalCancel.Name = "htButtonNormalCancel";
+            this.htButtonNormalCancel.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalCancel.TabIndex = 2;
+            this.htButtonNormalCancel.Text = "作  废";
+            // 
+            // htPanel6
+            // 
+            this.htPanel6.AutoScroll = true;
+            this.htPanel6.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel6.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel6.HTBGAlpha = ((byte)(0));
+            this.htPanel6.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTFrameWidth = 3;
+            this.htPanel6.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel6.HTShowFrame = false;
+            this.htPanel6.Location = new System.Drawing.Point(530, 0);
+            this.htPanel6.Name = "htPanel6";
+            this.htPanel6.Size = new System.Drawing.Size(20, 37);
+            this.htPanel6.TabIndex = 90;
+            // 
+            // htPanel1
+            // 
+            this.htPanel1.AutoScroll = true;
+            this.htPanel1.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel1.Controls.Add(this.htButtonNormalCheck);
+            this.htPanel1.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel1.HTBGAlpha = ((byte)(0));
+            this.htPanel1.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1.HTFrameWidth = 3;
+            this.htPanel1.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel1.HTShowFrame = false;
+            this.htPanel1.Location = new System.Drawing.Point(550, 0);
+            this.htPanel1.Name = "htPanel1";
+            this.htPanel1.Size = new System.Drawing.Size(90, 37);
+            this.htPanel1.TabIndex = 88;
+            // 
+            // htButtonNormalCheck
+            // 
+            this.htButtonNormalCheck.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalCheck.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalCheck.HTAlphaMouse = 140;
+            this.htButtonNormalCheck.HTAlphaNormal = 180;
+            this.htButtonNormalCheck.HTAlphaSelect = 48;
+            this.htButtonNormalCheck.HTAlphaSelectMouse = 80;
+            this.htButtonNormalCheck.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalCheck.HTColorMouse = System.Drawing.Color.DarkOrchid;
+            this.htButtonNormalCheck.HTColorNormal = System.Drawing.Color.DarkOrchid;
+            this.htButtonNormalCheck.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalCheck.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalCheck.HTImage = null;
+            this.htButtonNormalCheck.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalCheck.HTShowFrame = true;
+            this.htButtonNormalCheck.HTShowImage = true;
+            this.htButtonNormalCheck.HTShowSelect = false;
+            this.htButtonNormalCheck.HTShowText = true;
+            this.htButtonNormalCheck.HTSysID = "";
+            this.htButtonNormalCheck.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalCheck.HTTextDiffImage = 5;
+            this.htButtonNormalCheck.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalCheck.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalCheck.Name = "htButtonNormalCheck";
+            this.htButtonNormalCheck.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalCheck.TabIndex = 2;
+            this.htButtonNormalCheck.Text = "审  核";
+            // 
+            // htPanel3
+            // 
+            this.htPanel3.AutoScroll = true;
+            this.htPanel3.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel3.HTBGAlpha = ((byte)(0));
+            this.htPanel3.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTFrameWidth = 3;
+            this.htPanel3.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel3.HTShowFrame = false;
+            this.htPanel3.Location = new System.Drawing.Point(640, 0);
+            this.htPanel3.Name = "htPanel3";
+            this.htPanel3.Size = new System.Drawing.Size(20, 37);
+            this.htPanel3.TabIndex = 87;
+            // 
+            // htPanel8
+            // 
+            this.htPanel8.AutoScroll = true;
+            this.htPanel8.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel8.Controls.Add(this.htButtonNormalPrint);
+            this.htPanel8.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel8.HTBGAlpha = ((byte)(0));
+            this.htPanel8.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel8.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel8.HTFrameWidth = 3;
+            this.htPanel8.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel8.HTShowFrame = false;
+            this.htPanel8.Location = new System.Drawing.Point(660, 0);
+            this.htPanel8.Name = "htPanel8";
+            this.htPanel8.Size = new System.Drawing.Size(90, 37);
+            this.htPanel8.TabIndex = 86;
+            // 
+            // htButtonNormalPrint
+            // 
+            this.htButtonNormalPrint.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalPrint.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalPrint.HTAlphaMouse = 140;
+            this.htButtonNormalPrint.HTAlphaNormal = 180;
+            this.htButtonNormalPrint.HTAlphaSelect = 48;
+            this.htButtonNormalPrint.HTAlphaSelectMouse = 80;
+            this.htButtonNormalPrint.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalPrint.HTColorMouse = System.Drawing.Color.DarkGoldenrod;
+            this.htButtonNormalPrint.HTColorNormal = System.Drawing.Color.DarkGoldenrod;
+            this.htButtonNormalPrint.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalPrint.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalPrint.HTImage = null;
+            this.htButtonNormalPrint.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalPrint.HTShowFrame = true;
+            this.htButtonNormalPrint.HTShowImage = true;
+            this.htButtonNormalPrint.HTShowSelect = false;
+            this.htButtonNormalPrint.HTShowText = true;
+            this.htButtonNormalPrint.HTSysID = "";
+            this.htButtonNormalPrint.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalPrint.HTTextDiffImage = 5;
+            this.htButtonNormalPrint.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalPrint.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalPrint.Name = "htButtonNormalPrint";
+            this.htButtonNormalPrint.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalPrint.TabIndex = 0;
+            this.htButtonNormalPrint.Text = "补打盘点单";
+            // 
+            // htPanel7
+            // 
+            this.htPanel7.AutoScroll = true;
+            this.htPanel7.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel7.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel7.HTBGAlpha = ((byte)(0));
+            this.htPanel7.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel7.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel7.HTFrameWidth = 3;
+            this.htPanel7.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel7.HTShowFrame = false;
+            this.htPanel7.Location = new System.Drawing.Point(750, 0);
+            this.htPanel7.Name = "htPanel7";
+            this.htPanel7.Size = new System.Drawing.Size(20, 37);
+            this.htPanel7.TabIndex = 85;
+            // 
+            // htPanel5
+            // 
+            this.htPanel5.AutoScroll = true;
+            this.htPanel5.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel5.Controls.Add(this.htButtonNormalExport);
+            this.htPanel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel5.HTBGAlpha = ((byte)(0));
+            this.htPanel5.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTFrameWidth = 3;
+            this.htPanel5.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel5.HTShowFrame = false;
+            this.htPanel5.Location = new System.Drawing.Point(770, 0);
+            this.htPanel5.Name = "htPanel5";
+            this.htPanel5.Size = new System.Drawing.Size(90, 37);
+            this.htPanel5.TabIndex = 84;
+            // 
+            // htButtonNormalExport
+            // 
+            this.htButtonNormalExport.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalExport.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTAlphaMouse = 140;
+            this.htButtonNormalExport.HTAlphaNormal = 180;
+            this.htButtonNormalExport.HTAlphaSelect = 48;
+            this.htButtonNormalExport.HTAlphaSelectMouse = 80;
+            this.htButtonNormalExport.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalExport.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalExport.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalExport.HTImage = null;
+            this.htButtonNormalExport.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalExport.HTShowFrame = true;
+            this.htButtonNormalExport.HTShowImage = true;
+            this.htButtonNormalExport.HTShowSelect = false;
+            this.htButtonNormalExport.HTShowText = true;
+            this.htButtonNormalExport.HTSysID = "";
+            this.htButtonNormalExport.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalExport.HTTextDiffImage = 5;
+            this.htButtonNormalExport.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalExport.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalExport.Name = "htButtonNormalExport";
+            this.htButtonNormalExport.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalExport.TabIndex = 2;
+            this.htButtonNormalExport.Text = "导  出";
+            // 
+            // htPanel2
+            // 
+            this.htPanel2.AutoScroll = true;
+            this.htPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel2.HTBGAlpha = ((byte)(0));
+            this.htPanel2.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTFrameWidth = 3;
+            this.htPanel2.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel2.HTShowFrame = false;
+            this.htPanel2.Location = new System.Drawing.Point(860, 0);
+            this.htPanel2.Name = "htPanel2";
+            this.htPanel2.Size = new System.Drawing.Size(40, 37);
+            this.htPanel2.TabIndex = 83;
+            // 
+            // htSplitContainer1
+            // 
+            this.htSplitContainer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htSplitContainer1.Location = new System.Drawing.Point(246, 0);
+            this.htSplitContainer1.Name = "htSplitContainer1";
+            this.htSplitContainer1.Orientation = System.Windows.Forms.Orientation.Horizontal;
+            // 
+            // htSplitContainer1.Panel1
+            // 
+            this.htSplitContainer1.Panel1.Controls.Add(this.htDataGridView1);
+            this.htSplitContainer1.Panel1.Controls.Add(this.htPanel1Page);
+            // 
+            // htSplitContainer1.Panel2
+            // 
+            this.htSplitContainer1.Panel2.Controls.Add(this.htDataGridViewDetail);
+            this.htSplitContainer1.Size = new System.Drawing.Size(654, 544);
+            this.htSplitContainer1.SplitterDistance = 326;
+            this.htSplitContainer1.TabIndex = 12;
+            // 
+            // htDataGridView1
+            // 
+            this.htDataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.htDataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.htDataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htDataGridView1.GUID = "ea80c3e1-aa99-46b9-9fd1-1c045f8df01b";
+            this.htDataGridView1.Location = new System.Drawing.Point(0, 0);
+            this.htDataGridView1.Name = "htDataGridView1";
+            this.htDataGridView1.RowTemplate.Height = 23;
+            this.htDataGridView1.Size = new System.Drawing.Size(654, 288);
+            this.htDataGridView1.TabIndex = 11;
+            // 
+            // htPanel1Page
+            // 
+            this.htPanel1Page.AutoScroll = true;
+            this.htPanel1Page.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel1Page.Controls.Add(this.htPanelPageLeft);
+            this.htPanel1Page.Controls.Add(this.htPanelPageRight);
+            this.htPanel1Page.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.htPanel1Page.HTBGAlpha = ((byte)(0));
+            this.htPanel1Page.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel1Page.HTFrameWidth = 3;
+            this.htPanel1Page.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel1Page.HTShowFrame = false;
+            this.htPanel1Page.Location = new System.Drawing.Point(0, 288);
+            this.htPanel1Page.Name = "htPanel1Page";
+            this.htPanel1Page.Size = new System.Drawing.Size(654, 38);
+            this.htPanel1Page.TabIndex = 10;
+            // 
+            // htPanelPageLeft
+            // 
+            this.htPanelPageLeft.AutoScroll = true;
+            this.htPanelPageLeft.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageLeft.Controls.Add(this.labelPageInfo);
+            this.htPanelPageLeft.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htPanelPageLeft.HTBGAlpha = ((byte)(0));
+            this.htPanelPageLeft.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageLeft.HTFrameWidth = 3;
+            this.htPanelPageLeft.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageLeft.HTShowFrame = false;
+            this.htPanelPageLeft.Location = new System.Drawing.Point(0, 0);
+            this.htPanelPageLeft.Name = "htPanelPageLeft";
+            this.htPanelPageLeft.Size = new System.Drawing.Size(324, 38);
+            this.htPanelPageLeft.TabIndex = 3;
+            // 
+            // labelPageInfo
+            // 
+            this.labelPageInfo.AutoSize = true;
+            this.labelPageInfo.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.labelPageInfo.Location = new System.Drawing.Point(23, 14);
+            this.labelPageInfo.Name = "labelPageInfo";
+            this.labelPageInfo.Size = new System.Drawing.Size(47, 12);
+            this.labelPageInfo.TabIndex = 88;
+            this.labelPageInfo.Text = "1 / 100";
+            this.labelPageInfo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            // 
+            // htPanelPageRight
+            // 
+            this.htPanelPageRight.AutoScroll = true;
+            this.htPanelPageRight.BackColor = System.Drawing.Color.Transparent;
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelGotoPage);
+            this.htPanelPageRight.Controls.Add(this.htNumericUpDownPageIndex);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelLastPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelNextPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelPrevPage);
+            this.htPanelPageRight.Controls.Add(this.htLinkLabelFirstPage);
+            this.htPanelPageRight.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanelPageRight.HTBGAlpha = ((byte)(0));
+            this.htPanelPageRight.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanelPageRight.HTFrameWidth = 3;
+            this.htPanelPageRight.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanelPageRight.HTShowFrame = false;
+            this.htPanelPageRight.Location = new System.Drawing.Point(324, 0);
+            this.htPanelPageRight.Name = "htPanelPageRight";
+            this.htPanelPageRight.Size = new System.Drawing.Size(330, 38);
+            this.htPanelPageRight.TabIndex = 2;
+            // 
+            // htLinkLabelGotoPage
+            // 
+            this.htLinkLabelGotoPage.AutoSize = true;
+            this.htLinkLabelGotoPage.Location = new System.Drawing.Point(260, 14);
+            this.htLinkLabelGotoPage.Name = "htLinkLabelGotoPage";
+            this.htLinkLabelGotoPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelGotoPage.TabIndex = 5;
+            this.htLinkLabelGotoPage.TabStop = true;
+            this.htLinkLabelGotoPage.Text = "跳转";
+            // 
+            // htNumericUpDownPageIndex
+            // 
+            this.htNumericUpDownPageIndex.Location = new System.Drawing.Point(200, 10);
+            this.htNumericUpDownPageIndex.Maximum = new decimal(new int[] {
+            1000,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Minimum = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.htNumericUpDownPageIndex.Name = "htNumericUpDownPageIndex";
+            this.htNumericUpDownPageIndex.Size = new System.Drawing.Size(54, 21);
+            this.htNumericUpDownPageIndex.TabIndex = 4;
+            this.htNumericUpDownPageIndex.Value = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            // 
+            // htLinkLabelLastPage
+            // 
+            this.htLinkLabelLastPage.AutoSize = true;
+            this.htLinkLabelLastPage.Location = new System.Drawing.Point(158, 14);
+            this.htLinkLabelLastPage.Name = "htLinkLabelLastPage";
+            this.htLinkLabelLastPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelLastPage.TabIndex = 3;
+            this.htLinkLabelLastPage.TabStop = true;
+            this.htLinkLabelLastPage.Text = "末页";
+            // 
+            // htLinkLabelNextPage
+            // 
+            this.htLinkLabelNextPage.AutoSize = true;
+            this.htLinkLabelNextPage.Location = new System.Drawing.Point(111, 14);
+            this.htLinkLabelNextPage.Name = "htLinkLabelNextPage";
+            this.htLinkLabelNextPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelNextPage.TabIndex = 2;
+            this.htLinkLabelNextPage.TabStop = true;
+            this.htLinkLabelNextPage.Text = "下一页";
+            // 
+            // htLinkLabelPrevPage
+            // 
+            this.htLinkLabelPrevPage.AutoSize = true;
+            this.htLinkLabelPrevPage.Location = new System.Drawing.Point(64, 14);
+            this.htLinkLabelPrevPage.Name = "htLinkLabelPrevPage";
+            this.htLinkLabelPrevPage.Size = new System.Drawing.Size(41, 12);
+            this.htLinkLabelPrevPage.TabIndex = 1;
+            this.htLinkLabelPrevPage.TabStop = true;
+            this.htLinkLabelPrevPage.Text = "上一页";
+            // 
+            // htLinkLabelFirstPage
+            // 
+            this.htLinkLabelFirstPage.AutoSize = true;
+            this.htLinkLabelFirstPage.Location = new System.Drawing.Point(29, 14);
+            this.htLinkLabelFirstPage.Name = "htLinkLabelFirstPage";
+            this.htLinkLabelFirstPage.Size = new System.Drawing.Size(29, 12);
+            this.htLinkLabelFirstPage.TabIndex = 0;
+            this.htLinkLabelFirstPage.TabStop = true;
+            this.htLinkLabelFirstPage.Text = "首页";
+            // 
+            // htDataGridViewDetail
+            // 
+            this.htDataGridViewDetail.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.htDataGridViewDetail.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.htDataGridViewDetail.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htDataGridViewDetail.GUID = "ea80c3e1-aa99-46b9-9fd1-1c045f8df01b";
+            this.htDataGridViewDetail.Location = new System.Drawing.Point(0, 0);
+            this.htDataGridViewDetail.Name = "htDataGridViewDetail";
+            this.htDataGridViewDetail.RowTemplate.Height = 23;
+            this.htDataGridViewDetail.Size = new System.Drawing.Size(654, 214);
+            this.htDataGridViewDetail.TabIndex = 10;
+            // 
+            // HTFrmInvStorageInventoryCheck
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.Name = "HTFrmInvStorageInventoryCheck";
+            this.Size = new System.Drawing.Size(900, 582);
+            this.htPanelTop.ResumeLayout(false);
+            this.htPanelTop.PerformLayout();
+            this.htPanelMain.ResumeLayout(false);
+            this.htPanelRpt01.ResumeLayout(false);
+            this.htPanelRpt01.PerformLayout();
+            this.htPanel4.ResumeLayout(false);
+            this.htPanel1.ResumeLayout(false);
+            this.htPanel8.ResumeLayout(false);
+            this.htPanel5.ResumeLayout(false);
+            this.htSplitContainer1.Panel1.ResumeLayout(false);
+            this.htSplitContainer1.Panel2.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.htSplitContainer1)).EndInit();
+            this.htSplitContainer1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).EndInit();
+            this.htPanel1Page.ResumeLayout(false);
+            this.htPanelPageLeft.ResumeLayout(false);
+            this.htPanelPageLeft.PerformLayout();
+            this.htPanelPageRight.ResumeLayout(false);
+            this.htPanelPageRight.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htNumericUpDownPageIndex)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridViewDetail)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private MIROVIA.Controls.HTPanel htPanelRpt01;
+        private MIROVIA.Controls.HTComboBox htComboBoxStatus;
+        private MIROVIA.Controls.HTLabel htLabel9;
+        private MIROVIA.Controls.HTLabel htLabel5;
+        private MIROVIA.Controls.HTCheckBox htCheckBoxCheckDay;
+        private MIROVIA.Controls.HTTextBox htTextBoxRecordNo;
+        private MIROVIA.Controls.HTLabel htLabel6;
+        private System.Windows.Forms.TextBox textBoxTextRemark;
+        private System.Windows.Forms.Label label1;
+        private MIROVIA.Controls.HTCheckBox htCheckBoxMakeDay;
+        private MIROVIA.Controls.HTTextBox htTextBoxOprt;
+        private MIROVIA.Controls.HTLabel htLabel7;
+        private MIROVIA.Controls.HTTextBox htTextBoxStorageInfo;
+        private MIROVIA.Controls.HTLabel htLabel4;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalQuery;
+        private MIROVIA.Controls.HTDateTimePicker htDateTimePickerEndDay;
+        private MIROVIA.Controls.HTLabel htLabel2;
+        private MIROVIA.Controls.HTDateTimePicker htDateTimePickerStartDay;
+        private MIROVIA.Controls.HTLabel htLabel1;
+        private MIROVIA.Controls.HTPanel htPanel4;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalCancel;
+        private MIROVIA.Controls.HTPanel htPanel6;
+        private MIROVIA.Controls.HTPanel htPanel1;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalCheck;
+        private MIROVIA.Controls.HTPanel htPanel3;
+        private MIROVIA.Controls.HTPanel htPanel8;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalPrint;
+        private MIROVIA.Controls.HTPanel htPanel7;
+        private MIROVIA.Controls.HTPanel htPanel5;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalExport;
+        private MIROVIA.Controls.HTPanel htPanel2;
+        private MIROVIA.Controls.HTSplitContainer htSplitContainer1;
+        private MIROVIA.Controls.HTDataGridView htDataGridView1;
+        private MIROVIA.Controls.HTPanel htPanel1Page;
+        private MIROVIA.Controls.HTPanel htPanelPageLeft;
+        private System.Windows.Forms.Label labelPageInfo;
+        private MIROVIA.Controls.HTPanel htPanelPageRight;
+        private MIROVIA.Controls.HTLinkLabel htLinkLabelGotoPage;
+        private MIROVIA.Controls.HTNumericUpDown htNumericUpDownPageIndex;
+        private MIROVIA.Controls.HTLinkLabel htLinkLabelLastPage;
+        private MIROVIA.Controls.HTLinkLabel htLinkLabelNextPage;
+        private MIROVIA.Controls.HTLinkLabel htLinkLabelPrevPage;
+        private MIROVIA.Controls.HTLinkLabel htLinkLabelFirstPage;
+        private MIROVIA.Controls.HTDataGridView htDataGridViewDetail;
+    }
+}
