@@ -302,7 +302,7 @@ namespace MIROVIA.BackWorker
                         }
                     }
 
-                    if (Role.PointX > 200 || Role.PointX > 200)
+                    if (Role.PointX > 200 || Role.PointY > 200)
                     {
                         DialogService.ShowInfo("X或Y坐标不允许大于200！");
                         return;

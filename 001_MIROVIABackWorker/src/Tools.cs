@@ -16,7 +16,7 @@ namespace MIROVIA.BackWorker
     /// Static helpers for SQLite lookups, skill text templates and backup copies. Overloads taking
     /// a connection expect it to be open and leave it open.
     /// </summary>
-    public class Tools
+    public static class Tools
     {
         public static string GetUUID()
         {
@@ -293,7 +293,7 @@ namespace MIROVIA.BackWorker
         /// <param name="tips">技能祥述</param>
         /// <param name="token">分割符</param>
         /// <returns>技能祥述</returns>
-        public static string GetSkillValueTips(SQLiteConnection conn, int gradeID, string tips, char token, bool isGradeIndex = false, bool isSkillEffect = false)
+        public static string GetSkillValueTips(SQLiteConnection conn, int gradeID, string tips, char token = '&', bool isGradeIndex = false, bool isSkillEffect = false)
         {
             // Null or empty tips give null, not an empty string. Tips without the token character
             // come back unchanged and skip GetTips.
@@ -337,7 +337,7 @@ namespace MIROVIA.BackWorker
             return null;
         }
 
-        public static int GetGradeID(int id)
+        public static int GetGradeID(this int id)
         {
             // Maps 1–44 onto bands 1–10 of uneven width, e.g. 12 gives 4 and 44 gives 10. Anything
             // outside 1–44 gives 0.

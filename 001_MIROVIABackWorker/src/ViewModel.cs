@@ -120,7 +120,7 @@ namespace MIROVIA.BackWorker
         /// <summary>
         /// 发送
         /// </summary>
-        protected void Send(Exception ex, int token)
+        protected void Send(Exception ex, int token = MessengerToken.BackWorker_Exception)
         {
             Messenger.Default.Send(ex, token);
 

@@ -21,6 +21,98 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("其它")]	
         Other = 30,
+        [EnumDescription("新增")]
+        ADD = New,
+        [EnumDescription("新增")]
+        Add = New,
+        [EnumDescription("新增")]
+        AddNew = New,
+        [EnumDescription("新增")]
+        Append = New,
+        [EnumDescription("其它")]
+        Browse = Other,
+        [EnumDescription("新增")]
+        Creat = New,
+        [EnumDescription("新增")]
+        Create = New,
+        [EnumDescription("修改")]
+        EDIT = Modify,
+        [EnumDescription("修改")]
+        Edit = Modify,
+        [EnumDescription("新增")]
+        HTAppend = New,
+        [EnumDescription("修改")]
+        HTModify = Modify,
+        [EnumDescription("修改")]
+        HTModifySave = Modify,
+        [EnumDescription("新增")]
+        HTNewSave = New,
+        [EnumDescription("修改")]
+        Mod = Modify,
+        [EnumDescription("修改")]
+        ModifyRec = Modify,
+        [EnumDescription("新增")]
+        NewAdd = New,
+        [EnumDescription("新增")]
+        NewNext = New,
+        [EnumDescription("新增")]
+        NormalAdd = New,
+        [EnumDescription("修改")]
+        NormalEdit = Modify,
+        [EnumDescription("新增")]
+        NorneRixAdd = New,
+        [EnumDescription("新增")]
+        NorneRixStatusAdd = New,
+        [EnumDescription("修改")]
+        NorneRixStatusEdit = Modify,
+        [EnumDescription("修改")]
+        NorneRixUpdate = Modify,
+        [EnumDescription("新增")]
+        State_Add = New,
+        [EnumDescription("修改")]
+        State_Upd = Modify,
+        [EnumDescription("修改")]
+        UPDATE = Modify,
+        [EnumDescription("修改")]
+        Update = Modify,
+        [EnumDescription("新增")]
+        WIN_ADDNEW = New,
+        [EnumDescription("修改")]
+        WIN_UPDATE = Modify,
+        [EnumDescription("新增")]
+        WinAdd = New,
+        [EnumDescription("修改")]
+        WinModi = Modify,
+        [EnumDescription("修改")]
+        WinModify = Modify,
+        [EnumDescription("修改")]
+        WinStatusEdit = Modify,
+        [EnumDescription("新增")]
+        WinStatusNew = New,
+        [EnumDescription("新增")]
+        WinStatus_Add = New,
+        [EnumDescription("修改")]
+        WinStatus_Edit = Modify,
+        [EnumDescription("新增")]
+        WinStatus_New = New,
+        [EnumDescription("新增")]
+        toAdd = New,
+        [EnumDescription("修改")]
+        toAmend = Modify,
+        [EnumDescription("修改")]
+        修改 = Modify,
+        [EnumDescription("修改")]
+        修改显示 = Modify,
+        [EnumDescription("新增")]
+        新增 = New,
+        [EnumDescription("新增")]
+        新增显示 = New,
+        [EnumDescription("新增")]
+        新建 = New,
+        [EnumDescription("新增")]
+        添加 = New,
+        [EnumDescription("修改")]
+        编辑 = Modify,
     }
 
     /// <summary>
@@ -49,6 +141,20 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("抹零到角")]	
         Dime = 40,
+        [EnumDescription("抹零到百元")]
+        Accuracy10 = Hundred,
+        [EnumDescription("抹零到拾元")]
+        Accuracy20 = Ten,
+        [EnumDescription("抹零到元")]
+        Accuracy30 = One,
+        [EnumDescription("抹零到角")]
+        Accuracy40 = Dime,
+        [EnumDescription("抹零到角")]
+        Dot01 = Dime,
+        [EnumDescription("抹零到角")]
+        Dot1 = Dime,
+        [EnumDescription("抹零到元")]
+        ZERO_SECOND = One,
     }
     /// <summary>
     /// 抹零类型
@@ -76,6 +182,24 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("抹去零头")]		
         Erase = 40,
+        [EnumDescription("不抹零")]
+        NATURAL = NoZero,
+        [EnumDescription("抹去零头")]
+        ZeroCut = Erase,
+        [EnumDescription("四舍五入")]
+        ZeroNearNum = Round,
+        [EnumDescription("不抹零")]
+        ZeroNone = NoZero,
+        [EnumDescription("零头进位")]
+        ZeroUp = Carry,
+        [EnumDescription("不抹零")]
+        关闭 = NoZero,
+        [EnumDescription("抹去零头")]
+        去除 = Erase,
+        [EnumDescription("四舍五入")]
+        四舍五入 = Round,
+        [EnumDescription("零头进位")]
+        进位 = Carry,
     }
     /// <summary>
     /// 微信回复请求类型
@@ -187,6 +311,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("包含")]		
         Like = 20,
+        [EnumDescription("完全匹配")]
+        Normal = Equel,
     }
 
     /// <summary>

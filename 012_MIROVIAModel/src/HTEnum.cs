@@ -26,6 +26,12 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("东岸闸机")]
         DALVARIX_DoorMonitor = 20101,
+        [EnumDescription("数据库")]
+        AppVer = DB,
+        [EnumDescription("数据库")]
+        V10 = DB,
+        [EnumDescription("数据库")]
+        V20 = DB,
     }
     #endregion
 
@@ -78,6 +84,74 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("其它")]
         Other = 61,
+        [EnumDescription("AppConfig")]
+        AppConfig = 161,
+        [EnumDescription("AppSet")]
+        AppSet = 162,
+        [EnumDescription("Common")]
+        Common = 163,
+        [EnumDescription("FrmOpengIntervalMinuteClass")]
+        FrmOpengIntervalMinuteClass = 164,
+        [EnumDescription("GL")]
+        GL = 165,
+        [EnumDescription("HREmpType")]
+        HREmpType = 166,
+        [EnumDescription("HT系统")]
+        HT系统 = 167,
+        [EnumDescription("HolidayConfig")]
+        HolidayConfig = 168,
+        [EnumDescription("Main")]
+        Main = 169,
+        [EnumDescription("MngSet")]
+        MngSet = 170,
+        [EnumDescription("PartLimit")]
+        PartLimit = 171,
+        [EnumDescription("Public_Base")]
+        Public_Base = 172,
+        [EnumDescription("RepMgr")]
+        RepMgr = 173,
+        [EnumDescription("SYS")]
+        SYS = 174,
+        [EnumDescription("SYS_PARAM")]
+        SYS_PARAM = 175,
+        [EnumDescription("ShopTicket")]
+        ShopTicket = 176,
+        [EnumDescription("SptShop")]
+        SptShop = 177,
+        [EnumDescription("WinProject")]
+        WinProject = 178,
+        [EnumDescription("app_POS")]
+        app_POS = 179,
+        [EnumDescription("pcDaoSet")]
+        pcDaoSet = 180,
+        [EnumDescription("pcVenuetype")]
+        pcVenuetype = 181,
+        [EnumDescription("上课场馆参数")]
+        上课场馆参数 = 182,
+        [EnumDescription("停车场参数")]
+        停车场参数 = 183,
+        [EnumDescription("分店")]
+        分店 = 184,
+        [EnumDescription("单店")]
+        单店 = 185,
+        [EnumDescription("参数")]
+        参数 = 186,
+        [EnumDescription("场馆")]
+        场馆 = 187,
+        [EnumDescription("手牌管理")]
+        手牌管理 = 188,
+        [EnumDescription("授权控制")]
+        授权控制 = 189,
+        [EnumDescription("本机参数")]
+        本机参数 = 190,
+        [EnumDescription("自定义")]
+        自定义 = 191,
+        [EnumDescription("软件")]
+        软件 = 192,
+        [EnumDescription("门店")]
+        门店 = 193,
+        [EnumDescription("门店课程权限")]
+        门店课程权限 = 194,
     }
 
     /// <summary>
@@ -584,6 +658,142 @@ namespace MIROVIA.Model
         /// key already stored or compared as an integer.
         /// </summary>
         Other = 82,
+        [EnumDescription("AllTicket")]
+        AllTicket = 83,
+        [EnumDescription("EmpTypeCanBackMoney")]
+        EmpTypeCanBackMoney = 84,
+        [EnumDescription("EmpTypeCanDelPoint")]
+        EmpTypeCanDelPoint = 85,
+        [EnumDescription("Friday")]
+        Friday = 86,
+        [EnumDescription("FridayIsHoliday")]
+        FridayIsHoliday = 87,
+        [EnumDescription("FrmOpengIntervalMinute")]
+        FrmOpengIntervalMinute = 88,
+        [EnumDescription("GetLocalNavigate")]
+        GetLocalNavigate = 89,
+        [EnumDescription("IsFriday")]
+        IsFriday = 90,
+        [EnumDescription("IsHoliday")]
+        IsHoliday = 91,
+        [EnumDescription("IsSaturday")]
+        IsSaturday = 92,
+        [EnumDescription("IsSunDay")]
+        IsSunDay = 93,
+        [EnumDescription("IsSuperShopOper")]
+        IsSuperShopOper = 94,
+        [EnumDescription("Public_Base_WXEmpType")]
+        Public_Base_WXEmpType = 95,
+        [EnumDescription("Saturday")]
+        Saturday = 96,
+        [EnumDescription("SaturdayIsHoliday")]
+        SaturdayIsHoliday = 97,
+        [EnumDescription("ScopeType")]
+        ScopeType = 98,
+        [EnumDescription("SellPriceType")]
+        SellPriceType = 99,
+        [EnumDescription("SptShopIsAllVenue")]
+        SptShopIsAllVenue = 100,
+        [EnumDescription("SptShopIsVenueActive")]
+        SptShopIsVenueActive = 101,
+        [EnumDescription("SptShopScopeType")]
+        SptShopScopeType = 102,
+        [EnumDescription("Sunday")]
+        Sunday = 103,
+        [EnumDescription("SundayIsHoliday")]
+        SundayIsHoliday = 104,
+        [EnumDescription("TicketActive")]
+        TicketActive = 105,
+        [EnumDescription("VenueStatusColorBookTurn")]
+        VenueStatusColorBookTurn = 106,
+        [EnumDescription("VenuebillGenerateEmpNum")]
+        VenuebillGenerateEmpNum = 107,
+        [EnumDescription("VenuebillGenerateEndTime")]
+        VenuebillGenerateEndTime = 108,
+        [EnumDescription("VenuebillGenerateIsNextDay")]
+        VenuebillGenerateIsNextDay = 109,
+        [EnumDescription("VenuebillGenerateMinTimeLength")]
+        VenuebillGenerateMinTimeLength = 110,
+        [EnumDescription("VenuebillGenerateStartTime")]
+        VenuebillGenerateStartTime = 111,
+        [EnumDescription("WX_EMP_APP_ID")]
+        WX_EMP_APP_ID = 112,
+        [EnumDescription("gbIsSSPay")]
+        gbIsSSPay = 113,
+        [EnumDescription("gsSSPayID")]
+        gsSSPayID = 114,
+        [EnumDescription("gsSSPayKey")]
+        gsSSPayKey = 115,
+        [EnumDescription("上课签到后场馆可签到时长")]
+        上课签到后场馆可签到时长 = 116,
+        [EnumDescription("允许会员超卡")]
+        允许会员超卡 = 117,
+        [EnumDescription("决定微信售票的票")]
+        决定微信售票的票 = 118,
+        [EnumDescription("决定微信录入企业账户的票")]
+        决定微信录入企业账户的票 = 119,
+        [EnumDescription("刷新SQL库存时间")]
+        刷新SQL库存时间 = 120,
+        [EnumDescription("周五是否节假日")]
+        周五是否节假日 = 121,
+        [EnumDescription("周六是否节假日")]
+        周六是否节假日 = 122,
+        [EnumDescription("周日是否节假日")]
+        周日是否节假日 = 123,
+        [EnumDescription("商品售卖价格类型")]
+        商品售卖价格类型 = 124,
+        [EnumDescription("商品授权类型")]
+        商品授权类型 = 125,
+        [EnumDescription("商品销售价格方式")]
+        商品销售价格方式 = 126,
+        [EnumDescription("场馆营业单场馆列宽")]
+        场馆营业单场馆列宽 = 127,
+        [EnumDescription("场馆营业单场馆刷新时间")]
+        场馆营业单场馆刷新时间 = 128,
+        [EnumDescription("场馆营业单场馆字体大小")]
+        场馆营业单场馆字体大小 = 129,
+        [EnumDescription("场馆营业单场馆强制退计时时间")]
+        场馆营业单场馆强制退计时时间 = 130,
+        [EnumDescription("场馆营业单场馆行高")]
+        场馆营业单场馆行高 = 131,
+        [EnumDescription("场馆营业单场馆警告时间")]
+        场馆营业单场馆警告时间 = 132,
+        [EnumDescription("场馆营业单场馆超时时间")]
+        场馆营业单场馆超时时间 = 133,
+        [EnumDescription("开启鼠标单击添加商品")]
+        开启鼠标单击添加商品 = 134,
+        [EnumDescription("手牌管理_L后台租赁自动计时计费")]
+        手牌管理_L后台租赁自动计时计费 = 135,
+        [EnumDescription("授权商品范围类型")]
+        授权商品范围类型 = 136,
+        [EnumDescription("是否启用休假参数")]
+        是否启用休假参数 = 137,
+        [EnumDescription("是否启用商品")]
+        是否启用商品 = 138,
+        [EnumDescription("是否启用商品营业")]
+        是否启用商品营业 = 139,
+        [EnumDescription("是否周五休假")]
+        是否周五休假 = 140,
+        [EnumDescription("是否周六休假")]
+        是否周六休假 = 141,
+        [EnumDescription("是否周日休假")]
+        是否周日休假 = 142,
+        [EnumDescription("是否授权全部商品")]
+        是否授权全部商品 = 143,
+        [EnumDescription("本机默认导航")]
+        本机默认导航 = 144,
+        [EnumDescription("警告会员超卡")]
+        警告会员超卡 = 145,
+        [EnumDescription("设备售票时的套票规则")]
+        设备售票时的套票规则 = 146,
+        [EnumDescription("设备录入企业账户时的套票规则")]
+        设备录入企业账户时的套票规则 = 147,
+        [EnumDescription("门店课程_授权全部课程类型")]
+        门店课程_授权全部课程类型 = 148,
+        [EnumDescription("门店课程_授权方式")]
+        门店课程_授权方式 = 149,
+        [EnumDescription("门店课程_课程是否处于营业状态")]
+        门店课程_课程是否处于营业状态 = 150,
     }
 
     /// <summary>
@@ -615,6 +825,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("本机参数")]
         Local = 40,
+        [EnumDescription("BSBook")]
+        BSBook = 41,
     }
     #endregion
 
@@ -678,6 +890,68 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("代金券")]
         Coupon = 99,
+        [EnumDescription("支付宝支付")]
+        AliPayOuter = AliPay,
+        [EnumDescription("银行卡")]
+        Bank = BankCard,
+        [EnumDescription("现金")]
+        CashOuter = Money,
+        [EnumDescription("会员卡")]
+        Emp = EmpCard,
+        [EnumDescription("现金")]
+        Free = Money,
+        [EnumDescription("移动支付-SSApi")]
+        NetPayment = SSApiPay,
+        [EnumDescription("移动支付-SSApi")]
+        Online = SSApiPay,
+        [EnumDescription("银行卡")]
+        PayModeType_BankCard = BankCard,
+        [EnumDescription("会员卡")]
+        PayModeType_EmpCard = EmpCard,
+        [EnumDescription("现金")]
+        PayModeType_Money = Money,
+        [EnumDescription("移动支付-SSApi")]
+        Scan = SSApiPay,
+        [EnumDescription("微信支付")]
+        WeChat = TenPay,
+        [EnumDescription("移动支付-SSApi")]
+        Web = SSApiPay,
+        [EnumDescription("微信支付")]
+        Wechat = TenPay,
+        [EnumDescription("微信支付")]
+        eWeChatPay = TenPay,
+        [EnumDescription("移动支付-SS")]
+        iPaySSAppPay = SSPay,
+        [EnumDescription("移动支付-SS")]
+        iPaySSPay = SSPay,
+        [EnumDescription("移动支付-SS")]
+        丰付 = SSPay,
+        [EnumDescription("会员卡")]
+        会员卡 = EmpCard,
+        [EnumDescription("移动支付-SSApi")]
+        前台支付 = SSApiPay,
+        [EnumDescription("会员卡")]
+        员工卡 = EmpCard,
+        [EnumDescription("凭证")]
+        外部凭证 = Voucher,
+        [EnumDescription("微信支付")]
+        微信 = TenPay,
+        [EnumDescription("支付宝支付")]
+        支付宝 = AliPay,
+        [EnumDescription("微信支付")]
+        支付微信 = TenPay,
+        [EnumDescription("现金")]
+        特殊支付 = Money,
+        [EnumDescription("现金")]
+        现金 = Money,
+        [EnumDescription("移动支付-SSApi")]
+        网络支付 = SSApiPay,
+        [EnumDescription("银行卡")]
+        银行刷卡 = BankCard,
+        [EnumDescription("银行卡")]
+        银行卡 = BankCard,
+        [EnumDescription("会员卡")]
+        预存入款 = EmpCard,
     }
     #endregion
 
@@ -717,6 +991,100 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("布尔型")]
         BOOL = 50,
+        [EnumDescription("布尔型")]
+        Bool = BOOL,
+        [EnumDescription("字符型")]
+        CHAR = Varchar,
+        [EnumDescription("字符型")]
+        Char = Varchar,
+        [EnumDescription("字符型")]
+        Code = Varchar,
+        [EnumDescription("时间型")]
+        DATE = DateTime,
+        [EnumDescription("时间型")]
+        DATETIME = DateTime,
+        [EnumDescription("小数型")]
+        DECIMAL = Decimal,
+        [EnumDescription("时间型")]
+        Date = DateTime,
+        [EnumDescription("时间型")]
+        DateTimeType = DateTime,
+        [EnumDescription("时间型")]
+        Datetime = DateTime,
+        [EnumDescription("小数型")]
+        Enum = Decimal,
+        [EnumDescription("字符型")]
+        ForeignType = Varchar,
+        [EnumDescription("字符型")]
+        GUID = Varchar,
+        [EnumDescription("字符型")]
+        Guid = Varchar,
+        [EnumDescription("时间型")]
+        HTDateTime = DateTime,
+        [EnumDescription("数字型")]
+        HTInt = Int,
+        [EnumDescription("时间型")]
+        HTQueryFieldTypeDateTime = DateTime,
+        [EnumDescription("数字型")]
+        HTQueryFieldTypeInt = Int,
+        [EnumDescription("字符型")]
+        HTQueryFieldTypeString = Varchar,
+        [EnumDescription("字符型")]
+        HTVarChar = Varchar,
+        [EnumDescription("数字型")]
+        INT = Int,
+        [EnumDescription("数字型")]
+        INTEGER = Int,
+        [EnumDescription("字符型")]
+        NVarChar = Varchar,
+        [EnumDescription("字符型")]
+        NVarchar = Varchar,
+        [EnumDescription("小数型")]
+        Numeric = Decimal,
+        [EnumDescription("时间型")]
+        QFT_DATE = DateTime,
+        [EnumDescription("时间型")]
+        QFT_DateTime = DateTime,
+        [EnumDescription("小数型")]
+        QFT_Enum = Decimal,
+        [EnumDescription("小数型")]
+        QFT_NUMBER = Decimal,
+        [EnumDescription("字符型")]
+        QFT_STRING = Varchar,
+        [EnumDescription("字符型")]
+        QFT_String = Varchar,
+        [EnumDescription("字符型")]
+        STRING = Varchar,
+        [EnumDescription("数字型")]
+        Status = Int,
+        [EnumDescription("字符型")]
+        String = Varchar,
+        [EnumDescription("字符型")]
+        StringType = Varchar,
+        [EnumDescription("字符型")]
+        TEXT = Varchar,
+        [EnumDescription("时间型")]
+        TIME = DateTime,
+        [EnumDescription("字符型")]
+        Text = Varchar,
+        [EnumDescription("时间型")]
+        Time = DateTime,
+        [EnumDescription("字符型")]
+        VarChar = Varchar,
+        [EnumDescription("时间型")]
+        ftDate = DateTime,
+        [EnumDescription("时间型")]
+        ftDateTime = DateTime,
+        [EnumDescription("数字型")]
+        ftInt = Int,
+        [EnumDescription("字符型")]
+        ftString = Varchar,
+        [EnumDescription("时间型")]
+        stDate = DateTime,
+        [EnumDescription("数字型")]
+        stInt = Int,
+        [EnumDescription("字符型")]
+        stString = Varchar,
     }
 
     /// <summary>
@@ -766,6 +1134,178 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("包含")]
         Like = 41,
+        [EnumDescription("包含")]
+        BAOHAN = Like,
+        [EnumDescription("包含")]
+        BetweenAnd = Like,
+        [EnumDescription("包含")]
+        Contain = Like,
+        [EnumDescription("包含")]
+        ContainIn = Like,
+        [EnumDescription("包含")]
+        Contains = Like,
+        [EnumDescription("大于")]
+        DAYU = More,
+        [EnumDescription("等于")]
+        EQUAL = Equal,
+        [EnumDescription("等于")]
+        EQ_Equal = Equal,
+        [EnumDescription("大于等于")]
+        Egt = MoreEqual,
+        [EnumDescription("小于等于")]
+        Elt = LessEqual,
+        [EnumDescription("等于")]
+        Eq = Equal,
+        [EnumDescription("等于")]
+        EqualChar = Equal,
+        [EnumDescription("等于")]
+        EqualTo = Equal,
+        [EnumDescription("小于等于")]
+        ExpLThanEqu = LessEqual,
+        [EnumDescription("包含")]
+        ExpLike = Like,
+        [EnumDescription("大于")]
+        ExpThan = More,
+        [EnumDescription("等于")]
+        FullMatch = Equal,
+        [EnumDescription("大于等于")]
+        GE = MoreEqual,
+        [EnumDescription("大于等于")]
+        GE_GtAndEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GREATERTHANEQUAL = MoreEqual,
+        [EnumDescription("大于")]
+        GT_Gt = More,
+        [EnumDescription("大于等于")]
+        Ge = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreatEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreatThanEqual = MoreEqual,
+        [EnumDescription("大于")]
+        Greater = More,
+        [EnumDescription("大于等于")]
+        GreaterEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreaterOrEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreaterOrEquals = MoreEqual,
+        [EnumDescription("大于")]
+        GreaterThan = More,
+        [EnumDescription("大于等于")]
+        GreaterThanEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreaterThanOrEqual = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreaterThanOrEqualTo = MoreEqual,
+        [EnumDescription("大于等于")]
+        GreaterThanOrEquel = MoreEqual,
+        [EnumDescription("大于等于")]
+        HTGreaterEqual = MoreEqual,
+        [EnumDescription("小于等于")]
+        HTLessEqual = LessEqual,
+        [EnumDescription("包含")]
+        HTLikeBoth = Like,
+        [EnumDescription("包含")]
+        In = Like,
+        [EnumDescription("包含")]
+        Include = Like,
+        [EnumDescription("包含")]
+        IsContain = Like,
+        [EnumDescription("小于等于")]
+        LE = LessEqual,
+        [EnumDescription("小于等于")]
+        LESSTHAN = LessEqual,
+        [EnumDescription("小于等于")]
+        LE_LtAndEqual = LessEqual,
+        [EnumDescription("包含")]
+        LIKE = Like,
+        [EnumDescription("小于")]
+        LT_Lt = Less,
+        [EnumDescription("小于等于")]
+        Le = LessEqual,
+        [EnumDescription("小于等于")]
+        LessEqu = LessEqual,
+        [EnumDescription("小于等于")]
+        LessOrEqual = LessEqual,
+        [EnumDescription("小于等于")]
+        LessOrEquals = LessEqual,
+        [EnumDescription("小于等于")]
+        LessThan = LessEqual,
+        [EnumDescription("小于等于")]
+        LessThanEqual = LessEqual,
+        [EnumDescription("小于等于")]
+        LessThanOrEqual = LessEqual,
+        [EnumDescription("小于等于")]
+        LessThanOrEqualTo = LessEqual,
+        [EnumDescription("小于等于")]
+        LessThanOrEquel = LessEqual,
+        [EnumDescription("包含")]
+        Like2 = Like,
+        [EnumDescription("包含")]
+        LikeAll = Like,
+        [EnumDescription("包含")]
+        LikeAny = Like,
+        [EnumDescription("大于等于")]
+        MoreEqu = MoreEqual,
+        [EnumDescription("大于等于")]
+        MoreOrEqual = MoreEqual,
+        [EnumDescription("不等于")]
+        NE_NotEqual = NotEqual,
+        [EnumDescription("大于等于")]
+        Operator_Greater_EqualThan = MoreEqual,
+        [EnumDescription("包含")]
+        Operator_Include = Like,
+        [EnumDescription("小于等于")]
+        Operator_Less_EqualThan = LessEqual,
+        [EnumDescription("包含")]
+        TextIn = Like,
+        [EnumDescription("大于等于")]
+        ThanOrEqual = MoreEqual,
+        [EnumDescription("小于等于")]
+        XIAOYU_HUOZHEDENGYU = LessEqual,
+        [EnumDescription("等于")]
+        equeal = Equal,
+        [EnumDescription("大于")]
+        greateornoLess = More,
+        [EnumDescription("不等于")]
+        noEqual = NotEqual,
+        [EnumDescription("等于")]
+        noGreaterorLess = Equal,
+        [EnumDescription("等于")]
+        oEqual = Equal,
+        [EnumDescription("小于等于")]
+        oLessEqual = LessEqual,
+        [EnumDescription("包含")]
+        oLikeRight = Like,
+        [EnumDescription("大于等于")]
+        oMoreEqual = MoreEqual,
+        [EnumDescription("等于")]
+        全等 = Equal,
+        [EnumDescription("包含")]
+        包含 = Like,
+        [EnumDescription("大于等于")]
+        大于或等于 = MoreEqual,
+        [EnumDescription("大于等于")]
+        大于等于 = MoreEqual,
+        [EnumDescription("大于等于")]
+        大等于 = MoreEqual,
+        [EnumDescription("小于")]
+        小于 = Less,
+        [EnumDescription("小于等于")]
+        小于或等于 = LessEqual,
+        [EnumDescription("小于等于")]
+        小于等于 = LessEqual,
+        [EnumDescription("小于等于")]
+        小等于 = LessEqual,
+        [EnumDescription("包含")]
+        模糊包含 = Like,
+        [EnumDescription("包含")]
+        模糊查询包含 = Like,
+        [EnumDescription("包含")]
+        相似于 = Like,
+        [EnumDescription("等于")]
+        等于 = Equal,
     }
 
     /// <summary>
@@ -785,6 +1325,70 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("或者")]
         Or = 20,
+        [EnumDescription("并且")]
+        AND = And,
+        [EnumDescription("并且")]
+        AndBothBrackets = And,
+        [EnumDescription("并且")]
+        AndHasLeft = And,
+        [EnumDescription("并且")]
+        AndNewGroup = And,
+        [EnumDescription("并且")]
+        AndOr = And,
+        [EnumDescription("并且")]
+        HTANDB = And,
+        [EnumDescription("或者")]
+        HTOR = Or,
+        [EnumDescription("并且")]
+        JIESHU = And,
+        [EnumDescription("并且")]
+        NA = And,
+        [EnumDescription("并且")]
+        NONE = And,
+        [EnumDescription("并且")]
+        None = And,
+        [EnumDescription("并且")]
+        Normal = And,
+        [EnumDescription("或者")]
+        OR = Or,
+        [EnumDescription("并且")]
+        OperatorRelationAnd = And,
+        [EnumDescription("或者")]
+        OrBracketRight = Or,
+        [EnumDescription("或者")]
+        OrHasLeft = Or,
+        [EnumDescription("并且")]
+        Relation_And = And,
+        [EnumDescription("或者")]
+        Relation_Or = Or,
+        [EnumDescription("并且")]
+        and = And,
+        [EnumDescription("并且")]
+        orAnd = And,
+        [EnumDescription("并且")]
+        rAnd = And,
+        [EnumDescription("并且")]
+        与 = And,
+        [EnumDescription("并且")]
+        且 = And,
+        [EnumDescription("并且")]
+        和 = And,
+        [EnumDescription("并且")]
+        并 = And,
+        [EnumDescription("并且")]
+        并且 = And,
+        [EnumDescription("或者")]
+        或 = Or,
+        [EnumDescription("或者")]
+        或者 = Or,
+        [EnumDescription("并且")]
+        无 = And,
+        [EnumDescription("并且")]
+        条件与 = And,
+        [EnumDescription("并且")]
+        正常 = And,
+        [EnumDescription("并且")]
+        而且 = And,
     }
 
     /// <summary>
@@ -804,6 +1408,34 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("倒序")]
         Desc = 20,
+        [EnumDescription("正序")]
+        ASC = Asc,
+        [EnumDescription("正序")]
+        Ascending = Asc,
+        [EnumDescription("倒序")]
+        DESC = Desc,
+        [EnumDescription("倒序")]
+        Descend = Desc,
+        [EnumDescription("倒序")]
+        Descending = Desc,
+        [EnumDescription("倒序")]
+        HTDESC = Desc,
+        [EnumDescription("倒序")]
+        SortTypeDESC = Desc,
+        [EnumDescription("正序")]
+        Sort_UP = Asc,
+        [EnumDescription("倒序")]
+        stDesc = Desc,
+        [EnumDescription("倒序")]
+        倒序 = Desc,
+        [EnumDescription("倒序")]
+        倒排 = Desc,
+        [EnumDescription("正序")]
+        升序 = Asc,
+        [EnumDescription("倒序")]
+        递减 = Desc,
+        [EnumDescription("倒序")]
+        降序 = Desc,
     }
     #endregion
 
@@ -819,6 +1451,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("场地")]
         Venue = 10,
+        [EnumDescription("OwnerShop")]
+        OwnerShop = 11,
     }
     #endregion
 
@@ -840,6 +1474,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("取最大值")]
         Max = 20,
+        [EnumDescription("累加")]
+        按日期 = Add,
     }
     #endregion
     #endregion
@@ -978,6 +1614,134 @@ namespace MIROVIA.Model
         /// 8xxx hand-over, 9xxx mobile), so a new mobile print type would collide with 9002.
         /// </summary>
         Other = 9002,
+        [EnumDescription("充值单")]
+        AppConsume = EmpIn,
+        [EnumDescription("营业单")]
+        BSBillFrame = Bill,
+        [EnumDescription("营业单")]
+        BillBackPrint = Bill,
+        [EnumDescription("营业单")]
+        BillMaster = Bill,
+        [EnumDescription("营业单")]
+        BillPrint = Bill,
+        [EnumDescription("押金单")]
+        CardDeposit = Deposit,
+        [EnumDescription("报名单")]
+        CourseReg = TrainSign,
+        [EnumDescription("交班单")]
+        DayBill = HandOver,
+        [EnumDescription("交班单")]
+        DayBillDetail = HandOver,
+        [EnumDescription("交班单")]
+        DayBillNetPay = HandOver,
+        [EnumDescription("退款单")]
+        Emp_TuiKa = EmpOut,
+        [EnumDescription("出库单")]
+        INVSTORAGEOUT = StorageOut,
+        [EnumDescription("损耗单")]
+        INV_StorageLoss = StorageLoss,
+        [EnumDescription("入库单")]
+        InvSaveStorageIn = StorageIn,
+        [EnumDescription("入库单")]
+        InvStorageInCheck = StorageIn,
+        [EnumDescription("入库单")]
+        InvStorageInventoryCheck = StorageIn,
+        [EnumDescription("损耗单")]
+        InvStorageLoss = StorageLoss,
+        [EnumDescription("调拨单")]
+        InvStorageTransfer = StorageTransfer,
+        [EnumDescription("发票凭证")]
+        InvoiceForm = Invoice,
+        [EnumDescription("营业单")]
+        MemberCost = Bill,
+        [EnumDescription("营业单")]
+        Print001 = Bill,
+        [EnumDescription("营业单")]
+        Print002 = Bill,
+        [EnumDescription("营业单")]
+        Print_NetPlay = Bill,
+        [EnumDescription("营业单")]
+        RPHT1101 = Bill,
+        [EnumDescription("营业单")]
+        RP_BSHTBill = Bill,
+        [EnumDescription("营业单")]
+        RYSMMain = Bill,
+        [EnumDescription("营业单")]
+        RecordPrint_Normal = Bill,
+        [EnumDescription("营业单")]
+        S11 = Bill,
+        [EnumDescription("营业单")]
+        S12 = Bill,
+        [EnumDescription("营业单")]
+        S21 = Bill,
+        [EnumDescription("营业单")]
+        ScoreBill = Bill,
+        [EnumDescription("上课单")]
+        TRTrainRegNoReport = TrainReg,
+        [EnumDescription("上课单")]
+        TRTrainRegPriReport = TrainReg,
+        [EnumDescription("上课单")]
+        Train = TrainReg,
+        [EnumDescription("报名单")]
+        TrainCost = TrainSign,
+        [EnumDescription("营业单")]
+        Type_1002 = Bill,
+        [EnumDescription("营业单")]
+        _结账单 = Bill,
+        [EnumDescription("手机售票单")]
+        eTicket = WXSellTicket,
+        [EnumDescription("交班单")]
+        交班信息 = HandOver,
+        [EnumDescription("充值单")]
+        会员充值单 = EmpIn,
+        [EnumDescription("充值单")]
+        会员充值回执单 = EmpIn,
+        [EnumDescription("工本费")]
+        会员发卡回执单 = InCardDeposit,
+        [EnumDescription("退款单")]
+        会员扣款回执单 = EmpOut,
+        [EnumDescription("退款单")]
+        会员退卡回执单 = EmpOut,
+        [EnumDescription("退款单")]
+        会员退款 = EmpOut,
+        [EnumDescription("入库单")]
+        出入库 = StorageIn,
+        [EnumDescription("营业单")]
+        发手牌 = Bill,
+        [EnumDescription("销售单")]
+        商品销售 = SellGoods,
+        [EnumDescription("营业单")]
+        回收手牌 = Bill,
+        [EnumDescription("营业单")]
+        场地结账 = Bill,
+        [EnumDescription("营业单")]
+        场馆入场 = Bill,
+        [EnumDescription("工本费")]
+        工本费打证 = InCardDeposit,
+        [EnumDescription("盘点单")]
+        库存盘点单 = StorageInventory,
+        [EnumDescription("营业单")]
+        开场结算 = Bill,
+        [EnumDescription("销售单")]
+        快捷出租 = SellGoods,
+        [EnumDescription("营业单")]
+        手牌发放记录单 = Bill,
+        [EnumDescription("交班单")]
+        标签模板_交班单 = HandOver,
+        [EnumDescription("营业单")]
+        营业单 = Bill,
+        [EnumDescription("发票凭证")]
+        营业发票 = Invoice,
+        [EnumDescription("营业单")]
+        补打单其它收支 = Bill,
+        [EnumDescription("退课单")]
+        训练报名单退课 = TrainSignBack,
+        [EnumDescription("上课单")]
+        训练课程上课 = TrainReg,
+        [EnumDescription("报名单")]
+        课程报名号 = TrainSign,
+        [EnumDescription("手机售票单")]
+        门票销售打印 = WXSellTicket,
     }
 
     /// <summary>
@@ -1075,6 +1839,86 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("交班单")]
         HandOver = 801,
+        [EnumDescription("营业单")]
+        BSBillMaster = Bill,
+        [EnumDescription("付款单")]
+        BSBillPay = Pay,
+        [EnumDescription("付款单")]
+        BSNetPay = Pay,
+        [EnumDescription("上课单")]
+        BillSX = TrainReg,
+        [EnumDescription("付款单")]
+        Deposit = Pay,
+        [EnumDescription("短信单")]
+        GLSMSData = SMS,
+        [EnumDescription("营业单")]
+        MemberIn = Bill,
+        [EnumDescription("付款单")]
+        PayBody = Pay,
+        [EnumDescription("付款单")]
+        PaySX = Pay,
+        [EnumDescription("营业单")]
+        RT10 = Bill,
+        [EnumDescription("营业单")]
+        RT12 = Bill,
+        [EnumDescription("付款单")]
+        RT_Pay = Pay,
+        [EnumDescription("上课单")]
+        RT_TrainReg = TrainReg,
+        [EnumDescription("营业单")]
+        RT_VenuePos = Bill,
+        [EnumDescription("营业单")]
+        RYSFNo = Bill,
+        [EnumDescription("营业单")]
+        RYXFMain = Bill,
+        [EnumDescription("付款单")]
+        RecordType_Deposit = Pay,
+        [EnumDescription("营业单")]
+        RecordType_Handcard = Bill,
+        [EnumDescription("短信单")]
+        SMSData = SMS,
+        [EnumDescription("上课单")]
+        TRReg = TrainReg,
+        [EnumDescription("上课单")]
+        Train = TrainReg,
+        [EnumDescription("付款单")]
+        TrainPay = Pay,
+        [EnumDescription("上课单")]
+        TrainSign = TrainReg,
+        [EnumDescription("付款单")]
+        eCasherNo = Pay,
+        [EnumDescription("付款单")]
+        eNetPayNo = Pay,
+        [EnumDescription("短信单")]
+        ePartMessageNo = SMS,
+        [EnumDescription("短信单")]
+        eWXPartMessageNo = SMS,
+        [EnumDescription("交班单")]
+        交班 = HandOver,
+        [EnumDescription("付款单")]
+        付款记录 = Pay,
+        [EnumDescription("分赠单")]
+        会员分赠 = TicketShare,
+        [EnumDescription("付款单")]
+        会员收付款单 = Pay,
+        [EnumDescription("营业单")]
+        会员计费单 = Bill,
+        [EnumDescription("营业单")]
+        场馆营业 = Bill,
+        [EnumDescription("预订单")]
+        场馆预订 = Book,
+        [EnumDescription("入库单")]
+        库存入库_普通入库 = StorageIn,
+        [EnumDescription("出库单")]
+        库存出库_普通出库 = StorageOut,
+        [EnumDescription("损耗单")]
+        库存损耗_损耗登记 = StorageLoss,
+        [EnumDescription("盘点单")]
+        库存盘点_按仓盘点 = StorageInventory,
+        [EnumDescription("调拨单")]
+        库存调拨_调拨单 = StorageTransfer,
+        [EnumDescription("套票单")]
+        票包领取 = TicketPackage,
     }
     #endregion
 
@@ -1096,6 +1940,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("数据段")]
         Data = 20,
+        [EnumDescription("数据段")]
+        SectionType_Detail = Data,
+        [EnumDescription("空白段")]
+        SectionType_Head = Space,
     }
     #endregion
 
@@ -1147,6 +1995,20 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("二维码")]
         QRCode = 70,
+        [EnumDescription("条码")]
+        ControlType_BarCode = BarCode,
+        [EnumDescription("字段")]
+        ControlType_Field = Field,
+        [EnumDescription("图片")]
+        ControlType_Image = Image,
+        [EnumDescription("文本")]
+        ControlType_Label = Text,
+        [EnumDescription("线")]
+        ControlType_Line = Line,
+        [EnumDescription("二维码")]
+        ControlType_QRCode = QRCode,
+        [EnumDescription("文本")]
+        ControlType_Text = Text,
     }
     #endregion
 
@@ -1168,6 +2030,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("换行")]
         NewLine = 20,
+        [EnumDescription("截断")]
+        TruncType_Full = Trunc,
+        [EnumDescription("换行")]
+        TruncType_Powerful = NewLine,
     }
     #endregion
     #endregion
@@ -1215,6 +2081,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("卡片解冻")]
         Card_JieDong = 24,
+        [EnumDescription("卡片冻结")]
+        CardDongjie = Card_DongJie,
+        [EnumDescription("会员冻结")]
+        RetireAccountReason = Emp_DongJie,
     }
     #endregion
 
@@ -1248,6 +2118,22 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("数据日志")]
         Data = 50,
+        [EnumDescription("错误日志")]
+        AppException = Err,
+        [EnumDescription("数据日志")]
+        Dat = Data,
+        [EnumDescription("数据日志")]
+        DataInfo = Data,
+        [EnumDescription("数据日志")]
+        DataInfo2 = Data,
+        [EnumDescription("错误日志")]
+        Error = Err,
+        [EnumDescription("运行日志")]
+        Normal = Run,
+        [EnumDescription("运行日志")]
+        OprtInfo = Run,
+        [EnumDescription("错误日志")]
+        错误 = Err,
     }
     #endregion
     #endregion
@@ -1277,6 +2163,14 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("服务")]
         Service = 60,
+        [EnumDescription("注册码")]
+        OutCheckCode = CheckCode,
+        [EnumDescription("通知")]
+        OutPutMsg = Notice,
+        [EnumDescription("通知")]
+        第三方到系统类型 = Notice,
+        [EnumDescription("通知")]
+        系统到用户类型 = Notice,
     }
 
     /// <summary>
@@ -1320,6 +2214,18 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("其它")]
         Other = 99,
+        [EnumDescription("其它")]
+        None = Other,
+        [EnumDescription("其它")]
+        用户推送类型 = Other,
+        [EnumDescription("其它")]
+        用户有偿推送类型 = Other,
+        [EnumDescription("其它")]
+        直接发送类型 = Other,
+        [EnumDescription("其它")]
+        自动回复类型 = Other,
+        [EnumDescription("其它")]
+        问答发送类型 = Other,
     }
     #endregion
     #endregion
@@ -1343,6 +2249,200 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("正常")]
         Normal = 20,
+        [EnumDescription("正常")]
+        ACTIVE = Normal,
+        [EnumDescription("正常")]
+        ADD = Normal,
+        [EnumDescription("正常")]
+        Above = Normal,
+        [EnumDescription("正常")]
+        Active = Normal,
+        [EnumDescription("正常")]
+        Actived = Normal,
+        [EnumDescription("正常")]
+        Add = Normal,
+        [EnumDescription("正常")]
+        Available = Normal,
+        [EnumDescription("正常")]
+        BeUsed = Normal,
+        [EnumDescription("正常")]
+        Book = Normal,
+        [EnumDescription("正常")]
+        CURRENT = Normal,
+        [EnumDescription("已删除")]
+        Cancel = Delete,
+        [EnumDescription("正常")]
+        Certify = Normal,
+        [EnumDescription("正常")]
+        Check = Normal,
+        [EnumDescription("正常")]
+        Confirmed = Normal,
+        [EnumDescription("正常")]
+        Correct = Normal,
+        [EnumDescription("正常")]
+        CreateOver = Normal,
+        [EnumDescription("已删除")]
+        DELETE = Delete,
+        [EnumDescription("正常")]
+        Default = Normal,
+        [EnumDescription("已删除")]
+        Del = Delete,
+        [EnumDescription("已删除")]
+        Deleted = Delete,
+        [EnumDescription("已删除")]
+        Deleting = Delete,
+        [EnumDescription("已删除")]
+        Disable = Delete,
+        [EnumDescription("已删除")]
+        Disabled = Delete,
+        [EnumDescription("已删除")]
+        Discard = Delete,
+        [EnumDescription("正常")]
+        ES_Save = Normal,
+        [EnumDescription("正常")]
+        Edited = Normal,
+        [EnumDescription("正常")]
+        Enable = Normal,
+        [EnumDescription("正常")]
+        Enabled = Normal,
+        [EnumDescription("正常")]
+        EnabledFromInvoisys = Normal,
+        [EnumDescription("正常")]
+        EnumValid = Normal,
+        [EnumDescription("正常")]
+        Execute = Normal,
+        [EnumDescription("正常")]
+        Existed = Normal,
+        [EnumDescription("正常")]
+        Finish = Normal,
+        [EnumDescription("正常")]
+        Formal = Normal,
+        [EnumDescription("正常")]
+        HTAdd = Normal,
+        [EnumDescription("正常")]
+        HTNormal = Normal,
+        [EnumDescription("正常")]
+        HTRowStatusAudit = Normal,
+        [EnumDescription("正常")]
+        HTRowStatusNormal = Normal,
+        [EnumDescription("正常")]
+        InsUse = Normal,
+        [EnumDescription("正常")]
+        Insert = Normal,
+        [EnumDescription("已删除")]
+        Invalid = Delete,
+        [EnumDescription("已删除")]
+        LogDeleted = Delete,
+        [EnumDescription("正常")]
+        NORMAL = Normal,
+        [EnumDescription("正常")]
+        Normail = Normal,
+        [EnumDescription("已删除")]
+        NormalDelete = Delete,
+        [EnumDescription("已删除")]
+        NormalDeleted = Delete,
+        [EnumDescription("已删除")]
+        NormalInvalid = Delete,
+        [EnumDescription("正常")]
+        NormalUsed = Normal,
+        [EnumDescription("已删除")]
+        NotActive = Delete,
+        [EnumDescription("正常")]
+        OK = Normal,
+        [EnumDescription("正常")]
+        Posted = Normal,
+        [EnumDescription("正常")]
+        ROWSTATUS_NORMAL = Normal,
+        [EnumDescription("正常")]
+        ROW_EXIST = Normal,
+        [EnumDescription("正常")]
+        ReadOnly = Normal,
+        [EnumDescription("已删除")]
+        Remove = Delete,
+        [EnumDescription("已删除")]
+        Repeal = Delete,
+        [EnumDescription("正常")]
+        RowStatusNormal = Normal,
+        [EnumDescription("已删除")]
+        RowStatus_Del = Delete,
+        [EnumDescription("正常")]
+        RowStatus_Nomal = Normal,
+        [EnumDescription("正常")]
+        RowStatus_Normal = Normal,
+        [EnumDescription("正常")]
+        RowStatus_Now = Normal,
+        [EnumDescription("正常")]
+        Show = Normal,
+        [EnumDescription("正常")]
+        Spare = Normal,
+        [EnumDescription("正常")]
+        Standard = Normal,
+        [EnumDescription("已删除")]
+        TRASH = Delete,
+        [EnumDescription("正常")]
+        UnDelete = Normal,
+        [EnumDescription("正常")]
+        Use = Normal,
+        [EnumDescription("正常")]
+        UseFinish = Normal,
+        [EnumDescription("正常")]
+        Used = Normal,
+        [EnumDescription("正常")]
+        Valid = Normal,
+        [EnumDescription("正常")]
+        ValidD = Normal,
+        [EnumDescription("正常")]
+        WaitForAdd = Normal,
+        [EnumDescription("已删除")]
+        Waste = Delete,
+        [EnumDescription("正常")]
+        actived = Normal,
+        [EnumDescription("正常")]
+        c2_01 = Normal,
+        [EnumDescription("正常")]
+        eCreate = Normal,
+        [EnumDescription("已删除")]
+        eDelete = Delete,
+        [EnumDescription("正常")]
+        eNormal = Normal,
+        [EnumDescription("正常")]
+        emRowStatus20Normal = Normal,
+        [EnumDescription("正常")]
+        g20 = Normal,
+        [EnumDescription("已删除")]
+        isDelete = Delete,
+        [EnumDescription("正常")]
+        isNormal = Normal,
+        [EnumDescription("正常")]
+        rsActive = Normal,
+        [EnumDescription("正常")]
+        rsNormal = Normal,
+        [EnumDescription("正常")]
+        保持 = Normal,
+        [EnumDescription("已删除")]
+        删除 = Delete,
+        [EnumDescription("正常")]
+        启用 = Normal,
+        [EnumDescription("已删除")]
+        已全部删除 = Delete,
+        [EnumDescription("正常")]
+        已建立 = Normal,
+        [EnumDescription("正常")]
+        已核 = Normal,
+        [EnumDescription("正常")]
+        待增 = Normal,
+        [EnumDescription("正常")]
+        新建 = Normal,
+        [EnumDescription("正常")]
+        有效 = Normal,
+        [EnumDescription("正常")]
+        格式生成 = Normal,
+        [EnumDescription("正常")]
+        正常 = Normal,
+        [EnumDescription("正常")]
+        激活 = Normal,
+        [EnumDescription("正常")]
+        申请 = Normal,
     }
     #endregion
     #endregion
@@ -1413,6 +2513,18 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("培训订场")]
         Train = 30,
+        [EnumDescription("散客订场")]
+        BookTypeCommon = Common,
+        [EnumDescription("固定订场")]
+        BookTypeFix = Fix,
+        [EnumDescription("培训订场")]
+        BookTypeTrain = Train,
+        [EnumDescription("固定订场")]
+        固定 = Fix,
+        [EnumDescription("培训订场")]
+        培训 = Train,
+        [EnumDescription("散客订场")]
+        散客 = Common,
     }
     #endregion
 
@@ -1446,6 +2558,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("特价")]
         Special = 30,
+        [EnumDescription("未指定")]
+        PriceType_None = NoSpecify,
+        [EnumDescription("会员价格")]
+        PriceType_VIP = Emp,
     }
     #endregion
 
@@ -1467,6 +2583,18 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("吞卡")]
         EatCard = 20,
+        [EnumDescription("刷卡")]
+        HandCard = SwingCard,
+        [EnumDescription("吞卡")]
+        SwallowCard = EatCard,
+        [EnumDescription("吞卡")]
+        euEatCard = EatCard,
+        [EnumDescription("刷卡")]
+        euRFID = SwingCard,
+        [EnumDescription("刷卡")]
+        刷卡 = SwingCard,
+        [EnumDescription("吞卡")]
+        吞卡 = EatCard,
     }
 
     /// <summary>
@@ -1486,6 +2614,18 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("出")]
         Out = 20,
+        [EnumDescription("进")]
+        InHold = In,
+        [EnumDescription("出")]
+        OutHold = Out,
+        [EnumDescription("进")]
+        VIT_In = In,
+        [EnumDescription("进")]
+        入口 = In,
+        [EnumDescription("进")]
+        入场 = In,
+        [EnumDescription("出")]
+        出口 = Out,
     }
 
     /// <summary>
@@ -1529,6 +2669,30 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("会员卡")]
         EmpCard = 110,
+        [EnumDescription("手牌类型")]
+        HandCardType = HandCard,
+        [EnumDescription("会员应用")]
+        SysApp = EmpApp,
+        [EnumDescription("培训课程")]
+        TrainCourse = EmpTrain,
+        [EnumDescription("会员应用")]
+        VIT_EmpApp = EmpApp,
+        [EnumDescription("手牌类型")]
+        VIT_HandVenue = HandCard,
+        [EnumDescription("门票")]
+        VIT_Ticket = Ticket,
+        [EnumDescription("培训课程")]
+        VIT_TrainReg = EmpTrain,
+        [EnumDescription("二次准入")]
+        VIT_VenueGrant = VenueGrant,
+        [EnumDescription("会员卡")]
+        会员卡 = EmpCard,
+        [EnumDescription("会员应用")]
+        会员应用 = EmpApp,
+        [EnumDescription("手牌类型")]
+        手牌 = HandCard,
+        [EnumDescription("门票")]
+        门票 = Ticket,
     }
     #endregion
 
@@ -1598,6 +2762,28 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("维护")]
         Maintain = 710,
+        [EnumDescription("换场")]
+        Chg = BillChange,
+        [EnumDescription("换场")]
+        Event = BillChange,
+        [EnumDescription("换场")]
+        VenueChg = BillChange,
+        [EnumDescription("退订")]
+        反预订 = UnBook,
+        [EnumDescription("反结账")]
+        取消结账 = Counter,
+        [EnumDescription("开场")]
+        开场 = BillOpen,
+        [EnumDescription("换场")]
+        营业场馆调整 = BillChange,
+        [EnumDescription("结账")]
+        退场 = CheckOut,
+        [EnumDescription("预订")]
+        预订 = Book,
+        [EnumDescription("修改")]
+        预订修改 = BookModify,
+        [EnumDescription("换场")]
+        预订场馆调整 = BookChange,
     }
     #endregion
 
@@ -1643,6 +2829,20 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("已付")]
         Pay = 50,
+        [EnumDescription("已付")]
+        Billed = Pay,
+        [EnumDescription("预订")]
+        Booking = Book,
+        [EnumDescription("使用")]
+        Using = Use,
+        [EnumDescription("使用")]
+        已到 = Use,
+        [EnumDescription("已付")]
+        已结 = Pay,
+        [EnumDescription("空闲")]
+        空闲 = Free,
+        [EnumDescription("预订")]
+        预定 = Book,
     }
     #endregion
     #endregion
@@ -1672,6 +2872,46 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("按项目")]
         Item = 30,
+        [EnumDescription("按项目")]
+        Affiliate = Item,
+        [EnumDescription("按小类")]
+        Main = Type,
+        [EnumDescription("按小类")]
+        NumberOne = Type,
+        [EnumDescription("按项目")]
+        NumberTwo = Item,
+        [EnumDescription("按项目")]
+        SLSHOP02 = Item,
+        [EnumDescription("按项目")]
+        SL_ShopGoodsControl01 = Item,
+        [EnumDescription("按项目")]
+        TECPLUSMT = Item,
+        [EnumDescription("按项目")]
+        TKShopTicket = Item,
+        [EnumDescription("按项目")]
+        TR_Course = Item,
+        [EnumDescription("按项目")]
+        Ticket = Item,
+        [EnumDescription("按小类")]
+        TicketType = Type,
+        [EnumDescription("按项目")]
+        单品 = Item,
+        [EnumDescription("按项目")]
+        场馆 = Item,
+        [EnumDescription("按小类")]
+        场馆类型 = Type,
+        [EnumDescription("按项目")]
+        按商品 = Item,
+        [EnumDescription("按小类")]
+        按商品类型 = Type,
+        [EnumDescription("按项目")]
+        收费订单 = Item,
+        [EnumDescription("按小类")]
+        类型 = Type,
+        [EnumDescription("按项目")]
+        课程 = Item,
+        [EnumDescription("按小类")]
+        课程类型 = Type,
     }
     #endregion
 
@@ -1765,6 +3005,24 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("团体票换票")]
         GroupTicket = 60,
+        [EnumDescription("套票拆封")]
+        Point = Package,
+        [EnumDescription("线下售票")]
+        Pos手动 = Sell,
+        [EnumDescription("企业票")]
+        QYSQ = Company,
+        [EnumDescription("凭票入场")]
+        TST_VoucherOut = TicketIn,
+        [EnumDescription("网络售票")]
+        WXFB = NetSell,
+        [EnumDescription("线下售票")]
+        ZTSP = Sell,
+        [EnumDescription("线下售票")]
+        eSell = Sell,
+        [EnumDescription("线下售票")]
+        售票处 = Sell,
+        [EnumDescription("套票拆封")]
+        套餐消费 = Package,
     }
 
     /// <summary>
@@ -1802,6 +3060,32 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("失效")]
         Invalid = 50,
+        [EnumDescription("生成")]
+        WaitSell = Create,
+        [EnumDescription("售出")]
+        SellOut = Sell,
+        [EnumDescription("售出")]
+        销售 = Sell,
+        [EnumDescription("售出")]
+        待使用 = Sell,
+        [EnumDescription("售出")]
+        可使用 = Sell,
+        [EnumDescription("售出")]
+        Normal = Sell,
+        [EnumDescription("售出")]
+        Life = Sell,
+        [EnumDescription("售出")]
+        eSold = Sell,
+        [EnumDescription("售出")]
+        WaitGroup = Sell,
+        [EnumDescription("使用")]
+        Used = Use,
+        [EnumDescription("使用")]
+        TS_Use = Use,
+        [EnumDescription("出场")]
+        CHK_OUT = Out,
+        [EnumDescription("出场")]
+        TicketStatus_Return = Out,
     }
 
     /// <summary>
@@ -1833,6 +3117,26 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("散客")]
         Other = 31,
+        [EnumDescription("散客")]
+        BorrowOther = Other,
+        [EnumDescription("会员")]
+        QYOwe = Emp,
+        [EnumDescription("散客")]
+        TOT_Cloud = Other,
+        [EnumDescription("散客")]
+        TOT_On = Other,
+        [EnumDescription("微会员")]
+        WXOwe = EmpWX,
+        [EnumDescription("微会员")]
+        eWXEmp = EmpWX,
+        [EnumDescription("会员")]
+        会员 = Emp,
+        [EnumDescription("散客")]
+        商家所有 = Other,
+        [EnumDescription("微会员")]
+        微信会员 = EmpWX,
+        [EnumDescription("散客")]
+        游客 = Other,
     }
     #endregion
 
@@ -1854,6 +3158,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("微会员")]
         WXEmp = 20,
+        [EnumDescription("会员")]
+        会员 = Emp,
     }
 
     /// <summary>
@@ -1873,6 +3179,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("套票再分赠")]
         ReShare = 20,
+        [EnumDescription("会员应用")]
+        微信 = EmpApp,
     }
     #endregion
 
@@ -1894,6 +3202,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("购票")]
         Bill = 20,
+        [EnumDescription("分赠领取")]
+        领取分赠 = ReceiveShare,
     }
 
     /// <summary>
@@ -1931,6 +3241,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("回退")]
         Back = 290,
+        [EnumDescription("使用")]
+        消费 = Use,
+        [EnumDescription("领取分赠")]
+        领取分赠 = Receive,
     }
     #endregion
     #endregion
@@ -1954,6 +3268,16 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("补课")]
         PatchReg = 20,
+        [EnumDescription("上课")]
+        HRT_Normal = Reg,
+        [EnumDescription("补课")]
+        Patch = PatchReg,
+        [EnumDescription("上课")]
+        Private = Reg,
+        [EnumDescription("上课")]
+        刷课 = Reg,
+        [EnumDescription("补课")]
+        补做课时 = PatchReg,
     }
     #endregion
     #endregion
@@ -1977,6 +3301,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("充值")]
         EmpInOut = 120,
+        [EnumDescription("充值")]
+        eEmpIn = EmpInOut,
+        [EnumDescription("售票")]
+        eSellTicket = TicketBill,
     }
 
     /// <summary>
@@ -2002,6 +3330,10 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("反结账")]
         Counter = 40,
+        [EnumDescription("已付款")]
+        eChecked = Pay,
+        [EnumDescription("待确认")]
+        eSubed = WaitConfirm,
     }
     #endregion
     #endregion
@@ -2037,6 +3369,16 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("视频")]
         Video = 40,
+        [EnumDescription("图文")]
+        图文素材 = News,
+        [EnumDescription("图片")]
+        图片素材 = Image,
+        [EnumDescription("图文")]
+        文章 = News,
+        [EnumDescription("视频")]
+        视频素材 = Video,
+        [EnumDescription("语音")]
+        音频素材 = Voice,
     }
     #endregion
     #endregion
@@ -2095,6 +3437,16 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("云客户端版")]
         WebClient = 32,
+        [EnumDescription("测试版")]
+        Ver10 = Test,
+        [EnumDescription("局域网版")]
+        Ver20 = Net,
+        [EnumDescription("云服务器版")]
+        Ver31 = WebServer,
+        [EnumDescription("云客户端版")]
+        Ver32 = WebClient,
+        [EnumDescription("局域网版")]
+        正式 = Net,
     }
 
     /// <summary>
@@ -2190,6 +3542,36 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("损耗出库")]
         Out_Loss = 251,
+        [EnumDescription("手工入库")]
+        FromPurchase = In_Hand,
+        [EnumDescription("销售出库")]
+        GoodsTransSellExcel = Out_Sell,
+        [EnumDescription("手工入库")]
+        I13 = In_Hand,
+        [EnumDescription("手工出库")]
+        O13 = Out_Hand,
+        [EnumDescription("手工入库")]
+        PurchaseIn = In_Hand,
+        [EnumDescription("销售出库")]
+        SalesOut = Out_Sell,
+        [EnumDescription("销售出库")]
+        SellGoods = Out_Sell,
+        [EnumDescription("调拨出库")]
+        TransOut = Out_Transfer,
+        [EnumDescription("手工出库")]
+        出库 = Out_Hand,
+        [EnumDescription("损耗出库")]
+        损耗_损耗登记 = Out_Loss,
+        [EnumDescription("盘亏出库")]
+        盘点_按仓盘点_盘亏 = Out_Inventory,
+        [EnumDescription("盘盈入库")]
+        盘点_按仓盘点_盘盈 = In_Inventory,
+        [EnumDescription("调拨入库")]
+        调拨_调拨单_调入 = In_Transfer,
+        [EnumDescription("调拨出库")]
+        调拨_调拨单_调出 = Out_Transfer,
+        [EnumDescription("销售退货入库")]
+        退货 = In_BackGoods,
     }
 
     /// <summary>
@@ -2215,6 +3597,28 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("作废")]
         Cancel = 30,
+        [EnumDescription("作废")]
+        CANCEL = Cancel,
+        [EnumDescription("已审核")]
+        CHECK = Check,
+        [EnumDescription("已审核")]
+        CHECKED = Check,
+        [EnumDescription("已审核")]
+        Confirmed = Check,
+        [EnumDescription("待审核")]
+        DRAFT = Make,
+        [EnumDescription("待审核")]
+        Draft = Make,
+        [EnumDescription("待审核")]
+        Enter = Make,
+        [EnumDescription("待审核")]
+        NORMAL = Make,
+        [EnumDescription("作废")]
+        作废 = Cancel,
+        [EnumDescription("已审核")]
+        已确认 = Check,
+        [EnumDescription("待审核")]
+        新建 = Make,
     }
     #endregion
 
@@ -2236,6 +3640,12 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("客户")]
         Customer = 20,
+        [EnumDescription("供应商")]
+        Provider = Supplier,
+        [EnumDescription("供应商")]
+        供应商 = Supplier,
+        [EnumDescription("客户")]
+        客户 = Customer,
     }
     #endregion
     #endregion
@@ -2870,7 +4280,1905 @@ namespace MIROVIA.Model
         /// 其它
         /// </summary>
         Other = 123,
+        AbcUpdateSetup = 200,
+        BaseInfo = 201,
+        CLEAR = 202,
+        CommLog_Data = 203,
+        CommLog_Run = 204,
+        DataChangeNotice = 205,
+        DataChg_SysVenue = 206,
+        DeviceComLogView = 207,
+        IsPropTKTicketVoucherChange = 208,
+        IsShopHolidayChange = 209,
+        LeftMenuMakeData = 210,
+        MenuFun = 211,
+        MngSptHandCardInfo_Edit = 212,
+        ModelChange = 213,
+        Part = 214,
+        PhoneCall = 215,
+        ReDraw = 216,
+        RefreshMngSafety = 217,
+        RefreshMngSetIsAllApp = 218,
+        RefreshWin = 219,
+        ShopBaseTicket = 220,
+        ShowMoudle = 221,
+        SptShopVenue = 222,
+        UC_TRUST_ADDED = 223,
+        UC_TRUST_CHANGED = 224,
+        UpdateCode_75 = 225,
+        UpdateShopParam = 226,
+        V22Main_1 = 227,
+        Win_HRCompany_Change = 228,
+        _UPDATE_LIST_DATA_Nothing = 229,
+        _UPDATE_LIST_DATA_Ok = 230,
+        isPart = 231,
+        ucMngRole41Set = 232,
+        ucMngRole42Set = 233,
+        分店数据 = 234,
+        功能菜单图标 = 235,
+        场馆参数设置 = 236,
+        基础数据值_更新 = 237,
+        数据库变更 = 238,
+        短信模板设计 = 239,
+        重载菜单 = 240,
+        门店Index = 241,
     }
     #endregion
+    #endregion
+
+    #region 单据与业务
+    /// <summary>
+    /// 计费单明细类型
+    /// </summary>
+    [EnumDescription("计费单明细类型")]
+    public enum HTBillType
+    {
+        /// <summary>
+        /// 场馆预订
+        /// </summary>
+        [EnumDescription("场馆预订")]
+        SptVenueApp = 10,
+        [EnumDescription("场馆预订")]
+        场馆 = SptVenueApp,
+        [EnumDescription("场馆预订")]
+        BT_VenueHTPay = SptVenueApp,
+
+        /// <summary>
+        /// 场馆入场
+        /// </summary>
+        [EnumDescription("场馆入场")]
+        SptVenueOut = 20,
+        [EnumDescription("场馆入场")]
+        场馆入场 = SptVenueOut,
+
+        /// <summary>
+        /// 会员充值
+        /// </summary>
+        [EnumDescription("会员充值")]
+        HREmpApp = 30,
+        [EnumDescription("会员充值")]
+        HuiYuanChongZhi = HREmpApp,
+        [EnumDescription("会员充值")]
+        AppInByCharge = HREmpApp,
+        [EnumDescription("会员充值")]
+        充值续款 = HREmpApp,
+        [EnumDescription("会员充值")]
+        充值拔钱 = HREmpApp,
+        [EnumDescription("会员充值")]
+        扣款充 = HREmpApp,
+        [EnumDescription("会员充值")]
+        eEmpIn = HREmpApp,
+
+        /// <summary>
+        /// 会员赠送
+        /// </summary>
+        [EnumDescription("会员赠送")]
+        HREmpAppGave = 31,
+
+        /// <summary>
+        /// 会员转移
+        /// </summary>
+        [EnumDescription("会员转移")]
+        HREmpAppMigrate = 32,
+
+        /// <summary>
+        /// 会员发卡
+        /// </summary>
+        [EnumDescription("会员发卡")]
+        HREmpCardBill = 33,
+        [EnumDescription("会员发卡")]
+        发卡工本费 = HREmpCardBill,
+
+        /// <summary>
+        /// 会员退卡
+        /// </summary>
+        [EnumDescription("会员退卡")]
+        HREmpCardOut = 34,
+        [EnumDescription("会员退卡")]
+        退卡退工本费 = HREmpCardOut,
+
+        /// <summary>
+        /// 卡押金
+        /// </summary>
+        [EnumDescription("卡押金")]
+        HRCardDeposit = 40,
+        [EnumDescription("卡押金")]
+        CardDeposit = HRCardDeposit,
+
+        /// <summary>
+        /// 退卡押金
+        /// </summary>
+        [EnumDescription("退卡押金")]
+        HRCardDepositOut = 41,
+
+        /// <summary>
+        /// 商品销售
+        /// </summary>
+        [EnumDescription("商品销售")]
+        SLSell = 50,
+        [EnumDescription("商品销售")]
+        GoodsSellNormal = SLSell,
+        [EnumDescription("商品销售")]
+        SellGoods = SLSell,
+
+        /// <summary>
+        /// 商品赠送
+        /// </summary>
+        [EnumDescription("商品赠送")]
+        SLGive = 51,
+
+        /// <summary>
+        /// 商品退货
+        /// </summary>
+        [EnumDescription("商品退货")]
+        GoodsSellRefund = 52,
+
+        /// <summary>
+        /// 商品租赁
+        /// </summary>
+        [EnumDescription("商品租赁")]
+        SLLease = 60,
+        [EnumDescription("商品租赁")]
+        GoodsLeaseNormal = SLLease,
+
+        /// <summary>
+        /// 手牌租用
+        /// </summary>
+        [EnumDescription("手牌租用")]
+        SptHandCard = 70,
+        [EnumDescription("手牌租用")]
+        BillType_HandCardLease = SptHandCard,
+        [EnumDescription("手牌租用")]
+        BillTypeSPKChuPai = SptHandCard,
+
+        /// <summary>
+        /// 培训报名
+        /// </summary>
+        [EnumDescription("培训报名")]
+        TrainSign = 80,
+        [EnumDescription("培训报名")]
+        Train = TrainSign,
+        [EnumDescription("培训报名")]
+        TrainCost = TrainSign,
+        [EnumDescription("培训报名")]
+        CourseReg = TrainSign,
+        [EnumDescription("培训报名")]
+        SX = TrainSign,
+
+        /// <summary>
+        /// 培训退课
+        /// </summary>
+        [EnumDescription("培训退课")]
+        TrainSignBack = 81,
+        [EnumDescription("培训退课")]
+        SXBack = TrainSignBack,
+
+        /// <summary>
+        /// 其它收入
+        /// </summary>
+        [EnumDescription("其它收入")]
+        BSOtherInPay = 90,
+        [EnumDescription("其它收入")]
+        BSOtherInOutIn = BSOtherInPay,
+
+        /// <summary>
+        /// 其它支出
+        /// </summary>
+        [EnumDescription("其它支出")]
+        BSOtherOutPay = 91,
+        [EnumDescription("其它支出")]
+        BSOtherInOutOut = BSOtherOutPay,
+
+        /// <summary>
+        /// 门票销售
+        /// </summary>
+        [EnumDescription("门票销售")]
+        TKSell = 100,
+        [EnumDescription("门票销售")]
+        BillTypeMenPiao = TKSell,
+        [EnumDescription("门票销售")]
+        eTicketBill = TKSell,
+    }
+
+    /// <summary>
+    /// 预约类型
+    /// </summary>
+    [EnumDescription("预约类型")]
+    public enum HTBookType
+    {
+        /// <summary>
+        /// 场馆
+        /// </summary>
+        [EnumDescription("场馆")]
+        场馆 = 10,
+    }
+
+    /// <summary>
+    /// 收支类型
+    /// </summary>
+    [EnumDescription("收支类型")]
+    public enum HTOtherInOutType
+    {
+        /// <summary>
+        /// 收入
+        /// </summary>
+        [EnumDescription("收入")]
+        InMoney = 10,
+        [EnumDescription("收入")]
+        现金收入 = InMoney,
+        [EnumDescription("收入")]
+        InoutTypeIn = InMoney,
+
+        /// <summary>
+        /// 支出
+        /// </summary>
+        [EnumDescription("支出")]
+        OutMoney = 20,
+        [EnumDescription("支出")]
+        现金支出 = OutMoney,
+        [EnumDescription("支出")]
+        常规支出 = OutMoney,
+    }
+
+    /// <summary>
+    /// 网络支付交易类型
+    /// </summary>
+    [EnumDescription("网络支付交易类型")]
+    public enum HTNetPayTransType
+    {
+        /// <summary>
+        /// 付款
+        /// </summary>
+        [EnumDescription("付款")]
+        Pay = 10,
+        [EnumDescription("付款")]
+        付款 = Pay,
+        [EnumDescription("付款")]
+        Sale = Pay,
+        [EnumDescription("付款")]
+        Payment = Pay,
+        [EnumDescription("付款")]
+        Casher = Pay,
+        [EnumDescription("付款")]
+        Transaction = Pay,
+        [EnumDescription("付款")]
+        ePrepay = Pay,
+        [EnumDescription("付款")]
+        PayOut = Pay,
+
+        /// <summary>
+        /// 退款
+        /// </summary>
+        [EnumDescription("退款")]
+        Refund = 20,
+        [EnumDescription("退款")]
+        TransactionToRefund = Refund,
+        [EnumDescription("退款")]
+        BackPay = Refund,
+    }
+
+    /// <summary>
+    /// 网络支付状态
+    /// </summary>
+    [EnumDescription("网络支付状态")]
+    public enum HTNetPayStatus
+    {
+        /// <summary>
+        /// 等待支付
+        /// </summary>
+        [EnumDescription("等待支付")]
+        Waiting = 10,
+        [EnumDescription("等待支付")]
+        eDefault = Waiting,
+        [EnumDescription("等待支付")]
+        TransInit = Waiting,
+        [EnumDescription("等待支付")]
+        Start = Waiting,
+
+        /// <summary>
+        /// 交易成功
+        /// </summary>
+        [EnumDescription("交易成功")]
+        Success = 20,
+        [EnumDescription("交易成功")]
+        交易成功 = Success,
+        [EnumDescription("交易成功")]
+        PaySuccess = Success,
+        [EnumDescription("交易成功")]
+        Paied = Success,
+        [EnumDescription("交易成功")]
+        eSuccess = Success,
+        [EnumDescription("交易成功")]
+        Finish = Success,
+        [EnumDescription("交易成功")]
+        ReceiveSuccess = Success,
+        [EnumDescription("交易成功")]
+        Confirm = Success,
+
+        /// <summary>
+        /// 交易失败
+        /// </summary>
+        [EnumDescription("交易失败")]
+        Failure = 30,
+
+        /// <summary>
+        /// 交易关闭
+        /// </summary>
+        [EnumDescription("交易关闭")]
+        Close = 40,
+
+        /// <summary>
+        /// 已作废
+        /// </summary>
+        [EnumDescription("已作废")]
+        Invalid = 50,
+
+        /// <summary>
+        /// 已退款
+        /// </summary>
+        [EnumDescription("已退款")]
+        Refund = 60,
+        [EnumDescription("已退款")]
+        NetPayToBackPay = Refund,
+    }
+
+    /// <summary>
+    /// 网络支付渠道
+    /// </summary>
+    [EnumDescription("网络支付渠道")]
+    public enum HTNetPayChannel
+    {
+        /// <summary>
+        /// 支付宝
+        /// </summary>
+        [EnumDescription("支付宝")]
+        AliPay = 10,
+        [EnumDescription("支付宝")]
+        Zhifubao = AliPay,
+
+        /// <summary>
+        /// 微信
+        /// </summary>
+        [EnumDescription("微信")]
+        WeChat = 20,
+        [EnumDescription("微信")]
+        Weixin = WeChat,
+        [EnumDescription("微信")]
+        eWX = WeChat,
+    }
+
+    /// <summary>
+    /// 数据字段类型
+    /// </summary>
+    [EnumDescription("数据字段类型")]
+    public enum HTDataFieldType
+    {
+        /// <summary>
+        /// 字符
+        /// </summary>
+        [EnumDescription("字符")]
+        C = 10,
+        [EnumDescription("字符")]
+        String = C,
+        [EnumDescription("字符")]
+        StringType = C,
+        [EnumDescription("字符")]
+        HTTypeChar = C,
+        [EnumDescription("字符")]
+        FieldChr = C,
+        [EnumDescription("字符")]
+        Varchar = C,
+
+        /// <summary>
+        /// 整数
+        /// </summary>
+        [EnumDescription("整数")]
+        N = 20,
+        [EnumDescription("整数")]
+        Int = N,
+        [EnumDescription("整数")]
+        IntegerType = N,
+        [EnumDescription("整数")]
+        HTTypeInteger = N,
+        [EnumDescription("整数")]
+        FieldInt = N,
+        [EnumDescription("整数")]
+        FieldType_Integer = N,
+
+        /// <summary>
+        /// 小数
+        /// </summary>
+        [EnumDescription("小数")]
+        D = 30,
+        [EnumDescription("小数")]
+        Decimal = D,
+        [EnumDescription("小数")]
+        DecimalType = D,
+        [EnumDescription("小数")]
+        HTTypeDecimal = D,
+        [EnumDescription("小数")]
+        FieldDec = D,
+        [EnumDescription("小数")]
+        FieldType_Currency = D,
+
+        /// <summary>
+        /// 日期时间
+        /// </summary>
+        [EnumDescription("日期时间")]
+        Date = 40,
+        [EnumDescription("日期时间")]
+        DateTime = Date,
+        [EnumDescription("日期时间")]
+        DateTimeType = Date,
+        [EnumDescription("日期时间")]
+        HTTypeDateTime = Date,
+        [EnumDescription("日期时间")]
+        FieldDate = Date,
+        [EnumDescription("日期时间")]
+        FieldType_Time = Date,
+
+        /// <summary>
+        /// 是否
+        /// </summary>
+        [EnumDescription("是否")]
+        B = 50,
+        [EnumDescription("是否")]
+        FieldType_Bool = B,
+    }
+
+    /// <summary>
+    /// 租赁单据状态
+    /// </summary>
+    [EnumDescription("租赁单据状态")]
+    public enum HTGoodsLeaseBillStatus
+    {
+        /// <summary>
+        /// 未归还
+        /// </summary>
+        [EnumDescription("未归还")]
+        Lease = 10,
+        [EnumDescription("未归还")]
+        未归还 = Lease,
+        [EnumDescription("未归还")]
+        None = Lease,
+
+        /// <summary>
+        /// 已归还
+        /// </summary>
+        [EnumDescription("已归还")]
+        Back = 20,
+        [EnumDescription("已归还")]
+        BackGoods = Back,
+        [EnumDescription("已归还")]
+        BackEnd = Back,
+
+        /// <summary>
+        /// 已丢失
+        /// </summary>
+        [EnumDescription("已丢失")]
+        Lose = 30,
+        [EnumDescription("已丢失")]
+        Sell = Lose,
+    }
+
+    /// <summary>
+    /// 手牌租用状态
+    /// </summary>
+    [EnumDescription("手牌租用状态")]
+    public enum HTHandCardBillStatus
+    {
+        /// <summary>
+        /// 租用中
+        /// </summary>
+        [EnumDescription("租用中")]
+        Normal = 10,
+        [EnumDescription("租用中")]
+        租用状态 = Normal,
+        [EnumDescription("租用中")]
+        等待 = Normal,
+        [EnumDescription("租用中")]
+        未结算 = Normal,
+        [EnumDescription("租用中")]
+        未归还 = Normal,
+        [EnumDescription("租用中")]
+        NotCheckOut = Normal,
+        [EnumDescription("租用中")]
+        Dispatch = Normal,
+        [EnumDescription("租用中")]
+        HandCardBillStatus_Open = Normal,
+
+        /// <summary>
+        /// 已归还
+        /// </summary>
+        [EnumDescription("已归还")]
+        GoOut = 20,
+        [EnumDescription("已归还")]
+        已返还 = GoOut,
+        [EnumDescription("已归还")]
+        回收计费 = GoOut,
+
+        /// <summary>
+        /// 已丢失
+        /// </summary>
+        [EnumDescription("已丢失")]
+        Lose = 30,
+        [EnumDescription("已丢失")]
+        已丢失 = Lose,
+        [EnumDescription("已丢失")]
+        HandCardBillStatus_Lost = Lose,
+    }
+
+    /// <summary>
+    /// 手牌事件类型
+    /// </summary>
+    [EnumDescription("手牌事件类型")]
+    public enum HTHandCardEvtType
+    {
+        /// <summary>
+        /// 发卡
+        /// </summary>
+        [EnumDescription("发卡")]
+        HandCardEvtType_Grant = 10,
+        [EnumDescription("发卡")]
+        发卡 = HandCardEvtType_Grant,
+        [EnumDescription("发卡")]
+        New = HandCardEvtType_Grant,
+
+        /// <summary>
+        /// 出牌
+        /// </summary>
+        [EnumDescription("出牌")]
+        HandCardEvtType_Send = 20,
+        [EnumDescription("出牌")]
+        ChuPai = HandCardEvtType_Send,
+        [EnumDescription("出牌")]
+        HCET_VenueIn = HandCardEvtType_Send,
+
+        /// <summary>
+        /// 收牌
+        /// </summary>
+        [EnumDescription("收牌")]
+        HandCardEvtType_Back = 30,
+        [EnumDescription("收牌")]
+        HCET_VenueOut = HandCardEvtType_Back,
+
+        /// <summary>
+        /// 挂失
+        /// </summary>
+        [EnumDescription("挂失")]
+        HandCardEvtType_Lost = 40,
+        [EnumDescription("挂失")]
+        挂失 = HandCardEvtType_Lost,
+
+        /// <summary>
+        /// 解挂
+        /// </summary>
+        [EnumDescription("解挂")]
+        解挂 = 50,
+
+        /// <summary>
+        /// 损坏
+        /// </summary>
+        [EnumDescription("损坏")]
+        损坏 = 60,
+    }
+
+    /// <summary>
+    /// 会员业务类型
+    /// </summary>
+    [EnumDescription("会员业务类型")]
+    public enum HTEmpBusinessType
+    {
+        /// <summary>
+        /// 微会员
+        /// </summary>
+        [EnumDescription("微会员")]
+        EmpWX = 10,
+
+        /// <summary>
+        /// 会员
+        /// </summary>
+        [EnumDescription("会员")]
+        Emp = 20,
+
+        /// <summary>
+        /// 企业员工
+        /// </summary>
+        [EnumDescription("企业员工")]
+        CompanyEmp = 30,
+
+        /// <summary>
+        /// 散客
+        /// </summary>
+        [EnumDescription("散客")]
+        Other = 31,
+    }
+
+    /// <summary>
+    /// 应用类型
+    /// </summary>
+    [EnumDescription("应用类型")]
+    public enum HTAppType
+    {
+        /// <summary>
+        /// 储值
+        /// </summary>
+        [EnumDescription("储值")]
+        Storage = 10,
+        [EnumDescription("储值")]
+        储值 = Storage,
+        [EnumDescription("储值")]
+        Money = Storage,
+        [EnumDescription("储值")]
+        Value = Storage,
+        [EnumDescription("储值")]
+        Comsume = Storage,
+        [EnumDescription("储值")]
+        HTAmount = Storage,
+        [EnumDescription("储值")]
+        余额 = Storage,
+        [EnumDescription("储值")]
+        钱包余额 = Storage,
+        [EnumDescription("储值")]
+        金额卡 = Storage,
+        [EnumDescription("储值")]
+        储值卡 = Storage,
+        [EnumDescription("储值")]
+        储值应用 = Storage,
+        [EnumDescription("储值")]
+        账户 = Storage,
+        [EnumDescription("储值")]
+        PC = Storage,
+
+        /// <summary>
+        /// 计次
+        /// </summary>
+        [EnumDescription("计次")]
+        Times = 20,
+        [EnumDescription("计次")]
+        计次 = Times,
+        [EnumDescription("计次")]
+        Count = Times,
+        [EnumDescription("计次")]
+        HTCount = Times,
+        [EnumDescription("计次")]
+        次数 = Times,
+        [EnumDescription("计次")]
+        充值计数 = Times,
+        [EnumDescription("计次")]
+        计次卡 = Times,
+        [EnumDescription("计次")]
+        计次应用 = Times,
+        [EnumDescription("计次")]
+        优惠卡 = Times,
+        [EnumDescription("计次")]
+        POS = Times,
+
+        /// <summary>
+        /// 期限
+        /// </summary>
+        [EnumDescription("期限")]
+        Limit = 30,
+        [EnumDescription("期限")]
+        期限 = Limit,
+        [EnumDescription("期限")]
+        Day = Limit,
+        [EnumDescription("期限")]
+        Period = Limit,
+        [EnumDescription("期限")]
+        TimeType = Limit,
+        [EnumDescription("期限")]
+        AT_Time = Limit,
+        [EnumDescription("期限")]
+        HTTime = Limit,
+        [EnumDescription("期限")]
+        记时 = Limit,
+        [EnumDescription("期限")]
+        充值计时 = Limit,
+        [EnumDescription("期限")]
+        时效卡 = Limit,
+        [EnumDescription("期限")]
+        期限卡 = Limit,
+        [EnumDescription("期限")]
+        计时应用 = Limit,
+        [EnumDescription("期限")]
+        卡项 = Limit,
+        [EnumDescription("期限")]
+        特殊 = Limit,
+        [EnumDescription("期限")]
+        不计值 = Limit,
+        [EnumDescription("期限")]
+        HTAuth = Limit,
+
+        /// <summary>
+        /// 积分
+        /// </summary>
+        [EnumDescription("积分")]
+        Point = 40,
+    }
+
+    /// <summary>
+    /// 日志类型
+    /// </summary>
+    [EnumDescription("日志类型")]
+    public enum HTLogType
+    {
+        /// <summary>
+        /// 系统日志
+        /// </summary>
+        [EnumDescription("系统日志")]
+        System = 10,
+        [EnumDescription("系统日志")]
+        SysDeal = System,
+        [EnumDescription("系统日志")]
+        加载 = System,
+        [EnumDescription("系统日志")]
+        系统 = System,
+        [EnumDescription("系统日志")]
+        DbVisit = System,
+        [EnumDescription("系统日志")]
+        Player = System,
+        [EnumDescription("系统日志")]
+        系统操作员 = System,
+        [EnumDescription("系统日志")]
+        系统操作 = System,
+        [EnumDescription("系统日志")]
+        DataBase = System,
+        [EnumDescription("系统日志")]
+        tlThread = System,
+        [EnumDescription("系统日志")]
+        系统重要日志 = System,
+        [EnumDescription("系统日志")]
+        运行 = System,
+        [EnumDescription("系统日志")]
+        SysMonitor = System,
+        [EnumDescription("系统日志")]
+        灯光控制 = System,
+        [EnumDescription("系统日志")]
+        DeviceManager = System,
+        [EnumDescription("系统日志")]
+        核心操作 = System,
+        [EnumDescription("系统日志")]
+        重要操作 = System,
+        [EnumDescription("系统日志")]
+        InstallModify = System,
+        [EnumDescription("系统日志")]
+        数据库操作 = System,
+        [EnumDescription("系统日志")]
+        系统日志 = System,
+        [EnumDescription("系统日志")]
+        业务监控 = System,
+        [EnumDescription("系统日志")]
+        Administrator = System,
+        [EnumDescription("系统日志")]
+        SysOpen = System,
+        [EnumDescription("系统日志")]
+        InstSet = System,
+
+        /// <summary>
+        /// 登录日志
+        /// </summary>
+        [EnumDescription("登录日志")]
+        Login = 20,
+        [EnumDescription("登录日志")]
+        LoginForm = Login,
+        [EnumDescription("登录日志")]
+        Loigin = Login,
+        [EnumDescription("登录日志")]
+        系统启动 = Login,
+        [EnumDescription("登录日志")]
+        LoginOperate = Login,
+        [EnumDescription("登录日志")]
+        操作员登录 = Login,
+        [EnumDescription("登录日志")]
+        ltProgram = Login,
+        [EnumDescription("登录日志")]
+        Logon_Open = Login,
+
+        /// <summary>
+        /// 进入窗口
+        /// </summary>
+        [EnumDescription("进入窗口")]
+        OpenWin = 30,
+        [EnumDescription("进入窗口")]
+        Frm = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗口跳转 = OpenWin,
+        [EnumDescription("进入窗口")]
+        HTFrmRPRecordSection = OpenWin,
+        [EnumDescription("进入窗口")]
+        Open = OpenWin,
+        [EnumDescription("进入窗口")]
+        OprtForm = OpenWin,
+        [EnumDescription("进入窗口")]
+        浏览 = OpenWin,
+        [EnumDescription("进入窗口")]
+        WinOpen = OpenWin,
+        [EnumDescription("进入窗口")]
+        LogType_01_进入窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        营业720_进出查询 = OpenWin,
+        [EnumDescription("进入窗口")]
+        opencm = OpenWin,
+        [EnumDescription("进入窗口")]
+        策略设置窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        Browse = OpenWin,
+        [EnumDescription("进入窗口")]
+        Manage = OpenWin,
+        [EnumDescription("进入窗口")]
+        HTLogType30 = OpenWin,
+        [EnumDescription("进入窗口")]
+        主窗体ListClick = OpenWin,
+        [EnumDescription("进入窗口")]
+        Read = OpenWin,
+        [EnumDescription("进入窗口")]
+        OpenWindow = OpenWin,
+        [EnumDescription("进入窗口")]
+        Visit = OpenWin,
+        [EnumDescription("进入窗口")]
+        打开窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        PageAccess = OpenWin,
+        [EnumDescription("进入窗口")]
+        Browser = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗口控制 = OpenWin,
+        [EnumDescription("进入窗口")]
+        OprtQuery = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗口操作 = OpenWin,
+        [EnumDescription("进入窗口")]
+        Tab_TKShopTicket_Enter = OpenWin,
+        [EnumDescription("进入窗口")]
+        UI = OpenWin,
+        [EnumDescription("进入窗口")]
+        Query = OpenWin,
+        [EnumDescription("进入窗口")]
+        Information = OpenWin,
+        [EnumDescription("进入窗口")]
+        _P_EnterWin = OpenWin,
+        [EnumDescription("进入窗口")]
+        功能窗口操作 = OpenWin,
+        [EnumDescription("进入窗口")]
+        浏览数据 = OpenWin,
+        [EnumDescription("进入窗口")]
+        View_History = OpenWin,
+        [EnumDescription("进入窗口")]
+        HTLog_DataBase_Open = OpenWin,
+        [EnumDescription("进入窗口")]
+        APP_WIN_OPEN = OpenWin,
+        [EnumDescription("进入窗口")]
+        View = OpenWin,
+        [EnumDescription("进入窗口")]
+        Operate = OpenWin,
+        [EnumDescription("进入窗口")]
+        浏览单据 = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入窗 = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗体操作 = OpenWin,
+        [EnumDescription("进入窗口")]
+        打开 = OpenWin,
+        [EnumDescription("进入窗口")]
+        打开数据维护功能 = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入菜单 = OpenWin,
+        [EnumDescription("进入窗口")]
+        JINRU = OpenWin,
+        [EnumDescription("进入窗口")]
+        E = OpenWin,
+        [EnumDescription("进入窗口")]
+        查询窗口 = OpenWin,
+        [EnumDescription("进入窗口")]
+        访问窗体 = OpenWin,
+        [EnumDescription("进入窗口")]
+        WindowLog = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入 = OpenWin,
+        [EnumDescription("进入窗口")]
+        g30 = OpenWin,
+        [EnumDescription("进入窗口")]
+        ModuleOpen = OpenWin,
+        [EnumDescription("进入窗口")]
+        功能查询 = OpenWin,
+        [EnumDescription("进入窗口")]
+        查询资料 = OpenWin,
+        [EnumDescription("进入窗口")]
+        窗体及其他按钮操作记录 = OpenWin,
+        [EnumDescription("进入窗口")]
+        OpenForm = OpenWin,
+        [EnumDescription("进入窗口")]
+        OprtWin = OpenWin,
+        [EnumDescription("进入窗口")]
+        WinOprt = OpenWin,
+        [EnumDescription("进入窗口")]
+        打开页面查询 = OpenWin,
+        [EnumDescription("进入窗口")]
+        H000027_OpenWin = OpenWin,
+        [EnumDescription("进入窗口")]
+        MngTreeInto = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入模块 = OpenWin,
+        [EnumDescription("进入窗口")]
+        VisitWin = OpenWin,
+        [EnumDescription("进入窗口")]
+        emLogType30UI操作 = OpenWin,
+        [EnumDescription("进入窗口")]
+        LT30 = OpenWin,
+        [EnumDescription("进入窗口")]
+        Main = OpenWin,
+        [EnumDescription("进入窗口")]
+        ENTER = OpenWin,
+        [EnumDescription("进入窗口")]
+        进入窗体 = OpenWin,
+        [EnumDescription("进入窗口")]
+        GoInWin = OpenWin,
+        [EnumDescription("进入窗口")]
+        导航 = OpenWin,
+        [EnumDescription("进入窗口")]
+        NormalOperate = OpenWin,
+        [EnumDescription("进入窗口")]
+        AdvDataConsole = OpenWin,
+        [EnumDescription("进入窗口")]
+        Base = OpenWin,
+        [EnumDescription("进入窗口")]
+        Enter = OpenWin,
+
+        /// <summary>
+        /// 基础数据
+        /// </summary>
+        [EnumDescription("基础数据")]
+        BaseData = 40,
+        [EnumDescription("基础数据")]
+        Oprt = BaseData,
+        [EnumDescription("基础数据")]
+        OprtFun = BaseData,
+        [EnumDescription("基础数据")]
+        Exam03 = BaseData,
+        [EnumDescription("基础数据")]
+        TabletOprt = BaseData,
+        [EnumDescription("基础数据")]
+        GatherPlan = BaseData,
+        [EnumDescription("基础数据")]
+        HTGL = BaseData,
+        [EnumDescription("基础数据")]
+        节假日管理 = BaseData,
+        [EnumDescription("基础数据")]
+        GLMng = BaseData,
+        [EnumDescription("基础数据")]
+        OprtLog = BaseData,
+        [EnumDescription("基础数据")]
+        isOprtFun = BaseData,
+        [EnumDescription("基础数据")]
+        Class3 = BaseData,
+        [EnumDescription("基础数据")]
+        LOG_OPRT = BaseData,
+        [EnumDescription("基础数据")]
+        公司分店 = BaseData,
+        [EnumDescription("基础数据")]
+        BaseInfo = BaseData,
+        [EnumDescription("基础数据")]
+        LogTypeData = BaseData,
+        [EnumDescription("基础数据")]
+        RecordInfo = BaseData,
+        [EnumDescription("基础数据")]
+        基本数据 = BaseData,
+        [EnumDescription("基础数据")]
+        BasicData = BaseData,
+        [EnumDescription("基础数据")]
+        RepMgr = BaseData,
+        [EnumDescription("基础数据")]
+        Edit = BaseData,
+        [EnumDescription("基础数据")]
+        Mod = BaseData,
+        [EnumDescription("基础数据")]
+        ObjData = BaseData,
+        [EnumDescription("基础数据")]
+        MngData = BaseData,
+        [EnumDescription("基础数据")]
+        EditData = BaseData,
+        [EnumDescription("基础数据")]
+        表对象 = BaseData,
+        [EnumDescription("基础数据")]
+        BindingOperator = BaseData,
+        [EnumDescription("基础数据")]
+        RemoveBindingOperator = BaseData,
+        [EnumDescription("基础数据")]
+        UpdateData = BaseData,
+        [EnumDescription("基础数据")]
+        DeleteData = BaseData,
+        [EnumDescription("基础数据")]
+        DataOperation = BaseData,
+        [EnumDescription("基础数据")]
+        基础数据 = BaseData,
+
+        /// <summary>
+        /// 参数设置
+        /// </summary>
+        [EnumDescription("参数设置")]
+        ParamOper = 50,
+        [EnumDescription("参数设置")]
+        VenueBill_Param = ParamOper,
+        [EnumDescription("参数设置")]
+        参数 = ParamOper,
+        [EnumDescription("参数设置")]
+        参数管理 = ParamOper,
+        [EnumDescription("参数设置")]
+        短信字段 = ParamOper,
+        [EnumDescription("参数设置")]
+        参数设置 = ParamOper,
+
+        /// <summary>
+        /// 业务日志
+        /// </summary>
+        [EnumDescription("业务日志")]
+        Business = 60,
+        [EnumDescription("业务日志")]
+        BillMast = Business,
+        [EnumDescription("业务日志")]
+        Cashier = Business,
+        [EnumDescription("业务日志")]
+        快速发手牌 = Business,
+        [EnumDescription("业务日志")]
+        维护业务 = Business,
+        [EnumDescription("业务日志")]
+        运营日志 = Business,
+        [EnumDescription("业务日志")]
+        BSPutDeposit = Business,
+        [EnumDescription("业务日志")]
+        销售一点通 = Business,
+        [EnumDescription("业务日志")]
+        门票销售 = Business,
+        [EnumDescription("业务日志")]
+        业务操作 = Business,
+        [EnumDescription("业务日志")]
+        库存日志 = Business,
+        [EnumDescription("业务日志")]
+        买单付款 = Business,
+        [EnumDescription("业务日志")]
+        TRReg = Business,
+        [EnumDescription("业务日志")]
+        SignSK = Business,
+        [EnumDescription("业务日志")]
+        营业员系统 = Business,
+        [EnumDescription("业务日志")]
+        业务 = Business,
+        [EnumDescription("业务日志")]
+        LogTypeEmpInOut = Business,
+        [EnumDescription("业务日志")]
+        Sport = Business,
+        [EnumDescription("业务日志")]
+        付款信息 = Business,
+        [EnumDescription("业务日志")]
+        BillSheetDeposit = Business,
+        [EnumDescription("业务日志")]
+        分赠 = Business,
+        [EnumDescription("业务日志")]
+        运营 = Business,
+        [EnumDescription("业务日志")]
+        反操作 = Business,
+        [EnumDescription("业务日志")]
+        Financial = Business,
+        [EnumDescription("业务日志")]
+        单据打印 = Business,
+        [EnumDescription("业务日志")]
+        商城 = Business,
+        [EnumDescription("业务日志")]
+        开单 = Business,
+        [EnumDescription("业务日志")]
+        pzgl = Business,
+        [EnumDescription("业务日志")]
+        微信 = Business,
+        [EnumDescription("业务日志")]
+        eBill = Business,
+
+        /// <summary>
+        /// 错误日志
+        /// </summary>
+        [EnumDescription("错误日志")]
+        LogType_Err = 70,
+        [EnumDescription("错误日志")]
+        错误日志 = LogType_Err,
+
+        /// <summary>
+        /// 操作日志
+        /// </summary>
+        [EnumDescription("操作日志")]
+        Normal = 80,
+        [EnumDescription("操作日志")]
+        Info = Normal,
+        [EnumDescription("操作日志")]
+        快速写入 = Normal,
+        [EnumDescription("操作日志")]
+        其他 = Normal,
+        [EnumDescription("操作日志")]
+        一般日志 = Normal,
+        [EnumDescription("操作日志")]
+        Other = Normal,
+        [EnumDescription("操作日志")]
+        操作记录 = Normal,
+        [EnumDescription("操作日志")]
+        M = Normal,
+        [EnumDescription("操作日志")]
+        未知 = Normal,
+        [EnumDescription("操作日志")]
+        其它 = Normal,
+        [EnumDescription("操作日志")]
+        Operation = Normal,
+        [EnumDescription("操作日志")]
+        WORK = Normal,
+        [EnumDescription("操作日志")]
+        eOther = Normal,
+        [EnumDescription("操作日志")]
+        Low = Normal,
+        [EnumDescription("操作日志")]
+        Exec = Normal,
+        [EnumDescription("操作日志")]
+        操作 = Normal,
+        [EnumDescription("操作日志")]
+        LOGTYPE_SOFT_NORMAL = Normal,
+        [EnumDescription("操作日志")]
+        HTWen = Normal,
+        [EnumDescription("操作日志")]
+        c1_02_24 = Normal,
+        [EnumDescription("操作日志")]
+        OPER = Normal,
+        [EnumDescription("操作日志")]
+        操作流程 = Normal,
+        [EnumDescription("操作日志")]
+        Common = Normal,
+        [EnumDescription("操作日志")]
+        Part = Normal,
+        [EnumDescription("操作日志")]
+        lgPress = Normal,
+        [EnumDescription("操作日志")]
+        日常操作 = Normal,
+        [EnumDescription("操作日志")]
+        正常 = Normal,
+        [EnumDescription("操作日志")]
+        常规操作 = Normal,
+        [EnumDescription("操作日志")]
+        操作日志 = Normal,
+        [EnumDescription("操作日志")]
+        UserAction = Normal,
+        [EnumDescription("操作日志")]
+        其它操作 = Normal,
+        [EnumDescription("操作日志")]
+        一般 = Normal,
+        [EnumDescription("操作日志")]
+        Yes = Normal,
+    }
+
+    /// <summary>
+    /// 账单状态
+    /// </summary>
+    [EnumDescription("账单状态")]
+    public enum HTBillStatus
+    {
+        /// <summary>
+        /// 未结账
+        /// </summary>
+        [EnumDescription("未结账")]
+        Initial = 10,
+        [EnumDescription("未结账")]
+        Normal = Initial,
+        [EnumDescription("未结账")]
+        None = Initial,
+        [EnumDescription("未结账")]
+        BS_Normal = Initial,
+        [EnumDescription("未结账")]
+        未结账 = Initial,
+        [EnumDescription("未结账")]
+        BillStatus_Open = Initial,
+        [EnumDescription("未结账")]
+        Process = Initial,
+        [EnumDescription("未结账")]
+        正在处理 = Initial,
+        [EnumDescription("未结账")]
+        计时消费 = Initial,
+        [EnumDescription("未结账")]
+        已开台 = Initial,
+        [EnumDescription("未结账")]
+        UnCheckOut = Initial,
+        [EnumDescription("未结账")]
+        Consume = Initial,
+
+        /// <summary>
+        /// 待付款
+        /// </summary>
+        [EnumDescription("待付款")]
+        BillPay = 20,
+        [EnumDescription("待付款")]
+        Pay = BillPay,
+        [EnumDescription("待付款")]
+        ToPay = BillPay,
+        [EnumDescription("待付款")]
+        BillToPayStatus = BillPay,
+        [EnumDescription("待付款")]
+        PreCheckOut = BillPay,
+
+        /// <summary>
+        /// 积分付款
+        /// </summary>
+        [EnumDescription("积分付款")]
+        ScorePay = 30,
+
+        /// <summary>
+        /// 已结账
+        /// </summary>
+        [EnumDescription("已结账")]
+        Finish = 40,
+        [EnumDescription("已结账")]
+        已结账 = Finish,
+        [EnumDescription("已结账")]
+        BillOver = Finish,
+        [EnumDescription("已结账")]
+        payfinish = Finish,
+        [EnumDescription("已结账")]
+        CheckOut = Finish,
+        [EnumDescription("已结账")]
+        已支付 = Finish,
+        [EnumDescription("已结账")]
+        SettledAccount = Finish,
+        [EnumDescription("已结账")]
+        检出 = Finish,
+        [EnumDescription("已结账")]
+        Counter = Finish,
+        [EnumDescription("已结账")]
+        Audit = Finish,
+        [EnumDescription("已结账")]
+        已审核 = Finish,
+        [EnumDescription("已结账")]
+        Approve = Finish,
+        [EnumDescription("已结账")]
+        HaveCheckOut = Finish,
+        [EnumDescription("已结账")]
+        BillFinish = Finish,
+        [EnumDescription("已结账")]
+        SKTCPay = Finish,
+        [EnumDescription("已结账")]
+        BillSettledStatus = Finish,
+        [EnumDescription("已结账")]
+        BillStatus_CheckOut = Finish,
+        [EnumDescription("已结账")]
+        eChecked = Finish,
+
+        /// <summary>
+        /// 已挂账
+        /// </summary>
+        [EnumDescription("已挂账")]
+        已挂账 = 50,
+
+        /// <summary>
+        /// 已反结账
+        /// </summary>
+        [EnumDescription("已反结账")]
+        Reverse = 60,
+        [EnumDescription("已反结账")]
+        反结账 = Reverse,
+    }
+
+    /// <summary>
+    /// 账单类别
+    /// </summary>
+    [EnumDescription("账单类别")]
+    public enum HTBillClass
+    {
+        /// <summary>
+        /// 计费单
+        /// </summary>
+        [EnumDescription("计费单")]
+        Normal = 10,
+        [EnumDescription("计费单")]
+        计费单 = Normal,
+        [EnumDescription("计费单")]
+        营业单 = Normal,
+        [EnumDescription("计费单")]
+        Charge = Normal,
+        [EnumDescription("计费单")]
+        ConsumeApp = Normal,
+        [EnumDescription("计费单")]
+        BC_Normal = Normal,
+        [EnumDescription("计费单")]
+        MemberCost = Normal,
+        [EnumDescription("计费单")]
+        BillClass_Handcard = Normal,
+        [EnumDescription("计费单")]
+        BillClassFWFB = Normal,
+        [EnumDescription("计费单")]
+        eSellTicket = Normal,
+        [EnumDescription("计费单")]
+        Sale = Normal,
+        [EnumDescription("计费单")]
+        Train = Normal,
+
+        /// <summary>
+        /// 其它收支
+        /// </summary>
+        [EnumDescription("其它收支")]
+        OtherInOut = 20,
+
+        /// <summary>
+        /// 退款单
+        /// </summary>
+        [EnumDescription("退款单")]
+        Back = 30,
+    }
+
+    /// <summary>
+    /// 卡状态
+    /// </summary>
+    [EnumDescription("卡状态")]
+    public enum HTCardStatus
+    {
+        /// <summary>
+        /// 正常
+        /// </summary>
+        [EnumDescription("正常")]
+        Normal = 10,
+        [EnumDescription("正常")]
+        正常 = Normal,
+        [EnumDescription("正常")]
+        Active = Normal,
+        [EnumDescription("正常")]
+        HCST_Normal = Normal,
+
+        /// <summary>
+        /// 冻结
+        /// </summary>
+        [EnumDescription("冻结")]
+        冻结 = 20,
+        [EnumDescription("冻结")]
+        DongJie = 冻结,
+        [EnumDescription("冻结")]
+        Locked = 冻结,
+
+        /// <summary>
+        /// 挂失
+        /// </summary>
+        [EnumDescription("挂失")]
+        挂失 = 30,
+        [EnumDescription("挂失")]
+        GuaShi = 挂失,
+
+        /// <summary>
+        /// 报损
+        /// </summary>
+        [EnumDescription("报损")]
+        报损 = 40,
+        [EnumDescription("报损")]
+        BaoSun = 报损,
+
+        /// <summary>
+        /// 退卡
+        /// </summary>
+        [EnumDescription("退卡")]
+        退卡 = 50,
+        [EnumDescription("退卡")]
+        TuiKa = 退卡,
+        [EnumDescription("退卡")]
+        已退卡 = 退卡,
+        [EnumDescription("退卡")]
+        Return = 退卡,
+
+        /// <summary>
+        /// 删除
+        /// </summary>
+        [EnumDescription("删除")]
+        Delete = 60,
+    }
+
+    /// <summary>
+    /// 手牌状态
+    /// </summary>
+    [EnumDescription("手牌状态")]
+    public enum HTHandCardStatus
+    {
+        /// <summary>
+        /// 正常
+        /// </summary>
+        [EnumDescription("正常")]
+        Normal = 10,
+        [EnumDescription("正常")]
+        正常 = Normal,
+        [EnumDescription("正常")]
+        HCST_Normal = Normal,
+        [EnumDescription("正常")]
+        HandCardStatus_Normal = Normal,
+        [EnumDescription("正常")]
+        回收完毕 = Normal,
+        [EnumDescription("正常")]
+        发放 = Normal,
+        [EnumDescription("正常")]
+        MASetOut = Normal,
+        [EnumDescription("正常")]
+        FaKa = Normal,
+        [EnumDescription("正常")]
+        发卡 = Normal,
+
+        /// <summary>
+        /// 挂失
+        /// </summary>
+        [EnumDescription("挂失")]
+        挂失 = 20,
+        [EnumDescription("挂失")]
+        GuaShi = 挂失,
+        [EnumDescription("挂失")]
+        HandCardStatus_Lost = 挂失,
+
+        /// <summary>
+        /// 已损坏
+        /// </summary>
+        [EnumDescription("已损坏")]
+        已损坏 = 30,
+        [EnumDescription("已损坏")]
+        BaoSun = 已损坏,
+    }
+
+    /// <summary>
+    /// 会员收支类型
+    /// </summary>
+    [EnumDescription("会员收支类型")]
+    public enum HTEmpInOutType
+    {
+        /// <summary>
+        /// 充值
+        /// </summary>
+        [EnumDescription("充值")]
+        EmpAppIn = 10,
+        [EnumDescription("充值")]
+        充值 = EmpAppIn,
+        [EnumDescription("充值")]
+        续款 = EmpAppIn,
+        [EnumDescription("充值")]
+        AppInByDeposit = EmpAppIn,
+        [EnumDescription("充值")]
+        MemberIn = EmpAppIn,
+        [EnumDescription("充值")]
+        eInM50 = EmpAppIn,
+
+        /// <summary>
+        /// 消费
+        /// </summary>
+        [EnumDescription("消费")]
+        EmpAppOut = 20,
+        [EnumDescription("消费")]
+        消费 = EmpAppOut,
+        [EnumDescription("消费")]
+        产生消费 = EmpAppOut,
+        [EnumDescription("消费")]
+        扣款 = EmpAppOut,
+        [EnumDescription("消费")]
+        EIT_VenueHT = EmpAppOut,
+
+        /// <summary>
+        /// 账单取消
+        /// </summary>
+        [EnumDescription("账单取消")]
+        账单取消 = 30,
+
+        /// <summary>
+        /// 会员分赠
+        /// </summary>
+        [EnumDescription("会员分赠")]
+        会员分赠 = 40,
+    }
+
+    /// <summary>
+    /// 会员状态
+    /// </summary>
+    [EnumDescription("会员状态")]
+    public enum HTEmpStatus
+    {
+        /// <summary>
+        /// 未启用
+        /// </summary>
+        [EnumDescription("未启用")]
+        Unused = 10,
+
+        /// <summary>
+        /// 正常
+        /// </summary>
+        [EnumDescription("正常")]
+        Normal = 20,
+        [EnumDescription("正常")]
+        正常 = Normal,
+        [EnumDescription("正常")]
+        在职 = Normal,
+        [EnumDescription("正常")]
+        HES_Normal = Normal,
+        [EnumDescription("正常")]
+        Student = Normal,
+        [EnumDescription("正常")]
+        emEmpStatus20Normal = Normal,
+
+        /// <summary>
+        /// 冻结
+        /// </summary>
+        [EnumDescription("冻结")]
+        冻结 = 40,
+        [EnumDescription("冻结")]
+        Stop = 冻结,
+        [EnumDescription("冻结")]
+        emEmpStatus40Conge = 冻结,
+
+        /// <summary>
+        /// 销户
+        /// </summary>
+        [EnumDescription("销户")]
+        emEmpStatus60Close = 60,
+    }
+
+    /// <summary>
+    /// 卡事件类型
+    /// </summary>
+    [EnumDescription("卡事件类型")]
+    public enum HTCardEvtType
+    {
+        /// <summary>
+        /// 发卡
+        /// </summary>
+        [EnumDescription("发卡")]
+        发卡 = 10,
+        [EnumDescription("发卡")]
+        New = 发卡,
+        [EnumDescription("发卡")]
+        发卡收取押金 = 发卡,
+
+        /// <summary>
+        /// 退卡
+        /// </summary>
+        [EnumDescription("退卡")]
+        退卡 = 20,
+        [EnumDescription("退卡")]
+        会员卡片退卡返还押金 = 退卡,
+
+        /// <summary>
+        /// 冻结
+        /// </summary>
+        [EnumDescription("冻结")]
+        冻结 = 30,
+        [EnumDescription("冻结")]
+        Lock = 冻结,
+
+        /// <summary>
+        /// 解冻
+        /// </summary>
+        [EnumDescription("解冻")]
+        解冻 = 40,
+
+        /// <summary>
+        /// 挂失
+        /// </summary>
+        [EnumDescription("挂失")]
+        挂失 = 50,
+
+        /// <summary>
+        /// 解挂
+        /// </summary>
+        [EnumDescription("解挂")]
+        解挂 = 60,
+
+        /// <summary>
+        /// 报损
+        /// </summary>
+        [EnumDescription("报损")]
+        报损 = 70,
+    }
+
+    /// <summary>
+    /// 会员事件类型
+    /// </summary>
+    [EnumDescription("会员事件类型")]
+    public enum HTEmpEvtType
+    {
+        /// <summary>
+        /// 开户
+        /// </summary>
+        [EnumDescription("开户")]
+        Evt10 = 10,
+        [EnumDescription("开户")]
+        Create = Evt10,
+        [EnumDescription("开户")]
+        NewJoin = Evt10,
+        [EnumDescription("开户")]
+        EmpNoNormalCreate = Evt10,
+
+        /// <summary>
+        /// 冻结
+        /// </summary>
+        [EnumDescription("冻结")]
+        Evt40 = 40,
+        [EnumDescription("冻结")]
+        冻结 = Evt40,
+
+        /// <summary>
+        /// 解冻
+        /// </summary>
+        [EnumDescription("解冻")]
+        Evt50 = 50,
+        [EnumDescription("解冻")]
+        解冻 = Evt50,
+
+        /// <summary>
+        /// 销户
+        /// </summary>
+        [EnumDescription("销户")]
+        Evt90 = 90,
+    }
+
+    /// <summary>
+    /// 人员身份
+    /// </summary>
+    [EnumDescription("人员身份")]
+    public enum HTEmpIdentity
+    {
+        /// <summary>
+        /// 会员
+        /// </summary>
+        [EnumDescription("会员")]
+        会员 = 10,
+        [EnumDescription("会员")]
+        vipEmp = 会员,
+
+        /// <summary>
+        /// 员工
+        /// </summary>
+        [EnumDescription("员工")]
+        员工 = 20,
+        [EnumDescription("员工")]
+        vipTrainer = 员工,
+        [EnumDescription("员工")]
+        Trainer = 员工,
+    }
+
+    /// <summary>
+    /// 企业员工状态
+    /// </summary>
+    [EnumDescription("企业员工状态")]
+    public enum HTCompanyEmpStatus
+    {
+        /// <summary>
+        /// 提交审核
+        /// </summary>
+        [EnumDescription("提交审核")]
+        TJSH = 10,
+
+        /// <summary>
+        /// 正常
+        /// </summary>
+        [EnumDescription("正常")]
+        ZC = 20,
+        [EnumDescription("正常")]
+        JobNormal = ZC,
+        [EnumDescription("正常")]
+        P2_Valid = ZC,
+
+        /// <summary>
+        /// 冻结
+        /// </summary>
+        [EnumDescription("冻结")]
+        DJ = 30,
+        [EnumDescription("冻结")]
+        P3_DongJie = DJ,
+    }
+
+    /// <summary>
+    /// 企业员工类型
+    /// </summary>
+    [EnumDescription("企业员工类型")]
+    public enum HTCompanyEmpType
+    {
+        /// <summary>
+        /// 导入
+        /// </summary>
+        [EnumDescription("导入")]
+        DataAssistant = 10,
+    }
+
+    /// <summary>
+    /// 商品售价类型
+    /// </summary>
+    [EnumDescription("商品售价类型")]
+    public enum HTGoodsSellPriceType
+    {
+        /// <summary>
+        /// 售价1
+        /// </summary>
+        [EnumDescription("售价1")]
+        SellPrice1 = 10,
+        [EnumDescription("售价1")]
+        g10 = SellPrice1,
+        [EnumDescription("售价1")]
+        Level1 = SellPrice1,
+        [EnumDescription("售价1")]
+        销售价1 = SellPrice1,
+        [EnumDescription("售价1")]
+        NumberOne = SellPrice1,
+        [EnumDescription("售价1")]
+        价格1 = SellPrice1,
+
+        /// <summary>
+        /// 售价2
+        /// </summary>
+        [EnumDescription("售价2")]
+        SellPrice2 = 20,
+        [EnumDescription("售价2")]
+        g20 = SellPrice2,
+        [EnumDescription("售价2")]
+        Level2 = SellPrice2,
+        [EnumDescription("售价2")]
+        销售价2 = SellPrice2,
+        [EnumDescription("售价2")]
+        NumberTwo = SellPrice2,
+        [EnumDescription("售价2")]
+        价格2 = SellPrice2,
+
+        /// <summary>
+        /// 售价3
+        /// </summary>
+        [EnumDescription("售价3")]
+        SellPrice3 = 30,
+        [EnumDescription("售价3")]
+        g30 = SellPrice3,
+        [EnumDescription("售价3")]
+        Level3 = SellPrice3,
+        [EnumDescription("售价3")]
+        销售价3 = SellPrice3,
+        [EnumDescription("售价3")]
+        NumberThree = SellPrice3,
+        [EnumDescription("售价3")]
+        价格3 = SellPrice3,
+        [EnumDescription("售价1")]
+        实时价格 = SellPrice1,
+    }
+
+    /// <summary>
+    /// 商品类型
+    /// </summary>
+    [EnumDescription("商品类型")]
+    public enum HTGoodsType
+    {
+        /// <summary>
+        /// 库存
+        /// </summary>
+        [EnumDescription("库存")]
+        Store = 10,
+
+        /// <summary>
+        /// 销售
+        /// </summary>
+        [EnumDescription("销售")]
+        Sell = 20,
+
+        /// <summary>
+        /// 租赁
+        /// </summary>
+        [EnumDescription("租赁")]
+        Lease = 30,
+    }
+
+    /// <summary>
+    /// 门店商品权限
+    /// </summary>
+    [EnumDescription("门店商品权限")]
+    public enum HTShopGoodsPermit
+    {
+        /// <summary>
+        /// 库存允许
+        /// </summary>
+        [EnumDescription("库存允许")]
+        库存允许 = 10,
+    }
+
+    /// <summary>
+    /// 日志查看范围
+    /// </summary>
+    [EnumDescription("日志查看范围")]
+    public enum HTLogOprtType
+    {
+        /// <summary>
+        /// 操作员自己
+        /// </summary>
+        [EnumDescription("操作员自己")]
+        Owner = 10,
+        [EnumDescription("操作员自己")]
+        操作员自己 = Owner,
+
+        /// <summary>
+        /// 操作员下级
+        /// </summary>
+        [EnumDescription("操作员下级")]
+        操作员下级 = 20,
+
+        /// <summary>
+        /// 选择的操作员
+        /// </summary>
+        [EnumDescription("选择的操作员")]
+        Sel = 30,
+
+        /// <summary>
+        /// 全部
+        /// </summary>
+        [EnumDescription("全部")]
+        All = 40,
+    }
+
+    /// <summary>
+    /// 手牌授权类型
+    /// </summary>
+    [EnumDescription("手牌授权类型")]
+    public enum HTHandCardGrantType
+    {
+        /// <summary>
+        /// 场馆
+        /// </summary>
+        [EnumDescription("场馆")]
+        euVenue = 10,
+    }
+
+    /// <summary>
+    /// 收支类别
+    /// </summary>
+    [EnumDescription("收支类别")]
+    public enum HTOtherInOutClass
+    {
+        /// <summary>
+        /// 其它
+        /// </summary>
+        [EnumDescription("其它")]
+        其它支出 = 20,
+    }
+
+    /// <summary>
+    /// 来电状态
+    /// </summary>
+    [EnumDescription("来电状态")]
+    public enum HTPhoneCallStatus
+    {
+        /// <summary>
+        /// 未处理
+        /// </summary>
+        [EnumDescription("未处理")]
+        未处理 = 10,
+    }
+
+    /// <summary>
+    /// 所有者类型
+    /// </summary>
+    [EnumDescription("所有者类型")]
+    public enum HTOwnerType
+    {
+        /// <summary>
+        /// 本地设置
+        /// </summary>
+        [EnumDescription("本地设置")]
+        OT_SHSet = 10,
+    }
     #endregion
 }

@@ -106,6 +106,7 @@ namespace MIROVIA.Model
             List<DictionaryEntry> lst = new List<DictionaryEntry>();
             foreach (int i in Enum.GetValues(enumType))
             {
+                if (lst.Exists(d => (int)d.Value == i)) continue; // members sharing a value give one entry
                 lst.Add(new DictionaryEntry(GetEnumFieldDescription(enumType, i), i));
             }
 
@@ -120,6 +121,7 @@ namespace MIROVIA.Model
             List<DictionaryEntry> lst = new List<DictionaryEntry>();
             foreach (int i in Enum.GetValues(enumType))
             {
+                if (lst.Exists(d => (int)d.Value == i)) continue; // members sharing a value give one entry
                 lst.Add(new DictionaryEntry(Enum.GetName(enumType, i), i));
             }
 

@@ -1,0 +1,143 @@
+using System;
+
+namespace MIROVIA.Model
+{
+    /// <summary>
+    /// Inv_SupplierType
+    /// </summary>
+    [DBInfo("Inv_SupplierType")]
+    public class InvSupplierTypeInfo
+    {
+        #region 属性区域
+        /// <summary>
+        /// SysID
+        /// </summary>
+        private Guid? _SysID;
+        public Guid? SysID
+        {
+            get { return _SysID; }
+            set { _SysID = value; }
+        }
+
+        /// <summary>
+        /// RowStatus
+        /// </summary>
+        private int _RowStatus;
+        public int RowStatus
+        {
+            get { return _RowStatus; }
+            set { _RowStatus = value; }
+        }
+
+        /// <summary>
+        /// RowUDTime
+        /// </summary>
+        private DateTime? _RowUDTime;
+        public DateTime? RowUDTime
+        {
+            get { return _RowUDTime; }
+            set { _RowUDTime = value; }
+        }
+
+        /// <summary>
+        /// SupplierTypeName
+        /// </summary>
+        private string _SupplierTypeName = "";
+        public string SupplierTypeName
+        {
+            get { return _SupplierTypeName; }
+            set { _SupplierTypeName = value; }
+        }
+
+        /// <summary>
+        /// SupplierIdentity
+        /// </summary>
+        private int _SupplierIdentity;
+        public int SupplierIdentity
+        {
+            get { return _SupplierIdentity; }
+            set { _SupplierIdentity = value; }
+        }
+
+        /// <summary>
+        /// Project
+        /// </summary>
+        private Guid? _Project;
+        public Guid? Project
+        {
+            get { return _Project; }
+            set { _Project = value; }
+        }
+
+        /// <summary>
+        /// Part
+        /// </summary>
+        private Guid? _Part;
+        public Guid? Part
+        {
+            get { return _Part; }
+            set { _Part = value; }
+        }
+
+        /// <summary>
+        /// ShowIndex
+        /// </summary>
+        private int _ShowIndex;
+        public int ShowIndex
+        {
+            get { return _ShowIndex; }
+            set { _ShowIndex = value; }
+        }
+
+        /// <summary>
+        /// CreateBy
+        /// </summary>
+        private string _CreateBy = "";
+        public string CreateBy
+        {
+            get { return _CreateBy; }
+            set { _CreateBy = value; }
+        }
+
+        /// <summary>
+        /// CreateDay
+        /// </summary>
+        private DateTime? _CreateDay;
+        public DateTime? CreateDay
+        {
+            get { return _CreateDay; }
+            set { _CreateDay = value; }
+        }
+
+        /// <summary>
+        /// ModifyBy
+        /// </summary>
+        private string _ModifyBy = "";
+        public string ModifyBy
+        {
+            get { return _ModifyBy; }
+            set { _ModifyBy = value; }
+        }
+
+        /// <summary>
+        /// ModifyDay
+        /// </summary>
+        private DateTime? _ModifyDay;
+        public DateTime? ModifyDay
+        {
+            get { return _ModifyDay; }
+            set { _ModifyDay = value; }
+        }
+
+        /// <summary>
+        /// Remark
+        /// </summary>
+        private string _Remark = "";
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,133 @@
+using System;
+
+namespace MIROVIA.Model
+{
+    /// <summary>
+    /// Mng_NavigatePage
+    /// </summary>
+    [DBInfo("Mng_NavigatePage")]
+    public class MngNavigatePageInfo
+    {
+        #region 属性区域
+        /// <summary>
+        /// SysID
+        /// </summary>
+        private Guid? _SysID;
+        public Guid? SysID
+        {
+            get { return _SysID; }
+            set { _SysID = value; }
+        }
+
+        /// <summary>
+        /// RowStatus
+        /// </summary>
+        private int _RowStatus;
+        public int RowStatus
+        {
+            get { return _RowStatus; }
+            set { _RowStatus = value; }
+        }
+
+        /// <summary>
+        /// RowUDTime
+        /// </summary>
+        private DateTime? _RowUDTime;
+        public DateTime? RowUDTime
+        {
+            get { return _RowUDTime; }
+            set { _RowUDTime = value; }
+        }
+
+        /// <summary>
+        /// PageName
+        /// </summary>
+        private string _PageName = "";
+        public string PageName
+        {
+            get { return _PageName; }
+            set { _PageName = value; }
+        }
+
+        /// <summary>
+        /// PageImage
+        /// </summary>
+        private string _PageImage = "";
+        public string PageImage
+        {
+            get { return _PageImage; }
+            set { _PageImage = value; }
+        }
+
+        /// <summary>
+        /// Navigate
+        /// </summary>
+        private Guid? _Navigate;
+        public Guid? Navigate
+        {
+            get { return _Navigate; }
+            set { _Navigate = value; }
+        }
+
+        /// <summary>
+        /// ShowIndex
+        /// </summary>
+        private int _ShowIndex;
+        public int ShowIndex
+        {
+            get { return _ShowIndex; }
+            set { _ShowIndex = value; }
+        }
+
+        /// <summary>
+        /// CreateBy
+        /// </summary>
+        private string _CreateBy = "";
+        public string CreateBy
+        {
+            get { return _CreateBy; }
+            set { _CreateBy = value; }
+        }
+
+        /// <summary>
+        /// CreateDay
+        /// </summary>
+        private DateTime? _CreateDay;
+        public DateTime? CreateDay
+        {
+            get { return _CreateDay; }
+            set { _CreateDay = value; }
+        }
+
+        /// <summary>
+        /// ModifyBy
+        /// </summary>
+        private string _ModifyBy = "";
+        public string ModifyBy
+        {
+            get { return _ModifyBy; }
+            set { _ModifyBy = value; }
+        }
+
+        /// <summary>
+        /// ModifyDay
+        /// </summary>
+        private DateTime? _ModifyDay;
+        public DateTime? ModifyDay
+        {
+            get { return _ModifyDay; }
+            set { _ModifyDay = value; }
+        }
+
+        /// <summary>
+        /// Remark
+        /// </summary>
+        private string _Remark = "";
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; }
+        }
+        #endregion
+    }
+}

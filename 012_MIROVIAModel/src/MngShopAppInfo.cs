@@ -1,0 +1,163 @@
+using System;
+
+namespace MIROVIA.Model
+{
+    /// <summary>
+    /// Mng_ShopApp
+    /// </summary>
+    [DBInfo("Mng_ShopApp")]
+    public class MngShopAppInfo
+    {
+        #region 属性区域
+        /// <summary>
+        /// SysID
+        /// </summary>
+        private Guid? _SysID;
+        public Guid? SysID
+        {
+            get { return _SysID; }
+            set { _SysID = value; }
+        }
+
+        /// <summary>
+        /// RowStatus
+        /// </summary>
+        private int _RowStatus;
+        public int RowStatus
+        {
+            get { return _RowStatus; }
+            set { _RowStatus = value; }
+        }
+
+        /// <summary>
+        /// RowUDTime
+        /// </summary>
+        private DateTime? _RowUDTime;
+        public DateTime? RowUDTime
+        {
+            get { return _RowUDTime; }
+            set { _RowUDTime = value; }
+        }
+
+        /// <summary>
+        /// Shop
+        /// </summary>
+        private Guid? _Shop;
+        public Guid? Shop
+        {
+            get { return _Shop; }
+            set { _Shop = value; }
+        }
+
+        /// <summary>
+        /// SysApp
+        /// </summary>
+        private Guid? _SysApp;
+        public Guid? SysApp
+        {
+            get { return _SysApp; }
+            set { _SysApp = value; }
+        }
+
+        /// <summary>
+        /// Project
+        /// </summary>
+        private Guid? _Project;
+        public Guid? Project
+        {
+            get { return _Project; }
+            set { _Project = value; }
+        }
+
+        /// <summary>
+        /// Part
+        /// </summary>
+        private Guid? _Part;
+        public Guid? Part
+        {
+            get { return _Part; }
+            set { _Part = value; }
+        }
+
+        /// <summary>
+        /// CreateBy
+        /// </summary>
+        private string _CreateBy = "";
+        public string CreateBy
+        {
+            get { return _CreateBy; }
+            set { _CreateBy = value; }
+        }
+
+        /// <summary>
+        /// CreateDay
+        /// </summary>
+        private DateTime? _CreateDay;
+        public DateTime? CreateDay
+        {
+            get { return _CreateDay; }
+            set { _CreateDay = value; }
+        }
+
+        /// <summary>
+        /// ModifyBy
+        /// </summary>
+        private string _ModifyBy = "";
+        public string ModifyBy
+        {
+            get { return _ModifyBy; }
+            set { _ModifyBy = value; }
+        }
+
+        /// <summary>
+        /// ModifyDay
+        /// </summary>
+        private DateTime? _ModifyDay;
+        public DateTime? ModifyDay
+        {
+            get { return _ModifyDay; }
+            set { _ModifyDay = value; }
+        }
+
+        /// <summary>
+        /// Remark
+        /// </summary>
+        private string _Remark = "";
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; }
+        }
+
+        /// <summary>
+        /// AppName
+        /// </summary>
+        private string _AppName = "";
+        public string AppName
+        {
+            get { return _AppName; }
+            set { _AppName = value; }
+        }
+
+        /// <summary>
+        /// AppType
+        /// </summary>
+        private int _AppType;
+        public int AppType
+        {
+            get { return _AppType; }
+            set { _AppType = value; }
+        }
+
+        /// <summary>
+        /// ShopName
+        /// </summary>
+        private string _ShopName = "";
+        public string ShopName
+        {
+            get { return _ShopName; }
+            set { _ShopName = value; }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,353 @@
+using System;
+
+namespace MIROVIA.Model
+{
+    /// <summary>
+    /// Spt_VenueGrant
+    /// </summary>
+    [DBInfo("Spt_VenueGrant")]
+    public class SptVenueGrantInfo
+    {
+        #region 属性区域
+        /// <summary>
+        /// SysID
+        /// </summary>
+        private Guid? _SysID;
+        public Guid? SysID
+        {
+            get { return _SysID; }
+            set { _SysID = value; }
+        }
+
+        /// <summary>
+        /// RowStatus
+        /// </summary>
+        private int _RowStatus;
+        public int RowStatus
+        {
+            get { return _RowStatus; }
+            set { _RowStatus = value; }
+        }
+
+        /// <summary>
+        /// RowUDTime
+        /// </summary>
+        private DateTime? _RowUDTime;
+        public DateTime? RowUDTime
+        {
+            get { return _RowUDTime; }
+            set { _RowUDTime = value; }
+        }
+
+        /// <summary>
+        /// GrantTime
+        /// </summary>
+        private DateTime? _GrantTime;
+        public DateTime? GrantTime
+        {
+            get { return _GrantTime; }
+            set { _GrantTime = value; }
+        }
+
+        /// <summary>
+        /// Venue
+        /// </summary>
+        private Guid? _Venue;
+        public Guid? Venue
+        {
+            get { return _Venue; }
+            set { _Venue = value; }
+        }
+
+        /// <summary>
+        /// StartTime
+        /// </summary>
+        private DateTime? _StartTime;
+        public DateTime? StartTime
+        {
+            get { return _StartTime; }
+            set { _StartTime = value; }
+        }
+
+        /// <summary>
+        /// EndTime
+        /// </summary>
+        private DateTime? _EndTime;
+        public DateTime? EndTime
+        {
+            get { return _EndTime; }
+            set { _EndTime = value; }
+        }
+
+        /// <summary>
+        /// AllowInNum
+        /// </summary>
+        private int _AllowInNum;
+        public int AllowInNum
+        {
+            get { return _AllowInNum; }
+            set { _AllowInNum = value; }
+        }
+
+        /// <summary>
+        /// VenueInType
+        /// </summary>
+        private int _VenueInType;
+        public int VenueInType
+        {
+            get { return _VenueInType; }
+            set { _VenueInType = value; }
+        }
+
+        /// <summary>
+        /// UseInNum
+        /// </summary>
+        private int _UseInNum;
+        public int UseInNum
+        {
+            get { return _UseInNum; }
+            set { _UseInNum = value; }
+        }
+
+        /// <summary>
+        /// AllowOutNum
+        /// </summary>
+        private int _AllowOutNum;
+        public int AllowOutNum
+        {
+            get { return _AllowOutNum; }
+            set { _AllowOutNum = value; }
+        }
+
+        /// <summary>
+        /// VenueOutType
+        /// </summary>
+        private int _VenueOutType;
+        public int VenueOutType
+        {
+            get { return _VenueOutType; }
+            set { _VenueOutType = value; }
+        }
+
+        /// <summary>
+        /// UseOutNum
+        /// </summary>
+        private int _UseOutNum;
+        public int UseOutNum
+        {
+            get { return _UseOutNum; }
+            set { _UseOutNum = value; }
+        }
+
+        /// <summary>
+        /// IsActive
+        /// </summary>
+        private bool _IsActive;
+        public bool IsActive
+        {
+            get { return _IsActive; }
+            set { _IsActive = value; }
+        }
+
+        /// <summary>
+        /// ItemType
+        /// </summary>
+        private int _ItemType;
+        public int ItemType
+        {
+            get { return _ItemType; }
+            set { _ItemType = value; }
+        }
+
+        /// <summary>
+        /// ItemValue
+        /// </summary>
+        private Guid? _ItemValue;
+        public Guid? ItemValue
+        {
+            get { return _ItemValue; }
+            set { _ItemValue = value; }
+        }
+
+        /// <summary>
+        /// ItemNo
+        /// </summary>
+        private string _ItemNo = "";
+        public string ItemNo
+        {
+            get { return _ItemNo; }
+            set { _ItemNo = value; }
+        }
+
+        /// <summary>
+        /// ItemDesp1
+        /// </summary>
+        private string _ItemDesp1 = "";
+        public string ItemDesp1
+        {
+            get { return _ItemDesp1; }
+            set { _ItemDesp1 = value; }
+        }
+
+        /// <summary>
+        /// ItemDesp2
+        /// </summary>
+        private string _ItemDesp2 = "";
+        public string ItemDesp2
+        {
+            get { return _ItemDesp2; }
+            set { _ItemDesp2 = value; }
+        }
+
+        /// <summary>
+        /// Project
+        /// </summary>
+        private Guid? _Project;
+        public Guid? Project
+        {
+            get { return _Project; }
+            set { _Project = value; }
+        }
+
+        /// <summary>
+        /// Part
+        /// </summary>
+        private Guid? _Part;
+        public Guid? Part
+        {
+            get { return _Part; }
+            set { _Part = value; }
+        }
+
+        /// <summary>
+        /// Shop
+        /// </summary>
+        private Guid? _Shop;
+        public Guid? Shop
+        {
+            get { return _Shop; }
+            set { _Shop = value; }
+        }
+
+        /// <summary>
+        /// Computer
+        /// </summary>
+        private string _Computer = "";
+        public string Computer
+        {
+            get { return _Computer; }
+            set { _Computer = value; }
+        }
+
+        /// <summary>
+        /// ComputerIP
+        /// </summary>
+        private string _ComputerIP = "";
+        public string ComputerIP
+        {
+            get { return _ComputerIP; }
+            set { _ComputerIP = value; }
+        }
+
+        /// <summary>
+        /// DevMacAddr
+        /// </summary>
+        private string _DevMacAddr = "";
+        public string DevMacAddr
+        {
+            get { return _DevMacAddr; }
+            set { _DevMacAddr = value; }
+        }
+
+        /// <summary>
+        /// DevRecNo
+        /// </summary>
+        private int _DevRecNo;
+        public int DevRecNo
+        {
+            get { return _DevRecNo; }
+            set { _DevRecNo = value; }
+        }
+
+        /// <summary>
+        /// CreateBy
+        /// </summary>
+        private string _CreateBy = "";
+        public string CreateBy
+        {
+            get { return _CreateBy; }
+            set { _CreateBy = value; }
+        }
+
+        /// <summary>
+        /// CreateDay
+        /// </summary>
+        private DateTime? _CreateDay;
+        public DateTime? CreateDay
+        {
+            get { return _CreateDay; }
+            set { _CreateDay = value; }
+        }
+
+        /// <summary>
+        /// ModifyBy
+        /// </summary>
+        private string _ModifyBy = "";
+        public string ModifyBy
+        {
+            get { return _ModifyBy; }
+            set { _ModifyBy = value; }
+        }
+
+        /// <summary>
+        /// ModifyDay
+        /// </summary>
+        private DateTime? _ModifyDay;
+        public DateTime? ModifyDay
+        {
+            get { return _ModifyDay; }
+            set { _ModifyDay = value; }
+        }
+
+        /// <summary>
+        /// Remark
+        /// </summary>
+        private string _Remark = "";
+        public string Remark
+        {
+            get { return _Remark; }
+            set { _Remark = value; }
+        }
+
+        /// <summary>
+        /// VenueType
+        /// </summary>
+        private Guid? _VenueType;
+        public Guid? VenueType
+        {
+            get { return _VenueType; }
+            set { _VenueType = value; }
+        }
+
+        /// <summary>
+        /// VenueTypeName
+        /// </summary>
+        private string _VenueTypeName = "";
+        public string VenueTypeName
+        {
+            get { return _VenueTypeName; }
+            set { _VenueTypeName = value; }
+        }
+
+        /// <summary>
+        /// VenueName
+        /// </summary>
+        private string _VenueName = "";
+        public string VenueName
+        {
+            get { return _VenueName; }
+            set { _VenueName = value; }
+        }
+        #endregion
+    }
+}
