@@ -28,6 +28,13 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            PayModeType = 0;
+            IsFix = false;
+            IsActive = false;
+            PayModeName = "";
+            PayRate = 0;
+            IsForeign = false;
+            IsVoucher = false;
             InitData();
         }
         /// <summary>
@@ -85,5 +92,47 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// PayModeType
+        /// </summary>
+        [Field("int", 4)]
+        public int PayModeType { get; set; }
+        /// <summary>
+        /// IsFix
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsFix { get; set; }
+        /// <summary>
+        /// IsActive
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsActive { get; set; }
+        /// <summary>
+        /// PayModeTypeName
+        /// </summary>
+        public string PayModeTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTPayModeType), PayModeType); }
+        }
+        /// <summary>
+        /// PayModeName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string PayModeName { get; set; }
+        /// <summary>
+        /// PayRate
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal PayRate { get; set; }
+        /// <summary>
+        /// IsForeign
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsForeign { get; set; }
+        /// <summary>
+        /// IsVoucher
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsVoucher { get; set; }
     }
 }

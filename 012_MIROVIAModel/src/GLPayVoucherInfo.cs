@@ -298,6 +298,14 @@ namespace MIROVIA.Model
             get { return _PayRate; }
             set { _PayRate = value; }
         }
+
+        /// <summary>
+        /// PayModeTypeName
+        /// </summary>
+        public string PayModeTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTPayModeType), _PayModeType); }
+        }
         #endregion
     }
 }

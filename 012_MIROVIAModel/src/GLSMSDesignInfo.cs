@@ -28,6 +28,9 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            ItemType = 0;
+            TimeOut = 0;
+            MsgDesign = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +88,27 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// ItemType
+        /// </summary>
+        [Field("int", 4)]
+        public int ItemType { get; set; }
+        /// <summary>
+        /// TimeOut
+        /// </summary>
+        [Field("int", 4)]
+        public int TimeOut { get; set; }
+        /// <summary>
+        /// MsgDesign
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string MsgDesign { get; set; }
+        /// <summary>
+        /// ItemTypeName
+        /// </summary>
+        public string ItemTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTSMSItemType), ItemType); }
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            MsgType = 0;
+            FieldName = "";
+            FieldDesp = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +88,27 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// MsgType
+        /// </summary>
+        [Field("int", 4)]
+        public int MsgType { get; set; }
+        /// <summary>
+        /// FieldName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldName { get; set; }
+        /// <summary>
+        /// MsgTypeName
+        /// </summary>
+        public string MsgTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTSMSMsgType), MsgType); }
+        }
+        /// <summary>
+        /// FieldDesp
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldDesp { get; set; }
     }
 }

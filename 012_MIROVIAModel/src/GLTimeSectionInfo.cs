@@ -198,6 +198,31 @@ namespace MIROVIA.Model
             get { return _Remark; }
             set { _Remark = value; }
         }
+
         #endregion
+
+        /// <summary>
+        /// 时间是否在本时间段内：日期在开始、结束日期之间，时刻在开始(含)、结束(不含)时刻之间，
+        /// 星期在 WeekValue 内(按 DayOfWeek 的位，星期日为第0位)，并符合全部假日/全部非假日的限制
+        /// </summary>
+        public bool IsInTimeSection(DateTime dtTime, bool bIsHoliday)
+        {
+            if (_StartDay.HasValue && _StartDay.Value.Date > dtTime.Date)// 不在开始日期
+                return false;
+            if (_EndDay.HasValue && _EndDay.Value.Date < dtTime.Date)// 不在结束日期
+                return false;
+            int nTime = Convert.ToInt32(dtTime.ToString("HHmm"));
+            if (_StartTime.HasValue && Convert.ToInt32(_StartTime.Value.ToString("HHmm")) > nTime)// 不在开始时间
+                return false;
+            if (_EndTime.HasValue && Convert.ToInt32(_EndTime.Value.ToString("HHmm")) <= nTime)// 不在结束时间
+                return false;
+            if ((_WeekValue & (1 << Convert.ToInt32(dtTime.DayOfWeek))) == 0)// 不在星期
+                return false;
+            if (_IsAllNotHoliday && bIsHoliday)// 所有非假日
+                return false;
+            if (_IsAllHoliday && !bIsHoliday)// 所有假日
+                return false;
+            return true;
+        }
     }
 }

@@ -308,6 +308,14 @@ namespace MIROVIA.Model
             get { return _CardSN; }
             set { _CardSN = value; }
         }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
         #endregion
     }
 }

@@ -298,6 +298,22 @@ namespace MIROVIA.Model
             get { return _CardSN; }
             set { _CardSN = value; }
         }
+
+        /// <summary>
+        /// EvtTypeName
+        /// </summary>
+        public string EvtTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTCardEvtType), _EvtType); }
+        }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
         #endregion
     }
 }

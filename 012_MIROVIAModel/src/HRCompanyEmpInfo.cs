@@ -6,13 +6,33 @@ namespace MIROVIA.Model
     /// HR_CompanyEmp
     /// </summary>
     [DBInfo("HR_CompanyEmp")]
+    [LinkTable("HR_Company", "HR_CompanyEmp.Company = HR_Company.SysID", true)]
+    [LinkTable("HR_CompanyType", "HR_Company.CompanyType = HR_CompanyType.SysID", true)]
     public class HRCompanyEmpInfo
     {
+        /// <summary>
+        /// CompanyName
+        /// </summary>
+        [LinkField("HR_Company", "CompanyName")]
+        public string CompanyName { get; set; }
+        /// <summary>
+        /// CompanyType
+        /// </summary>
+        [LinkField("HR_Company", "CompanyType")]
+        public Guid? CompanyType { get; set; }
+        /// <summary>
+        /// CompanyTypeName
+        /// </summary>
+        [LinkField("HR_CompanyType", "CompanyTypeName")]
+        public string CompanyTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.CompanyName = "";
+            this.CompanyType = null;
+            this.CompanyTypeName = "";
         }
 
         public HRCompanyEmpInfo()
@@ -28,6 +48,18 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            EmpNo = "";
+            EmpName = "";
+            IsManager = false;
+            EmpStatus = 0;
+            Company = null;
+            EmpSex = false;
+            Department = "";
+            EmpIDNo = "";
+            LinkInfo = "";
+            RegTime = null;
+            EmpType = 0;
+            Emp = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +117,72 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string EmpName { get; set; }
+        /// <summary>
+        /// IsManager
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsManager { get; set; }
+        /// <summary>
+        /// EmpStatus
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpStatus { get; set; }
+        /// <summary>
+        /// Company
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Company { get; set; }
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
+        /// <summary>
+        /// EmpSex
+        /// </summary>
+        [Field("char", 1)]
+        public bool EmpSex { get; set; }
+        /// <summary>
+        /// Department
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Department { get; set; }
+        /// <summary>
+        /// EmpIDNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string EmpIDNo { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// RegTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? RegTime { get; set; }
+        /// <summary>
+        /// EmpType
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpType { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
     }
 }

@@ -298,6 +298,22 @@ namespace MIROVIA.Model
             get { return _CardTypeName; }
             set { _CardTypeName = value; }
         }
+
+        /// <summary>
+        /// CardStatusName
+        /// </summary>
+        public string CardStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTCardStatus), _CardStatus); }
+        }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
         #endregion
     }
 }

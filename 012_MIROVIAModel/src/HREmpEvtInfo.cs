@@ -228,6 +228,22 @@ namespace MIROVIA.Model
             get { return _EmpName; }
             set { _EmpName = value; }
         }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
+
+        /// <summary>
+        /// EvtTypeName
+        /// </summary>
+        public string EvtTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTEmpEvtType), _EvtType); }
+        }
         #endregion
     }
 }

@@ -6,13 +6,26 @@ namespace MIROVIA.Model
     /// HR_EmpExt
     /// </summary>
     [DBInfo("HR_EmpExt")]
+    [LinkTable("HR_Emp", "HR_EmpExt.Emp = HR_Emp.SysID", true)]
     public class HREmpExtInfo
     {
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpNo")]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [LinkField("HR_Emp", "EmpName")]
+        public string EmpName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.EmpNo = "";
+            this.EmpName = "";
         }
 
         public HREmpExtInfo()
@@ -28,6 +41,10 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            Emp = null;
+            FieldName = "";
+            FieldType = 0;
+            FieldValue = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +102,32 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
+        /// <summary>
+        /// FieldName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldName { get; set; }
+        /// <summary>
+        /// FieldType
+        /// </summary>
+        [Field("int", 4)]
+        public int FieldType { get; set; }
+        /// <summary>
+        /// FieldValue
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldValue { get; set; }
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
     }
 }

@@ -248,6 +248,14 @@ namespace MIROVIA.Model
             get { return _EmpTypeName; }
             set { _EmpTypeName = value; }
         }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
         #endregion
     }
 }

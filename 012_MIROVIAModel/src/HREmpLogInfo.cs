@@ -6,13 +6,39 @@ namespace MIROVIA.Model
     /// HR_EmpLog
     /// </summary>
     [DBInfo("HR_EmpLog")]
+    [LinkTable("HR_Emp", "HR_EmpLog.Emp = HR_Emp.SysID", true)]
+    [LinkTable("HR_EmpType", "HR_Emp.EmpType = HR_EmpType.SysID", true)]
     public class HREmpLogInfo
     {
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpNo")]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [LinkField("HR_Emp", "EmpName")]
+        public string EmpName { get; set; }
+        /// <summary>
+        /// EmpType
+        /// </summary>
+        [LinkField("HR_Emp", "EmpType")]
+        public Guid? EmpType { get; set; }
+        /// <summary>
+        /// EmpTypeName
+        /// </summary>
+        [LinkField("HR_EmpType", "EmpTypeName")]
+        public string EmpTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.EmpNo = "";
+            this.EmpName = "";
+            this.EmpType = null;
+            this.EmpTypeName = "";
         }
 
         public HREmpLogInfo()
@@ -28,6 +54,13 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            Emp = null;
+            LogTime = null;
+            LogType = 0;
+            LogText = "";
+            Shop = null;
+            Computer = "";
+            ComputerIP = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +118,47 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
+        /// <summary>
+        /// LogTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? LogTime { get; set; }
+        /// <summary>
+        /// LogType
+        /// </summary>
+        [Field("int", 4)]
+        public int LogType { get; set; }
+        /// <summary>
+        /// LogText
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string LogText { get; set; }
+        /// <summary>
+        /// Shop
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Shop { get; set; }
+        /// <summary>
+        /// Computer
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Computer { get; set; }
+        /// <summary>
+        /// ComputerIP
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ComputerIP { get; set; }
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
     }
 }

@@ -28,6 +28,10 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            EmpTypeName = "";
+            EmpEndDay = 0;
+            EmpIdentity = 0;
+            IsAutoEmpNo = false;
             InitData();
         }
         /// <summary>
@@ -85,5 +89,25 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// EmpTypeName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string EmpTypeName { get; set; }
+        /// <summary>
+        /// EmpEndDay
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpEndDay { get; set; }
+        /// <summary>
+        /// EmpIdentity
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpIdentity { get; set; }
+        /// <summary>
+        /// IsAutoEmpNo
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsAutoEmpNo { get; set; }
     }
 }

@@ -28,6 +28,12 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            Phone = "";
+            LinkInfo = "";
+            CallTime = null;
+            Shop = null;
+            Computer = "";
+            ComputerIP = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +91,35 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// Phone
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Phone { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// CallTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? CallTime { get; set; }
+        /// <summary>
+        /// Shop
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Shop { get; set; }
+        /// <summary>
+        /// Computer
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Computer { get; set; }
+        /// <summary>
+        /// ComputerIP
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ComputerIP { get; set; }
     }
 }

@@ -159,6 +159,15 @@ namespace MIROVIA.Model
             this._bBracketRight = bBracketRight;
         }
 
+        /// <summary>
+        /// Relation, LeftBracket, Value and RightBracket are the names some callers use for
+        /// OperatorRelation, HasBracketLeft, FieldValue and HasBracketRight.
+        /// </summary>
+        public HTQueryOperatorRelation Relation { get { return this._OperatorRelation; } set { this._OperatorRelation = value; } }
+        public bool LeftBracket { get { return this._bBracketLeft; } set { this._bBracketLeft = value; } }
+        public string Value { get { return this._strFieldValue; } set { this._strFieldValue = value; } }
+        public bool RightBracket { get { return this._bBracketRight; } set { this._bBracketRight = value; } }
+
         public HTQueryOperatorRelation OperatorRelation
         {
             get

@@ -377,5 +377,21 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("图文消息")]		
         View_Limited = 100,
+        [EnumDescription("相册发图")]
+        从微信相册查看图片 = Pic_Weixin,
+        [EnumDescription("链接")]
+        打开页面 = View,
+        [EnumDescription("扫码推事件")]
+        扫码发送编码 = ScanCode_Push,
+        [EnumDescription("扫码推事件提示框")]
+        扫码发送编码并等待结果 = ScanCode_WaitMsg,
+        [EnumDescription("拍照或选图")]
+        拍照或者从相册中选择图片 = Pic_Photo_Or_Album,
+        [EnumDescription("事件")]
+        点击发送服务内容 = Click,
+        [EnumDescription("拍照发图")]
+        系统拍照并上传 = Pic_SysPhoto,
+        [EnumDescription("地理位置")]
+        选择地理位置 = Location_Select,
     }
 }

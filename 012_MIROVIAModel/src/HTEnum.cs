@@ -3121,10 +3121,10 @@ namespace MIROVIA.Model
         BorrowOther = Other,
         [EnumDescription("会员")]
         QYOwe = Emp,
-        [EnumDescription("散客")]
-        TOT_Cloud = Other,
-        [EnumDescription("散客")]
-        TOT_On = Other,
+        [EnumDescription("云端")]
+        TOT_Cloud = 41,
+        [EnumDescription("本地")]
+        TOT_On = 40,
         [EnumDescription("微会员")]
         WXOwe = EmpWX,
         [EnumDescription("微会员")]
@@ -6179,6 +6179,19 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("本地设置")]
         OT_SHSet = 10,
+    }
+
+    /// <summary>
+    /// 设备类型
+    /// </summary>
+    [EnumDescription("设备类型")]
+    public enum HTDevType
+    {
+        /// <summary>
+        /// 灯控
+        /// </summary>
+        [EnumDescription("灯控")]
+        Lamp = 10,
     }
     #endregion
 }

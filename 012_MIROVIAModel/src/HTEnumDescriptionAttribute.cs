@@ -43,6 +43,14 @@ namespace MIROVIA.Model
             else
                 return myEnum.ToString();
         }
+
+        /// <summary>
+        /// 获取枚举项的描述信息(同 FunEnum.GetEnumFieldDescription)
+        /// </summary>
+        public static string GetEnumFieldDescription(this Enum myEnum)
+        {
+            return FunEnum.GetEnumFieldDescription(myEnum);
+        }
     }
 
     public static class FunEnum

@@ -268,6 +268,22 @@ namespace MIROVIA.Model
             get { return _GoodsName; }
             set { _GoodsName = value; }
         }
+
+        /// <summary>
+        /// GoodsName[GoodsNo]
+        /// </summary>
+        public string GoodsNoName
+        {
+            get { return _GoodsName + "[" + _GoodsNo + "]"; }
+        }
+
+        /// <summary>
+        /// InOutTypeName
+        /// </summary>
+        public string InOutTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTStorageInOutType), _InOutType); }
+        }
         #endregion
     }
 }

@@ -28,6 +28,14 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            AppName = "";
+            AppType = 0;
+            IsFix = false;
+            CanTrans = false;
+            EndDayTransType = 0;
+            ValueTransType = 0;
+            IsWriteCard = false;
+            CardSector = 0;
             InitData();
         }
         /// <summary>
@@ -85,5 +93,45 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// AppName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string AppName { get; set; }
+        /// <summary>
+        /// AppType
+        /// </summary>
+        [Field("int", 4)]
+        public int AppType { get; set; }
+        /// <summary>
+        /// IsFix
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsFix { get; set; }
+        /// <summary>
+        /// CanTrans
+        /// </summary>
+        [Field("char", 1)]
+        public bool CanTrans { get; set; }
+        /// <summary>
+        /// EndDayTransType
+        /// </summary>
+        [Field("int", 4)]
+        public int EndDayTransType { get; set; }
+        /// <summary>
+        /// ValueTransType
+        /// </summary>
+        [Field("int", 4)]
+        public int ValueTransType { get; set; }
+        /// <summary>
+        /// IsWriteCard
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsWriteCard { get; set; }
+        /// <summary>
+        /// CardSector
+        /// </summary>
+        [Field("int", 4)]
+        public int CardSector { get; set; }
     }
 }

@@ -52,8 +52,8 @@ namespace MIROVIA.Model
         /// <summary>
         /// Contents
         /// </summary>
-        private string _Contents = "";
-        public string Contents
+        private byte[] _Contents;
+        public byte[] Contents
         {
             get { return _Contents; }
             set { _Contents = value; }
@@ -127,6 +127,16 @@ namespace MIROVIA.Model
         {
             get { return _Remark; }
             set { _Remark = value; }
+        }
+
+        /// <summary>
+        /// ShopName
+        /// </summary>
+        private string _ShopName = "";
+        public string ShopName
+        {
+            get { return _ShopName; }
+            set { _ShopName = value; }
         }
         #endregion
     }

@@ -52,8 +52,8 @@ namespace MIROVIA.Model
         /// <summary>
         /// NavigateImage
         /// </summary>
-        private string _NavigateImage = "";
-        public string NavigateImage
+        private byte[] _NavigateImage;
+        public byte[] NavigateImage
         {
             get { return _NavigateImage; }
             set { _NavigateImage = value; }

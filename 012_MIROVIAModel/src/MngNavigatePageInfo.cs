@@ -52,8 +52,8 @@ namespace MIROVIA.Model
         /// <summary>
         /// PageImage
         /// </summary>
-        private string _PageImage = "";
-        public string PageImage
+        private byte[] _PageImage;
+        public byte[] PageImage
         {
             get { return _PageImage; }
             set { _PageImage = value; }

@@ -62,8 +62,8 @@ namespace MIROVIA.Model
         /// <summary>
         /// Contents
         /// </summary>
-        private string _Contents = "";
-        public string Contents
+        private byte[] _Contents;
+        public byte[] Contents
         {
             get { return _Contents; }
             set { _Contents = value; }

@@ -28,6 +28,10 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            ParamClass = "";
+            ParamItem = "";
+            ParamKey = "";
+            ParamValue = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +89,25 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// ParamClass
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ParamClass { get; set; }
+        /// <summary>
+        /// ParamItem
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ParamItem { get; set; }
+        /// <summary>
+        /// ParamKey
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ParamKey { get; set; }
+        /// <summary>
+        /// ParamValue
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ParamValue { get; set; }
     }
 }

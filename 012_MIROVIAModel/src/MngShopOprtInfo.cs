@@ -158,6 +158,14 @@ namespace MIROVIA.Model
             get { return _OprtName; }
             set { _OprtName = value; }
         }
+
+        /// <summary>
+        /// OprtName[OprtNo]
+        /// </summary>
+        public string OprtNoName
+        {
+            get { return _OprtName + "[" + _OprtNo + "]"; }
+        }
         #endregion
     }
 }

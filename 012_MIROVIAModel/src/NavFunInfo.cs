@@ -158,6 +158,22 @@ namespace MIROVIA.Model
             get { return _WinName; }
             set { _WinName = value; }
         }
+
+        /// <summary>
+        /// FunName[FunNo]
+        /// </summary>
+        public string FunNoName
+        {
+            get { return _FunName + "[" + _FunNo + "]"; }
+        }
+
+        /// <summary>
+        /// WinName[WinNo]
+        /// </summary>
+        public string WinNoName
+        {
+            get { return _WinName + "[" + _WinNo + "]"; }
+        }
         #endregion
     }
 }

@@ -158,6 +158,14 @@ namespace MIROVIA.Model
             get { return _WinName; }
             set { _WinName = value; }
         }
+
+        /// <summary>
+        /// WinName[WinNo]
+        /// </summary>
+        public string WinNoName
+        {
+            get { return _WinName + "[" + _WinNo + "]"; }
+        }
         #endregion
     }
 }

@@ -198,6 +198,14 @@ namespace MIROVIA.Model
             get { return _Remark; }
             set { _Remark = value; }
         }
+
+        /// <summary>
+        /// WinName[WinNo]
+        /// </summary>
+        public string WinNoName
+        {
+            get { return _WinName + "[" + _WinNo + "]"; }
+        }
         #endregion
     }
 }

@@ -128,6 +128,14 @@ namespace MIROVIA.Model
             get { return _Remark; }
             set { _Remark = value; }
         }
+
+        /// <summary>
+        /// RecordName[RecordNo]
+        /// </summary>
+        public string RecordNoName
+        {
+            get { return _RecordName + "[" + _RecordNo + "]"; }
+        }
         #endregion
     }
 }

@@ -178,6 +178,14 @@ namespace MIROVIA.Model
             get { return _SectionType; }
             set { _SectionType = value; }
         }
+
+        /// <summary>
+        /// RecordName[RecordNo]
+        /// </summary>
+        public string RecordNoName
+        {
+            get { return _RecordName + "[" + _RecordNo + "]"; }
+        }
         #endregion
     }
 }

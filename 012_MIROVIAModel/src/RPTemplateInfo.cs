@@ -198,6 +198,14 @@ namespace MIROVIA.Model
             get { return _RecordName; }
             set { _RecordName = value; }
         }
+
+        /// <summary>
+        /// RecordName[RecordNo]
+        /// </summary>
+        public string RecordNoName
+        {
+            get { return _RecordName + "[" + _RecordNo + "]"; }
+        }
         #endregion
     }
 }

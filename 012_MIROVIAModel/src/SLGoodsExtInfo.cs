@@ -28,6 +28,10 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            FieldName = "";
+            FieldValue = "";
+            FieldType = 0;
+            Goods = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +89,25 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// FieldName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldName { get; set; }
+        /// <summary>
+        /// FieldValue
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string FieldValue { get; set; }
+        /// <summary>
+        /// FieldType
+        /// </summary>
+        [Field("int", 4)]
+        public int FieldType { get; set; }
+        /// <summary>
+        /// Goods
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Goods { get; set; }
     }
 }

@@ -28,6 +28,7 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            GoodsTypeName = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +86,14 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// GoodsTypeName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsTypeName { get; set; }
+        /// <summary>
+        /// 列名:商品类型名称
+        /// </summary>
+        public const string _GoodsTypeName = "GoodsTypeName";
     }
 }

@@ -6,13 +6,39 @@ namespace MIROVIA.Model
     /// SL_GoodsVoucher
     /// </summary>
     [DBInfo("SL_GoodsVoucher")]
+    [LinkTable("SL_Goods", "SL_GoodsVoucher.Goods = SL_Goods.SysID", true)]
+    [LinkTable("SL_GoodsType", "SL_Goods.GoodsType = SL_GoodsType.SysID", true)]
     public class SLGoodsVoucherInfo
     {
+        /// <summary>
+        /// GoodsNo
+        /// </summary>
+        [LinkField("SL_Goods", "GoodsNo")]
+        public string GoodsNo { get; set; }
+        /// <summary>
+        /// GoodsName
+        /// </summary>
+        [LinkField("SL_Goods", "GoodsName")]
+        public string GoodsName { get; set; }
+        /// <summary>
+        /// GoodsType
+        /// </summary>
+        [LinkField("SL_Goods", "GoodsType")]
+        public Guid? GoodsType { get; set; }
+        /// <summary>
+        /// GoodsTypeName
+        /// </summary>
+        [LinkField("SL_GoodsType", "GoodsTypeName")]
+        public string GoodsTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.GoodsTypeName = "";
+            this.GoodsType = null;
+            this.GoodsName = "";
+            this.GoodsNo = "";
         }
 
         public SLGoodsVoucherInfo()
@@ -28,6 +54,9 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            ScanCode = "";
+            VoucherName = "";
+            Goods = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +114,20 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// ScanCode
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ScanCode { get; set; }
+        /// <summary>
+        /// VoucherName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string VoucherName { get; set; }
+        /// <summary>
+        /// Goods
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Goods { get; set; }
     }
 }

@@ -28,6 +28,13 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            PartName = "";
+            GoodsTypeName = "";
+            GoodsNoName = "";
+            GoodsName = "";
+            GoodsNo = "";
+            ScopeType = 0;
+            ScopeValue = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +92,40 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// PartName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string PartName { get; set; }
+        /// <summary>
+        /// GoodsTypeName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsTypeName { get; set; }
+        /// <summary>
+        /// GoodsNoName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsNoName { get; set; }
+        /// <summary>
+        /// GoodsName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsName { get; set; }
+        /// <summary>
+        /// GoodsNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsNo { get; set; }
+        /// <summary>
+        /// ScopeType
+        /// </summary>
+        [Field("int", 4)]
+        public int ScopeType { get; set; }
+        /// <summary>
+        /// ScopeValue
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? ScopeValue { get; set; }
     }
 }

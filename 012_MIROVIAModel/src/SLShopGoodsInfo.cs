@@ -28,6 +28,14 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            ShopName = "";
+            GoodsTypeName = "";
+            GoodsNoName = "";
+            ScopeValue = null;
+            Shop = null;
+            ScopeType = 0;
+            GoodsName = "";
+            GoodsNo = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +93,45 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// ShopName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ShopName { get; set; }
+        /// <summary>
+        /// GoodsTypeName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsTypeName { get; set; }
+        /// <summary>
+        /// GoodsNoName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsNoName { get; set; }
+        /// <summary>
+        /// ScopeValue
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? ScopeValue { get; set; }
+        /// <summary>
+        /// Shop
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Shop { get; set; }
+        /// <summary>
+        /// ScopeType
+        /// </summary>
+        [Field("int", 4)]
+        public int ScopeType { get; set; }
+        /// <summary>
+        /// GoodsName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsName { get; set; }
+        /// <summary>
+        /// GoodsNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string GoodsNo { get; set; }
     }
 }

@@ -6,13 +6,20 @@ namespace MIROVIA.Model
     /// Spt_HandCard
     /// </summary>
     [DBInfo("Spt_HandCard")]
+    [LinkTable("Spt_HandCardType", "Spt_HandCard.CardType = Spt_HandCardType.SysID", true)]
     public class SptHandCardInfo
     {
+        /// <summary>
+        /// CardTypeName
+        /// </summary>
+        [LinkField("Spt_HandCardType", "CardTypeName")]
+        public string CardTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.CardTypeName = "";
         }
 
         public SptHandCardInfo()
@@ -28,6 +35,14 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            CardNo = "";
+            CardShowNo = "";
+            CardSN = "";
+            CardStatus = 0;
+            CardStatusChgDay = null;
+            IsUse = false;
+            CardType = null;
+            Locker = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +100,45 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// CardNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string CardNo { get; set; }
+        /// <summary>
+        /// CardShowNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string CardShowNo { get; set; }
+        /// <summary>
+        /// CardSN
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string CardSN { get; set; }
+        /// <summary>
+        /// CardStatus
+        /// </summary>
+        [Field("int", 4)]
+        public int CardStatus { get; set; }
+        /// <summary>
+        /// CardStatusChgDay
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? CardStatusChgDay { get; set; }
+        /// <summary>
+        /// IsUse
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsUse { get; set; }
+        /// <summary>
+        /// CardType
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? CardType { get; set; }
+        /// <summary>
+        /// Locker
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Locker { get; set; }
     }
 }

@@ -168,6 +168,14 @@ namespace MIROVIA.Model
             get { return _VenueName; }
             set { _VenueName = value; }
         }
+
+        /// <summary>
+        /// ScopeTypeName
+        /// </summary>
+        public string ScopeTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTShopScopeType), _ScopeType); }
+        }
         #endregion
     }
 }

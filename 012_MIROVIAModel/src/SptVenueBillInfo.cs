@@ -372,8 +372,8 @@ namespace MIROVIA.Model
         /// <summary>
         /// VenueStatus
         /// </summary>
-        private string _VenueStatus = "";
-        public string VenueStatus
+        private int _VenueStatus;
+        public int VenueStatus
         {
             get { return _VenueStatus; }
             set { _VenueStatus = value; }

@@ -218,6 +218,14 @@ namespace MIROVIA.Model
             get { return _VenueName; }
             set { _VenueName = value; }
         }
+
+        /// <summary>
+        /// EvtTypeName
+        /// </summary>
+        public string EvtTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueEvtType), _EvtType); }
+        }
         #endregion
     }
 }

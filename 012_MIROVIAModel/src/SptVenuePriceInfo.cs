@@ -198,6 +198,14 @@ namespace MIROVIA.Model
             get { return _VenueTypeName; }
             set { _VenueTypeName = value; }
         }
+
+        /// <summary>
+        /// PriceTypeName
+        /// </summary>
+        public string PriceTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenuePriceType), _PriceType); }
+        }
         #endregion
     }
 }

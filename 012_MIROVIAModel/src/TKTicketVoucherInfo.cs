@@ -6,13 +6,27 @@ namespace MIROVIA.Model
     /// TK_TicketVoucher
     /// </summary>
     [DBInfo("TK_TicketVoucher")]
+    [LinkTable("TK_Ticket", "TK_TicketVoucher.Ticket = TK_Ticket.SysID", true)]
+    [LinkTable("TK_TicketType", "TK_TicketVoucher.TicketType = TK_TicketType.SysID", true)]
     public class TKTicketVoucherInfo
     {
+        /// <summary>
+        /// TicketName
+        /// </summary>
+        [LinkField("TK_Ticket", "TicketName")]
+        public string TicketName { get; set; }
+        /// <summary>
+        /// TicketTypeName
+        /// </summary>
+        [LinkField("TK_TicketType", "TicketTypeName")]
+        public string TicketTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.TicketName = "";
+            this.TicketTypeName = "";
         }
 
         public TKTicketVoucherInfo()
@@ -28,6 +42,22 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            RandNum = 0;
+            SufFix = "";
+            VoucherName = "";
+            Ticket = null;
+            TicketType = null;
+            StartDay = null;
+            EndDay = null;
+            IsVerify = false;
+            VerifyBy = "";
+            VerifyDay = null;
+            IsActive = false;
+            StartNo = 0;
+            EndNo = 0;
+            PreFix = "";
+            NoLen = 0;
+            InvalidNo = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +115,85 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// RandNum
+        /// </summary>
+        [Field("int", 4)]
+        public int RandNum { get; set; }
+        /// <summary>
+        /// SufFix
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string SufFix { get; set; }
+        /// <summary>
+        /// VoucherName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string VoucherName { get; set; }
+        /// <summary>
+        /// Ticket
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Ticket { get; set; }
+        /// <summary>
+        /// TicketType
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? TicketType { get; set; }
+        /// <summary>
+        /// StartDay
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? StartDay { get; set; }
+        /// <summary>
+        /// EndDay
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? EndDay { get; set; }
+        /// <summary>
+        /// IsVerify
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsVerify { get; set; }
+        /// <summary>
+        /// VerifyBy
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string VerifyBy { get; set; }
+        /// <summary>
+        /// VerifyDay
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? VerifyDay { get; set; }
+        /// <summary>
+        /// IsActive
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsActive { get; set; }
+        /// <summary>
+        /// StartNo
+        /// </summary>
+        [Field("int", 4)]
+        public int StartNo { get; set; }
+        /// <summary>
+        /// EndNo
+        /// </summary>
+        [Field("int", 4)]
+        public int EndNo { get; set; }
+        /// <summary>
+        /// PreFix
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string PreFix { get; set; }
+        /// <summary>
+        /// NoLen
+        /// </summary>
+        [Field("int", 4)]
+        public int NoLen { get; set; }
+        /// <summary>
+        /// InvalidNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string InvalidNo { get; set; }
     }
 }

@@ -6,13 +6,27 @@ namespace MIROVIA.Model
     /// TR_Course
     /// </summary>
     [DBInfo("TR_Course")]
+    [LinkTable("TR_CourseType", "TR_Course.CourseType = TR_CourseType.SysID", true)]
+    [LinkTable("HR_EmpType", "TR_Course.TrainerType = HR_EmpType.SysID", true)]
     public class TRCourseInfo
     {
+        /// <summary>
+        /// CourseTypeName
+        /// </summary>
+        [LinkField("TR_CourseType", "CourseTypeName")]
+        public string CourseTypeName { get; set; }
+        /// <summary>
+        /// TrainerTypeName
+        /// </summary>
+        [LinkField("HR_EmpType", "EmpTypeName")]
+        public string TrainerTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.CourseTypeName = "";
+            this.TrainerTypeName = "";
         }
 
         public TRCourseInfo()
@@ -28,6 +42,17 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            CourseName = "";
+            DefaultRegNum = 0;
+            InBefore = 0;
+            OutAfter = 0;
+            CanModify = false;
+            CourseType = null;
+            EmpLimit = 0;
+            TrainerType = null;
+            TrainNum = 0;
+            TrainPrice = 0;
+            TrainTime = 0;
             InitData();
         }
         /// <summary>
@@ -85,5 +110,60 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// CourseName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string CourseName { get; set; }
+        /// <summary>
+        /// DefaultRegNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal DefaultRegNum { get; set; }
+        /// <summary>
+        /// InBefore
+        /// </summary>
+        [Field("int", 4)]
+        public int InBefore { get; set; }
+        /// <summary>
+        /// OutAfter
+        /// </summary>
+        [Field("int", 4)]
+        public int OutAfter { get; set; }
+        /// <summary>
+        /// CanModify
+        /// </summary>
+        [Field("char", 1)]
+        public bool CanModify { get; set; }
+        /// <summary>
+        /// CourseType
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? CourseType { get; set; }
+        /// <summary>
+        /// EmpLimit
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpLimit { get; set; }
+        /// <summary>
+        /// TrainerType
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? TrainerType { get; set; }
+        /// <summary>
+        /// TrainNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal TrainNum { get; set; }
+        /// <summary>
+        /// TrainPrice
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal TrainPrice { get; set; }
+        /// <summary>
+        /// TrainTime
+        /// </summary>
+        [Field("int", 4)]
+        public int TrainTime { get; set; }
     }
 }

@@ -6,13 +6,33 @@ namespace MIROVIA.Model
     /// TR_CourseTimeSection
     /// </summary>
     [DBInfo("TR_CourseTimeSection")]
+    [LinkTable("TR_Course", "TR_CourseTimeSection.Course = TR_Course.SysID", true)]
+    [LinkTable("TR_TimeSection", "TR_CourseTimeSection.TimeSection = TR_TimeSection.SysID", true)]
     public class TRCourseTimeSectionInfo
     {
+        /// <summary>
+        /// CourseName
+        /// </summary>
+        [LinkField("TR_Course", "CourseName")]
+        public string CourseName { get; set; }
+        /// <summary>
+        /// TimeSectionName
+        /// </summary>
+        [LinkField("TR_TimeSection", "TimeSectionName")]
+        public string TimeSectionName { get; set; }
+        /// <summary>
+        /// TimeSectionShowIndex
+        /// </summary>
+        [LinkField("TR_TimeSection", "ShowIndex")]
+        public int TimeSectionShowIndex { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.TimeSectionShowIndex = 0;
+            this.CourseName = "";
+            this.TimeSectionName = "";
         }
 
         public TRCourseTimeSectionInfo()
@@ -28,6 +48,8 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            TimeSection = null;
+            Course = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +107,15 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// TimeSection
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? TimeSection { get; set; }
+        /// <summary>
+        /// Course
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Course { get; set; }
     }
 }

@@ -28,6 +28,17 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            TimeSectionName = "";
+            WeekDay = 0;
+            StartTime = null;
+            EndTime = null;
+            IsAllHoliday = false;
+            IsAllNotHoliday = false;
+            WeekDay1 = 0;
+            StartTime1 = null;
+            EndTime1 = null;
+            IsAllHoliday1 = false;
+            IsAllNotHoliday1 = false;
             InitData();
         }
         /// <summary>
@@ -85,5 +96,60 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// TimeSectionName
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string TimeSectionName { get; set; }
+        /// <summary>
+        /// WeekDay
+        /// </summary>
+        [Field("int", 4)]
+        public int WeekDay { get; set; }
+        /// <summary>
+        /// StartTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? StartTime { get; set; }
+        /// <summary>
+        /// EndTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? EndTime { get; set; }
+        /// <summary>
+        /// IsAllHoliday
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsAllHoliday { get; set; }
+        /// <summary>
+        /// IsAllNotHoliday
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsAllNotHoliday { get; set; }
+        /// <summary>
+        /// WeekDay1
+        /// </summary>
+        [Field("int", 4)]
+        public int WeekDay1 { get; set; }
+        /// <summary>
+        /// StartTime1
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? StartTime1 { get; set; }
+        /// <summary>
+        /// EndTime1
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? EndTime1 { get; set; }
+        /// <summary>
+        /// IsAllHoliday1
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsAllHoliday1 { get; set; }
+        /// <summary>
+        /// IsAllNotHoliday1
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsAllNotHoliday1 { get; set; }
     }
 }

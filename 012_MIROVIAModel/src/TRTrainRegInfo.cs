@@ -6,13 +6,59 @@ namespace MIROVIA.Model
     /// TR_TrainReg
     /// </summary>
     [DBInfo("TR_TrainReg")]
+    [LinkTable("TR_Course", "TR_TrainReg.Course = TR_Course.SysID", true)]
+    [LinkTable("HR_Emp", "TR_TrainReg.Emp = HR_Emp.SysID", true)]
+    [LinkTable("HR_EmpType", "HR_Emp.EmpType = HR_EmpType.SysID", true)]
+    [LinkTable("HR_Emp", "Trainer", "TR_TrainReg.Trainer = Trainer.SysID", true)]
     public class TRTrainRegInfo
     {
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpNo")]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [LinkField("HR_Emp", "EmpName")]
+        public string EmpName { get; set; }
+        /// <summary>
+        /// TrainerNo
+        /// </summary>
+        [LinkField("Trainer", "EmpNo")]
+        public string TrainerNo { get; set; }
+        /// <summary>
+        /// TrainerName
+        /// </summary>
+        [LinkField("Trainer", "EmpName")]
+        public string TrainerName { get; set; }
+        /// <summary>
+        /// CourseName
+        /// </summary>
+        [LinkField("TR_Course", "CourseName")]
+        public string CourseName { get; set; }
+        /// <summary>
+        /// EmpType
+        /// </summary>
+        [LinkField("HR_Emp", "EmpType")]
+        public Guid? EmpType { get; set; }
+        /// <summary>
+        /// EmpTypeName
+        /// </summary>
+        [LinkField("HR_EmpType", "EmpTypeName")]
+        public string EmpTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.EmpNo = "";
+            this.EmpName = "";
+            this.TrainerNo = "";
+            this.TrainerName = "";
+            this.CourseName = "";
+            this.EmpType = null;
+            this.EmpTypeName = "";
         }
 
         public TRTrainRegInfo()
@@ -28,6 +74,21 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            RegNum = 0;
+            TotalRegNum = 0;
+            Emp = null;
+            RecordNo = "";
+            TrainSign = null;
+            RegType = 0;
+            CashMoney = 0;
+            IsInVenue = false;
+            VenueIn = null;
+            Trainer = null;
+            RegTime = null;
+            Shop = null;
+            Computer = "";
+            ComputerIP = "";
+            Course = null;
             InitData();
         }
         /// <summary>
@@ -85,5 +146,94 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// RegNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal RegNum { get; set; }
+        /// <summary>
+        /// TotalRegNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal TotalRegNum { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
+        /// <summary>
+        /// RecordNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string RecordNo { get; set; }
+        /// <summary>
+        /// TrainSign
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? TrainSign { get; set; }
+        /// <summary>
+        /// RegType
+        /// </summary>
+        [Field("int", 4)]
+        public int RegType { get; set; }
+        /// <summary>
+        /// CashMoney
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal CashMoney { get; set; }
+        /// <summary>
+        /// IsInVenue
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsInVenue { get; set; }
+        /// <summary>
+        /// VenueIn
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? VenueIn { get; set; }
+        /// <summary>
+        /// Trainer
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Trainer { get; set; }
+        /// <summary>
+        /// RegTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? RegTime { get; set; }
+        /// <summary>
+        /// Shop
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Shop { get; set; }
+        /// <summary>
+        /// Computer
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Computer { get; set; }
+        /// <summary>
+        /// ComputerIP
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ComputerIP { get; set; }
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
+        /// <summary>
+        /// Course
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Course { get; set; }
+        /// <summary>
+        /// RegTypeName
+        /// </summary>
+        public string RegTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTTrainRegType), RegType); }
+        }
     }
 }

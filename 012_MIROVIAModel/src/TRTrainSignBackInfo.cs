@@ -6,13 +6,60 @@ namespace MIROVIA.Model
     /// TR_TrainSignBack
     /// </summary>
     [DBInfo("TR_TrainSignBack")]
+    [LinkTable("TR_TrainSign", "TR_TrainSignBack.TrainSign = TR_TrainSign.SysID", true)]
+    [LinkTable("TR_Course", "TR_TrainSign.Course = TR_Course.SysID", true)]
+    [LinkTable("HR_Emp", "TR_TrainSignBack.Emp = HR_Emp.SysID", true)]
+    [LinkTable("HR_EmpType", "HR_Emp.EmpType = HR_EmpType.SysID", true)]
+    [LinkTable("HR_Emp", "Trainer", "TR_TrainSignBack.Trainer = Trainer.SysID", true)]
     public class TRTrainSignBackInfo
     {
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpNo")]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [LinkField("HR_Emp", "EmpName")]
+        public string EmpName { get; set; }
+        /// <summary>
+        /// TrainerNo
+        /// </summary>
+        [LinkField("Trainer", "EmpNo")]
+        public string TrainerNo { get; set; }
+        /// <summary>
+        /// TrainerName
+        /// </summary>
+        [LinkField("Trainer", "EmpName")]
+        public string TrainerName { get; set; }
+        /// <summary>
+        /// CourseName
+        /// </summary>
+        [LinkField("TR_Course", "CourseName")]
+        public string CourseName { get; set; }
+        /// <summary>
+        /// EmpType
+        /// </summary>
+        [LinkField("HR_Emp", "EmpType")]
+        public Guid? EmpType { get; set; }
+        /// <summary>
+        /// EmpTypeName
+        /// </summary>
+        [LinkField("HR_EmpType", "EmpTypeName")]
+        public string EmpTypeName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.EmpNo = "";
+            this.EmpName = "";
+            this.TrainerNo = "";
+            this.TrainerName = "";
+            this.CourseName = "";
+            this.EmpType = null;
+            this.EmpTypeName = "";
         }
 
         public TRTrainSignBackInfo()
@@ -28,6 +75,20 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            BackNum = 0;
+            CashMoney = 0;
+            Emp = null;
+            BillRecordNo = "";
+            TrainSign = null;
+            PayRecordNo = "";
+            Trainer = null;
+            BackTime = null;
+            TrainNum = 0;
+            RegNum = 0;
+            BackedNum = 0;
+            Shop = null;
+            Computer = "";
+            ComputerIP = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +146,82 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// BackNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal BackNum { get; set; }
+        /// <summary>
+        /// CashMoney
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal CashMoney { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
+        /// <summary>
+        /// BillRecordNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string BillRecordNo { get; set; }
+        /// <summary>
+        /// TrainSign
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? TrainSign { get; set; }
+        /// <summary>
+        /// PayRecordNo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string PayRecordNo { get; set; }
+        /// <summary>
+        /// Trainer
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Trainer { get; set; }
+        /// <summary>
+        /// BackTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? BackTime { get; set; }
+        /// <summary>
+        /// TrainNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal TrainNum { get; set; }
+        /// <summary>
+        /// RegNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal RegNum { get; set; }
+        /// <summary>
+        /// BackedNum
+        /// </summary>
+        [Field("decimal", 9)]
+        public decimal BackedNum { get; set; }
+        /// <summary>
+        /// Shop
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Shop { get; set; }
+        /// <summary>
+        /// Computer
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Computer { get; set; }
+        /// <summary>
+        /// ComputerIP
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string ComputerIP { get; set; }
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
     }
 }

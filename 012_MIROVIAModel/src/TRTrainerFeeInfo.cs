@@ -218,6 +218,14 @@ namespace MIROVIA.Model
             get { return _CourseName; }
             set { _CourseName = value; }
         }
+
+        /// <summary>
+        /// TrainerName[TrainerNo]
+        /// </summary>
+        public string TrainerNoName
+        {
+            get { return _TrainerName + "[" + _TrainerNo + "]"; }
+        }
         #endregion
     }
 }

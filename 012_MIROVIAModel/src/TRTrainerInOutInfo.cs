@@ -188,6 +188,14 @@ namespace MIROVIA.Model
             get { return _TrainerName; }
             set { _TrainerName = value; }
         }
+
+        /// <summary>
+        /// TrainerName[TrainerNo]
+        /// </summary>
+        public string TrainerNoName
+        {
+            get { return _TrainerName + "[" + _TrainerNo + "]"; }
+        }
         #endregion
     }
 }

@@ -6,13 +6,26 @@ namespace MIROVIA.Model
     /// WX_Emp
     /// </summary>
     [DBInfo("WX_Emp")]
+    [LinkTable("HR_Emp", "WX_Emp.Emp = HR_Emp.SysID", true)]
     public class WXEmpInfo
     {
+        /// <summary>
+        /// EmpNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpNo")]
+        public string EmpNo { get; set; }
+        /// <summary>
+        /// EmpName
+        /// </summary>
+        [LinkField("HR_Emp", "EmpName")]
+        public string EmpName { get; set; }
         /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
         {
+            this.EmpNo = "";
+            this.EmpName = "";
         }
 
         public WXEmpInfo()
@@ -28,6 +41,22 @@ namespace MIROVIA.Model
             ModifyBy = "";
             ModifyDay = null;
             Remark = "";
+            EmpAlias = "";
+            OpenID = "";
+            IsReg = false;
+            RegTime = null;
+            Emp = null;
+            LinkInfo = "";
+            UnionID = "";
+            Language = "";
+            Country = "";
+            Province = "";
+            City = "";
+            EmpSex = false;
+            EmpStatus = 0;
+            FocusTime = null;
+            SourceType = 0;
+            SourceValue = "";
             InitData();
         }
         /// <summary>
@@ -85,5 +114,85 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("nvarchar", 200)]
         public string Remark { get; set; }
+        /// <summary>
+        /// EmpAlias
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string EmpAlias { get; set; }
+        /// <summary>
+        /// OpenID
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string OpenID { get; set; }
+        /// <summary>
+        /// IsReg
+        /// </summary>
+        [Field("char", 1)]
+        public bool IsReg { get; set; }
+        /// <summary>
+        /// RegTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? RegTime { get; set; }
+        /// <summary>
+        /// Emp
+        /// </summary>
+        [Field("uniqueidentifier", 16)]
+        public Guid? Emp { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// UnionID
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string UnionID { get; set; }
+        /// <summary>
+        /// Language
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Language { get; set; }
+        /// <summary>
+        /// Country
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Country { get; set; }
+        /// <summary>
+        /// Province
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string Province { get; set; }
+        /// <summary>
+        /// City
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string City { get; set; }
+        /// <summary>
+        /// EmpSex
+        /// </summary>
+        [Field("char", 1)]
+        public bool EmpSex { get; set; }
+        /// <summary>
+        /// EmpStatus
+        /// </summary>
+        [Field("int", 4)]
+        public int EmpStatus { get; set; }
+        /// <summary>
+        /// FocusTime
+        /// </summary>
+        [Field("datetime", 8)]
+        public DateTime? FocusTime { get; set; }
+        /// <summary>
+        /// SourceType
+        /// </summary>
+        [Field("int", 4)]
+        public int SourceType { get; set; }
+        /// <summary>
+        /// SourceValue
+        /// </summary>
+        [Field("nvarchar", 50)]
+        public string SourceValue { get; set; }
     }
 }
