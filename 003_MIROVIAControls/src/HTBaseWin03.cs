@@ -19,9 +19,9 @@ namespace MIROVIA.Controls
         {
             WriteMsg("");
         }
-        public void WriteMsg(string strMsg, bool bErr = false)
+        public void WriteMsg(string strMsg = "", bool bolWarning = false)
         {
-            if (bErr)
+            if (bolWarning)
             {
                 this.htLabelMsg.ForeColor = Color.Maroon;
             }

@@ -138,7 +138,7 @@ namespace MIROVIA.Controls
         /// </summary>
         /// <param name="strMsg"></param>
         /// <param name="bErr"></param>
-        public void WriteMsg(string strMsg, bool bErr = false)
+        public void WriteMsg(string strMsg = "", bool bErr = false)
         {
             if (bErr)
             {

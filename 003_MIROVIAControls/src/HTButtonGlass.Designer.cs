@@ -112,6 +112,70 @@ namespace MIROVIA.Controls
             /// 文字在右
             /// </summary>
             Right,
+            /// <summary>
+            /// 文字居中
+            /// </summary>
+            Center,
+            // The windows' designers name these positions in other words too; each is an alias of the member it means.
+            // Centred on the button:
+            MiddleCenter = Center,
+            CENTER = Center,
+            CenterCenter = Center,
+            CenterAlign = Center,
+            MidCenter = Center,
+            MC = Center,
+            MM = Center,
+            Middle = Center,
+            MiddleMiddle = Center,
+            Middle_Center = Center,
+            Center_Middle = Center,
+            Center_Mid = Center,
+            Align_Middle_Middle = Center,
+            TextCenter = Center,
+            TextAlignCenter = Center,
+            HTCenter = Center,
+            HTAlignMiddleMiddle = Center,
+            taMiddleCenter = Center,
+            HTCHCVCT = Center,
+            WC = Center,
+            中间 = Center,
+            居中 = Center,
+            正中 = Center,
+            中中 = Center,
+            全部 = Center,
+            等于虚拟图标面积 = Center,
+            // Text above the image (the top row):
+            TextTop = Top,
+            顶部 = Top,
+            TopLeft = Top,
+            TOP_LEFT = Top,
+            TL = Top,
+            TopRight = Top,
+            左上 = Top,
+            // Text below the image (the bottom row; 默认 is the control's default, Bottom):
+            BottomCenter = Bottom,
+            Center_Bottom = Bottom,
+            BelowCenter = Bottom,
+            TextBottom = Bottom,
+            BottomRight = Bottom,
+            下 = Bottom,
+            中下 = Bottom,
+            字符下 = Bottom,
+            右下 = Bottom,
+            默认 = Bottom,
+            // Text left of the image (the image after the text):
+            MiddleLeft = Left,
+            LeftCenter = Left,
+            LEFT = Left,
+            TextLeft = Left,
+            左 = Left,
+            ImageAfterText = Left,
+            // Text right of the image (the image before the text):
+            MiddleRight = Right,
+            CenterRight = Right,
+            TileRight = Right,
+            右边 = Right,
+            ImageBeforeText = Right,
 
         }
 

@@ -328,6 +328,20 @@ namespace MIROVIA.Controls
 
             }
             #endregion
+            #region 文字居中
+            else if (m_alignText == EnumTextAlign.Center)
+            {
+                // Text and image share the whole inset area: the fitted image is centred in it and
+                // DrawText centres the text over the image.
+                m_rectText = new Rectangle(Padding.Left, Padding.Top,
+                                                     rectClient.Width - Padding.Left - Padding.Right,
+                                                     rectClient.Height - Padding.Top - Padding.Bottom);
+                sizeDraw = ZoomImage(m_rectText.Width, m_rectText.Height, m_imgMain.Width, m_imgMain.Height);
+                m_rectImg = new Rectangle(m_rectText.Left + (m_rectText.Width - sizeDraw.Width) / 2,
+                                                    m_rectText.Top + (m_rectText.Height - sizeDraw.Height) / 2,
+                                                    sizeDraw.Width, sizeDraw.Height);
+            }
+            #endregion
 
             // This rectangle is used both to draw the corner icon and to hit-test clicks in
             // OnClick, so icon and click target stay in step. It is m_szStatusImgSize big, sits at
@@ -500,6 +514,11 @@ namespace MIROVIA.Controls
             else if (m_alignText == EnumTextAlign.Right)
             {
                 sfTemp.Alignment = StringAlignment.Near;         // 水平
+                sfTemp.LineAlignment = StringAlignment.Center;   // 垂直
+            }
+            else if (m_alignText == EnumTextAlign.Center)
+            {
+                sfTemp.Alignment = StringAlignment.Center;       // 水平
                 sfTemp.LineAlignment = StringAlignment.Center;   // 垂直
             }
             g.DrawString(Text, Font, new SolidBrush(this.ForeColor), m_rectText, sfTemp);
@@ -710,9 +729,10 @@ namespace MIROVIA.Controls
         /// <summary>
         /// (H)图形与文字设置时差值
         /// </summary>
-        public int HTTextDiffImage
+        public float HTTextDiffImage
         {
-            set {m_nTextDiffImage=value;}
+            // Designers set it as a float (5F); the layout works in whole pixels.
+            set {m_nTextDiffImage=Convert.ToInt32(value);}
             get{return m_nTextDiffImage;}
         }
         /// <summary>

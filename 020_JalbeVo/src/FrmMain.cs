@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
+using MIROVIA.DBUtility;
 
 namespace JalbeVo
 {

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace MIROVIA.Controls
+{
+    /// <summary>
+    /// 标签
+    /// </summary>
+    public class HTLabel : Label
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace MIROVIA.Controls
+{
+    /// <summary>
+    /// 月历
+    /// </summary>
+    public class HTMonthCalendar : MonthCalendar
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace MIROVIA.Controls
+{
+    /// <summary>
+    /// 文本框
+    /// </summary>
+    public class HTTextBox : TextBox
+    {
+    }
+}

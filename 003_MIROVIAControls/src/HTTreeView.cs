@@ -1,0 +1,11 @@
+using System.Windows.Forms;
+
+namespace MIROVIA.Controls
+{
+    /// <summary>
+    /// 树
+    /// </summary>
+    public class HTTreeView : TreeView
+    {
+    }
+}

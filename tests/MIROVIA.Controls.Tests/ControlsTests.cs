@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using MIROVIA.Controls;
+using Xunit;
+
+namespace MIROVIA.Controls.Tests
+{
+    public class ControlsTests
+    {
+        public class Item
+        {
+            public string Name { get; set; }
+            public int Qty { get; set; }
+        }
+
+        private static HTDataGridViewMerge NewGrid(Form f)
+        {
+            var grid = new HTDataGridViewMerge { AllowUserToAddRows = false, RowHeadersVisible = false, Size = new Size(300, 200), GridColor = Color.Black };
+            grid.DefaultCellStyle.BackColor = Color.White;
+            var dt = new DataTable();
+            dt.Columns.Add("Class");
+            dt.Columns.Add("Name");
+            dt.Rows.Add("A", "x,1");
+            dt.Rows.Add("A", "y");
+            dt.Rows.Add("B", "z\"q");
+            f.Controls.Add(grid);
+            grid.DataSource = dt;
+            return grid;
+        }
+
+        [Fact]
+        public void MergeGridDrawsNoLineBetweenEqualCellsOfAMergedColumn()
+        {
+            using (var f = new Form())
+            {
+                var grid = NewGrid(f);
+                grid.MergeColumnNames.Add("Class");
+                f.Show();
+                grid.ClearSelection();
+                Application.DoEvents();
+                var bmp = new Bitmap(grid.Width, grid.Height);
+                grid.DrawToBitmap(bmp, new Rectangle(0, 0, grid.Width, grid.Height));
+
+                // Probe the bottom pixel row of rows 0 and 1, left of centre (clear of the text).
+                Rectangle r0 = grid.GetCellDisplayRectangle(0, 0, false);
+                Rectangle r1 = grid.GetCellDisplayRectangle(0, 1, false);
+                int x = r0.Left + 5;
+                Assert.Equal(Color.White.ToArgb(), bmp.GetPixel(x, r0.Bottom - 1).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), bmp.GetPixel(x, r1.Bottom - 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ExportWritesVisibleColumnsAndQuotesValues()
+        {
+            using (var f = new Form())
+            {
+                var grid = NewGrid(f);
+                grid.Columns["Class"].HeaderText = "类别";
+                string file = Path.GetTempFileName();
+                grid.Export(file);
+                Assert.Equal(new[] { "类别,Name", "A,\"x,1\"", "A,y", "B,\"z\"\"q\"" }, File.ReadAllLines(file));
+                grid.Columns["Class"].Visible = false;
+                grid.Export(file);
+                Assert.Equal("Name", File.ReadAllLines(file)[0]);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void BindingCollectionSortsTheCallersListByProperty()
+        {
+            var list = new List<Item> { new Item { Name = "b", Qty = 1 }, new Item { Name = "a", Qty = 3 }, new Item { Name = "c", Qty = 2 } };
+            var bc = new BindingCollection<Item>(list);
+            IBindingList ibl = bc;
+            ibl.ApplySort(TypeDescriptor.GetProperties(typeof(Item))["Qty"], ListSortDirection.Descending);
+            Assert.True(ibl.IsSorted);
+            Assert.Equal(new[] { "a", "c", "b" }, list.ConvertAll(i => i.Name));
+            Assert.Equal(0, bc.IndexOf(list[0]));
+        }
+
+        [Fact]
+        public void WindowNoticeReachesParentWithTheSenderChain()
+        {
+            var parent = new HTBaseWin01 { Name = "parent" };
+            var home = new Home();
+            parent.SetParentFrm(home);
+            var win = new HTBaseWin03 { Name = "win" };
+            win.SetParentFrm(parent);
+            win.NoticeTo(7, "v");
+            Assert.Equal(7, home.Code);
+            Assert.Equal(new object[] { "win", "parent" }, home.Sender);
+        }
+
+        [Fact]
+        public void CentreAlignedButtonCentresImageAndDrawsTextOverIt()
+        {
+            using (var f = new Form())
+            using (var img = new Bitmap(10, 10))
+            {
+                using (var g = Graphics.FromImage(img)) g.Clear(Color.Red);
+                // The windows' designers set the alignment through its aliases, e.g. MiddleCenter.
+                var b = new HTButtonGlass { Size = new Size(100, 60), HTImage = img, Text = "IIII", ForeColor = Color.Blue, HTTextAlign = HTButtonGlass.EnumTextAlign.MiddleCenter };
+                f.Controls.Add(b);
+                f.Show();
+                Application.DoEvents();
+                var bmp = new Bitmap(b.Width, b.Height);
+                b.DrawToBitmap(bmp, new Rectangle(0, 0, b.Width, b.Height));
+                // The 10x10 image fits the 100x60 area as 60x60 at x=20; the text sits on its middle.
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(26, 30).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(74, 30).ToArgb());
+                Assert.NotEqual(Color.Red.ToArgb(), bmp.GetPixel(14, 30).ToArgb());
+                bool textInMiddle = false;
+                for (int x = 20; x < 80; x++)
+                    for (int y = 22; y < 38; y++)
+                        textInMiddle |= bmp.GetPixel(x, y).B > 128 && bmp.GetPixel(x, y).R < 128;
+                Assert.True(textInMiddle);
+            }
+        }
+
+        private class Home : IHTUpdate
+        {
+            public int Code;
+            public List<object> Sender;
+            public void UpdateData(int nCode, object objValue = null, List<object> sender = null) { Code = nCode; Sender = sender; }
+            public void NoticeTo(int nCode, object objValue = null, List<object> sender = null) { }
+        }
+    }
+}
