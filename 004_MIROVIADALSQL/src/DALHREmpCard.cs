@@ -14,7 +14,7 @@ namespace MIROVIA.DALSQL
     /// HR_EmpCard
     /// </summary>
     [DBInfo("HR_EmpCard")]
-    public class DALHREmpCard : HT.IDAL.IDALHREmpCard
+    public class DALHREmpCard : MIROVIA.IDAL.IDALHREmpCard
     {
         public DALHREmpCard()
         {

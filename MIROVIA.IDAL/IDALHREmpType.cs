@@ -1,0 +1,17 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Text;
+using System.Data.SqlClient;
+using System.Runtime.Caching;
+
+using MIROVIA.Model;
+
+namespace MIROVIA.IDAL
+{
+	public interface IDALHREmpType : IDAL<HREmpTypeInfo>
+	{
+		List<HREmpTypeInfo> GetModelByIdentity(int nIdentity);
+	}
+
+}

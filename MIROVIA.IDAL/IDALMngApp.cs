@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+
+using MIROVIA.Model;
+
+namespace MIROVIA.IDAL
+{
+	public interface IDALMngApp : IDAL<MngAppInfo>
+	{
+	}
+
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Data.SqlClient;
+
+using MIROVIA.Model;
+
+namespace MIROVIA.IDAL
+{
+	public interface IDALSLGoodsType : IDAL<MIROVIA.Model.SLGoodsTypeInfo>
+	{
+	}
+
+}

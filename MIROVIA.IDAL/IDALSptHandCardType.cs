@@ -1,0 +1,15 @@
+using System;
+using System.Data;
+using System.Collections.Generic;
+using System.Runtime.Caching;
+using System.Data.SqlClient;
+
+using MIROVIA.Model;
+
+namespace MIROVIA.IDAL
+{
+	public interface IDALSptHandCardType : IDAL<SptHandCardTypeInfo>
+	{
+	}
+
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using MIROVIA.DALFactory;
+using MIROVIA.IDAL;
+using MIROVIA.Model;
+using Xunit;
+
+namespace MIROVIA.DAL.Tests
+{
+    /// <summary>
+    /// The data layer as the BLL uses it: DataAccess.Create...() loads the DALSQL class, which talks
+    /// to the SQL Server stand-in that tests/run.sh starts on 127.0.0.1:14330 (catalog MIROVIA);
+    /// MIROVIA_TEST_DBSERVER names another address.
+    /// </summary>
+    public class DALTests
+    {
+        static DALTests()
+        {
+            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330", "sa", "", "MIROVIA", 30);
+        }
+
+        private static SLGoodsTypeInfo NewGoodsType(string strName)
+        {
+            SLGoodsTypeInfo model = new SLGoodsTypeInfo();
+            model.SysID = Guid.NewGuid();
+            model.GoodsTypeName = strName;
+            model.CreateBy = "test";
+            model.ModifyBy = "test";
+            return model;
+        }
+
+        [Fact]
+        public void AddGetModelUpdateAndSoftDelete()
+        {
+            IDALSLGoodsType dal = DataAccess.CreateDALSLGoodsType();
+            SLGoodsTypeInfo model = NewGoodsType("T" + Guid.NewGuid().ToString("N").Substring(0, 12));
+            dal.Add(model);
+
+            SLGoodsTypeInfo read = dal.GetModel(model.SysID);
+            Assert.NotNull(read);
+            Assert.Equal(model.GoodsTypeName, read.GoodsTypeName);
+            Assert.Equal(Convert.ToInt32(HTRowStatus.Normal), read.RowStatus);
+
+            read.GoodsTypeName = read.GoodsTypeName + "-2";
+            Assert.True(dal.Update(read));
+            Assert.Equal(read.GoodsTypeName, dal.GetModel(model.SysID).GoodsTypeName);
+
+            // Delete only marks the row; it is gone from reads but still there for Remove.
+            Assert.True(dal.Delete(read));
+            Assert.Null(dal.GetModel(model.SysID));
+            Assert.False(dal.Exists(model.SysID));
+            Assert.True(dal.Remove(model.SysID));
+        }
+
+        [Fact]
+        public void PagedListNumbersRowsInSortOrder()
+        {
+            IDALSLGoodsType dal = DataAccess.CreateDALSLGoodsType();
+            string strPrefix = "P" + Guid.NewGuid().ToString("N").Substring(0, 10);
+            // Added out of order, so the page can only come out right through the sort.
+            foreach (int n in new[] { 3, 1, 5, 2, 4 })
+            {
+                dal.Add(NewGoodsType(strPrefix + "-" + n));
+            }
+
+            HTQueryField field = dal.GetQueryField().First(f => f.Key == "GoodsTypeName");
+            List<HTQueryInfo> listQuery = new List<HTQueryInfo> { new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Like, strPrefix, false) };
+            HTSortField sortField = dal.GetSortField().First(f => f.Key == "GoodsTypeName");
+            List<HTSortInfo> listSort = new List<HTSortInfo> { new HTSortInfo(sortField, HTQuerySortType.Asc) };
+
+            Assert.Equal(5, dal.GetModelCount(listQuery));
+            List<SLGoodsTypeInfo> page2 = dal.GetModelList(2, 2, listQuery, listSort);
+            Assert.Equal(new[] { strPrefix + "-3", strPrefix + "-4" }, page2.Select(m => m.GoodsTypeName).ToArray());
+            List<SLGoodsTypeInfo> page3 = dal.GetModelList(3, 2, listQuery, listSort);
+            Assert.Equal(new[] { strPrefix + "-5" }, page3.Select(m => m.GoodsTypeName).ToArray());
+        }
+    }
+}
