@@ -1,0 +1,15 @@
+CREATE PROCEDURE up_HTDZNSWTRpt01
+    @StartDay datetime,
+    @EndDay datetime,
+    @IsAll char(1) = 'Y'
+AS
+-- Payment lines for HTFrmDZNSWTRpt01/04, from @StartDay to @EndDay (times included as given).
+Select Mng_Shop.ShopName As ShopName ,BS_BillMaster.RecordNo As BillRecordNo ,BS_BillPay.RecordNo As PayRecordNo
+ ,IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item ,GL_PayMode.PayModeName As PayModeName ,IsNull(BS_BillPay.PayValue ,0) As PayValue
+From BS_BillPay
+Inner Join GL_PayMode On BS_BillPay.PayMode = GL_PayMode.SysID
+Left Join Mng_App On BS_BillPay.SysApp = Mng_App.SysID
+Left Join Mng_Shop On BS_BillPay.Shop = Mng_Shop.SysID
+Left Join BS_BillMaster On BS_BillPay.Bill = BS_BillMaster.SysID
+Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime <= @EndDay
+Order By BS_BillPay.PayTime;
