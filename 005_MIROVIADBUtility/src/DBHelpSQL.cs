@@ -89,6 +89,37 @@ namespace MIROVIA.DBUtility
         }
 
         /// <summary>
+        /// 取得连接：在事务(TransactionScope)中，同一事务的各次调用共用一个连接，事务结束后才关闭。
+        /// Under Mono, a connection closed inside the scope makes the finished transaction roll back
+        /// a second time and throw, so it stays open until the transaction completes.
+        /// </summary>
+        static SqlConnection GetConn(int nTimeOut)
+        {
+            System.Transactions.Transaction trans = System.Transactions.Transaction.Current;
+            if (trans == null)
+            {
+                return new SqlConnection(GetSQLConnStr(nTimeOut));
+            }
+            string strKey = trans.TransactionInformation.LocalIdentifier;
+            lock (dictTransConn)
+            {
+                SqlConnection conn;
+                if (!dictTransConn.TryGetValue(strKey, out conn))
+                {
+                    conn = new SqlConnection(GetSQLConnStr(nTimeOut));
+                    dictTransConn.Add(strKey, conn);
+                    trans.TransactionCompleted += (sender, e) =>
+                    {
+                        lock (dictTransConn) { dictTransConn.Remove(strKey); }
+                        conn.Dispose();
+                    };
+                }
+                return conn;
+            }
+        }
+        static Dictionary<string, SqlConnection> dictTransConn = new Dictionary<string, SqlConnection>();
+
+        /// <summary>
         /// 执行SQL语句之前执行
         /// </summary>
         /// <param name="cmd"></param>
@@ -301,7 +332,8 @@ namespace MIROVIA.DBUtility
         public static object GetObject(string strSQL, SqlParameter[] sqlParameters = null, int nTimeOut = -1)
         {
             SqlCommand cmd = new SqlCommand();
-            using (SqlConnection conn = new SqlConnection(GetSQLConnStr(nTimeOut)))
+            SqlConnection conn = GetConn(nTimeOut);
+            using (System.Transactions.Transaction.Current == null ? conn : null)
             {
                 PrepareCommand(cmd, conn, strSQL, sqlParameters);
                 // The same timeout value sets both connect and command time; negative keeps the
@@ -326,7 +358,8 @@ namespace MIROVIA.DBUtility
         /// <returns></returns>
         public static DataSet GetData(string strSQL, SqlParameter[] sqlParameters = null, int nTimeOut = -1)
         {
-            using (SqlConnection conn = new SqlConnection(GetSQLConnStr(nTimeOut)))
+            SqlConnection conn = GetConn(nTimeOut);
+            using (System.Transactions.Transaction.Current == null ? conn : null)
             {
                 SqlCommand cmd = new SqlCommand();
                 PrepareCommand(cmd, conn, strSQL, sqlParameters);
@@ -362,7 +395,8 @@ namespace MIROVIA.DBUtility
         public static int ExecSQL(string strSQL, SqlParameter[] sqlParameters = null, int nTimeOut = -1)
         {
             SqlCommand cmd = new SqlCommand();
-            using (SqlConnection conn = new SqlConnection(GetSQLConnStr(nTimeOut)))
+            SqlConnection conn = GetConn(nTimeOut);
+            using (System.Transactions.Transaction.Current == null ? conn : null)
             {
                 PrepareCommand(cmd, conn, strSQL, sqlParameters);
                 if (nTimeOut >= 0)

@@ -72,7 +72,12 @@ namespace HTUpdateApp {
 
             Process[] objProc = Process.GetProcesses();
             foreach(Process objProcess in objProc) {
-                string strName = objProcess.ProcessName.ToUpper();
+                string strName;
+                try {
+                    strName = objProcess.ProcessName.ToUpper();
+                } catch (InvalidOperationException) {
+                    continue; // 已退出的进程没有名称
+                }
 
                 // ProcessName has no ".exe" extension, and both sides are upper-cased.
                 if(lstApp.Contains(strName)) {
