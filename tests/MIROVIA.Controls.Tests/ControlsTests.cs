@@ -73,6 +73,32 @@ namespace MIROVIA.Controls.Tests
         }
 
         [Fact]
+        public void GridRefillWithAutoGenerateColumnsOffKeepsColumnsAndShowsNewRows()
+        {
+            using (var f = new Form())
+            {
+                var grid = new HTDataGridView { AllowUserToAddRows = false };
+                f.Controls.Add(grid);
+                // The windows' FillData: bind an empty list, then the data, turn generation off, set the columns by name.
+                Action<List<Item>> fillData = list =>
+                {
+                    grid.DataSource = new BindingCollection<Item>(new List<Item>());
+                    grid.DataSource = new BindingCollection<Item>(list);
+                    grid.AutoGenerateColumns = false;
+                    grid.Columns["Qty"].Visible = false;
+                    grid.Columns["Name"].HeaderText = "名称";
+                };
+                fillData(new List<Item> { new Item { Name = "a" } });
+                f.Show();
+                Assert.Equal(1, grid.Rows.Count);
+                fillData(new List<Item> { new Item { Name = "b" }, new Item { Name = "c" } });
+                Assert.Equal(2, grid.Columns.Count);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("c", grid.Rows[1].Cells["Name"].Value);
+            }
+        }
+
+        [Fact]
         public void BindingCollectionSortsTheCallersListByProperty()
         {
             var list = new List<Item> { new Item { Name = "b", Qty = 1 }, new Item { Name = "a", Qty = 3 }, new Item { Name = "c", Qty = 2 } };
