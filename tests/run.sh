@@ -21,7 +21,7 @@ status=0
 shopt -s nullglob
 for dll in bin/*.Tests.dll; do
   name=$(basename "$dll" .dll)
-  MONO_IOMAP=all xvfb-run -a mono "$runner" "$dll" -nologo -noshadow -xml "$results/$name.xml" || status=1
+  MONO_IOMAP=all timeout 900 xvfb-run -a mono "$runner" "$dll" -nologo -noshadow -xml "$results/$name.xml" || status=1
 done
 python3 - "$results" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET

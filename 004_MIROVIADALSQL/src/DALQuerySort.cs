@@ -223,9 +223,11 @@ namespace MIROVIA.DALSQL
             }
             if (info.QueryField.FieldType == HTQueryFieldType.String
                 || info.QueryField.FieldType == HTQueryFieldType.Guid 
-                || info.QueryField.FieldType == HTQueryFieldType.DateTime)
+                || info.QueryField.FieldType == HTQueryFieldType.DateTime
+                || info.QueryField.FieldType == HTQueryFieldType.BOOL)
             {
-                // Guid values are sent as strings, and GetSQLDBType maps Guid to VarChar.
+                // Guid values are sent as strings, and GetSQLDBType maps Guid to VarChar; a BOOL
+                // field is stored as a 'Y'/'N' char(1) and is compared as text too.
                 return sbReturn.ToString();
             }
             else if (info.QueryField.FieldType == HTQueryFieldType.Int)

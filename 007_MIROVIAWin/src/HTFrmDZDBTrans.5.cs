@@ -13,7 +13,6 @@ using System.Data.OleDb;
 using MIROVIA.Model;
 using MIROVIA.BLL;
 using MIROVIA.Fun;
-using MIROVIA.Model.Res;
 using MIROVIA.Global;
 using MIROVIA.Controls;
 using MIROVIA.Win;

@@ -25,10 +25,6 @@ namespace MIROVIA.Win
             TransData();
         }
 
-        #region 写日志文件
-        delegate void WriteTXTCallback(TextBox txtBox, string value);
-        #endregion
-
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

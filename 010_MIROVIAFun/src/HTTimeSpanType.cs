@@ -14,6 +14,7 @@ namespace MIROVIA.Fun
         _1Day = Day,
         eDay = Day,
         PerDay = Day,
+        按天 = Day,
         FENZHONG = Minute,
         TimeSpan_Minute = Minute,
         second = Second,

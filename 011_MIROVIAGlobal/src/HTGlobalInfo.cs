@@ -184,6 +184,11 @@ namespace MIROVIA.Global
         public static int gnRegType = 0;
 
         /// <summary>
+        /// 【全局】所有者类型（HTOwnerType），本机安装为本地设置
+        /// </summary>
+        public static int gsOwnerType = (int)HTOwnerType.OT_SHSet;
+
+        /// <summary>
         /// 【全局】注册序列号
         /// </summary>
         public static string gsRegCode = "";

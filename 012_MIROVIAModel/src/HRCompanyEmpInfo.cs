@@ -138,6 +138,13 @@ namespace MIROVIA.Model
         [Field("int", 4)]
         public int EmpStatus { get; set; }
         /// <summary>
+        /// EmpStatusName
+        /// </summary>
+        public string EmpStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTCompanyEmpStatus), EmpStatus); }
+        }
+        /// <summary>
         /// Company
         /// </summary>
         [Field("uniqueidentifier", 16)]

@@ -118,6 +118,13 @@ namespace MIROVIA.Model
         [Field("int", 4)]
         public int FieldType { get; set; }
         /// <summary>
+        /// FieldTypeName
+        /// </summary>
+        public string FieldTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTDataFieldType), FieldType); }
+        }
+        /// <summary>
         /// FieldValue
         /// </summary>
         [Field("nvarchar", 50)]

@@ -7,6 +7,7 @@ namespace MIROVIA.Model
     /// </summary>
     [DBInfo("HR_EmpInOut")]
     [LinkTable("HR_Emp", "HR_EmpInOut.Emp = HR_Emp.SysID", true)]
+    [LinkTable("HR_EmpType", "HR_Emp.EmpType = HR_EmpType.SysID", true)]
     [LinkTable("Mng_App", "HR_EmpInOut.SysApp = Mng_App.SysID", true)]
     [LinkTable("Mng_AppAct", "HR_EmpInOut.AppAct = Mng_AppAct.SysID", true)]
     [LinkTable("HR_EmpCard", "HR_EmpInOut.Card = HR_EmpCard.SysID", true)]
@@ -22,6 +23,31 @@ namespace MIROVIA.Model
         /// </summary>
         [LinkField("HR_Emp", "EmpName")]
         public string EmpName { get; set; }
+        /// <summary>
+        /// EmpTypeName
+        /// </summary>
+        [LinkField("HR_EmpType", "EmpTypeName")]
+        public string EmpTypeName { get; set; }
+        /// <summary>
+        /// EmpJX
+        /// </summary>
+        [LinkField("HR_Emp", "EmpJX")]
+        public string EmpJX { get; set; }
+        /// <summary>
+        /// EmpIDNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpIDNo")]
+        public string EmpIDNo { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [LinkField("HR_Emp", "LinkInfo")]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// Address
+        /// </summary>
+        [LinkField("HR_Emp", "Address")]
+        public string Address { get; set; }
         /// <summary>
         /// AppName
         /// </summary>
@@ -59,6 +85,11 @@ namespace MIROVIA.Model
         {
             this.EmpNo = "";
             this.EmpName = "";
+            this.EmpTypeName = "";
+            this.EmpJX = "";
+            this.EmpIDNo = "";
+            this.LinkInfo = "";
+            this.Address = "";
             this.AppName = "";
             this.AppType = 0;
             this.ActName = "";

@@ -256,6 +256,14 @@ namespace MIROVIA.Model
         {
             get { return _EmpName + "[" + _EmpNo + "]"; }
         }
+
+        /// <summary>
+        /// EmpStatusName
+        /// </summary>
+        public string EmpStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTEmpStatus), _EmpStatus); }
+        }
         #endregion
     }
 }

@@ -134,6 +134,13 @@ namespace MIROVIA.Model
         [Field("int", 4)]
         public int LogType { get; set; }
         /// <summary>
+        /// LogTypeName
+        /// </summary>
+        public string LogTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTLogType), LogType); }
+        }
+        /// <summary>
         /// LogText
         /// </summary>
         [Field("nvarchar", 50)]

@@ -149,7 +149,7 @@ namespace MIROVIA.Model
         /// <summary>
         /// Takes all six parts at once so a whole condition line can be built in one call.
         /// </summary>
-        public HTQueryInfo(HTQueryOperatorRelation relation, bool bBracketLeft, HTQueryField field, HTQueryOperator queryOperator, string strFieldValue, bool bBracketRight)
+        public HTQueryInfo(HTQueryOperatorRelation relation, bool bBracketLeft, HTQueryField field, HTQueryOperator queryOperator, string strFieldValue, bool bBracketRight = false)
         {
             this._OperatorRelation = relation;
             this._bBracketLeft = bBracketLeft;

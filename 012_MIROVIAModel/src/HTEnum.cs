@@ -26,12 +26,12 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("东岸闸机")]
         DALVARIX_DoorMonitor = 20101,
-        [EnumDescription("数据库")]
-        AppVer = DB,
+        [EnumDescription("博远S6")]
+        AppVer = HTS6,
         [EnumDescription("数据库")]
         V10 = DB,
-        [EnumDescription("数据库")]
-        V20 = DB,
+        [EnumDescription("博远S6")]
+        V20 = HTS6,
     }
     #endregion
 
@@ -1327,14 +1327,14 @@ namespace MIROVIA.Model
         Or = 20,
         [EnumDescription("并且")]
         AND = And,
-        [EnumDescription("并且")]
-        AndBothBrackets = And,
+        [EnumDescription("或者")]
+        AndBothBrackets = Or,
         [EnumDescription("并且")]
         AndHasLeft = And,
         [EnumDescription("并且")]
         AndNewGroup = And,
-        [EnumDescription("并且")]
-        AndOr = And,
+        [EnumDescription("或者")]
+        AndOr = Or,
         [EnumDescription("并且")]
         HTANDB = And,
         [EnumDescription("或者")]
@@ -5245,8 +5245,6 @@ namespace MIROVIA.Model
         [EnumDescription("进入窗口")]
         AdvDataConsole = OpenWin,
         [EnumDescription("进入窗口")]
-        Base = OpenWin,
-        [EnumDescription("进入窗口")]
         Enter = OpenWin,
 
         /// <summary>
@@ -5254,6 +5252,8 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("基础数据")]
         BaseData = 40,
+        [EnumDescription("基础数据")]
+        Base = BaseData,
         [EnumDescription("基础数据")]
         Oprt = BaseData,
         [EnumDescription("基础数据")]
@@ -6192,6 +6192,70 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("灯控")]
         Lamp = 10,
+    }
+
+    /// <summary>
+    /// 设备数据分析结果
+    /// </summary>
+    [EnumDescription("设备数据分析结果")]
+    public enum HTAnalyseResult
+    {
+        /// <summary>
+        /// 未分析
+        /// </summary>
+        [EnumDescription("未分析")]
+        UnDefine = 10,
+
+        /// <summary>
+        /// 分析中
+        /// </summary>
+        [EnumDescription("分析中")]
+        Analysising = 20,
+
+        /// <summary>
+        /// 分析成功(交易)
+        /// </summary>
+        [EnumDescription("分析成功")]
+        OK = 30,
+        [EnumDescription("分析成功")]
+        交易 = OK,
+
+        /// <summary>
+        /// 分析错误
+        /// </summary>
+        [EnumDescription("分析错误")]
+        Fail = 40,
+    }
+
+    /// <summary>
+    /// 设备记录类型
+    /// </summary>
+    [EnumDescription("设备记录类型")]
+    public enum HTDevRecordType
+    {
+        /// <summary>
+        /// 充值
+        /// </summary>
+        [EnumDescription("充值")]
+        INReCharge = 10,
+
+        /// <summary>
+        /// 充值冲正
+        /// </summary>
+        [EnumDescription("充值冲正")]
+        INReChargeRev = 20,
+
+        /// <summary>
+        /// 扣款
+        /// </summary>
+        [EnumDescription("扣款")]
+        OutDebit = 30,
+
+        /// <summary>
+        /// 扣款冲正
+        /// </summary>
+        [EnumDescription("扣款冲正")]
+        OutDebitRev = 40,
     }
     #endregion
 }

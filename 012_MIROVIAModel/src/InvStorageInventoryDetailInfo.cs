@@ -240,6 +240,14 @@ namespace MIROVIA.Model
         }
 
         /// <summary>
+        /// 单据状态名称
+        /// </summary>
+        public string RecordStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTStorageRecordStatus), _RecordStatus); }
+        }
+
+        /// <summary>
         /// 仓库名称
         /// </summary>
         private string _StorageName = "";

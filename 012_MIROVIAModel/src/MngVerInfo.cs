@@ -60,6 +60,14 @@ namespace MIROVIA.Model
         }
 
         /// <summary>
+        /// VerTypeName
+        /// </summary>
+        public string VerTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVerType), _VerType); }
+        }
+
+        /// <summary>
         /// ReleaseTime
         /// </summary>
         private DateTime? _ReleaseTime;

@@ -105,6 +105,13 @@ namespace MIROVIA.Model
         [Field("int", 4)]
         public int FieldType { get; set; }
         /// <summary>
+        /// FieldTypeName
+        /// </summary>
+        public string FieldTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTDataFieldType), FieldType); }
+        }
+        /// <summary>
         /// Goods
         /// </summary>
         [Field("uniqueidentifier", 16)]

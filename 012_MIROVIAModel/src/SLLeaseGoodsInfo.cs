@@ -42,6 +42,18 @@ namespace MIROVIA.Model
         public string GoodsNoName { get { return GoodsName + "[" + GoodsNo + "]"; } }
         
         /// <summary>
+        /// 拼音码
+        /// </summary>
+        [LinkField("SL_Goods", "SpellCode")]
+        public string SpellCode { get; set; }
+
+        /// <summary>
+        /// 条码
+        /// </summary>
+        [LinkField("SL_Goods", "ScanCode")]
+        public string ScanCode { get; set; }
+
+        /// <summary>
         /// 是否可押物品
         /// </summary>
         [LinkField("SL_Goods", "CanStore")]
@@ -70,6 +82,8 @@ namespace MIROVIA.Model
             GoodsTypeName = "";
             GoodsNo = "";
             GoodsName = "";
+            SpellCode = "";
+            ScanCode = "";
             CanStore = false;
             IsCommit = false;
 

@@ -7,6 +7,7 @@ namespace MIROVIA.Model
     /// </summary>
     [LinkTable("SL_Goods", "SL_SellGoods.Goods = SL_Goods.SysID", false)]
     [LinkTable("SL_GoodsType", "SL_Goods.GoodsType = SL_GoodsType.SysID", false)]
+    [LinkTable("Spt_HandCard", "SL_SellGoods.HandCard = Spt_HandCard.SysID", true)]
     [DBInfo("SL_SellGoods")]
     public class SLSellGoodsInfo
     {
@@ -42,6 +43,24 @@ namespace MIROVIA.Model
         public string GoodsNoName { get { return GoodsName + "[" + GoodsNo + "]"; } }
 
         /// <summary>
+        /// 拼音码
+        /// </summary>
+        [LinkField("SL_Goods", "SpellCode")]
+        public string SpellCode { get; set; }
+
+        /// <summary>
+        /// 条码
+        /// </summary>
+        [LinkField("SL_Goods", "ScanCode")]
+        public string ScanCode { get; set; }
+
+        /// <summary>
+        /// 手牌号
+        /// </summary>
+        [LinkField("Spt_HandCard", "CardShowNo")]
+        public string HandCardShowNo { get; set; }
+
+        /// <summary>
         /// 是否可押物品
         /// </summary>
         [LinkField("SL_Goods", "CanStore")]
@@ -74,6 +93,9 @@ namespace MIROVIA.Model
             GoodsTypeName = "";
             GoodsNo = "";
             GoodsName = "";
+            SpellCode = "";
+            ScanCode = "";
+            HandCardShowNo = "";
             CanStore = false;
             IsCommit = false;
 

@@ -368,6 +368,22 @@ namespace MIROVIA.Model
             get { return _CardSN; }
             set { _CardSN = value; }
         }
+
+        /// <summary>
+        /// VenueInTypeName
+        /// </summary>
+        public string VenueInTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueEntryUseType), _VenueInType); }
+        }
+
+        /// <summary>
+        /// VenueOutTypeName
+        /// </summary>
+        public string VenueOutTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueEntryUseType), _VenueOutType); }
+        }
         #endregion
     }
 }

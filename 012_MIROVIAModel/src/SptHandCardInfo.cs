@@ -121,6 +121,13 @@ namespace MIROVIA.Model
         [Field("int", 4)]
         public int CardStatus { get; set; }
         /// <summary>
+        /// CardStatusName
+        /// </summary>
+        public string CardStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTHandCardStatus), CardStatus); }
+        }
+        /// <summary>
         /// CardStatusChgDay
         /// </summary>
         [Field("datetime", 8)]

@@ -378,6 +378,14 @@ namespace MIROVIA.Model
             get { return _VenueStatus; }
             set { _VenueStatus = value; }
         }
+
+        /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return _EmpName + "[" + _EmpNo + "]"; }
+        }
         #endregion
     }
 }

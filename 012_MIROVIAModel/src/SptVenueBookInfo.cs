@@ -308,6 +308,14 @@ namespace MIROVIA.Model
             get { return _VenueName; }
             set { _VenueName = value; }
         }
+
+        /// <summary>
+        /// BookTypeName
+        /// </summary>
+        public string BookTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueBookType), _BookType); }
+        }
         #endregion
     }
 }

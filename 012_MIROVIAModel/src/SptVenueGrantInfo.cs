@@ -348,6 +348,30 @@ namespace MIROVIA.Model
             get { return _VenueName; }
             set { _VenueName = value; }
         }
+
+        /// <summary>
+        /// ItemTypeName
+        /// </summary>
+        public string ItemTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueItemType), _ItemType); }
+        }
+
+        /// <summary>
+        /// VenueInTypeName
+        /// </summary>
+        public string VenueInTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueEntryUseType), _VenueInType); }
+        }
+
+        /// <summary>
+        /// VenueOutTypeName
+        /// </summary>
+        public string VenueOutTypeName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTVenueEntryUseType), _VenueOutType); }
+        }
         #endregion
     }
 }

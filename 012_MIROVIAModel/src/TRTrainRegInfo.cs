@@ -10,6 +10,7 @@ namespace MIROVIA.Model
     [LinkTable("HR_Emp", "TR_TrainReg.Emp = HR_Emp.SysID", true)]
     [LinkTable("HR_EmpType", "HR_Emp.EmpType = HR_EmpType.SysID", true)]
     [LinkTable("HR_Emp", "Trainer", "TR_TrainReg.Trainer = Trainer.SysID", true)]
+    [LinkTable("TR_TrainSign", "TR_TrainReg.TrainSign = TR_TrainSign.SysID", true)]
     public class TRTrainRegInfo
     {
         /// <summary>
@@ -48,6 +49,36 @@ namespace MIROVIA.Model
         [LinkField("HR_EmpType", "EmpTypeName")]
         public string EmpTypeName { get; set; }
         /// <summary>
+        /// EmpJX
+        /// </summary>
+        [LinkField("HR_Emp", "EmpJX")]
+        public string EmpJX { get; set; }
+        /// <summary>
+        /// EmpIDNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpIDNo")]
+        public string EmpIDNo { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [LinkField("HR_Emp", "LinkInfo")]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// Address
+        /// </summary>
+        [LinkField("HR_Emp", "Address")]
+        public string Address { get; set; }
+        /// <summary>
+        /// TrainerJX
+        /// </summary>
+        [LinkField("Trainer", "EmpJX")]
+        public string TrainerJX { get; set; }
+        /// <summary>
+        /// BillRecordNo
+        /// </summary>
+        [LinkField("TR_TrainSign", "BillRecordNo")]
+        public string BillRecordNo { get; set; }
+        /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
@@ -59,6 +90,12 @@ namespace MIROVIA.Model
             this.CourseName = "";
             this.EmpType = null;
             this.EmpTypeName = "";
+            this.EmpJX = "";
+            this.EmpIDNo = "";
+            this.LinkInfo = "";
+            this.Address = "";
+            this.TrainerJX = "";
+            this.BillRecordNo = "";
         }
 
         public TRTrainRegInfo()
@@ -222,6 +259,13 @@ namespace MIROVIA.Model
         public string EmpNoName
         {
             get { return EmpName + "[" + EmpNo + "]"; }
+        }
+        /// <summary>
+        /// TrainerName[TrainerNo]
+        /// </summary>
+        public string TrainerNoName
+        {
+            get { return TrainerName + "[" + TrainerNo + "]"; }
         }
         /// <summary>
         /// Course

@@ -48,6 +48,31 @@ namespace MIROVIA.Model
         [LinkField("HR_EmpType", "EmpTypeName")]
         public string EmpTypeName { get; set; }
         /// <summary>
+        /// EmpJX
+        /// </summary>
+        [LinkField("HR_Emp", "EmpJX")]
+        public string EmpJX { get; set; }
+        /// <summary>
+        /// EmpIDNo
+        /// </summary>
+        [LinkField("HR_Emp", "EmpIDNo")]
+        public string EmpIDNo { get; set; }
+        /// <summary>
+        /// LinkInfo
+        /// </summary>
+        [LinkField("HR_Emp", "LinkInfo")]
+        public string LinkInfo { get; set; }
+        /// <summary>
+        /// Address
+        /// </summary>
+        [LinkField("HR_Emp", "Address")]
+        public string Address { get; set; }
+        /// <summary>
+        /// TrainerJX
+        /// </summary>
+        [LinkField("Trainer", "EmpJX")]
+        public string TrainerJX { get; set; }
+        /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
@@ -59,6 +84,11 @@ namespace MIROVIA.Model
             this.CourseName = "";
             this.EmpType = null;
             this.EmpTypeName = "";
+            this.EmpJX = "";
+            this.EmpIDNo = "";
+            this.LinkInfo = "";
+            this.Address = "";
+            this.TrainerJX = "";
         }
 
         public TRTrainSignInfo()

@@ -20,6 +20,13 @@ namespace MIROVIA.Model
         [LinkField("HR_Emp", "EmpName")]
         public string EmpName { get; set; }
         /// <summary>
+        /// EmpName[EmpNo]
+        /// </summary>
+        public string EmpNoName
+        {
+            get { return EmpName + "[" + EmpNo + "]"; }
+        }
+        /// <summary>
         /// Sets the joined fields to their defaults.
         /// </summary>
         public void InitData()
@@ -179,6 +186,13 @@ namespace MIROVIA.Model
         /// </summary>
         [Field("int", 4)]
         public int EmpStatus { get; set; }
+        /// <summary>
+        /// EmpStatusName
+        /// </summary>
+        public string EmpStatusName
+        {
+            get { return FunEnum.GetEnumFieldDescription(typeof(HTWXEmpStatus), EmpStatus); }
+        }
         /// <summary>
         /// FocusTime
         /// </summary>

@@ -388,8 +388,8 @@ namespace MIROVIA.Win {
 
 			// 先隐藏所有列
 			if (htDataGridView1.Columns["SysID"].Visible == true) {
-				foreach (DataGridViewColumn dgvc in htDataGridView1.Columns) {
-					dgvc.Visible = false;
+				foreach (DataGridViewColumn dgvcAll in htDataGridView1.Columns) {
+					dgvcAll.Visible = false;
 				}
 			}
 
@@ -410,7 +410,7 @@ namespace MIROVIA.Win {
 			dgvcPayRecordNo.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft; // 列内容左对齐
 
 			// 显示列 - 操作
-			DataGridViewColumn dgvcInoutTypeName = htDataGridView1.Columns["InoutTypeName"];
+			DataGridViewColumn dgvcInoutTypeName = htDataGridView1.Columns["InOutTypeName"];
 			dgvcInoutTypeName.HeaderText = "操作";
 			dgvcInoutTypeName.Width = 80;
 			dgvcInoutTypeName.ReadOnly = true;
@@ -513,7 +513,7 @@ namespace MIROVIA.Win {
 			// 显示列 – 设置列的显示顺序
 			List<string> list1 = new List<string> {
 							"InOutTime",
-							"InoutTypeName",
+							"InOutTypeName",
 							"InOutClass",
 							"InValue",
 							"OutValue",

@@ -567,7 +567,7 @@ namespace MIROVIA.Win
 			dgvc10.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			dgvc10.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-			DataGridViewColumn dgvc11 = this.htDataGridView1.Columns["BirthDay"];
+			DataGridViewColumn dgvc11 = this.htDataGridView1.Columns["Birthday"];
 			dgvc11.HeaderText = "生日";
 			dgvc11.Width = 100;
 			dgvc11.ReadOnly = true;
@@ -640,7 +640,7 @@ namespace MIROVIA.Win
 			listCol.Add("EndDay");
 			listCol.Add("EmpIDNo");
 			listCol.Add("LinkInfo");
-			listCol.Add("BirthDay");
+			listCol.Add("Birthday");
 			listCol.Add("Address");
 			listCol.Add("CreateBy");
 			listCol.Add("CreateDay");

@@ -427,7 +427,7 @@ namespace MIROVIA.Win
             this.htButtonNormalQueryCurrYear.HTShowSelect = false;
             this.htButtonNormalQueryCurrYear.HTShowText = true;
             this.htButtonNormalQueryCurrYear.HTSysID = "";
-            this.htButtonNormalQueryCurrYear.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQueryCurrYear.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalQueryCurrYear.HTTextDiffImage = 5;
             this.htButtonNormalQueryCurrYear.Location = new Point(22, 212);
             this.htButtonNormalQueryCurrYear.Margin = new Padding(10, 3, 3, 3);
@@ -456,7 +456,7 @@ namespace MIROVIA.Win
             this.htButtonNormalQueryCurrMonth.HTShowSelect = false;
             this.htButtonNormalQueryCurrMonth.HTShowText = true;
             this.htButtonNormalQueryCurrMonth.HTSysID = "";
-            this.htButtonNormalQueryCurrMonth.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQueryCurrMonth.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalQueryCurrMonth.HTTextDiffImage = 5;
             this.htButtonNormalQueryCurrMonth.Location = new Point(22, 179);
             this.htButtonNormalQueryCurrMonth.Margin = new Padding(10, 3, 3, 3);
@@ -485,7 +485,7 @@ namespace MIROVIA.Win
             this.htButtonNormalQueryYesterDay.HTShowSelect = false;
             this.htButtonNormalQueryYesterDay.HTShowText = true;
             this.htButtonNormalQueryYesterDay.HTSysID = "";
-            this.htButtonNormalQueryYesterDay.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQueryYesterDay.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalQueryYesterDay.HTTextDiffImage = 5;
             this.htButtonNormalQueryYesterDay.Location = new Point(22, 146);
             this.htButtonNormalQueryYesterDay.Margin = new Padding(10, 3, 3, 3);
@@ -514,7 +514,7 @@ namespace MIROVIA.Win
             this.htButtonNormalQueryCurrDay.HTShowSelect = false;
             this.htButtonNormalQueryCurrDay.HTShowText = true;
             this.htButtonNormalQueryCurrDay.HTSysID = "";
-            this.htButtonNormalQueryCurrDay.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQueryCurrDay.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalQueryCurrDay.HTTextDiffImage = 5;
             this.htButtonNormalQueryCurrDay.Location = new Point(22, 113);
             this.htButtonNormalQueryCurrDay.Margin = new Padding(10, 3, 3, 3);
@@ -544,7 +544,7 @@ namespace MIROVIA.Win
             this.htButtonNormalQuery.HTShowSelect = false;
             this.htButtonNormalQuery.HTShowText = true;
             this.htButtonNormalQuery.HTSysID = "";
-            this.htButtonNormalQuery.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalQuery.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalQuery.HTTextDiffImage = 5;
             this.htButtonNormalQuery.Location = new Point(22, 80);
             this.htButtonNormalQuery.Margin = new Padding(10, 3, 3, 3);
@@ -639,7 +639,7 @@ namespace MIROVIA.Win
             this.htButtonNormalExport.HTShowSelect = false;
             this.htButtonNormalExport.HTShowText = true;
             this.htButtonNormalExport.HTSysID = "";
-            this.htButtonNormalExport.HTTextAlign = Controls.HTButtonGlass.EnumTextAlign.Center;
+            this.htButtonNormalExport.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Center;
             this.htButtonNormalExport.HTTextDiffImage = 5;
             this.htButtonNormalExport.Location = new Point(5, 6);
             this.htButtonNormalExport.Margin = new Padding(10, 3, 3, 3);

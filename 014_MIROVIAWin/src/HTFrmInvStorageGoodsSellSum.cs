@@ -1,4 +1,5 @@
 using MIROVIA.BLL;
+using MIROVIA.Controls;
 using MIROVIA.Fun;
 using MIROVIA.Global;
 using MIROVIA.Model;

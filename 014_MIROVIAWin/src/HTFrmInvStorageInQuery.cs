@@ -270,7 +270,7 @@ namespace MIROVIA.Win
             if (htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 fieldQuery = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, fieldQuery, HTQueryOperator.Equal, htTextBoxRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, fieldQuery, HTQueryOperator.Equal, htTextBoxRecordNo.Text.Trim(), false));
             }
             // The blank first entry added in InitWin leaves Text empty, which is how "any status"
             // skips this filter. Otherwise SelectedValue carries the enum value, not the shown

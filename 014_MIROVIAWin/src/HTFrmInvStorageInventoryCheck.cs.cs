@@ -452,7 +452,7 @@ namespace MIROVIA.Win
 
                 // The sheet number is matched exactly after trimming. Partial numbers do not
                 // match.
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false));
             }
 
             if (this.htComboBoxStatus.Text.Trim().Length > 0)

@@ -297,7 +297,7 @@ namespace MIROVIA.Win
             if (htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 queryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, queryField, HTQueryOperator.等于, htTextBoxRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.等于, htTextBoxRecordNo.Text.Trim(), false));
             }
             if (htComboBoxStatus.Text.Trim().Length > 0)
             {

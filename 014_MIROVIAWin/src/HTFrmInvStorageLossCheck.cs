@@ -362,7 +362,7 @@ namespace MIROVIA.Win
             if (this.htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 qf = GetQueryField("RecordNo");
-                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, qf, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false));
+                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false));
             }
 
             // The blank first entry gives an empty Text, which means no status filter. Any other

@@ -304,7 +304,7 @@ namespace MIROVIA.Win
             {
                 // 单据号
                 aQueryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, true, aQueryField, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false)); // 无括号
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, false, aQueryField, HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false)); // 无括号
             }
 
             // The blank first entry leaves the status filter off. Any other entry filters on its

@@ -298,7 +298,7 @@ namespace MIROVIA.Win
             if (htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 queryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, queryField
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField
                                                   , HTQueryOperator.Equal, htTextBoxRecordNo.Text.Trim()));
             }
 

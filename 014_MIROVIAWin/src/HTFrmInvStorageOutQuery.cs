@@ -282,7 +282,7 @@ namespace MIROVIA.Win
             if (htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 oQueryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, true, oQueryField, HTQueryOperator.等于, htTextBoxRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, false, oQueryField, HTQueryOperator.等于, htTextBoxRecordNo.Text.Trim(), false));
             }
             // The emptiness check reads the display text, but the filter sends SelectedValue.
             if (htComboBoxStatus.Text.Trim().Length > 0)

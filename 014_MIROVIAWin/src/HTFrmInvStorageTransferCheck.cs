@@ -344,7 +344,7 @@ namespace MIROVIA.Win
             if (htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 oQueryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, true, oQueryField, HTQueryOperator.Like, htTextBoxRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AND, false, oQueryField, HTQueryOperator.Like, htTextBoxRecordNo.Text.Trim(), false));
             }
             //单据状态
             if (htComboBoxStatus.Text.Trim().Length > 0)

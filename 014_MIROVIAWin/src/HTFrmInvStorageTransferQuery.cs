@@ -338,7 +338,7 @@ namespace MIROVIA.Win
             if (this.htTextBoxRecordNo.Text.Trim().Length > 0)
             {
                 queryField = GetQueryField("RecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndNewGroup, true, queryField,
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndNewGroup, false, queryField,
                     HTQueryOperator.Equal, this.htTextBoxRecordNo.Text.Trim(), false));
             }
 

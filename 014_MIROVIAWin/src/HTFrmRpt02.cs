@@ -86,7 +86,7 @@ namespace MIROVIA.Win
                 ",'" + dtEnd.ToString("yyyy-MM-dd") + "'  " +
                 ",'N' ";
 
-            DataSet dsData = _BLLDB.GetDataBySQL(strSQL, DB_TYPE.DB_COMM);
+            DataSet dsData = _BLLDB.GetDataBySQL(strSQL);
             // On failure the grid keeps showing the previous result.
             if (dsData == null)
             {

@@ -230,8 +230,8 @@ namespace MIROVIA.Win
                 // buttons stay as they were.
                 _SVRSellGoods.GetShopGoodsCanLease(
                     new Guid(HTGlobalInfo.gsShopSysID),
-                    ref listGoodsType,
-                    ref listGoods);
+                    out listGoodsType,
+                    out listGoods);
             }
             catch (Exception exp)
             {

@@ -248,7 +248,7 @@ namespace MIROVIA.Win
             try
             {
                 _SVRSellGoods.GetShopGoodsCanSell(Guid.Parse(HTGlobalInfo.gsShopSysID),
-                                                    ref listGoodsType, ref listGoods);
+                                                    out listGoodsType, out listGoods);
             }
             catch (Exception exp)
             {

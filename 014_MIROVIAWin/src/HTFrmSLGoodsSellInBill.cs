@@ -147,7 +147,7 @@ namespace MIROVIA.Win
             {
                 _SVRSellGoods.GetShopGoodsCanSell(
                 Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsShopSysID),
-                ref listGoodsType, ref listGoods);
+                out listGoodsType, out listGoods);
             }
             catch (Exception ex)
             {

@@ -186,7 +186,7 @@ namespace MIROVIA.Win
             {
                 // Both lists are filled by reference. On failure the message is shown, and the
                 // fields and buttons keep the previous load.
-                _SVRSellGoods.GetShopGoodsCanSell(new Guid?(Guid.Parse(HTGlobalInfo.gsShopSysID)), ref listGoodsType, ref listGoods);
+                _SVRSellGoods.GetShopGoodsCanSell(new Guid?(Guid.Parse(HTGlobalInfo.gsShopSysID)), out listGoodsType, out listGoods);
             }
             catch (Exception ex)
             {

@@ -233,7 +233,7 @@ namespace MIROVIA.Win
         //打开窗口
         private void OpenWin()
         {
-            _BLLLog.Add("进入窗口 ★手牌管理");
+            _BLLLog.Add("进入窗口 ★手牌管理", HTLogType.窗口);
 
             //权限控制
             if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSptHandCard_Query")) { htButtonNormalQuery.Enabled = false; }

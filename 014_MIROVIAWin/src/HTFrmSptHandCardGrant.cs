@@ -101,7 +101,7 @@ namespace MIROVIA.Win
             List<SptVenueInfo> listVenue = new List<SptVenueInfo>();
             try
             {
-                 _SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), ref listVenueType, ref listVenue);
+                 _SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), out listVenueType, out listVenue);
             }
             catch (Exception eError)
             {

@@ -221,7 +221,7 @@ namespace MIROVIA.Win
 
             // Fills both lists by reference for the current shop. Venues of all types come back
             // together and are split per type in InitVenueType.
-            _SVRVenue.GetShopVenue(Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsShopSysID), ref _listVenueType, ref _listVenue);
+            _SVRVenue.GetShopVenue(Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsShopSysID), out _listVenueType, out _listVenue);
 
             // An empty parameter keeps every venue type. Otherwise only types whose Remark
             // contains the parameter text are listed; for example, text found in two types'

@@ -108,7 +108,7 @@ namespace MIROVIA.Win
             List<SptVenueInfo> listShopVenue = new List<SptVenueInfo>();
             try
             {
-                _SVRVenue.GetShopVenue(System.Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsShopSysID), ref listShopVenueType, ref listShopVenue);
+                _SVRVenue.GetShopVenue(System.Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsShopSysID), out listShopVenueType, out listShopVenue);
             }
             catch (Exception ex)
             {

@@ -98,7 +98,7 @@ namespace MIROVIA.Win
             {
                 // A malformed shop ID makes Guid.Parse throw. It is caught here and shown as a
                 // message, and no venue is chosen.
-                _SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), ref listModel , ref listVenue);
+                _SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), out listModel , out listVenue);
             }
             catch (Exception ex)
             {

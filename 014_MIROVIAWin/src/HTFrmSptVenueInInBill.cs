@@ -78,7 +78,7 @@ namespace MIROVIA.Win
             List<SptVenueInfo> listVenue = new List<SptVenueInfo>();
             try
             {
-                this._SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), ref listType, ref listVenue);
+                this._SVRVenue.GetShopVenue(Guid.Parse(HTGlobalInfo.gsShopSysID), out listType, out listVenue);
             }
             catch (Exception ex)
             {

@@ -112,7 +112,7 @@ namespace MIROVIA.Win
 
                 // Both lists are filled through ref. If the call throws, the fields keep their
                 // previous contents and the buttons are not rebuilt.
-                _SVRTicket.GetShopTicket(new Guid(HTGlobalInfo.gsShopSysID), ref listTicketType, ref listTicket);
+                _SVRTicket.GetShopTicket(new Guid(HTGlobalInfo.gsShopSysID), out listTicketType, out listTicket);
 
                 // The card types are needed by SetTotal to look up each bill's lease deposit.
                 _listHandCardType = _BLLHandCardType.GetModelAllWithCache();

@@ -121,7 +121,7 @@ namespace MIROVIA.Win
             try
             {
                 // 门票
-                _SVRTicket.GetShopTicket(Guid.Parse(HTGlobalInfo.gsShopSysID), ref ListTicketType, ref ListTicket);
+                _SVRTicket.GetShopTicket(Guid.Parse(HTGlobalInfo.gsShopSysID), out ListTicketType, out ListTicket);
             }
             catch (Exception ex)
             {

@@ -174,7 +174,7 @@ namespace MIROVIA.Win
             List<TKTicketInfo> listticket = new List<TKTicketInfo>();
             try
             {
-                _SVRTicket.GetShopTicket(Guid.Parse(HTGlobalInfo.gsShopSysID), ref listTicketType, ref listticket);
+                _SVRTicket.GetShopTicket(Guid.Parse(HTGlobalInfo.gsShopSysID), out listTicketType, out listticket);
             }
             catch (Exception ex)
             {

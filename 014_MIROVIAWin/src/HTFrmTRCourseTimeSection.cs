@@ -53,7 +53,7 @@ namespace MIROVIA.Win
         private void OpenWin()
         {
             string strMsg = "进入窗口 ★课程时段关联";
-            _BLLLog.Add(strMsg);            //日志
+            _BLLLog.Add(strMsg, HTLogType.进入窗口);            //日志
 
             QueryData();
         }

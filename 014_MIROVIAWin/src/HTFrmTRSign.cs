@@ -158,7 +158,7 @@ namespace MIROVIA.Win
 
             try
             {
-                _BLLShopCourse.GetShopCourse(Guid.Parse(HTGlobalInfo.gsShopSysID), ref listCourseType, ref listCourse);
+                _BLLShopCourse.GetShopCourse(Guid.Parse(HTGlobalInfo.gsShopSysID), out listCourseType, out listCourse);
 
                 _listTimeSection = _BLLTimeSection.GetModelAllWithCache();
 

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 using MIROVIA.Controls;
-using MIROVIA.Win.Control;
 using MIROVIA.Fun;
 
 using MIROVIA.Model;

@@ -170,7 +170,7 @@ namespace MIROVIA.Win
                 // Guid.Parse sits inside the try, so a malformed shop ID is reported the same way
                 // as a load failure.
                 _BLLShopCourse.GetShopCourse(Guid.Parse(HTGlobalInfo.gsShopSysID),
-                    ref listCourseType, ref listCourse);
+                    out listCourseType, out listCourse);
 
             }
             catch (Exception ex)

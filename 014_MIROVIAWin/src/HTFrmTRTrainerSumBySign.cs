@@ -9,6 +9,7 @@ using MIROVIA.BLL;
 using MIROVIA.Global;
 using MIROVIA.Controls;
 using MIROVIA.Fun;
+using MIROVIA.Service;
 
 namespace MIROVIA.Win
 {

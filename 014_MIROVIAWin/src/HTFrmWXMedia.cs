@@ -483,7 +483,7 @@ namespace MIROVIA.Win
             Column3.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             //素材类型
-            DataGridViewColumn Column4 = htDataGridView1.Columns["MediaTypeName"];
+            DataGridViewColumn Column4 = htDataGridView1.Columns["MediaTypename"];
             Column4.HeaderText = "类型";
             Column4.Width = 100;
             Column4.ReadOnly = true;
@@ -570,7 +570,7 @@ namespace MIROVIA.Win
             listColumnName.Add("WXName");
             listColumnName.Add("UpdateTime");
             listColumnName.Add("MediaID");
-            listColumnName.Add("MediaTypeName");
+            listColumnName.Add("MediaTypename");
             listColumnName.Add("MediaTitle");
             listColumnName.Add("MediaURL");
             listColumnName.Add("ThumbURL");

@@ -71,7 +71,7 @@ namespace MIROVIA.App
                             " Order By Mng_Fun.ShowIndex ";
 
             //查询功能函数02
-            DataTable dtMenu = HTDataInfo.GetDataBySQL(strSQL, out strMessage);
+            DataTable dtMenu = HTDataInfo.GetDataBySQL(strSQL, ref strMessage);
 
             // A null table signals a failed query, and strMessage holds the reason. An empty table
             // is not an error: it simply adds no buttons.
@@ -145,7 +145,7 @@ namespace MIROVIA.App
             //加入到菜单
             htButtonPanel1.AddButton(strFunMenu,
                                     strFunName,
-                                    PelraRiaData.GetFunImage(strFunNo, out strMessage),
+                                    PelraRiaData.GetFunImage(strFunNo, ref strMessage),
                                     0, 0);
         }
 
@@ -171,7 +171,7 @@ namespace MIROVIA.App
             //加入到菜单
             htButtonPanel1.AddButton(strFunMenu,
                                     strFunName,
-                                    PelraRiaData.GetFunImage(strFunNo, out strMessage),
+                                    PelraRiaData.GetFunImage(strFunNo, ref strMessage),
                                     nX, nY);
         }
         #endregion 显示菜单

@@ -728,7 +728,11 @@ namespace MIROVIA.App
                 , ref strMessage) == false)
             {
                 HTFrmDBSet frmDB = new HTFrmDBSet();
-                if (frmDB.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                // Disposed here, as Program does with its dialogs: under Mono a form left to the
+                // finalizer fails there and ends the program.
+                DialogResult drDB = frmDB.ShowDialog();
+                frmDB.Dispose();
+                if (drDB != System.Windows.Forms.DialogResult.OK)
                 {
                     return false;
                 }

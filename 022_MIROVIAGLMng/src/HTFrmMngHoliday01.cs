@@ -80,7 +80,7 @@ namespace MIROVIA.GLMng
                                  "  ,'" + Convert.ToString(HTParamKey.周六是否节假日) + "' " +
                                  "  ,'" + Convert.ToString(HTParamKey.周日是否节假日) + "' " +
                                  " ) ",
-                             out strError);
+                             ref strError);
 
             // A null table means the query failed. The checkboxes are left as they were, which is
             // the designer state on first open or the previous values on refresh.
@@ -186,7 +186,7 @@ namespace MIROVIA.GLMng
 
             // All three parameter commands are passed in one call. If it fails, the error is shown
             // and the save is not logged.
-            if (!HTDataInfo.ExecCmdByList(lstCmds, out strError))
+            if (!HTDataInfo.ExecCmdByList(lstCmds, ref strError))
             {
                 this.WriteMsg(strError, true);
                 return;

@@ -15,6 +15,7 @@ using MIROVIA.Fun;
 using MIROVIA.BLL;
 using MIROVIA.Service;
 using MIROVIA.Model;
+using GarmeTra;
 
 namespace HTNSWTMonitor
 {

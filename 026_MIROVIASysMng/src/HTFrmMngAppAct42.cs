@@ -8,7 +8,7 @@ using MIROVIA.Global;
 using MIROVIA.Model;
 using MIROVIA.Controls;
 using MIROVIA.Fun;
-using HTAppGlobal.OprtCtrl;
+// using HTAppGlobal.OprtCtrl; -- no such namespace in the product and nothing from it is used here
 
 namespace MIROVIA.SysMng
 {

@@ -1,6 +1,7 @@
 // Schema.sql (T-SQL CREATE TABLE/INDEX/VIEW) to SQLite for the SQL Server stand-in (see Program.cs).
 // Declared types are kept as written so result columns get their SQL Server types back; character
-// and uniqueidentifier columns compare without case, as under the server's _CI_ collation.
+// and uniqueidentifier columns compare without case, as under the server's _CI_ collation; date
+// columns compare as dates ('2026-01-02' equals '2026-01-02 00:00:00.000'), see Functions.DateKey.
 namespace SqlServerStandIn;
 
 static class Ddl
@@ -102,7 +103,10 @@ static class Ddl
             var lt = type.ToLowerInvariant();
             bool text = lt.Contains("char") || lt.Contains("text") || lt.Contains("uniqueidentifier");
             if (isIdentity) { identity = col; identityPk = pk; rest.RemoveAll(r => r.Equals("NOT", StringComparison.OrdinalIgnoreCase) || r.Equals("NULL", StringComparison.OrdinalIgnoreCase)); }
-            cols.Add(col + " " + type + (text ? " COLLATE NOCASE" : "") + (rest.Count > 0 ? " " + string.Join(" ", rest) : ""));
+            bool date = lt.StartsWith("date") || lt == "smalldatetime";
+            // a uniqueidentifier column takes only GUID text, as SQL Server converts what it is given
+            if (lt == "uniqueidentifier") rest.Add("CONSTRAINT tsql_guid CHECK (" + col + " IS NULL OR tsql_isguid(" + col + "))");
+            cols.Add(col + " " + type + (text ? " COLLATE NOCASE" : date ? " COLLATE TSQLDATE" : "") + (rest.Count > 0 ? " " + string.Join(" ", rest) : ""));
         }
         if (identity != null)
         {

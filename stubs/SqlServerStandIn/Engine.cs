@@ -160,6 +160,7 @@ class Engine : IDisposable
             if (mm.Success)
                 throw mm.Groups[1].Value == "table" ? new SqlError(208, "Invalid object name '" + mm.Groups[2].Value + "'.") : new SqlError(207, "Invalid column name '" + mm.Groups[2].Value + "'.");
             if (ex.SqliteErrorCode == 19 && m.Contains("UNIQUE")) throw new SqlError(2627, "Violation of PRIMARY KEY or UNIQUE KEY constraint: " + m + ". Cannot insert duplicate key.");
+            if (ex.SqliteErrorCode == 19 && m.Contains("CHECK constraint failed: tsql_guid")) throw new SqlError(8169, "Conversion failed when converting from a character string to uniqueidentifier.");
             if (ex.SqliteErrorCode == 19 && m.Contains("NOT NULL")) throw new SqlError(515, "Cannot insert the value NULL into column: " + m + ".");
             throw new SqlError(ex.SqliteErrorCode == 1 ? 102 : 50000, m + ".");
         }
@@ -345,6 +346,13 @@ class Engine : IDisposable
             if (IntFns.Contains(it[0].T)) return (new Col { Name = name, Kind = Kind.Int }, true);
             if (it[0].Is("tsql_convert") && it.Count > 2 && it[2].K == TK.Str) return (Col.FromDecl(name, it[2].T), true);
             if (it[0].Is("getdate") || it[0].Is("dateadd")) return (new Col { Name = name, Kind = Kind.DateTime }, true);
+            // Max/Min of a column keep its type, whatever form its dates were written in
+            if ((it[0].Is("max") || it[0].Is("min")) && (it.Count == 4 || it.Count == 6 && it[3].Is(".")))
+            {
+                var decl = it.Count == 6 ? _cat.ColumnType(Db, Conn, it[2].T + "." + it[4].T) : _cat.ColumnType(Db, Conn, it[2].T);
+                var c = decl == null ? null : Col.FromDecl(name, decl);
+                if (c != null) return (c, true);
+            }
         }
         bool inWhen = false;
         for (int k = 0; k < it.Count; k++)
@@ -364,6 +372,7 @@ class Engine : IDisposable
 
     public void WriteRows(List<Col> cols, List<object[]> rows)
     {
+        long start = _w.Ms.Position;
         _w.U8(0x81); _w.U16(cols.Count);
         foreach (var col in cols) col.WriteMeta(_w);
         foreach (var row in rows)
@@ -372,8 +381,9 @@ class Engine : IDisposable
             for (int i = 0; i < cols.Count; i++)
             {
                 try { cols[i].WriteValue(_w, row[i]); }
+                // the result written so far goes, so that the error follows whole tokens
                 catch (Exception ex) when (ex is FormatException or InvalidCastException or OverflowException)
-                { throw new SqlError(245, "Conversion failed for the value '" + row[i] + "' of column '" + cols[i].Name + "'."); }
+                { _w.Ms.SetLength(start); throw new SqlError(245, "Conversion failed for the value '" + row[i] + "' of column '" + cols[i].Name + "'."); }
             }
         }
     }

@@ -33,10 +33,16 @@ static class Functions
         _ => v,
     };
 
+    /// <summary>A date text in a form whose text order is time order whatever precision it was written with.</summary>
+    public static string DateKey(string s) => s.Length >= 10 && s[4] == '-' && s[7] == '-' && char.IsDigit(s[0]) && (s.Length == 10 || s[10] == ' ')
+        ? s.Length switch { 10 => s + " 00:00:00.0000000", 16 => s + ":00.0000000", 19 => s + ".0000000", _ => s.PadRight(27, '0') } : s;
+
     public static void Register(SqliteConnection c)
     {
+        c.CreateCollation("TSQLDATE", (a, b) => string.CompareOrdinal(DateKey(a), DateKey(b)));
         c.CreateFunction("getdate", () => DateText(DateTime.Now));
         c.CreateFunction("getutcdate", () => DateText(DateTime.UtcNow));
+        c.CreateFunction("tsql_isguid", (object s) => s is string g ? Guid.TryParse(g, out _) : s is byte[] b && b.Length == 16);
         c.CreateFunction("newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
         c.CreateFunction("len", (object s) => Nul(s) ? (object)DBNull.Value : (long)S(s).TrimEnd(' ').Length);
         c.CreateFunction("datalength", (object s) => Nul(s) ? (object)DBNull.Value : (long)(s is byte[] b ? b.Length : S(s).Length * 2));
@@ -138,7 +144,7 @@ static class Functions
                     else { try { d = D(v); } catch (FormatException) { throw new SqlError(241, "Conversion failed when converting date and/or time from character string."); } }
                     return DateText(type.StartsWith("date", StringComparison.OrdinalIgnoreCase) && !type.StartsWith("datetime", StringComparison.OrdinalIgnoreCase) ? d.Date : d);
                 }
-            case Kind.Guid: return Guid.Parse(S(v)).ToString().ToUpperInvariant();
+            case Kind.Guid: return Guid.TryParse(S(v), out var g) ? g.ToString().ToUpperInvariant() : throw new SqlError(8169, "Conversion failed when converting from a character string to uniqueidentifier.");
             default: return v;
         }
     }
@@ -155,6 +161,6 @@ static class Functions
         103 => d.ToString("dd/MM/yyyy", CI),
         108 or 8 or 24 => d.ToString("HH:mm:ss", CI),
         114 => d.ToString("HH:mm:ss:fff", CI),
-        _ => d.ToString("MMM dd yyyy ", CI) + d.ToString("h:mmtt", CI).PadLeft(7),
+        _ => d.ToString("MMM ", CI) + d.Day.ToString(CI).PadLeft(2) + d.ToString(" yyyy ", CI) + d.ToString("h:mmtt", CI).PadLeft(7),
     };
 }

@@ -85,6 +85,8 @@ static class Parser
     public static List<Stmt> Parse(List<Tok> t)
     {
         int i = 0;
+        // a batch that starts with a procedure's name runs it, as if after EXEC
+        if (t.Count > 0 && t[0].K is TK.Word or TK.QId && !Starters.Contains(t[0].T) && !t[0].Is("else") && !t[0].Is("end")) t.Insert(0, new Tok(TK.Word, "EXEC"));
         var list = ParseList(t, ref i, false);
         if (i < t.Count) throw new SqlError(102, "Incorrect syntax near '" + t[i].T + "'.");
         return list;
@@ -258,12 +260,13 @@ class Rewriter
         var t = new List<Tok>(src);
         Prefixes(t);
         Functions(t);
+        DateArith(t);
         Concat(t);
         Top(t);
         return Lexer.Render(t);
     }
 
-    /// <summary>dbo./db.dbo. prefixes, table hints, @@ variables, Delete without From.</summary>
+    /// <summary>dbo./db.dbo. prefixes, table hints, @@ variables, Insert without Into, Delete without From.</summary>
     void Prefixes(List<Tok> t)
     {
         for (int i = 0; i < t.Count; i++)
@@ -285,6 +288,7 @@ class Rewriter
             if (t[i].Is("scope_identity") && i + 2 < t.Count && t[i + 1].Is("(")) { t.RemoveRange(i, 3); t.Insert(i, new Tok(TK.Word, "last_insert_rowid()")); }
             if (t[i].Is("current_timestamp")) t[i] = new Tok(TK.Word, "getdate()");
             if (t[i].Is("delete") && i + 1 < t.Count && !t[i + 1].Is("from") && t[i + 1].K is TK.Word or TK.QId) t.Insert(i + 1, new Tok(TK.Word, "FROM"));
+            if (t[i].Is("insert") && i + 1 < t.Count && !t[i + 1].Is("into") && t[i + 1].K is TK.Word or TK.QId) t.Insert(i + 1, new Tok(TK.Word, "INTO"));
         }
     }
 
@@ -303,7 +307,7 @@ class Rewriter
                 int close = Parser.Match(t, i + 1);
                 int comma = i + 2; int d = 0;
                 for (; comma < close; comma++) { if (t[comma].Is("(")) d++; else if (t[comma].Is(")")) d--; else if (d == 0 && t[comma].Is(",")) break; }
-                string type = string.Concat(t.Skip(i + 2).Take(comma - i - 2).Select(x => x.T));
+                string type = Sized(string.Concat(t.Skip(i + 2).Take(comma - i - 2).Select(x => x.T)));
                 t.RemoveRange(i + 2, comma - i - 2);
                 t.Insert(i + 2, new Tok(TK.Str, type));
                 t[i] = new Tok(TK.Word, "tsql_convert");
@@ -314,7 +318,7 @@ class Rewriter
                 int asAt = -1, d = 0;
                 for (int k = i + 2; k < close; k++) { if (t[k].Is("(")) d++; else if (t[k].Is(")")) d--; else if (d == 0 && t[k].Is("as")) asAt = k; }
                 if (asAt < 0) continue;
-                string type = string.Concat(t.Skip(asAt + 1).Take(close - asAt - 1).Select(x => x.T));
+                string type = Sized(string.Concat(t.Skip(asAt + 1).Take(close - asAt - 1).Select(x => x.T)));
                 t.RemoveRange(asAt, close - asAt);
                 t.Insert(i + 2, new Tok(TK.Str, type));
                 t.Insert(i + 3, new Tok(TK.Op, ","));
@@ -323,6 +327,22 @@ class Rewriter
             else if (DatePartFns.Contains(name) && i + 2 < t.Count && t[i + 2].K == TK.Word)
                 t[i + 2] = new Tok(TK.Str, t[i + 2].T.ToLowerInvariant());
         }
+    }
+
+    /// <summary>Convert/Cast to a char type without a length gives 30 characters.</summary>
+    static string Sized(string type) => IsCharType(type) && !type.Contains('(') && !type.EndsWith("text", StringComparison.OrdinalIgnoreCase) ? type + "(30)" : type;
+
+    /// <summary>GetDate() + n / - n adds days, as datetime arithmetic does in T-SQL.</summary>
+    static void DateArith(List<Tok> t)
+    {
+        for (int i = 3; i + 1 < t.Count; i++)
+            if ((t[i].Is("+") || t[i].Is("-")) && t[i - 1].Is(")") && t[i - 2].Is("(") && t[i - 3].Is("getdate") && t[i + 1].K == TK.Num)
+            {
+                var n = t[i + 1];
+                bool minus = t[i].Is("-");
+                t.RemoveRange(i - 3, 5);
+                t.InsertRange(i - 3, Lexer.Lex("dateadd('d', " + (minus ? "-" : "") + n.T + ", getdate())"));
+            }
     }
 
     static bool IsCharType(string type) => type.TrimStart('n', 'N').StartsWith("char", StringComparison.OrdinalIgnoreCase)

@@ -105,6 +105,8 @@ class Col
     public static DateTime ParseDate(object v) => v switch
     {
         DateTime d => d,
+        // '' stored in a date column reads as SQL Server's zero date, as it converts it on the way in
+        string s when s.Trim().Length == 0 => Base,
         string s => DateTime.Parse(s, CultureInfo.InvariantCulture),
         _ => Base.AddDays(Convert.ToDouble(v, CultureInfo.InvariantCulture)),
     };

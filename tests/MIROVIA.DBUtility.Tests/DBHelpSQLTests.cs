@@ -9,16 +9,17 @@ namespace MIROVIA.DBUtility.Tests
 {
     /// <summary>
     /// DBHelpSQL as the data layer calls it, against the SQL Server stand-in that tests/run.sh starts
-    /// on 127.0.0.1:14330 (user sa, empty password, catalog MIROVIA). Each run works in a table of
-    /// its own, dropped at the end.
+    /// on 127.0.0.1:14330 (user sa, empty password, catalog MIROVIA; MIROVIA_TEST_DBSERVER names another).
+    /// Each run works in a table of its own, dropped at the end.
     /// </summary>
     public class DBHelpSQLTests : IDisposable
     {
+        private static readonly string Server = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
         private readonly string m_strTable = "T_DBU_" + Guid.NewGuid().ToString("N").Substring(0, 12);
 
         public DBHelpSQLTests()
         {
-            DBHelpSQL.DBServre = "127.0.0.1,14330";
+            DBHelpSQL.DBServre = Server;
             DBHelpSQL.DBUser = "sa";
             DBHelpSQL.DBPWD = "";
             DBHelpSQL.DBName = "MIROVIA";
@@ -75,27 +76,32 @@ namespace MIROVIA.DBUtility.Tests
         public void TransactionScopeWithoutCompleteLeavesNothing()
         {
             Guid sysID = Guid.NewGuid();
-            try
+            using (new TransactionScope())
             {
-                using (new TransactionScope())
-                {
-                    Insert(sysID, "rolled back");
-                    Assert.True(DBHelpSQL.Exists("Select Count(*) From " + m_strTable + " Where SysID = '" + sysID + "'"));
-                }
-            }
-            catch (ObjectDisposedException)
-            {
-                // Mono's Transaction.Dispose re-enters Rollback when SqlClient drops its clone of the
-                // transaction; the rollback itself has already been sent by then.
+                Insert(sysID, "rolled back");
+                Assert.True(DBHelpSQL.Exists("Select Count(*) From " + m_strTable + " Where SysID = '" + sysID + "'"));
             }
             Assert.False(DBHelpSQL.Exists("Select Count(*) From " + m_strTable + " Where SysID = '" + sysID + "'"));
         }
 
         [Fact]
+        public void CompletedTransactionScopeKeepsBothRows()
+        {
+            Guid sysID1 = Guid.NewGuid(), sysID2 = Guid.NewGuid();
+            using (TransactionScope scope = new TransactionScope())
+            {
+                Insert(sysID1, "one");
+                Insert(sysID2, "two");
+                scope.Complete();
+            }
+            Assert.Equal(2, Convert.ToInt32(DBHelpSQL.GetObject("Select Count(*) From " + m_strTable + " Where SysID In ('" + sysID1 + "', '" + sysID2 + "')")));
+        }
+
+        [Fact]
         public void CheckDataConnRefusesWrongPassword()
         {
-            DBHelpSQL.CheckDataConn("127.0.0.1,14330", "sa", "");
-            SqlException ex = Assert.Throws<SqlException>(() => DBHelpSQL.CheckDataConn("127.0.0.1,14330", "sa", "wrong"));
+            DBHelpSQL.CheckDataConn(Server, "sa", "");
+            SqlException ex = Assert.Throws<SqlException>(() => DBHelpSQL.CheckDataConn(Server, "sa", "wrong"));
             Assert.Equal(18456, ex.Number);
         }
     }

@@ -36,6 +36,10 @@ namespace MIROVIA.Service
         /// </summary>
         public decimal PosValue = 0M;
         /// <summary>
+        /// 教学扣费
+        /// </summary>
+        public decimal TrainValue = 0M;
+        /// <summary>
         /// 卡内余额
         /// </summary>
         public decimal CardValue = 0M;

@@ -106,7 +106,7 @@ namespace MIROVIA.Service
             decimal decCostValue = 0;
             // Spent amount is summed from the bill's detail rows rather than taken from the
             // master's CostValue.
-            BSBillDetailCollection collBillDetail = _BLLBillDetail.GetModelListByRecordNo(modelBillMaster.RecordNo);
+            System.Collections.Generic.List<BSBillDetailInfo> collBillDetail = _BLLBillDetail.GetModelListByRecordNo(modelBillMaster.RecordNo);
             foreach (BSBillDetailInfo modelBillDetail in collBillDetail)
             {
                 decCostValue += modelBillDetail.RealValue;
