@@ -11,11 +11,15 @@ results=$(mktemp -d)
 pids=()
 cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
 trap cleanup EXIT
+# The SQL Server stand-in on SQL Server's own port, since JalbeVo connects to the local default instance
+# ("."); MIROVIA_TEST_PORT moves it when that port is taken. Every test reads MIROVIA_TEST_DBSERVER.
+port=${MIROVIA_TEST_PORT:-1433}
+export MIROVIA_TEST_DBSERVER="127.0.0.1,$port"
 if [ -f bin/stubs/SqlServerStandIn/SqlServerStandIn.dll ]; then
   data=$(mktemp -d)
-  dotnet bin/stubs/SqlServerStandIn/SqlServerStandIn.dll --port 14330 --data "$data" --init MIROVIA >"$results/standin.log" 2>&1 &
+  dotnet bin/stubs/SqlServerStandIn/SqlServerStandIn.dll --port "$port" --data "$data" --init MIROVIA >"$results/standin.log" 2>&1 &
   pids+=($!)
-  for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
+  for i in $(seq 1 50); do (echo > /dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.2; done
 fi
 status=0
 shopt -s nullglob
