@@ -706,6 +706,7 @@ namespace MIROVIA.DALSQL
                 new HTQueryField("PayVoucherName","GL_PayVoucher.PayVoucherName",HTQueryFieldType.String,"付款凭证"),
                 new HTQueryField("PayVoucherNo","GL_PayVoucherDetail.PayVoucherNo",HTQueryFieldType.String,"付款凭证"),
                 new HTQueryField("IsVerify","GL_PayVoucher.IsVerify",HTQueryFieldType.String,"是否审核"),
+                new HTQueryField("IsUse","GL_PayVoucherDetail.IsUse",HTQueryFieldType.String,"是否使用"),
                 new HTQueryField("CreateBy","GL_PayVoucherDetail.CreateBy",HTQueryFieldType.String,"操作员"),
                 new HTQueryField("ModifyBy","GL_PayVoucherDetail.ModifyBy",HTQueryFieldType.String,"操作员"),
                 new HTQueryField("Remark","GL_PayVoucherDetail.Remark",HTQueryFieldType.String,"备注")

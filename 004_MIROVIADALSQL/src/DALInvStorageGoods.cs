@@ -351,9 +351,11 @@ namespace MIROVIA.DALSQL
             listDBField.Add(new HTQueryField("GoodsTypeName", "SL_GoodsType.GoodsTypeName", HTQueryFieldType.Varchar, "商品类型"));
             listDBField.Add(new HTQueryField("GoodsNo", "SL_Goods.GoodsNo", HTQueryFieldType.Varchar, "商品编号"));
             listDBField.Add(new HTQueryField("GoodsName", "SL_Goods.GoodsName", HTQueryFieldType.Varchar, "商品名称"));
+            listDBField.Add(new HTQueryField("SpellCode", "SL_Goods.SpellCode", HTQueryFieldType.Varchar, "商品简写"));
             listDBField.Add(new HTQueryField("ScanCode", "SL_Goods.ScanCode", HTQueryFieldType.Varchar, "扫描码"));
             listDBField.Add(new HTQueryField("CurrValue", "Inv_StorageGoods.CurrValue", HTQueryFieldType.Decimal, "库存数量"));
             listDBField.Add(new HTQueryField("ModifyDay", "Inv_StorageGoods.ModifyDay", HTQueryFieldType.DateTime, "修改时间", "yyyy-MM-dd"));
+            listDBField.Add(new HTQueryField("ModifyBy", "Inv_StorageGoods.ModifyBy", HTQueryFieldType.Varchar, "最后操作员"));
             listDBField.Add(new HTQueryField("Remark", "Inv_StorageGoods.Remark", HTQueryFieldType.Varchar, "备注"));
             return listDBField;
         }
@@ -367,6 +369,9 @@ namespace MIROVIA.DALSQL
             listSortField.Add(new HTSortField("StorageName", "Inv_Storage.StorageName", "仓库名称"));
             listSortField.Add(new HTSortField("GoodsNo", "SL_Goods.GoodsNo", "商品编号"));
             listSortField.Add(new HTSortField("CurrValue", "Inv_StorageGoods.CurrValue", "库存数量"));
+            listSortField.Add(new HTSortField("StorageShowIndex", "Inv_Storage.ShowIndex", "仓库序号"));
+            listSortField.Add(new HTSortField("GoodsTypeShowIndex", "SL_GoodsType.ShowIndex", "商品类型序号"));
+            listSortField.Add(new HTSortField("GoodsShowIndex", "SL_Goods.ShowIndex", "商品序号"));
             return listSortField;
         }
         #endregion

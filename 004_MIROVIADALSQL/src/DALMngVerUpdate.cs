@@ -630,6 +630,7 @@ namespace MIROVIA.DALSQL
             return new List<HTQueryField>()
             {
                 new HTQueryField("UpdateTime", "Mng_VerUpdate.UpdateTime", HTQueryFieldType.Date, "更新时间", "yyyy-MM-dd"),
+                new HTQueryField("VerNo", "Mng_Ver.VerNo", HTQueryFieldType.Varchar, "版本号"),
                 new HTQueryField("Computer", "Mng_VerUpdate.Computer", HTQueryFieldType.Varchar, "操作电脑")
             };
         }
