@@ -13,13 +13,13 @@ Select '' As RQ ,0.00 As ZPSL ,0.00 As ZPJE Where 1 = 0;
 Select '' As RQ ,0.00 As PXBJE Where 1 = 0;
 Select '' As RQ ,0.00 As PXBJE Where 1 = 0;
 Select '' As RQ ,0.00 As GBFJE Where 1 = 0;
-Select date(BS_BillPay.PayTime) As RQ ,Sum(IsNull(BS_BillPay.PayValue ,0)) As QTJE
+Select Convert(varchar(10) ,BS_BillPay.PayTime ,120) As RQ ,Sum(IsNull(BS_BillPay.PayValue ,0)) As QTJE
 From BS_BillPay
-Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < date(@EndDay ,'+1 day')
-Group By date(BS_BillPay.PayTime)
+Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
+Group By Convert(varchar(10) ,BS_BillPay.PayTime ,120)
 Order By 1;
-Select date(BS_BillPay.PayTime) As RQ ,Count(*) As KCS
+Select Convert(varchar(10) ,BS_BillPay.PayTime ,120) As RQ ,Count(*) As KCS
 From BS_BillPay
-Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < date(@EndDay ,'+1 day')
-Group By date(BS_BillPay.PayTime)
+Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
+Group By Convert(varchar(10) ,BS_BillPay.PayTime ,120)
 Order By 1;

@@ -10,6 +10,6 @@ From BS_BillPay
 Inner Join GL_PayMode On BS_BillPay.PayMode = GL_PayMode.SysID
 Left Join Mng_App On BS_BillPay.SysApp = Mng_App.SysID
 Left Join Mng_Shop On BS_BillPay.Shop = Mng_Shop.SysID
-Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < date(@EndDay ,'+1 day')
+Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
 Group By IsNull(Mng_App.AppName ,N'其它')
 Order By 1;

@@ -13,7 +13,7 @@ From HR_EmpInOut
 Inner Join HR_EmpApp On HR_EmpInOut.Emp = HR_EmpApp.Emp And HR_EmpInOut.SysApp = HR_EmpApp.SysApp
 Left Join Mng_App On HR_EmpInOut.SysApp = Mng_App.SysID
 Where HR_EmpApp.SysID = @EmpApp And HR_EmpInOut.RowStatus = 20
-  And HR_EmpInOut.InOutTime >= @StartDay And HR_EmpInOut.InOutTime < date(@EndDay ,'+1 day')
+  And HR_EmpInOut.InOutTime >= @StartDay And HR_EmpInOut.InOutTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
 Order By HR_EmpInOut.InOutTime;
 Select Spt_VenueBill.BillRecordNo As BillRecordNo ,Spt_VenueType.VenueTypeName As VenueTypeName ,Spt_Venue.VenueName As VenueName
  ,Spt_VenueBill.StartTime As StartTime ,Spt_VenueBill.EndTime As EndTime ,IsNull(Spt_VenueBill.CashMoney ,0) As CashMoney
@@ -24,5 +24,5 @@ Inner Join Spt_Venue On Spt_VenueBill.Venue = Spt_Venue.SysID
 Inner Join Spt_VenueType On Spt_Venue.VenueType = Spt_VenueType.SysID
 Left Join HR_Emp On Spt_VenueBill.Emp = HR_Emp.SysID
 Where HR_EmpApp.SysID = @EmpApp And Spt_VenueBill.RowStatus = 20
-  And Spt_VenueBill.StartTime >= @StartDay And Spt_VenueBill.StartTime < date(@EndDay ,'+1 day')
+  And Spt_VenueBill.StartTime >= @StartDay And Spt_VenueBill.StartTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
 Order By Spt_VenueBill.StartTime;

@@ -14,11 +14,11 @@ AS
 Select HR_Emp.SysID As SysID ,HR_Emp.EmpName As EmpName ,TR_Course.CourseName As CourseName
  ,IsNull((Select Sum(Case When TR_TrainerFee.IsFee = 'Y' Then IsNull(TR_TrainReg.CashMoney ,0) Else IsNull(TR_TrainReg.RegNum ,0) End)
      From TR_TrainReg Where TR_TrainReg.Trainer = TR_TrainerFee.Trainer And TR_TrainReg.Course = TR_TrainerFee.Course And TR_TrainReg.RowStatus = 20
-       And TR_TrainReg.RegTime >= @StartDay And TR_TrainReg.RegTime < date(@EndDay ,'+1 day')) ,0) As TotalMoney
+       And TR_TrainReg.RegTime >= @StartDay And TR_TrainReg.RegTime < DateAdd(day ,1 ,Convert(date ,@EndDay))) ,0) As TotalMoney
  ,IsNull(TR_TrainerFee.FeeValue ,0) As FeeValue
  ,IsNull((Select Sum(Case When TR_TrainerFee.IsFee = 'Y' Then IsNull(TR_TrainReg.CashMoney ,0) Else IsNull(TR_TrainReg.RegNum ,0) End)
      From TR_TrainReg Where TR_TrainReg.Trainer = TR_TrainerFee.Trainer And TR_TrainReg.Course = TR_TrainerFee.Course And TR_TrainReg.RowStatus = 20
-       And TR_TrainReg.RegTime >= @StartDay And TR_TrainReg.RegTime < date(@EndDay ,'+1 day')) ,0) * IsNull(TR_TrainerFee.FeeValue ,0) As FeeMoney
+       And TR_TrainReg.RegTime >= @StartDay And TR_TrainReg.RegTime < DateAdd(day ,1 ,Convert(date ,@EndDay))) ,0) * IsNull(TR_TrainerFee.FeeValue ,0) As FeeMoney
 From TR_TrainerFee
 Inner Join HR_Emp On TR_TrainerFee.Trainer = HR_Emp.SysID
 Inner Join TR_Course On TR_TrainerFee.Course = TR_Course.SysID
@@ -30,5 +30,5 @@ Order By HR_Emp.EmpName ,TR_Course.CourseName;
 Select TR_TrainerInOut.Trainer As SysID ,Sum(IsNull(TR_TrainerInOut.InOutValue ,0)) As InOutMoney
 From TR_TrainerInOut
 Where TR_TrainerInOut.RowStatus = 20
-  And TR_TrainerInOut.InOutTime >= @StartDay And TR_TrainerInOut.InOutTime < date(@EndDay ,'+1 day')
+  And TR_TrainerInOut.InOutTime >= @StartDay And TR_TrainerInOut.InOutTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
 Group By TR_TrainerInOut.Trainer;

@@ -1,0 +1,101 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.DALFactory;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using Xunit;
+
+namespace MIROVIA.Database.Tests
+{
+    /// <summary>
+    /// The catalog that Database/ (Schema.sql, Seed.sql, Procedures/) builds, through the code that
+    /// reads it, against the SQL Server stand-in that tests/run.sh starts on 127.0.0.1,14330 (catalog
+    /// MIROVIA; MIROVIA_TEST_DBSERVER points the tests at another instance).
+    /// </summary>
+    public class DatabaseTests
+    {
+        const string SeedShop = "00000000-0000-0000-0003-000000000001";
+
+        static DatabaseTests()
+        {
+            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330", "sa", "", "MIROVIA", 30);
+        }
+
+        [Fact]
+        public void SeedSatisfiesInitDBParamWithoutShopComputerRow()
+        {
+            // The seed lists no computer in Mng_ShopComputer, so the start takes the first shop.
+            Assert.Empty(BLLMngShopComputer.GetInstance().GetModelAll());
+
+            Assert.True(BLLDB.GetInstance().InitDBParam());
+
+            Assert.Equal("Admin", HTGlobalInfo.gsOprtNo);
+            Assert.Equal("00000000-0000-0000-0002-000000000001", HTGlobalInfo.gsPartSysID);
+            // Other tests may add shops to the same database, so the first shop need not be the seed's.
+            Assert.NotEqual("", HTGlobalInfo.gsShopSysID);
+            Assert.NotEqual("", HTGlobalInfo.gsStorageSysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000001", HTGlobalInfo.gsPayModeMoneySysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000002", HTGlobalInfo.gsPayModeBankCardSysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000003", HTGlobalInfo.gsPayModeEmpCardSysID);
+        }
+
+        [Fact]
+        public void RecordNumbersFollowOnAndAnUnknownShopUsesNone()
+        {
+            // A record type with no GL_RecordType row yet gets one on first use: shop prefix, date, 4 digits.
+            int nRecordType = new Random().Next(100000, 900000);
+            MIROVIA.IDAL.IDALGLRecordType dal = DataAccess.CreateDALGLRecordType();
+
+            string strFirst = dal.GetRecordNo(nRecordType, SeedShop);
+            Assert.Matches("^01[0-9]{8}0001$", strFirst);
+
+            // No shop, no number: nothing comes back and the counter stays.
+            Assert.ThrowsAny<Exception>(() => dal.GetRecordNo(nRecordType, Guid.NewGuid().ToString()));
+
+            Assert.Equal(strFirst.Substring(0, 10) + "0002", dal.GetRecordNo(nRecordType, SeedShop));
+        }
+
+        [Fact]
+        public void NavigationRowsAndWindowClassesMatch()
+        {
+            // HTFrmMoudle.CreateWin loads WinDLL from the program's folder and creates WinClass
+            // (ignoring case, parameterless when WinParam is empty); it hosts only HTBaseWin03.
+            string strBin = AppDomain.CurrentDomain.BaseDirectory;
+            List<NavWinInfo> listWin = BLLNavWin.GetInstance().GetModelAll();
+            HashSet<Guid?> linked = new HashSet<Guid?>(BLLNavMoudleWin.GetInstance().GetModelAll().Select(a => a.Win));
+            List<string> faults = new List<string>();
+            foreach (NavWinInfo modelWin in listWin)
+            {
+                Type type = Assembly.LoadFrom(Path.Combine(strBin, modelWin.WinDLL)).GetType(modelWin.WinClass, false, true);
+                if (type == null || type.IsAbstract || !typeof(HTBaseWin03).IsAssignableFrom(type)
+                    || (modelWin.WinParam == "" && type.GetConstructor(Type.EmptyTypes) == null))
+                {
+                    faults.Add(modelWin.WinDLL + " " + modelWin.WinClass);
+                }
+                if (!linked.Contains(modelWin.SysID))
+                {
+                    faults.Add("no module: " + modelWin.WinClass);
+                }
+            }
+
+            // Every window the menu can host has its row.
+            foreach (string strDLL in new[] { "MIROVIA.Win.dll", "MIROVIA.ComDev.dll", "MIROVIA.GLMng.dll", "MIROVIA.HRMng.dll", "MIROVIA.SLMng.dll", "MIROVIA.SysMng.dll" })
+            {
+                foreach (Type type in Assembly.LoadFrom(Path.Combine(strBin, strDLL)).GetTypes())
+                {
+                    if (!type.IsAbstract && typeof(HTBaseWin03).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null
+                        && !listWin.Any(a => a.WinDLL == strDLL && a.WinClass == type.FullName))
+                    {
+                        faults.Add("no row: " + strDLL + " " + type.FullName);
+                    }
+                }
+            }
+            Assert.Empty(faults);
+        }
+    }
+}
