@@ -4315,7 +4315,7 @@ namespace MIROVIA.Model
         ucMngRole41Set = 232,
         ucMngRole42Set = 233,
         分店数据 = 234,
-        功能菜单图标 = 235,
+        功能菜单图标 = ShowMoudle, // HTFrmNavigate01 的模块点击，HTFrmMain 以 ShowMoudle 接收
         场馆参数设置 = 236,
         基础数据值_更新 = 237,
         数据库变更 = 238,
