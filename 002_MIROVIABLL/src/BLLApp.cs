@@ -67,8 +67,8 @@ namespace MIROVIA.BLL
         /// </summary>
         public decimal GetZeroMoney(decimal decBillMoney)
         {
-            // Both settings come from the cached reads, whose fallback is 0. A missing entry is
-            // compared as 0 against the enum values below.
+            // Both settings come from the cached reads, whose fallback is the same default as the
+            // uncached reads (HTParamDefaultInfo), so a missing entry means no rounding.
             int nZeroType = GetParamWithCachePayZeroType();
             int nZeroAccuracy = GetParamWithCachePayZeroAccuracy();
 
@@ -172,7 +172,7 @@ namespace MIROVIA.BLL
         {
             return BLLMngParam.GetInstance().GetIntValueWithCache(HTParamClass.Common.ToString(), "",
                 HTParamKey.PayZeroAccuracy.ToString(),
-                0);
+                HTParamDefaultInfo.gnPayZeroAccuracy);
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace MIROVIA.BLL
         {
             return BLLMngParam.GetInstance().GetIntValueWithCache(HTParamClass.Common.ToString(), "",
                 HTParamKey.PayZeroType.ToString(),
-                0);
+                HTParamDefaultInfo.gnPayZeroType);
         }
 
         /// <summary>

@@ -1,0 +1,103 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.Fun;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using MIROVIA.Win.Tests;
+using Xunit;
+
+namespace MIROVIA.Modules.Tests
+{
+    /// <summary>
+    /// One job per module library (GLMng, SysMng, SLMng, HRMng, ComDev), each through a window the
+    /// menu opens from its Nav_Win row.
+    /// </summary>
+    public class ModulesTests : IClassFixture<WinFixture>
+    {
+        private readonly WinFixture _fx;
+
+        public ModulesTests(WinFixture fx)
+        {
+            _fx = fx;
+        }
+
+        private static DataGridViewRow[] Rows(HTBaseWin03 win)
+        {
+            return WinFixture.Get<DataGridView>(win, "htDataGridView1").Rows.Cast<DataGridViewRow>().ToArray();
+        }
+
+        [Fact]
+        public void GLMngHolidayIsSaved()
+        {
+            // 节假日: a weekday picked on the calendar is made a holiday and saved.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000002");
+            MonthCalendar calendar = WinFixture.Get<MonthCalendar>(win, "htMonthCalendar1");
+            DateTime dtDay = DateTime.Today.AddDays(1);
+            while (dtDay.DayOfWeek != DayOfWeek.Wednesday)
+            {
+                dtDay = dtDay.AddDays(1);
+            }
+            calendar.SetSelectionRange(dtDay, dtDay);
+            WinFixture.Click(win, "htButtonNormalHoliday");
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Contains(BLLGLHoliday.GetInstance().GetModelAll(), m => m.Holiday == dtDay && m.IsHoliday);
+        }
+
+        [Fact]
+        public void SysMngPartInfoIsSaved()
+        {
+            // 公司信息: the contact of the signed-in part is changed and saved.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000CB");
+            string strLinker = "L" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            WinFixture.Get<TextBox>(win, "htTextBoxLinker").Text = strLinker;
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Equal(strLinker, BLLMngPart.GetInstance().GetModel(Guid.Parse(HTGlobalInfo.gsPartSysID)).Linker);
+        }
+
+        [Fact]
+        public void SLMngGoodsAreListed()
+        {
+            // 商品资料: the goods on file are listed.
+            SLGoodsInfo goods = new SLGoodsInfo { SysID = Guid.NewGuid(), GoodsNo = "G1", GoodsName = "N" + Guid.NewGuid().ToString("N").Substring(0, 8), RowStatus = 20 };
+            BLLSLGoods.GetInstance().Add(goods);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000006B");
+
+            Assert.Contains(Rows(win), r => Convert.ToString(r.Cells["GoodsName"].Value) == goods.GoodsName);
+        }
+
+        [Fact]
+        public void HRMngPhoneCallReportListsCall()
+        {
+            // 来电记录报表: a call taken by the caller-ID box is listed.
+            string strPhone = "137" + DateTime.Now.ToString("HHmmssff");
+            BLLHRPhoneCall.GetInstance().Add(strPhone);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000014");
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            Assert.Contains(Rows(win), r => Convert.ToString(r.Cells["Phone"].Value) == strPhone);
+        }
+
+        [Fact]
+        public void ComDevDevicesAreListed()
+        {
+            // 设备管理: the devices on file are listed (the module keeps Com_Dev through HTDataInfo).
+            string strDevName = "D" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            SqlCommand cmd = new SqlCommand("Insert Into Com_Dev (SysID ,DevID ,DevName ,DevIPAddr ,DevPort ,ShowIndex ,IsActive ,RowStatus) Values (@SysID ,@DevID ,@DevName ,'127.0.0.1' ,4370 ,1 ,'Y' ,20)");
+            cmd.Parameters.AddWithValue("@SysID", Guid.NewGuid());
+            cmd.Parameters.AddWithValue("@DevID", "1");
+            cmd.Parameters.AddWithValue("@DevName", strDevName);
+            string strMsg = "";
+            Assert.True(HTDataInfo.ExecCmdByCmd(cmd, ref strMsg), strMsg);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000BA");
+
+            Assert.Contains(Rows(win), r => Convert.ToString(r.Cells["DevName"].Value) == strDevName);
+        }
+    }
+}

@@ -1,0 +1,267 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using Xunit;
+
+namespace MIROVIA.Win.Tests
+{
+    /// <summary>
+    /// One job per area of MIROVIA.Win, each through a window the menu opens from its Nav_Win row,
+    /// driven by its own buttons, with the database read back through the BLL.
+    /// </summary>
+    public class WinTests : IClassFixture<WinFixture>
+    {
+        private readonly WinFixture _fx;
+
+        public WinTests(WinFixture fx)
+        {
+            _fx = fx;
+        }
+
+        [Fact]
+        public void HREmpNewIsSaved()
+        {
+            // 会员资料: 新增 opens the member dialog (first member type picked); its save adds the member.
+            BLLHREmpType.GetInstance().Add(new HREmpTypeInfo { SysID = Guid.NewGuid(), EmpTypeName = "E" + Guid.NewGuid().ToString("N").Substring(0, 8), RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000018");
+            string strEmpNo = "M" + DateTime.Now.ToString("HHmmssff");
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmHREmp01)
+                {
+                    object uc = WinFixture.Get<object>(f, "_ucEmp01");
+                    WinFixture.Get<TextBox>(uc, "htTextBoxEmpNo").Text = strEmpNo;
+                    WinFixture.Get<TextBox>(uc, "htTextBoxEmpName").Text = "Test";
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            Assert.Equal("Test", BLLHREmp.GetInstance().GetModelByEmpInfo(strEmpNo).EmpName);
+        }
+
+        [Fact]
+        public void GLSMSDesignIsSavedForItemType()
+        {
+            // 短信设计: the first message type is selected, its template typed and saved.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000000B");
+            DataGridView grid = WinFixture.Get<DataGridView>(win, "htDataGridView1");
+            grid.CurrentCell = grid.Rows[0].Cells["Key"];
+            int nItemType = Convert.ToInt32(((System.Collections.DictionaryEntry)grid.Rows[0].DataBoundItem).Value);
+            string strDesign = "T" + Guid.NewGuid().ToString("N");
+            WinFixture.Get<TextBox>(win, "htTextBoxDesign").Text = strDesign;
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Equal(strDesign, BLLGLSMSDesign.GetInstance().GetModelByItemType(nItemType).MsgDesign);
+        }
+
+        [Fact]
+        public void BSOtherInIsPaidAndBooked()
+        {
+            // 其它收入: a class and an amount, 收入 opens the pay dialog, which is paid in cash.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000093");
+            string strClass = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            WinFixture.Get<TextBox>(win, "htTextBoxInOutClass").Text = strClass;
+            WinFixture.Get<NumericUpDown>(win, "htNumericUpDownInMoney").Value = 12.5m;
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalPutMoney"), f =>
+            {
+                if (f is HTFrmPay)
+                {
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+                else if (WinFixture.MessageText(f) != null)
+                {
+                    f.Close();
+                }
+            });
+
+            BSOtherInOutInfo model = BLLBSOtherInOut.GetInstance().GetModelAll().Single(m => m.InOutClass == strClass);
+            Assert.Equal(12.5m, model.InValue);
+            // With the rounding setting never saved (shown as "不抹零") the cash paid is the full amount.
+            Assert.Equal(12.5m, BLLBSBillPay.GetInstance().GetModelByBill(model.BillRecordNo).Sum(m => m.RealValue));
+            Assert.Contains(strClass, BLLBSOtherInOut.GetInstance().GetInOutClassList(Convert.ToInt32(HTOtherInOutType.InoutTypeIn), 20));
+        }
+
+        [Fact]
+        public void SptVenueIsBooked()
+        {
+            // 场馆营业: tomorrow's last slot of a shop venue is picked (right click), 预订 opens the
+            // booking dialog; its save books the slot.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            SptVenueTypeInfo type = new SptVenueTypeInfo { SysID = Guid.NewGuid(), VenueTypeName = "VT", RowStatus = 20, Part = part };
+            BLLSptVenueType.GetInstance().Add(type);
+            SptVenueInfo venue = new SptVenueInfo { SysID = Guid.NewGuid(), VenueType = type.SysID, VenueName = "Court", IsActive = true, RowStatus = 20, Part = part };
+            BLLSptVenue.GetInstance().Add(venue);
+            BLLSptShopVenue.GetInstance().Add(new SptShopVenueInfo { SysID = Guid.NewGuid(), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID), ScopeType = 30, ScopeValue = venue.SysID, RowStatus = 20, Part = part });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000033");
+            win.GetType().GetMethod("htButtonPanelVenueType_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(win, new object[] { null, new HTButtonGlassListItemClickedEventArgs(new HTButtonGlass { HTSysID = type.SysID.ToString() }) });
+            WinFixture.Click(win, "htButtonNormalNextDay");
+            HTVenueBillPanel panel = WinFixture.Get<Dictionary<string, HTVenueBillPanel>>(win, "_dictVenueBillPanel")[type.SysID.ToString()];
+            Rectangle rect = WinFixture.Get<Rectangle>(panel.GetAllItem().Last(), "m_rectGrid");
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { new MouseEventArgs(MouseButtons.Right, 1, rect.X + rect.Width / 2, rect.Y + rect.Height / 2, 0) });
+            _fx.Run(() => WinFixture.Get<ToolStripMenuItem>(win, "toolStripMenuItemBookVenue").PerformClick(), f =>
+            {
+                if (f is HTFrmSptVenueBill201)
+                {
+                    WinFixture.Get<TextBox>(f, "htTextBoxLinker").Text = "Li";
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            SptVenueBookInfo book = BLLSptVenueBook.GetInstance().GetModelAll().Single(m => m.Venue == venue.SysID);
+            Assert.Equal("Li", book.Linker);
+            Assert.Equal(DateTime.Today.AddDays(1), book.StartTime.Value.Date);
+        }
+
+        [Fact]
+        public void TKTicketAutoNoIsSaved()
+        {
+            // 门票编号生成: a numbered ticket is picked and its number prefix saved.
+            TKTicketTypeInfo type = new TKTicketTypeInfo { SysID = Guid.NewGuid(), TicketTypeName = "KT", RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLTKTicketType.GetInstance().Add(type);
+            TKTicketInfo ticket = new TKTicketInfo { SysID = Guid.NewGuid(), TicketType = type.SysID, TicketName = "K" + Guid.NewGuid().ToString("N").Substring(0, 8), IsAutoNo = true, IsActive = true, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLTKTicket.GetInstance().Add(ticket);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000047");
+            WinFixture.Select<TKTicketInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == ticket.SysID);
+            WinFixture.Get<TextBox>(win, "htTextBoxPreFix").Text = "PX";
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Equal("PX", BLLTKTicketAutoNo.GetInstance().GetModelByTicket(ticket.SysID).PreFix);
+        }
+
+        [Fact]
+        public void TRRegParamIsSaved()
+        {
+            // 培训报名参数: the minutes a registration admits to the venue.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000057");
+            NumericUpDown num = WinFixture.Get<NumericUpDown>(win, "htNumericUpDownRegInVenueTime");
+            int nValue = (int)num.Value == 25 ? 35 : 25;
+            num.Value = nValue;
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Equal(nValue, BLLTRTrainReg.GetInstance().GetTrainRegInVenueTime());
+        }
+
+        [Fact]
+        public void SLGoodsAreSoldAndPaid()
+        {
+            // 商品销售: goods the shop carries are scanned, 付款 opens the pay dialog, paid in cash.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            SLGoodsTypeInfo type = new SLGoodsTypeInfo { SysID = Guid.NewGuid(), GoodsTypeName = "GT", RowStatus = 20, Part = part };
+            BLLSLGoodsType.GetInstance().Add(type);
+            GLUnitInfo unit = new GLUnitInfo { SysID = Guid.NewGuid(), UnitName = "U", DefaultNum = 1, MinNum = 1, RowStatus = 20, Part = part };
+            BLLGLUnit.GetInstance().Add(unit);
+            SLGoodsInfo goods = new SLGoodsInfo
+            {
+                SysID = Guid.NewGuid(), GoodsNo = "G2", GoodsName = "Water", GoodsType = type.SysID, GoodsUnit = unit.SysID, ScanCode = DateTime.Now.ToString("HHmmssfff"),
+                IsActive = true, CanSell = true, SellPrice1 = 5m, SellPrice2 = 5m, SellPrice3 = 5m, RowStatus = 20,
+            };
+            BLLSLGoods.GetInstance().Add(goods);
+            BLLSLShopGoods.GetInstance().Add(new SLShopGoodsInfo { SysID = Guid.NewGuid(), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID), ScopeType = 30, ScopeValue = goods.SysID, RowStatus = 20, Part = part });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000075");
+            WinFixture.Get<TextBox>(win, "htTextBoxScanCode").Text = goods.ScanCode;
+            win.GetType().GetMethod("htTextBoxScanCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalPay"), f =>
+            {
+                if (f is HTFrmPay)
+                {
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+                else if (WinFixture.MessageText(f) != null)
+                {
+                    f.Close();
+                }
+            });
+
+            SLSellGoodsInfo sold = BLLSLSellGoods.GetInstance().GetModelAll().Single(m => m.Goods == goods.SysID);
+            Assert.Equal(5m, sold.RealValue);
+            Assert.Equal(5m, BLLBSBillMaster.GetInstance().GetModel(sold.BillRecordNo).CostValue);
+        }
+
+        [Fact]
+        public void InvShopStorageIsChanged()
+        {
+            // 门店仓库: a shop is picked, 改变仓库 opens the storage list, the chosen one is kept.
+            MngShopInfo shop = new MngShopInfo { SysID = Guid.NewGuid(), ShopName = "S" + Guid.NewGuid().ToString("N").Substring(0, 8), RecordPreFix = "W1", ShowIndex = 999, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), RowStatus = 20 };
+            BLLMngShop.GetInstance().Add(shop);
+            InvStorageInfo storage = new InvStorageInfo { SysID = Guid.NewGuid(), StorageName = "G" + Guid.NewGuid().ToString("N").Substring(0, 8), RowStatus = 20, Part = shop.Part };
+            BLLInvStorage.GetInstance().Add(storage);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000007D");
+            WinFixture.Select<MngShopInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == shop.SysID);
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalChgStorage"), f =>
+            {
+                if (f is HTFrmBrowStorage)
+                {
+                    WinFixture.Select<InvStorageInfo>(WinFixture.Get<DataGridView>(f, "htDataGridView1"), m => m.SysID == storage.SysID);
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            Assert.Equal(storage.SysID, BLLInvShopStorage.GetInstance().GetModelAll().Single(m => m.Shop == shop.SysID).Storage);
+        }
+
+        [Fact]
+        public void RPTakingsReportShowsTodaysPayment()
+        {
+            // 消费统计: a cash payment made today shows under its pay mode when today is queried.
+            GLPayModeInfo payMode = BLLGLPayMode.GetInstance().GetModelByMoney();
+            BLLBSBillPay.GetInstance().Add(new BSBillPayInfo
+            {
+                SysID = Guid.NewGuid(), RowStatus = 20, PayTime = DateTime.Now, PayMode = payMode.SysID, PayModeName = payMode.PayModeName,
+                PayValue = 7m, CostValue = 7m, RealValue = 7m, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID),
+            });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000A4");
+            WinFixture.Click(win, "htButtonNormalQueryCurrDay");
+
+            DataGridView grid = WinFixture.Get<DataGridView>(win, "htDataGridViewMerge1");
+            DataGridViewColumn column = grid.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == payMode.PayModeName);
+            Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[column.Index].Value is decimal d && d >= 7m);
+        }
+
+        [Fact]
+        public void MngMessageBoardIsSavedForShop()
+        {
+            // 店内留言: the shop's message is typed and saved.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000D4");
+            string strText = "M" + Guid.NewGuid().ToString("N");
+            WinFixture.Get<RichTextBox>(win, "richTextBox1").Text = strText;
+            WinFixture.Click(win, "btnSave");
+
+            byte[] bts = BLLMngMessageBoard.GetInstance().GetModelByShop(Guid.Parse(HTGlobalInfo.gsShopSysID)).Contents;
+            Assert.Contains(strText, System.Text.Encoding.ASCII.GetString(bts));
+        }
+
+        [Fact]
+        public void NavMoudleWinDefaultIsSet()
+        {
+            // 模块窗口关联: a module is picked, its second window made the default.
+            Guid moudle = new Guid("00000000-0000-0000-0013-00000000000E");
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000DC");
+            WinFixture.Select<NavMoudleInfo>(WinFixture.Get<DataGridView>(win, "htDataGridViewMoudle"), m => m.SysID == moudle);
+            Guid winSecond = BLLNavMoudleWin.GetInstance().GetModelListByMoudle(moudle)[1].SysID.Value;
+            WinFixture.Select<NavMoudleWinInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == winSecond);
+            WinFixture.Click(win, "htButtonNormalSetDefault");
+
+            Assert.Equal(new[] { winSecond }, BLLNavMoudleWin.GetInstance().GetModelListByMoudle(moudle).Where(m => m.IsDefault).Select(m => m.SysID.Value));
+        }
+
+        [Fact]
+        public void WXMenuUploadReportsServiceUnreachable()
+        {
+            // 微信菜单: 上传 sends the menu to WeChat, which cannot be reached from here.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000B5");
+            WinFixture.Click(win, "htButtonNormalUpload");
+
+            Assert.Contains("unreachable", WinFixture.Get<Label>(win, "htLabelMsg").Text);
+        }
+    }
+}
