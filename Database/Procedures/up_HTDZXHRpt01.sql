@@ -3,16 +3,17 @@ CREATE PROCEDURE up_HTDZXHRpt01
     @EndDay datetime
 AS
 -- Sales summary for HTFrmDZXHRpt01: two result sets, by item, then by pay mode.
--- Payments (BS_BillPay) from @StartDay to the end of @EndDay, by application (Class/Item) and pay mode.
-Select IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item ,GL_PayMode.PayModeName As PayModeName ,Sum(IsNull(BS_BillPay.PayValue ,0)) As PayValue
- ,Count(*) As RecordCount ,Sum(IsNull(BS_BillPay.PayValue ,0)) As SumMoney ,Sum(IsNull(BS_BillPay.PayValue ,0)) As BillValue
+-- Payments (BS_BillPay) from @StartDay to the end of @EndDay, by application (Class/Item): the first set becomes
+-- the window's grid, one row per Class/Item, and the second adds a column per pay mode to the row of its Class/Item.
+Select IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item
+ ,Count(*) As RecordCount ,Sum(IsNull(BS_BillPay.PayValue ,0)) As BillValue
 From BS_BillPay
 Inner Join GL_PayMode On BS_BillPay.PayMode = GL_PayMode.SysID
 Left Join Mng_App On BS_BillPay.SysApp = Mng_App.SysID
 Left Join Mng_Shop On BS_BillPay.Shop = Mng_Shop.SysID
 Where BS_BillPay.RowStatus = 20 And BS_BillPay.PayTime >= @StartDay And BS_BillPay.PayTime < DateAdd(day ,1 ,Convert(date ,@EndDay))
-Group By IsNull(Mng_App.AppName ,N'其它') ,GL_PayMode.PayModeName
-Order By 1 ,3;
+Group By IsNull(Mng_App.AppName ,N'其它')
+Order By 1;
 Select GL_PayMode.PayModeName As PayModeName ,IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item ,Sum(IsNull(BS_BillPay.PayValue ,0)) As PayValue
 From BS_BillPay
 Inner Join GL_PayMode On BS_BillPay.PayMode = GL_PayMode.SysID

@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using MIROVIA.BLL;
 using MIROVIA.Controls;
 using MIROVIA.DALFactory;
+using MIROVIA.DBUtility;
+using MIROVIA.Fun;
 using MIROVIA.Global;
 using MIROVIA.Model;
 using Xunit;
@@ -20,10 +24,11 @@ namespace MIROVIA.Database.Tests
     public class DatabaseTests
     {
         const string SeedShop = "00000000-0000-0000-0003-000000000001";
+        static readonly string DBServer = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
 
         static DatabaseTests()
         {
-            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330", "sa", "", "MIROVIA", 30);
+            DataAccess.SetSQLServerParam(DBServer, "sa", "", "MIROVIA", 30);
         }
 
         [Fact]
@@ -96,6 +101,26 @@ namespace MIROVIA.Database.Tests
                 }
             }
             Assert.Empty(faults);
+        }
+
+        [Fact]
+        public void FinanceReportPutsTodaysPaymentInItsOwnRow()
+        {
+            // 财务报表[001], 统计本日: each row of up_HTDZXMHCWRpt01 is merged onto the window's template
+            // row of the same Class, Type and Item; a payment with no bill is other income, paid in cash.
+            // The window reads through HTDataInfo, which the loading window points at the database.
+            HTDataInfo.DBServer = DBServer;
+            HTDataInfo.DBUser = "sa";
+            HTDataInfo.DBName = "MIROVIA";
+            DBHelpSQL.ExecSQL("Insert Into BS_BillPay (SysID ,PayValue ,PayMode ,PayTime ,RowStatus) Values (@SysID ,12.5 ,@PayMode ,@PayTime ,20)",
+                new[] { new SqlParameter("@SysID", Guid.NewGuid()), new SqlParameter("@PayMode", Guid.Parse("00000000-0000-0000-0006-000000000001")), new SqlParameter("@PayTime", DateTime.Now) });
+
+            MIROVIA.Win.HTFrmDZRptCW01 win = new MIROVIA.Win.HTFrmDZRptCW01();
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(MIROVIA.Win.HTFrmDZRptCW01).GetMethod("htButtonNormalQueryCurrDay_Click", flags).Invoke(win, new object[] { null, EventArgs.Empty });
+
+            DataTable dtData = (DataTable)typeof(MIROVIA.Win.HTFrmDZRptCW01).GetField("m_dtData", flags).GetValue(win);
+            Assert.True(Convert.ToDecimal(dtData.Select("Item = '其它收入'")[0]["PayModeMoney"]) >= 12.5M);
         }
     }
 }
