@@ -561,7 +561,7 @@ namespace MIROVIA.App
             }
 
             bllVer.SetComputerUpdate(mngVer, MIROVIA.Global.HTGlobalInfo.gsComputer);
-            System.Diagnostics.Process.Start("HTUpdateApp.Exe", Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf(@"\") + 1)); //启动程序
+            System.Diagnostics.Process.Start(strAppLoaction, Application.ExecutablePath.Substring(Application.ExecutablePath.LastIndexOf(@"\") + 1)); //启动程序
             return true;
         }
 

@@ -266,7 +266,6 @@ namespace MIROVIA.App
             while (true)
             {
                 Thread.Sleep(1);
-                Application.DoEvents();
 
                 if (!_bRunning)
                 {
@@ -300,7 +299,6 @@ namespace MIROVIA.App
             while (true)
             {
                 Thread.Sleep(1);
-                Application.DoEvents();
 
                 if (!_bRunning)
                 {
