@@ -7,14 +7,16 @@ using System.Windows;
 namespace MIROVIA.BackWorker
 {
     /// <summary>
-    /// App.xaml 的交互逻辑: registers the dialog service of the main window with the service
-    /// locator the view models read it from, then shows the main window.
+    /// App.xaml 的交互逻辑: creates the data files the main window reads, registers the dialog
+    /// service of the main window with the service locator the view models read it from, then
+    /// shows the main window.
     /// </summary>
     public partial class App
     {
         private void Application_Startup(object sender, StartupEventArgs e)
         {
             ServiceLocator.SetLocatorProvider(() => SimpleIoc.Default);
+            CacheData.CreateDataFiles();
 
             var window = new MainWindow();
             SimpleIoc.Default.Register(() => new DialogService(window));

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.IO;
 
 namespace MIROVIA.BackWorker
@@ -19,6 +20,11 @@ namespace MIROVIA.BackWorker
         /// Working copy of the source database, with the mod rows added to it.
         /// </summary>
         public static string MODDBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "BackWorkerMod.db");
+
+        /// <summary>
+        /// Tables of the source database, shipped beside it (Data/BackWorker.sql).
+        /// </summary>
+        public static string SchemaPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data", "BackWorker.sql");
 
         public static string SourceConn { get { return "Data Source=" + SourceDBPath; } }
 
@@ -44,15 +50,47 @@ namespace MIROVIA.BackWorker
         /// <summary>
         /// Skill text files beside the program, one "key=value" entry a line.
         /// </summary>
+        public static string SkillDir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skill");
+
         public static string GetXinFa() { return GetSkillFile("XinFa.txt"); }
         public static string GetMouseLeft() { return GetSkillFile("MouseLeft.txt"); }
         public static string GetMouseRight() { return GetSkillFile("MouseRight.txt"); }
         public static string GetSpace() { return GetSkillFile("Space.txt"); }
         public static string GetRKey() { return GetSkillFile("RKey.txt"); }
 
+        /// <summary>
+        /// Run at start, before the main window reads Config: creates the source database's missing
+        /// tables from SchemaPath, the MOD copy when there is none yet (each load copies it afresh)
+        /// and empty skill text files where they are missing.
+        /// </summary>
+        public static void CreateDataFiles()
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(SourceDBPath));
+            using (var conn = new SQLiteConnection(SourceConn))
+            {
+                conn.Open();
+                using (var comm = new SQLiteCommand(File.ReadAllText(SchemaPath), conn))
+                {
+                    comm.ExecuteNonQuery();
+                }
+            }
+            if (!File.Exists(MODDBPath))
+            {
+                File.Copy(SourceDBPath, MODDBPath);
+            }
+            foreach (var path in new[] { GetXinFa(), GetMouseLeft(), GetMouseRight(), GetSpace(), GetRKey() })
+            {
+                if (!File.Exists(path))
+                {
+                    Directory.CreateDirectory(SkillDir);
+                    File.WriteAllText(path, string.Empty);
+                }
+            }
+        }
+
         private static string GetSkillFile(string name)
         {
-            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skill", name);
+            return Path.Combine(SkillDir, name);
         }
     }
 }

@@ -16,6 +16,8 @@ namespace MIROVIA.BackWorker
         private readonly PropertyViewModel _PropertyVM;
         private readonly RelationViewModel _RelationVM;
         private readonly SchoolViewModel _SchoolVM;
+        private readonly PropViewModel _PropVM;
+        private readonly SkillViewModel _SkillVM;
 
         public MainWindow()
         {
@@ -26,10 +28,14 @@ namespace MIROVIA.BackWorker
             _PropertyVM = new PropertyViewModel();
             _RelationVM = new RelationViewModel();
             _SchoolVM = new SchoolViewModel();
+            _PropVM = new PropViewModel();
+            _SkillVM = new SkillViewModel();
             DataContext = _VM;
             tabProperty.DataContext = _PropertyVM;
             tabRelation.DataContext = _RelationVM;
             tabSchool.DataContext = _SchoolVM;
+            tabProp.DataContext = _PropVM;
+            tabSkill.DataContext = _SkillVM;
             lbSchool.SetBinding(ItemsControl.ItemsSourceProperty, new System.Windows.Data.Binding("SchoolList") { Source = _VM });
             lbBak.SetBinding(ItemsControl.ItemsSourceProperty, new System.Windows.Data.Binding("BakList") { Source = _VM });
             tbCachePath.Text = _VM.CacheDataPath;
@@ -47,6 +53,8 @@ namespace MIROVIA.BackWorker
                 _PropertyVM.Cleanup();
                 _RelationVM.Cleanup();
                 _SchoolVM.Cleanup();
+                _PropVM.Cleanup();
+                _SkillVM.Cleanup();
             };
         }
 

@@ -13,16 +13,22 @@ namespace MIROVIA.BackWorker.Tests
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "bw-tests-" + Guid.NewGuid().ToString("N"));
         private readonly string _oldSource = CacheData.SourceDBPath;
+        private readonly string _oldMod = CacheData.MODDBPath;
+        private readonly string _oldSkill = CacheData.SkillDir;
 
         public SqliteDataTests()
         {
             Directory.CreateDirectory(_dir);
             CacheData.SourceDBPath = Path.Combine(_dir, "source.db");
+            CacheData.MODDBPath = Path.Combine(_dir, "mod.db");
+            CacheData.SkillDir = Path.Combine(_dir, "Skill");
         }
 
         public void Dispose()
         {
             CacheData.SourceDBPath = _oldSource;
+            CacheData.MODDBPath = _oldMod;
+            CacheData.SkillDir = _oldSkill;
             SQLiteConnection.ClearAllPools();
             try { Directory.Delete(_dir, true); } catch (IOException) { }
         }
@@ -33,13 +39,10 @@ namespace MIROVIA.BackWorker.Tests
         }
 
         [Fact]
-        public void CacheDataDir_IsWrittenToConfigAndReadBack()
+        public void CacheDataDir_IsWrittenToConfigOfTheCreatedDatabaseAndReadBack()
         {
-            using (var conn = new SQLiteConnection(CacheData.SourceConn))
-            {
-                conn.Open();
-                Exec(conn, "CREATE TABLE Config (ID INTEGER, CachePath TEXT); INSERT INTO Config VALUES (1, ''), (2, '')");
-            }
+            // As at the program's start: the database is made from the shipped schema.
+            CacheData.CreateDataFiles();
 
             Tools.SetCacheDataDir("/saves/it's here", 1);
 
