@@ -11,9 +11,11 @@ class Restore
     readonly Catalogs _cat;
     public Restore(Catalogs cat) { _cat = cat; }
 
-    static string Disk(List<Tok> t)
+    static string Disk(List<Tok> t, Engine e)
     {
         int k = t.FindIndex(x => x.Is("disk"));
+        // DISK = @variable, as SQL Server takes it too (e.g. a parameter of the command).
+        if (k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Param && e.Vars.TryGetValue(t[k + 2].T.ToLowerInvariant(), out var v)) return Convert.ToString(v);
         return k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Str ? t[k + 2].T : throw new SqlError(102, "Incorrect syntax: FROM DISK = '<file>' expected.");
     }
 
@@ -38,7 +40,7 @@ class Restore
     {
         if (t[0].Is("backup") && t.Count > 2 && t[1].Is("database"))
         {
-            var file = Disk(t);
+            var file = Disk(t, e);
             if (!_cat.Exists(t[2].T)) throw new SqlError(911, "Database '" + t[2].T + "' does not exist.");
             File.Delete(file);
             using var c = _cat.Open(t[2].T);
@@ -50,10 +52,10 @@ class Restore
             return true;
         }
         if (!t[0].Is("restore") || t.Count < 2) return false;
-        if (t[1].Is("verifyonly")) { Check(Disk(t)); e.Result(null, null); return true; }
+        if (t[1].Is("verifyonly")) { Check(Disk(t, e)); e.Result(null, null); return true; }
         if (t[1].Is("filelistonly"))
         {
-            var file = Disk(t);
+            var file = Disk(t, e);
             var name = Check(file);
             long size = new FileInfo(file).Length;
             var cols = new[] { "LogicalName nvarchar(128)", "PhysicalName nvarchar(260)", "Type char(1)", "FileGroupName nvarchar(128)", "Size decimal(20,0)", "MaxSize decimal(20,0)" }
@@ -67,7 +69,7 @@ class Restore
         }
         if (t[1].Is("database"))
         {
-            var file = Disk(t);
+            var file = Disk(t, e);
             Check(file);
             string db = t[2].T;
             var tmp = _cat.PathOf(db) + ".restore";

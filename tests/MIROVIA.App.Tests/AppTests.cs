@@ -19,11 +19,11 @@ namespace MIROVIA.App.Tests
 {
     /// <summary>
     /// Runs the loading window's start-up checks once against the seed database that tests/run.sh
-    /// serves (catalog MIROVIA, user sa, empty password) at MIROVIA_TEST_DBSERVER, else 127.0.0.1,14330.
+    /// serves (catalog MIROVIA, user sa, empty password) at MIROVIA_TEST_DBSERVER, else 127.0.0.1,1433.
     /// </summary>
     public class SeedDatabase
     {
-        public static readonly string Server = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
+        public static readonly string Server = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433";
         public readonly bool Loaded;
 
         public SeedDatabase()
@@ -85,9 +85,17 @@ namespace MIROVIA.App.Tests
         public void LoadingPassesWithSeedDatabase()
         {
             Assert.True(_db.Loaded);
-            // The seed's default partner has no registration code: the free edition.
+            // The seed's default partner has no registration code: the free edition and its limits.
             Assert.Equal("免费版", HTGlobalInfo.gsRegVerName);
+            Assert.Equal(new DateTime(2099, 12, 31), HTGlobalInfo.gdtRegEndDay);
+            Assert.Equal(1000000m, HTGlobalInfo.gdecRegBillMoney);
+            // The seed lists no computer in Mng_ShopComputer, so the session takes the first shop,
+            // its storage and the seeded pay modes (the loading goes on even when these are missing).
             Assert.Equal("总店", HTGlobalInfo.gsShopName);
+            Assert.NotEqual("", HTGlobalInfo.gsStorageSysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000001", HTGlobalInfo.gsPayModeMoneySysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000002", HTGlobalInfo.gsPayModeBankCardSysID);
+            Assert.Equal("00000000-0000-0000-0006-000000000003", HTGlobalInfo.gsPayModeEmpCardSysID);
         }
 
         [Fact]

@@ -11,14 +11,14 @@ namespace MIROVIA.BLL.Tests
 {
     /// <summary>
     /// The business rules the windows rest on, through the BLL singletons as the program calls them,
-    /// against the SQL Server stand-in that tests/run.sh starts on 127.0.0.1:14330 (catalog MIROVIA).
+    /// against the SQL Server stand-in that tests/run.sh starts on 127.0.0.1,1433 (catalog MIROVIA).
     /// </summary>
     public class BLLTests
     {
         static BLLTests()
         {
-            // MIROVIA_TEST_DBSERVER points the tests at another stand-in instance, e.g. "127.0.0.1,14331".
-            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330", "sa", "", "MIROVIA", 30);
+            // MIROVIA_TEST_DBSERVER points the tests at another stand-in instance (tests/run.sh sets it).
+            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433", "sa", "", "MIROVIA", 30);
             // The operator every log entry records, taken as BLLDB.InitDBParam takes it, and the seeded part.
             MngOprtInfo modelOprt = BLLMngOprt.GetInstance().GetModel("Admin");
             HTGlobalInfo.gsOprtSysID = modelOprt.SysID.ToString();
@@ -49,33 +49,6 @@ namespace MIROVIA.BLL.Tests
         }
 
         [Fact]
-        public void DefaultPartIsFoundForStartup()
-        {
-            // BLLDB.InitDBParam stops the start when no part is flagged IsDefault = "Y"; the new
-            // database's seed flags one.
-            MngPartInfo model = BLLMngPart.GetInstance().GetModelDefault();
-            Assert.NotNull(model);
-            Assert.True(model.IsDefault);
-        }
-
-        [Fact]
-        public void RegCodeFailingItsChecksLeavesFreeEdition()
-        {
-            BLLMngPart bllPart = BLLMngPart.GetInstance();
-            bllPart.InitPartVer();
-
-            // Not a code this product issued: it does not decrypt, so it is refused.
-            Assert.ThrowsAny<Exception>(() => bllPart.AnalyseRegCode("00112233445566778899AABBCCDDEEFF"));
-
-            Assert.Equal("免费版", HTGlobalInfo.gsRegVerName);
-            Assert.Equal("", HTGlobalInfo.gsRegCode);
-            Assert.Equal("", HTGlobalInfo.gsRegVerNo);
-            Assert.Equal(new DateTime(2099, 12, 31), HTGlobalInfo.gdtRegEndDay);
-            Assert.Equal(999, HTGlobalInfo.gnRegSiteNum);
-            Assert.Equal(1000000m, HTGlobalInfo.gdecRegBillMoney);
-        }
-
-        [Fact]
         public void AddWritesLogEntryAndFailedAddRollsItBack()
         {
             MngShopInfo model = NewShop("L1");
@@ -93,31 +66,25 @@ namespace MIROVIA.BLL.Tests
         }
 
         [Fact]
-        public void RecordNoComesFromProcedureAndCountsUp()
+        public void RecordNoCountsUpAndAnUnknownShopGetsNone()
         {
+            // As the bill windows ask for a number: up_HTGLGetRecordNo gives a record type with no
+            // GL_RecordType row yet one on first use (shop prefix, date, 4 digits), then counts on.
             MngShopInfo shop = NewShop("D7");
             DataAccess.CreateDALMngShop().Add(shop);
             HTGlobalInfo.gsShopSysID = shop.SysID.ToString();
-
-            GLRecordTypeInfo model = new GLRecordTypeInfo();
-            model.SysID = Guid.NewGuid();
-            model.RecordTypeID = 100000 + new Random().Next(800000);
-            model.RecordTypeName = "测试单";
-            model.PreFix = "BL";
-            model.SufFix = "";
-            model.IsAddPartNo = false;
-            model.IsAddShopNo = true;
-            model.IsAddDate = false;
-            model.IsDayReset = false;
-            model.NoLen = 5;
-            model.CurrNum = 0;
-            model.CreateBy = "test";
-            model.ModifyBy = "test";
+            int nRecordType = new Random().Next(100000, 900000);
             BLLGLRecordType bllRecordType = BLLGLRecordType.GetInstance();
-            bllRecordType.Add(model);
 
-            Assert.Equal("BLD700001", bllRecordType.GetRecordNo(model.RecordTypeID));
-            Assert.Equal("BLD700002", bllRecordType.GetRecordNo(model.RecordTypeID));
+            string strFirst = bllRecordType.GetRecordNo(nRecordType);
+            Assert.Matches("^D7[0-9]{8}0001$", strFirst);
+
+            // A shop the database does not know gets no number, and the counter stays.
+            HTGlobalInfo.gsShopSysID = Guid.NewGuid().ToString();
+            Assert.ThrowsAny<Exception>(() => bllRecordType.GetRecordNo(nRecordType));
+
+            HTGlobalInfo.gsShopSysID = shop.SysID.ToString();
+            Assert.Equal(strFirst.Substring(0, 10) + "0002", bllRecordType.GetRecordNo(nRecordType));
         }
     }
 }

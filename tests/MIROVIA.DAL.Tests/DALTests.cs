@@ -10,14 +10,14 @@ namespace MIROVIA.DAL.Tests
 {
     /// <summary>
     /// The data layer as the BLL uses it: DataAccess.Create...() loads the DALSQL class, which talks
-    /// to the SQL Server stand-in that tests/run.sh starts on 127.0.0.1:14330 (catalog MIROVIA);
+    /// to the SQL Server stand-in that tests/run.sh starts on 127.0.0.1,1433 (catalog MIROVIA);
     /// MIROVIA_TEST_DBSERVER names another address.
     /// </summary>
     public class DALTests
     {
         static DALTests()
         {
-            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330", "sa", "", "MIROVIA", 30);
+            DataAccess.SetSQLServerParam(Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433", "sa", "", "MIROVIA", 30);
         }
 
         private static SLGoodsTypeInfo NewGoodsType(string strName)
@@ -39,6 +39,7 @@ namespace MIROVIA.DAL.Tests
 
             SLGoodsTypeInfo read = dal.GetModel(model.SysID);
             Assert.NotNull(read);
+            Assert.True(dal.Exists(model.SysID));
             Assert.Equal(model.GoodsTypeName, read.GoodsTypeName);
             Assert.Equal(Convert.ToInt32(HTRowStatus.Normal), read.RowStatus);
 

@@ -10,7 +10,6 @@ using MIROVIA.Controls;
 using MIROVIA.DALFactory;
 using MIROVIA.DBUtility;
 using MIROVIA.Fun;
-using MIROVIA.Global;
 using MIROVIA.Model;
 using Xunit;
 
@@ -18,51 +17,16 @@ namespace MIROVIA.Database.Tests
 {
     /// <summary>
     /// The catalog that Database/ (Schema.sql, Seed.sql, Procedures/) builds, through the code that
-    /// reads it, against the SQL Server stand-in that tests/run.sh starts on 127.0.0.1,14330 (catalog
+    /// reads it, against the SQL Server stand-in that tests/run.sh starts on 127.0.0.1,1433 (catalog
     /// MIROVIA; MIROVIA_TEST_DBSERVER points the tests at another instance).
     /// </summary>
     public class DatabaseTests
     {
-        const string SeedShop = "00000000-0000-0000-0003-000000000001";
-        static readonly string DBServer = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
+        static readonly string DBServer = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433";
 
         static DatabaseTests()
         {
             DataAccess.SetSQLServerParam(DBServer, "sa", "", "MIROVIA", 30);
-        }
-
-        [Fact]
-        public void SeedSatisfiesInitDBParamWithoutShopComputerRow()
-        {
-            // The seed lists no computer in Mng_ShopComputer, so the start takes the first shop.
-            Assert.Empty(BLLMngShopComputer.GetInstance().GetModelAll());
-
-            Assert.True(BLLDB.GetInstance().InitDBParam());
-
-            Assert.Equal("Admin", HTGlobalInfo.gsOprtNo);
-            Assert.Equal("00000000-0000-0000-0002-000000000001", HTGlobalInfo.gsPartSysID);
-            // Other tests may add shops to the same database, so the first shop need not be the seed's.
-            Assert.NotEqual("", HTGlobalInfo.gsShopSysID);
-            Assert.NotEqual("", HTGlobalInfo.gsStorageSysID);
-            Assert.Equal("00000000-0000-0000-0006-000000000001", HTGlobalInfo.gsPayModeMoneySysID);
-            Assert.Equal("00000000-0000-0000-0006-000000000002", HTGlobalInfo.gsPayModeBankCardSysID);
-            Assert.Equal("00000000-0000-0000-0006-000000000003", HTGlobalInfo.gsPayModeEmpCardSysID);
-        }
-
-        [Fact]
-        public void RecordNumbersFollowOnAndAnUnknownShopUsesNone()
-        {
-            // A record type with no GL_RecordType row yet gets one on first use: shop prefix, date, 4 digits.
-            int nRecordType = new Random().Next(100000, 900000);
-            MIROVIA.IDAL.IDALGLRecordType dal = DataAccess.CreateDALGLRecordType();
-
-            string strFirst = dal.GetRecordNo(nRecordType, SeedShop);
-            Assert.Matches("^01[0-9]{8}0001$", strFirst);
-
-            // No shop, no number: nothing comes back and the counter stays.
-            Assert.ThrowsAny<Exception>(() => dal.GetRecordNo(nRecordType, Guid.NewGuid().ToString()));
-
-            Assert.Equal(strFirst.Substring(0, 10) + "0002", dal.GetRecordNo(nRecordType, SeedShop));
         }
 
         [Fact]

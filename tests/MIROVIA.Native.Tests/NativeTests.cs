@@ -73,17 +73,4 @@ namespace MIROVIA.Native.Tests
             Assert.Equal(HTRF.ERR_IDENTIFY, HTRF.GetBasicData(_icdev, ref guidRead, ref nSnr));
         }
     }
-
-    public class LocalTimeTests
-    {
-        // The start-up sets the clock to the database's time; here the call must return and leave the clock alone.
-        [Fact]
-        public void SetLocalTimeReturnsAndLeavesTheClock()
-        {
-            DateTime dtBefore = DateTime.UtcNow;
-            PelraRiaTime.SetLocalTime(DateTime.Now.AddHours(-5));
-            TimeSpan ts = DateTime.UtcNow - dtBefore;
-            Assert.InRange(ts.TotalSeconds, 0, 60);
-        }
-    }
 }

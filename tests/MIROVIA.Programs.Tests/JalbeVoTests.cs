@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -25,7 +26,7 @@ namespace MIROVIA.Programs.Tests
             DBHelpSQL.DBUser = "sa";
             DBHelpSQL.DBPWD = "";
             DBHelpSQL.DBName = "MIROVIA";
-            DBHelpSQL.ExecSQL("BACKUP DATABASE MIROVIA TO DISK = '" + bak + "'");
+            DBHelpSQL.ExecSQL("BACKUP DATABASE MIROVIA TO DISK = @File", new[] { new SqlParameter("@File", bak) });
             string name = "JalbeVo" + DateTime.Now.Ticks;
 
             using (JalbeVo.FrmMain frm = new JalbeVo.FrmMain())
@@ -43,7 +44,7 @@ namespace MIROVIA.Programs.Tests
             }
 
             DBHelpSQL.DBName = name;
-            Assert.True(DBHelpSQL.Exists("Select Count(*) From Mng_Oprt Where OprtNo = 'Admin'"));
+            Assert.True(DBHelpSQL.Exists("Select Count(*) From Mng_Oprt Where OprtNo = @OprtNo", new[] { new SqlParameter("@OprtNo", "Admin") }));
         }
     }
 }

@@ -19,12 +19,12 @@ namespace MIROVIA.SidePrograms.Tests
 {
     /// <summary>
     /// The three side programs' main windows against the SQL Server stand-in that tests/run.sh serves
-    /// on 127.0.0.1,14330 (catalog MIROVIA, user sa, empty password; MIROVIA_TEST_DBSERVER overrides):
+    /// on 127.0.0.1,1433 (catalog MIROVIA, user sa, empty password; MIROVIA_TEST_DBSERVER overrides):
     /// the rows a test inserts are what the window reads when a controller reports a card.
     /// </summary>
     public class SideProgramsTests
     {
-        static readonly string Server = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
+        static readonly string Server = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433";
         static readonly Guid Part = Guid.Parse("00000000-0000-0000-0002-000000000001");
         static readonly Guid Shop = Guid.Parse("00000000-0000-0000-0003-000000000001");
 

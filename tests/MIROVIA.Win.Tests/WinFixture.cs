@@ -18,7 +18,7 @@ namespace MIROVIA.Win.Tests
     /// <summary>
     /// The session the loading and login windows set up (database settings, then
     /// BLLDB.InitDBParam: operator Admin, default part, shop, storage, pay modes), against the SQL
-    /// Server stand-in that tests/run.sh serves on 127.0.0.1,14330 (MIROVIA_TEST_DBSERVER picks
+    /// Server stand-in that tests/run.sh serves on 127.0.0.1,1433 (MIROVIA_TEST_DBSERVER picks
     /// another), and the menu's way of opening a window (HTFrmMoudle.CreateWin).
     /// </summary>
     public class WinFixture
@@ -28,7 +28,7 @@ namespace MIROVIA.Win.Tests
 
         public WinFixture()
         {
-            HTGlobalInfo.gsDBServer = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,14330";
+            HTGlobalInfo.gsDBServer = Environment.GetEnvironmentVariable("MIROVIA_TEST_DBSERVER") ?? "127.0.0.1,1433";
             HTGlobalInfo.gsDBUser = "sa";
             HTGlobalInfo.gsDBPWD = "";
             HTGlobalInfo.gsDBName = "MIROVIA";

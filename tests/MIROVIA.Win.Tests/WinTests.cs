@@ -255,13 +255,24 @@ namespace MIROVIA.Win.Tests
         }
 
         [Fact]
-        public void WXMenuUploadReportsServiceUnreachable()
+        public void WXMenuIsSavedForTheAccount()
         {
-            // 微信菜单: 上传 sends the menu to WeChat, which cannot be reached from here.
+            // 微信菜单: with a WeChat account on file (the start takes the active one into the session),
+            // the first menu's title is typed and saved under that account.
+            if (BLLWXService.GetInstance().GetModelDefault() == null)
+            {
+                BLLWXService.GetInstance().Add(new WXServiceInfo { SysID = Guid.NewGuid(), WXNo = "gh_test", WXID = "test", WXName = "W", AppID = "wxtest", AppSecret = "s", IsActive = true, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) });
+                Assert.True(BLLDB.GetInstance().InitDBParam());
+            }
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000B5");
-            WinFixture.Click(win, "htButtonNormalUpload");
+            string strText = "M" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            WinFixture.Get<TextBox>(win, "htTextBoxMenuText").Text = strText;
+            win.GetType().GetMethod("HtTextBoxMenuText_LostFocus", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(win, new object[] { null, EventArgs.Empty });
+            WinFixture.Click(win, "htButtonNormalSave");
 
-            Assert.Contains("unreachable", WinFixture.Get<Label>(win, "htLabelMsg").Text);
+            WXMenuInfo menu = BLLWXMenu.GetInstance().GetModelAll().Single(m => m.MenuText == strText);
+            Assert.Equal(10, menu.MenuIndex);
+            Assert.Equal(Guid.Parse(HTGlobalInfo.gsWeiXinService), menu.Service);
         }
     }
 }
