@@ -1822,7 +1822,7 @@ CREATE TABLE Mng_Oprt (
     [LastLoginIP] nvarchar(50) null,
     [OprtPWD] nvarchar(50) null,
     [OprtName] nvarchar(50) null,
-    [IsOwner] char(1) null,
+    [IsOwner] char(1) null default 'N',
     [IsSuper] char(1) null,
     [IsActive] char(1) null,
     [StartDay] datetime null,

@@ -100,6 +100,8 @@ namespace MIROVIA.DALSQL
             strSql.Append(",GetDate()");
             strSql.Append(",GetDate()");
             strSql.Append(") ");
+            // A slot opened from a booking writes its bill number onto that booking's row too.
+            strSql.Append(" Update Spt_VenueBook Set BillRecordNo = @BillRecordNo Where BookRecordNo = @BookRecordNo And Venue = @Venue And StartTime < @EndTime And EndTime > @StartTime And RowStatus = " + ((int)HTRowStatus.Normal).ToString());
             SqlParameter[] parameters = {
 					new SqlParameter("@SysID", SqlDbType.UniqueIdentifier,16),
 					new SqlParameter("@Venue", SqlDbType.UniqueIdentifier,16),

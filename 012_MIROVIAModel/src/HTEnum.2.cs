@@ -151,8 +151,8 @@ namespace MIROVIA.Model
         Accuracy40 = Dime,
         [EnumDescription("抹零到角")]
         Dot01 = Dime,
-        [EnumDescription("抹零到角")]
-        Dot1 = Dime,
+        [EnumDescription("抹零到百元")]
+        Dot1 = Hundred,
         [EnumDescription("抹零到元")]
         ZERO_SECOND = One,
     }

@@ -890,12 +890,12 @@ namespace MIROVIA.Model
         /// </summary>
         [EnumDescription("代金券")]
         Coupon = 99,
-        [EnumDescription("支付宝支付")]
-        AliPayOuter = AliPay,
+        [EnumDescription("移动支付-SS")]
+        AliPayOuter = SSPay,
         [EnumDescription("银行卡")]
         Bank = BankCard,
-        [EnumDescription("现金")]
-        CashOuter = Money,
+        [EnumDescription("移动支付-SSApi")]
+        CashOuter = SSApiPay,
         [EnumDescription("会员卡")]
         Emp = EmpCard,
         [EnumDescription("现金")]
@@ -914,16 +914,16 @@ namespace MIROVIA.Model
         Scan = SSApiPay,
         [EnumDescription("微信支付")]
         WeChat = TenPay,
-        [EnumDescription("移动支付-SSApi")]
-        Web = SSApiPay,
+        [EnumDescription("移动支付-SS")]
+        Web = SSPay,
         [EnumDescription("微信支付")]
         Wechat = TenPay,
         [EnumDescription("微信支付")]
         eWeChatPay = TenPay,
         [EnumDescription("移动支付-SS")]
         iPaySSAppPay = SSPay,
-        [EnumDescription("移动支付-SS")]
-        iPaySSPay = SSPay,
+        [EnumDescription("移动支付-SSApi")]
+        iPaySSPay = SSApiPay,
         [EnumDescription("移动支付-SS")]
         丰付 = SSPay,
         [EnumDescription("会员卡")]
@@ -1676,8 +1676,8 @@ namespace MIROVIA.Model
         S21 = Bill,
         [EnumDescription("营业单")]
         ScoreBill = Bill,
-        [EnumDescription("上课单")]
-        TRTrainRegNoReport = TrainReg,
+        [EnumDescription("补课单")]
+        TRTrainRegNoReport = TrainRegPatch,
         [EnumDescription("上课单")]
         TRTrainRegPriReport = TrainReg,
         [EnumDescription("上课单")]
@@ -1845,8 +1845,8 @@ namespace MIROVIA.Model
         BSBillPay = Pay,
         [EnumDescription("付款单")]
         BSNetPay = Pay,
-        [EnumDescription("上课单")]
-        BillSX = TrainReg,
+        [EnumDescription("营业单")]
+        BillSX = Bill,
         [EnumDescription("付款单")]
         Deposit = Pay,
         [EnumDescription("短信单")]
@@ -1859,16 +1859,16 @@ namespace MIROVIA.Model
         PaySX = Pay,
         [EnumDescription("营业单")]
         RT10 = Bill,
-        [EnumDescription("营业单")]
-        RT12 = Bill,
+        [EnumDescription("付款单")]
+        RT12 = Pay,
         [EnumDescription("付款单")]
         RT_Pay = Pay,
         [EnumDescription("上课单")]
         RT_TrainReg = TrainReg,
         [EnumDescription("营业单")]
         RT_VenuePos = Bill,
-        [EnumDescription("营业单")]
-        RYSFNo = Bill,
+        [EnumDescription("付款单")]
+        RYSFNo = Pay,
         [EnumDescription("营业单")]
         RYXFMain = Bill,
         [EnumDescription("付款单")]
@@ -2001,8 +2001,8 @@ namespace MIROVIA.Model
         ControlType_Field = Field,
         [EnumDescription("图片")]
         ControlType_Image = Image,
-        [EnumDescription("文本")]
-        ControlType_Label = Text,
+        [EnumDescription("表达式")]
+        ControlType_Label = Expression,
         [EnumDescription("线")]
         ControlType_Line = Line,
         [EnumDescription("二维码")]
@@ -2882,12 +2882,12 @@ namespace MIROVIA.Model
         NumberTwo = Item,
         [EnumDescription("按项目")]
         SLSHOP02 = Item,
-        [EnumDescription("按项目")]
-        SL_ShopGoodsControl01 = Item,
+        [EnumDescription("按小类")]
+        SL_ShopGoodsControl01 = Type,
         [EnumDescription("按项目")]
         TECPLUSMT = Item,
-        [EnumDescription("按项目")]
-        TKShopTicket = Item,
+        [EnumDescription("按小类")]
+        TKShopTicket = Type,
         [EnumDescription("按项目")]
         TR_Course = Item,
         [EnumDescription("按项目")]
@@ -2904,8 +2904,8 @@ namespace MIROVIA.Model
         按商品 = Item,
         [EnumDescription("按小类")]
         按商品类型 = Type,
-        [EnumDescription("按项目")]
-        收费订单 = Item,
+        [EnumDescription("按小类")]
+        收费订单 = Type,
         [EnumDescription("按小类")]
         类型 = Type,
         [EnumDescription("按项目")]
@@ -4612,8 +4612,8 @@ namespace MIROVIA.Model
         Finish = Success,
         [EnumDescription("交易成功")]
         ReceiveSuccess = Success,
-        [EnumDescription("交易成功")]
-        Confirm = Success,
+        [EnumDescription("已退款")]
+        Confirm = Refund,
 
         /// <summary>
         /// 交易失败
@@ -4957,8 +4957,8 @@ namespace MIROVIA.Model
         Times = 20,
         [EnumDescription("计次")]
         计次 = Times,
-        [EnumDescription("计次")]
-        Count = Times,
+        [EnumDescription("积分")]
+        Count = Point,
         [EnumDescription("计次")]
         HTCount = Times,
         [EnumDescription("计次")]
@@ -4989,8 +4989,8 @@ namespace MIROVIA.Model
         TimeType = Limit,
         [EnumDescription("期限")]
         AT_Time = Limit,
-        [EnumDescription("期限")]
-        HTTime = Limit,
+        [EnumDescription("积分")]
+        HTTime = Point,
         [EnumDescription("期限")]
         记时 = Limit,
         [EnumDescription("期限")]
@@ -5553,8 +5553,8 @@ namespace MIROVIA.Model
         Audit = Finish,
         [EnumDescription("已结账")]
         已审核 = Finish,
-        [EnumDescription("已结账")]
-        Approve = Finish,
+        [EnumDescription("未结账")]
+        Approve = Initial,
         [EnumDescription("已结账")]
         HaveCheckOut = Finish,
         [EnumDescription("已结账")]
@@ -5796,10 +5796,10 @@ namespace MIROVIA.Model
     public enum HTEmpStatus
     {
         /// <summary>
-        /// 未启用
+        /// 未启用：新建会员即可用（充值、退款、冻结都要求正常），与正常同值
         /// </summary>
-        [EnumDescription("未启用")]
-        Unused = 10,
+        [EnumDescription("正常")]
+        Unused = Normal,
 
         /// <summary>
         /// 正常

@@ -74,7 +74,7 @@ namespace MIROVIA.GLMng
             DataTable dtbParam;
             dtbParam = HTDataInfo.GetDataBySQL("Select ParamKey ,ParamValue From Mng_Param " +
                                 " Where RowStatus = " + Convert.ToInt32(HTRowStatus.正常).ToString() +
-                                " And ParamClass = '" + Convert.ToString(HTParamClass.参数) + "' " +
+                                " And ParamClass = '" + Convert.ToString(HTParamClass.pcDaoSet) + "' " +
                                 " And ParamKey In ( " +
                                  "   '" + Convert.ToString(HTParamKey.周五是否节假日) + "' " +
                                  "  ,'" + Convert.ToString(HTParamKey.周六是否节假日) + "' " +

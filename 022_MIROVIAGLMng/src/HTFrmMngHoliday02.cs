@@ -76,11 +76,11 @@ namespace MIROVIA.GLMng
                 "Select ParamKey ,ParamValue "
                 + " From Mng_Param "
                 + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString()
-                + " And ParamClass = '" + Convert.ToString(HTParamClass.GL) + "' "
+                + " And ParamClass = '" + Convert.ToString(HTParamClass.pcDaoSet) + "' "
                 + " And ParamKey In ( "
-                + "   '" + Convert.ToString(HTParamKey.Friday) + "' "
-                + "  ,'" + Convert.ToString(HTParamKey.Saturday) + "' "
-                + "  ,'" + Convert.ToString(HTParamKey.Sunday) + "' "
+                + "   '" + Convert.ToString(HTParamKey.周五是否节假日) + "' "
+                + "  ,'" + Convert.ToString(HTParamKey.周六是否节假日) + "' "
+                + "  ,'" + Convert.ToString(HTParamKey.周日是否节假日) + "' "
                 + " ) " 
                 , ref strInfo);
 
@@ -101,15 +101,15 @@ namespace MIROVIA.GLMng
 
                 // A stored value other than "Y" turns that day off. A missing key keeps the
                 // field's initial value: Friday a workday, Saturday and Sunday rest days.
-                if(strKey == Convert.ToString(HTParamKey.Friday))
+                if(strKey == Convert.ToString(HTParamKey.周五是否节假日))
                 {
                     m_bFridayIsHoliday = (strValue == "Y");
                 }
-                else if(strKey == Convert.ToString(HTParamKey.Saturday))
+                else if(strKey == Convert.ToString(HTParamKey.周六是否节假日))
                 {
                     m_bSaturdayIsHoliday = (strValue == "Y");
                 }
-                else if (strKey == Convert.ToString(HTParamKey.Sunday))
+                else if (strKey == Convert.ToString(HTParamKey.周日是否节假日))
                 {
                     m_bSundayIsHoliday = (strValue == "Y");
                 }

@@ -9,22 +9,25 @@ AS
 -- application (HR_EmpInOut.SysApp: basketball / football count apps, else stored value), personal or company
 -- (HR_CompanyEmp); card fee (33); training (80, 81); other spending (91, as a positive amount, the window
 -- subtracts it); everything else as other income. Columns: a pay mode named 挂账 or 对公/转账 by its name, else
--- cash 10, bank card 20, WeChat 65, Alipay 66, member card 30 (卡值抵扣, BillMoney). BankFee is 0, BankReal the bank part.
+-- cash 10, bank card 20, WeChat 65, Alipay 66, member card 30 (卡值抵扣, BillMoney). Amounts are what was kept (CashMoney,
+-- change excluded). The schema holds no bank fee rate: the bank card column is what was charged to the card (PayValue),
+-- BankReal what was credited (CashMoney, the pay mode's rate applied) and BankFee the difference.
 Select R.Class As Class ,R.Type As Type ,R.Item As Item
- ,Sum(Case When R.PayCol = 'Money' Then R.PayValue Else 0 End) As PayModeMoney
+ ,Sum(Case When R.PayCol = 'Money' Then R.CashMoney Else 0 End) As PayModeMoney
  ,Sum(Case When R.PayCol = 'Bank' Then R.PayValue Else 0 End) As PayModeBank
- ,0.00 As BankFee
- ,Sum(Case When R.PayCol = 'Bank' Then R.PayValue Else 0 End) As BankReal
- ,Sum(Case When R.PayCol = 'Gong' Then R.PayValue Else 0 End) As PayModeGong
- ,Sum(Case When R.PayCol = 'GZ' Then R.PayValue Else 0 End) As PayModeGZ
- ,Sum(Case When R.PayCol = 'WX' Then R.PayValue Else 0 End) As PayModeWX
- ,Sum(Case When R.PayCol = 'ZFB' Then R.PayValue Else 0 End) As PayModeZFB
- ,Sum(Case When R.PayCol = 'Card' Then R.PayValue Else 0 End) As BillMoney
+ ,Sum(Case When R.PayCol = 'Bank' Then R.PayValue - R.CashMoney Else 0 End) As BankFee
+ ,Sum(Case When R.PayCol = 'Bank' Then R.CashMoney Else 0 End) As BankReal
+ ,Sum(Case When R.PayCol = 'Gong' Then R.CashMoney Else 0 End) As PayModeGong
+ ,Sum(Case When R.PayCol = 'GZ' Then R.CashMoney Else 0 End) As PayModeGZ
+ ,Sum(Case When R.PayCol = 'WX' Then R.CashMoney Else 0 End) As PayModeWX
+ ,Sum(Case When R.PayCol = 'ZFB' Then R.CashMoney Else 0 End) As PayModeZFB
+ ,Sum(Case When R.PayCol = 'Card' Then R.CashMoney Else 0 End) As BillMoney
 From (
 Select Case When Y.Type = N'' Then N'其它业务收支' Else N'主营业务收支' End As Class ,Y.Type As Type ,Y.Item As Item ,Y.PayCol As PayCol
  ,Case When Y.Item = N'其它支出' Then Abs(Y.PayValue) Else Y.PayValue End As PayValue
+ ,Case When Y.Item = N'其它支出' Then Abs(Y.CashMoney) Else Y.CashMoney End As CashMoney
 From (
-Select IsNull(X.PayValue ,0) As PayValue
+Select IsNull(X.PayValue ,0) As PayValue ,IsNull(X.CashMoney ,0) As CashMoney
  ,Case When X.BillType In (10 ,20) And (X.VenueTypeName Like N'%篮球%' Or X.VenueTypeName Like N'%足球%') Then N'非会员'
   When X.BillType In (30 ,31 ,32) Then N'购卡'
   When X.BillType = 34 Then N'退卡'
@@ -48,7 +51,7 @@ Select IsNull(X.PayValue ,0) As PayValue
   When X.PayModeType = 66 Then 'ZFB'
   Else '' End As PayCol
 From (
-Select BS_BillPay.PayValue As PayValue ,GL_PayMode.PayModeType As PayModeType ,GL_PayMode.PayModeName As PayModeName ,BS_BillDetail.BillType As BillType
+Select BS_BillPay.PayValue As PayValue ,BS_BillPay.CashMoney As CashMoney ,GL_PayMode.PayModeType As PayModeType ,GL_PayMode.PayModeName As PayModeName ,BS_BillDetail.BillType As BillType
  ,Mng_App.AppName As AppName ,Mng_App.AppType As AppType ,Spt_VenueType.VenueTypeName As VenueTypeName
  ,Case When Exists (Select 1 From HR_CompanyEmp Where HR_CompanyEmp.Emp = HR_EmpInOut.Emp And HR_CompanyEmp.RowStatus = 20) Then 'Y' Else 'N' End As IsCompany
 From BS_BillPay
