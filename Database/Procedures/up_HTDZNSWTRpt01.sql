@@ -3,12 +3,12 @@ CREATE PROCEDURE up_HTDZNSWTRpt01
     @EndDay datetime,
     @IsAll char(1) = 'Y'
 AS
--- Amounts are what was kept (CashMoney: the local value that counts against the bill, change excluded), as the
--- cashier sums (HTFrmBSBillPaySum) show. @IsAll 'N' leaves out member-card payments (pay mode type 30, 运动卡),
+-- Amounts are what was kept (CashMoney: the local value that counts against the bill, change excluded; tendered less
+-- change where a payment has no CashMoney), as the cashier sums (HTFrmBSBillPaySum) show. @IsAll 'N' leaves out member-card payments (pay mode type 30, 运动卡),
 -- whose money was taken when the card was topped up.
 -- Payment lines for HTFrmDZNSWTRpt01/04, from @StartDay to @EndDay (times included as given).
 Select Mng_Shop.ShopName As ShopName ,BS_BillMaster.RecordNo As BillRecordNo ,BS_BillPay.RecordNo As PayRecordNo
- ,IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item ,GL_PayMode.PayModeName As PayModeName ,IsNull(BS_BillPay.CashMoney ,0) As PayValue
+ ,IsNull(Mng_App.AppName ,N'其它') As Class ,IsNull(Mng_App.AppName ,N'其它') As Item ,GL_PayMode.PayModeName As PayModeName ,IsNull(BS_BillPay.CashMoney ,IsNull(BS_BillPay.PayValue ,0) - IsNull(BS_BillPay.ChargeValue ,0)) As PayValue
 From BS_BillPay
 Inner Join GL_PayMode On BS_BillPay.PayMode = GL_PayMode.SysID
 Left Join Mng_App On BS_BillPay.SysApp = Mng_App.SysID

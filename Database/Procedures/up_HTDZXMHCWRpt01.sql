@@ -10,7 +10,7 @@ AS
 -- (HR_CompanyEmp); card fee (33); training (80, 81); other spending (91, as a positive amount, the window
 -- subtracts it); everything else as other income. Columns: a pay mode named 挂账 or 对公/转账 by its name, else
 -- cash 10, bank card 20, WeChat 65, Alipay 66, member card 30 (卡值抵扣, BillMoney). Amounts are what was kept (CashMoney,
--- change excluded). The schema holds no bank fee rate: the bank card column is what was charged to the card (PayValue),
+-- else tendered less change). The schema holds no bank fee rate: the bank card column is what was charged to the card (PayValue),
 -- BankReal what was credited (CashMoney, the pay mode's rate applied) and BankFee the difference.
 Select R.Class As Class ,R.Type As Type ,R.Item As Item
  ,Sum(Case When R.PayCol = 'Money' Then R.CashMoney Else 0 End) As PayModeMoney
@@ -51,7 +51,7 @@ Select IsNull(X.PayValue ,0) As PayValue ,IsNull(X.CashMoney ,0) As CashMoney
   When X.PayModeType = 66 Then 'ZFB'
   Else '' End As PayCol
 From (
-Select BS_BillPay.PayValue As PayValue ,BS_BillPay.CashMoney As CashMoney ,GL_PayMode.PayModeType As PayModeType ,GL_PayMode.PayModeName As PayModeName ,BS_BillDetail.BillType As BillType
+Select BS_BillPay.PayValue As PayValue ,IsNull(BS_BillPay.CashMoney ,IsNull(BS_BillPay.PayValue ,0) - IsNull(BS_BillPay.ChargeValue ,0)) As CashMoney ,GL_PayMode.PayModeType As PayModeType ,GL_PayMode.PayModeName As PayModeName ,BS_BillDetail.BillType As BillType
  ,Mng_App.AppName As AppName ,Mng_App.AppType As AppType ,Spt_VenueType.VenueTypeName As VenueTypeName
  ,Case When Exists (Select 1 From HR_CompanyEmp Where HR_CompanyEmp.Emp = HR_EmpInOut.Emp And HR_CompanyEmp.RowStatus = 20) Then 'Y' Else 'N' End As IsCompany
 From BS_BillPay
