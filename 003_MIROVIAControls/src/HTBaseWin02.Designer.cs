@@ -38,6 +38,8 @@ namespace MIROVIA.Controls
             // 
             // htPanelMain
             // 
+            // A window drawn larger than the module page scrolls, so its lower controls stay reachable.
+            this.htPanelMain.AutoScroll = true;
             this.htPanelMain.BackColor = System.Drawing.Color.Transparent;
             this.htPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.htPanelMain.HTBGAlpha = 0;
