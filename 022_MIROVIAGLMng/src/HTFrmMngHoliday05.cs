@@ -39,7 +39,11 @@ namespace MIROVIA.GLMng
                 WriteMsg(strError, true);
                 return;
             }
+            // Generation is on for this binding only: the columns it makes are then kept (also when
+            // the grid binds again as the window is shown), so the headers below stay.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = dt.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["Holiday"].HeaderText = "日期";
             htDataGridView1.Columns["Holiday"].DefaultCellStyle.Format = "yyyy-MM-dd";
             htDataGridView1.Columns["IsHoliday"].HeaderText = "节假日(Y/N)";
@@ -73,11 +77,25 @@ namespace MIROVIA.GLMng
             htDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             htPanelMain.Controls.Add(htDataGridView1);
 
-            htButtonNormalRefresh.Size = new System.Drawing.Size(90, 30);
-            htButtonNormalRefresh.Location = new System.Drawing.Point(10, 5);
+            // As in the first commit's list windows: the button in a panel docked right after a 40 px
+            // margin, clear of the base window's message label.
+            htButtonNormalRefresh.Size = new System.Drawing.Size(80, 27);
+            htButtonNormalRefresh.Location = new System.Drawing.Point(5, 6);
             htButtonNormalRefresh.Text = "刷新";
             htButtonNormalRefresh.Click += (s, e) => QueryData();
-            htPanelTop.Controls.Add(htButtonNormalRefresh);
+            foreach (HTButtonNormal btn in new HTButtonNormal[] { null, htButtonNormalRefresh })
+            {
+                HTPanel panel = new HTPanel();
+                panel.BackColor = System.Drawing.Color.Transparent;
+                panel.Dock = DockStyle.Right;
+                panel.Width = (btn == null) ? 40 : 90;
+                if (btn != null)
+                {
+                    panel.Controls.Add(btn);
+                }
+                htPanelTop.Controls.Add(panel);
+                htPanelTop.Controls.SetChildIndex(panel, 0);
+            }
             Name = "HTFrmMngHoliday05";
         }
     }

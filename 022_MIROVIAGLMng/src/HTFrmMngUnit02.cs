@@ -50,7 +50,11 @@ namespace MIROVIA.GLMng
                 return;
             }
             m_dtData = dt;
+            // Generation is on for this binding only: the columns it makes are then kept (also when
+            // the grid binds again as the window is shown), so the headers below stay.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = m_dtData.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["SysID"].Visible = false;
             htDataGridView1.Columns["ShowIndex"].HeaderText = "序号";
             htDataGridView1.Columns["UnitName"].HeaderText = "单位名称";
@@ -194,13 +198,22 @@ namespace MIROVIA.GLMng
             htDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             htPanelMain.Controls.Add(htDataGridView1);
 
-            int nLeft = 10;
-            foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalAdd, htButtonNormalDelete, htButtonNormalSave, htButtonNormalRefresh })
+            // As in the first commit's list windows: each button in a panel docked right, the first
+            // one outermost after a 40 px margin, clear of the base window's message label.
+            foreach (HTButtonNormal btn in new HTButtonNormal[] { null, htButtonNormalRefresh, htButtonNormalSave, htButtonNormalDelete, htButtonNormalAdd })
             {
-                btn.Size = new System.Drawing.Size(90, 30);
-                btn.Location = new System.Drawing.Point(nLeft, 5);
-                nLeft += 100;
-                htPanelTop.Controls.Add(btn);
+                HTPanel panel = new HTPanel();
+                panel.BackColor = System.Drawing.Color.Transparent;
+                panel.Dock = DockStyle.Right;
+                panel.Width = (btn == null) ? 40 : 90;
+                if (btn != null)
+                {
+                    btn.Size = new System.Drawing.Size(80, 27);
+                    btn.Location = new System.Drawing.Point(5, 6);
+                    panel.Controls.Add(btn);
+                }
+                htPanelTop.Controls.Add(panel);
+                htPanelTop.Controls.SetChildIndex(panel, 0);
             }
             htButtonNormalAdd.Text = "新增";
             htButtonNormalDelete.Text = "删除";

@@ -47,7 +47,11 @@ namespace MIROVIA.SysMng
                 return;
             }
             m_dtData = dt;
+            // Generation is on for this binding only: the columns it makes are then kept (also when
+            // the grid binds again as the window is shown), so the headers below stay.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = m_dtData.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["SysID"].Visible = false;
             htDataGridView1.Columns["ShowIndex"].Visible = false;
             htDataGridView1.Columns["CreateBy"].Visible = false;
@@ -150,7 +154,6 @@ namespace MIROVIA.SysMng
             htDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             htPanelMain.Controls.Add(htDataGridView1);
 
-            int nLeft = 10;
             htButtonNormalAdd = new HTButtonNormal();
             htButtonNormalAdd.Text = "新增";
             htButtonNormalAdd.Click += (s, e) => AddData();
@@ -163,12 +166,22 @@ namespace MIROVIA.SysMng
             htButtonNormalRefresh = new HTButtonNormal();
             htButtonNormalRefresh.Text = "刷新";
             htButtonNormalRefresh.Click += (s, e) => QueryData();
-            foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalAdd, htButtonNormalModify, htButtonNormalSort, htButtonNormalRefresh })
+            // As in the first commit's list windows: each button in a panel docked right, the first
+            // one outermost after a 40 px margin, clear of the base window's message label.
+            foreach (HTButtonNormal btn in new HTButtonNormal[] { null, htButtonNormalRefresh, htButtonNormalSort, htButtonNormalModify, htButtonNormalAdd })
             {
-                btn.Size = new System.Drawing.Size(90, 30);
-                btn.Location = new System.Drawing.Point(nLeft, 5);
-                nLeft += 100;
-                htPanelTop.Controls.Add(btn);
+                HTPanel panel = new HTPanel();
+                panel.BackColor = System.Drawing.Color.Transparent;
+                panel.Dock = DockStyle.Right;
+                panel.Width = (btn == null) ? 40 : 90;
+                if (btn != null)
+                {
+                    btn.Size = new System.Drawing.Size(80, 27);
+                    btn.Location = new System.Drawing.Point(5, 6);
+                    panel.Controls.Add(btn);
+                }
+                htPanelTop.Controls.Add(panel);
+                htPanelTop.Controls.SetChildIndex(panel, 0);
             }
             htDataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) ModifyData(); };
             Name = "HTFrmMngPart03";

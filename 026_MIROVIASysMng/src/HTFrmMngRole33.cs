@@ -126,7 +126,8 @@ namespace MIROVIA.SysMng
 				+ " And Mng_RoleFun.RowStatus = " + System.Convert.ToInt32(HTRowStatus.Normal).ToString()
 				+ " And Mng_Fun.RowStatus = " + System.Convert.ToInt32(HTRowStatus.Normal).ToString()
 				+ " And Mng_Oprt.RowStatus = " + System.Convert.ToInt32(HTRowStatus.Normal).ToString()
-				+ " And Mng_Oprt.OprtNo = '" + EscapeSql(HTGlobalInfo.gsOprtNo) + "' ";
+				// The operator is the one the caller names in m_strOprtSysID (HTFrmMngRole03's current row).
+				+ " And Mng_Oprt.SysID = '" + EscapeSql(m_strOprtSysID) + "' ";
 			saSql.Add(sSql);
 			saSqlTableName.Add("Mng_RoleFun");
 	
