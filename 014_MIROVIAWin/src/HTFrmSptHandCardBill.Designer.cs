@@ -312,7 +312,6 @@ namespace MIROVIA.Win
             this.htButtonNormalTicketChange.Size = new System.Drawing.Size(108, 33);
             this.htButtonNormalTicketChange.TabIndex = 48;
             this.htButtonNormalTicketChange.Text = "换  票";
-            this.htButtonNormalTicketChange.Visible = false;
             // 
             // htButtonNormalTicketSell
             // 
@@ -343,7 +342,6 @@ namespace MIROVIA.Win
             this.htButtonNormalTicketSell.Size = new System.Drawing.Size(108, 33);
             this.htButtonNormalTicketSell.TabIndex = 47;
             this.htButtonNormalTicketSell.Text = "售  票";
-            this.htButtonNormalTicketSell.Visible = false;
             // 
             // htButtonNormalPrintRecord
             // 

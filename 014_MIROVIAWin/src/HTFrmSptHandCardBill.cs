@@ -55,6 +55,8 @@ namespace MIROVIA.Win
             this.htButtonNormalGoodsLease.Click += new EventHandler(htButtonNormalGoodsLease_Click);
             this.htButtonNormalGoodsBack.Click += new EventHandler(htButtonNormalGoodsBack_Click);
             this.htButtonNormalPay.Click += new EventHandler(htButtonNormalPay_Click);
+            this.htButtonNormalTicketSell.Click += new EventHandler(htButtonNormalTicketSell_Click);
+            this.htButtonNormalTicketChange.Click += new EventHandler(htButtonNormalTicketChange_Click);
 
             // InitWin resets the labels and OpenWin then logs the window entry. Both run after the
             // handlers are attached.
@@ -708,6 +710,16 @@ namespace MIROVIA.Win
         private void htButtonNormalPay_Click(object sender, EventArgs e)
         {
             Pay();
+        }
+
+        private void htButtonNormalTicketSell_Click(object sender, EventArgs e)
+        {
+            new HTFrmSellTicket().ShowDialog();
+        }
+
+        private void htButtonNormalTicketChange_Click(object sender, EventArgs e)
+        {
+            new HTFrmChangeTicket().ShowDialog();
         }
         #endregion
     }

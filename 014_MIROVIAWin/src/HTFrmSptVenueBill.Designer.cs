@@ -54,6 +54,7 @@ namespace MIROVIA.Win
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemLeaseGoods = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemBackGoods = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolStripMenuItemSellTicket = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
             this.toolStripMenuItemPosEmp = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItemPosFin = new System.Windows.Forms.ToolStripMenuItem();
@@ -231,7 +232,8 @@ namespace MIROVIA.Win
             this.toolStripMenuItemSellGoods,
             this.toolStripMenuItem3,
             this.toolStripMenuItemLeaseGoods,
-            this.toolStripMenuItemBackGoods});
+            this.toolStripMenuItemBackGoods,
+            this.toolStripMenuItemSellTicket});
             this.场地操作ToolStripMenuItem.Name = "场地操作ToolStripMenuItem";
             this.场地操作ToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.场地操作ToolStripMenuItem.Text = "操作相关";
@@ -292,6 +294,12 @@ namespace MIROVIA.Win
             this.toolStripMenuItemBackGoods.Name = "toolStripMenuItemBackGoods";
             this.toolStripMenuItemBackGoods.Size = new System.Drawing.Size(124, 22);
             this.toolStripMenuItemBackGoods.Text = "商品返还";
+            // 
+            // toolStripMenuItemSellTicket
+            // 
+            this.toolStripMenuItemSellTicket.Name = "toolStripMenuItemSellTicket";
+            this.toolStripMenuItemSellTicket.Size = new System.Drawing.Size(124, 22);
+            this.toolStripMenuItemSellTicket.Text = "售票";
             // 
             // toolStripMenuItem2
             // 
@@ -1069,6 +1077,7 @@ namespace MIROVIA.Win
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemLeaseGoods;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemBackGoods;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItemSellTicket;
         private MIROVIA.Controls.HTPanel htPanel11;
         private MIROVIA.Controls.HTPanel htPanel7;
         private MIROVIA.Controls.HTButtonNormal htButtonNormalPrint;

@@ -187,6 +187,7 @@ namespace MIROVIA.Win
             toolStripMenuItemSellGoods.Click += toolStripMenuItemSellGoods_Click;
             toolStripMenuItemLeaseGoods.Click += toolStripMenuItemLeaseGoods_Click;
             toolStripMenuItemBackGoods.Click += toolStripMenuItemBackGoods_Click;
+            toolStripMenuItemSellTicket.Click += toolStripMenuItemSellTicket_Click;
             toolStripMenuItemPutDeposit.Click += toolStripMenuItemPutDeposit_Click;
             toolStripMenuItemPosEmp.Click += toolStripMenuItemPosEmp_Click;
             toolStripMenuItemPosFin.Click += toolStripMenuItemPosFin_Click;
@@ -1314,6 +1315,29 @@ namespace MIROVIA.Win
         {
 
         }
+        /// <summary>
+        /// 售票
+        /// </summary>
+        private void SellTicket()
+        {
+            WriteMsg("", false);
+            _listSelectItem = _dictVenueBillPanel[_currVenueType.SysID.ToString()].GetSelectedItem();
+            if (_listSelectItem.Count == 0)
+            {
+                WriteMsg("请选择场馆！", true);
+                return;
+            }
+            // A slot on no bill sells into a new bill, a slot on a bill into that bill, as 结账
+            // picks 282 or 283.
+            if (_listSelectItem[0].HTBillRecordNo == "")
+            {
+                new HTFrmSptTicketBillNewBill().ShowDialog();
+            }
+            else
+            {
+                new HTFrmSptTicketBillInBill().ShowDialog();
+            }
+        }
 
 
 
@@ -1831,6 +1855,13 @@ namespace MIROVIA.Win
         private void toolStripMenuItemBackGoods_Click(object sender, EventArgs e)
         {
             BackGoods();
+        }
+        /// <summary>
+        /// 售票
+        /// </summary>
+        private void toolStripMenuItemSellTicket_Click(object sender, EventArgs e)
+        {
+            SellTicket();
         }
         /// <summary>
         /// 场地服务
