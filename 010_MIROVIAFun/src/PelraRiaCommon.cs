@@ -35,6 +35,13 @@ namespace MIROVIA.Fun
             // throw.
             dgCurr.DisplayIndex = dgOld.DisplayIndex;
             dgOld.DisplayIndex = nDisplayIndex;
+            // Mono's grid takes a DisplayIndex as given and renumbers all columns in (DisplayIndex,
+            // Index) order, so the named column can end one place behind the column sharing its
+            // index; that column is then put behind it.
+            if (dgOld.DisplayIndex != nDisplayIndex)
+            {
+                drv.Columns.Cast<DataGridViewColumn>().First(a => a.DisplayIndex == nDisplayIndex).DisplayIndex = nDisplayIndex + 2;
+            }
             dgOld.Visible = true;
         }
     }

@@ -190,6 +190,18 @@ namespace MIROVIA.App
                 frm.ShowDialog();
                 frm.Dispose();
             }
+
+            // A member's number (ID no., phone or address, as the call log matches it) shows the
+            // member's applications.
+            HREmpInfo modelEmp = BLLHREmp.GetInstance().GetModelByEmpLinkInfo(tel);
+            if (modelEmp != null)
+            {
+                HTFrmHRPhoneCall21 frmEmp = new HTFrmHRPhoneCall21();
+                frmEmp.m_strEmpSysID = modelEmp.SysID.ToString();
+                frmEmp.m_strEmpNoName = modelEmp.EmpNoName;
+                frmEmp.ShowDialog();
+                frmEmp.Dispose();
+            }
         }
 
         /// <summary>
