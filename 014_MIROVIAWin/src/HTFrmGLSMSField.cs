@@ -143,19 +143,19 @@ namespace MIROVIA.Win
             DataGridViewColumn ModifyDay_Col = htDataGridView1.Columns["ModifyDay"];
             DataGridViewColumn Remark_Col = htDataGridView1.Columns["Remark"];
 
-            MsgTypeName_Col.HeaderText = "消息类型";
+            MsgTypeName_Col.HeaderText = "短信类型";
             MsgTypeName_Col.Width = 120;
             MsgTypeName_Col.ReadOnly = true;
             MsgTypeName_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             MsgTypeName_Col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            FieldName_Col.HeaderText = "字段";
+            FieldName_Col.HeaderText = "字段名称";
             FieldName_Col.Width = 150;
             FieldName_Col.ReadOnly = true;
             FieldName_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             FieldName_Col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            FieldDesp_Col.HeaderText = "字段说明";
+            FieldDesp_Col.HeaderText = "字段简介";
             FieldDesp_Col.Width = 200;
             FieldDesp_Col.ReadOnly = true;
             FieldDesp_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;

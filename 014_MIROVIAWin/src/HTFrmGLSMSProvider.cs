@@ -143,19 +143,19 @@ namespace MIROVIA.Win
             DataGridViewColumn ModifyDay_Col = htDataGridView1.Columns["ModifyDay"];
             DataGridViewColumn Remark_Col = htDataGridView1.Columns["Remark"];
 
-            ProviderName_Col.HeaderText = "服务商";
+            ProviderName_Col.HeaderText = "短信服务商";
             ProviderName_Col.Width = 150;
             ProviderName_Col.ReadOnly = true;
             ProviderName_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             ProviderName_Col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            URL_Col.HeaderText = "服务地址";
+            URL_Col.HeaderText = "URL";
             URL_Col.Width = 250;
             URL_Col.ReadOnly = true;
             URL_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             URL_Col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
-            UserNo_Col.HeaderText = "用户";
+            UserNo_Col.HeaderText = "编号";
             UserNo_Col.Width = 120;
             UserNo_Col.ReadOnly = true;
             UserNo_Col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
