@@ -1,0 +1,297 @@
+namespace MIROVIA.Win
+{
+    partial class HTFrmRPRecord
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.htPanel2 = new MIROVIA.Controls.HTPanel();
+            this.htPanel3 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalSort = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel4 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalDelete = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel5 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalModify = new MIROVIA.Controls.HTButtonNormal();
+            this.htPanel6 = new MIROVIA.Controls.HTPanel();
+            this.htButtonNormalNew = new MIROVIA.Controls.HTButtonNormal();
+            this.htDataGridView1 = new MIROVIA.Controls.HTDataGridView();
+            this.htPanelTop.SuspendLayout();
+            this.htPanelMain.SuspendLayout();
+            this.htPanel3.SuspendLayout();
+            this.htPanel4.SuspendLayout();
+            this.htPanel5.SuspendLayout();
+            this.htPanel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // htPanelTop
+            // 
+            this.htPanelTop.Controls.Add(this.htPanel6);
+            this.htPanelTop.Controls.Add(this.htPanel5);
+            this.htPanelTop.Controls.Add(this.htPanel4);
+            this.htPanelTop.Controls.Add(this.htPanel3);
+            this.htPanelTop.Controls.Add(this.htPanel2);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel2, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel3, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel4, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel5, 0);
+            this.htPanelTop.Controls.SetChildIndex(this.htPanel6, 0);
+            // 
+            // htPanelMain
+            // 
+            this.htPanelMain.Controls.Add(this.htDataGridView1);
+            // 
+            // htPanel2
+            // 
+            this.htPanel2.AutoScroll = true;
+            this.htPanel2.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel2.HTBGAlpha = ((byte)(0));
+            this.htPanel2.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel2.HTFrameWidth = 3;
+            this.htPanel2.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel2.HTShowFrame = false;
+            this.htPanel2.Location = new System.Drawing.Point(860, 0);
+            this.htPanel2.Name = "htPanel2";
+            this.htPanel2.Size = new System.Drawing.Size(40, 37);
+            this.htPanel2.TabIndex = 32;
+            // 
+            // htPanel3
+            // 
+            this.htPanel3.AutoScroll = true;
+            this.htPanel3.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel3.Controls.Add(this.htButtonNormalSort);
+            this.htPanel3.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel3.HTBGAlpha = ((byte)(0));
+            this.htPanel3.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel3.HTFrameWidth = 3;
+            this.htPanel3.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel3.HTShowFrame = false;
+            this.htPanel3.Location = new System.Drawing.Point(770, 0);
+            this.htPanel3.Name = "htPanel3";
+            this.htPanel3.Size = new System.Drawing.Size(90, 37);
+            this.htPanel3.TabIndex = 33;
+            // 
+            // htButtonNormalSort
+            // 
+            this.htButtonNormalSort.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalSort.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalSort.HTAlphaMouse = 140;
+            this.htButtonNormalSort.HTAlphaNormal = 180;
+            this.htButtonNormalSort.HTAlphaSelect = 48;
+            this.htButtonNormalSort.HTAlphaSelectMouse = 80;
+            this.htButtonNormalSort.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalSort.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalSort.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalSort.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalSort.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalSort.HTImage = null;
+            this.htButtonNormalSort.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalSort.HTShowFrame = true;
+            this.htButtonNormalSort.HTShowImage = true;
+            this.htButtonNormalSort.HTShowSelect = false;
+            this.htButtonNormalSort.HTShowText = true;
+            this.htButtonNormalSort.HTSysID = "";
+            this.htButtonNormalSort.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Right;
+            this.htButtonNormalSort.HTTextDiffImage = 5;
+            this.htButtonNormalSort.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalSort.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalSort.Name = "htButtonNormalSort";
+            this.htButtonNormalSort.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalSort.TabIndex = 3;
+            this.htButtonNormalSort.Text = "排  序";
+            // 
+            // htPanel4
+            // 
+            this.htPanel4.AutoScroll = true;
+            this.htPanel4.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel4.Controls.Add(this.htButtonNormalDelete);
+            this.htPanel4.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel4.HTBGAlpha = ((byte)(0));
+            this.htPanel4.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel4.HTFrameWidth = 3;
+            this.htPanel4.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel4.HTShowFrame = false;
+            this.htPanel4.Location = new System.Drawing.Point(680, 0);
+            this.htPanel4.Name = "htPanel4";
+            this.htPanel4.Size = new System.Drawing.Size(90, 37);
+            this.htPanel4.TabIndex = 34;
+            // 
+            // htButtonNormalDelete
+            // 
+            this.htButtonNormalDelete.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalDelete.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalDelete.HTAlphaMouse = 140;
+            this.htButtonNormalDelete.HTAlphaNormal = 180;
+            this.htButtonNormalDelete.HTAlphaSelect = 48;
+            this.htButtonNormalDelete.HTAlphaSelectMouse = 80;
+            this.htButtonNormalDelete.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalDelete.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalDelete.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalDelete.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalDelete.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalDelete.HTImage = null;
+            this.htButtonNormalDelete.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalDelete.HTShowFrame = true;
+            this.htButtonNormalDelete.HTShowImage = true;
+            this.htButtonNormalDelete.HTShowSelect = false;
+            this.htButtonNormalDelete.HTShowText = true;
+            this.htButtonNormalDelete.HTSysID = "";
+            this.htButtonNormalDelete.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Right;
+            this.htButtonNormalDelete.HTTextDiffImage = 5;
+            this.htButtonNormalDelete.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalDelete.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalDelete.Name = "htButtonNormalDelete";
+            this.htButtonNormalDelete.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalDelete.TabIndex = 4;
+            this.htButtonNormalDelete.Text = "删  除";
+            // 
+            // htPanel5
+            // 
+            this.htPanel5.AutoScroll = true;
+            this.htPanel5.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel5.Controls.Add(this.htButtonNormalModify);
+            this.htPanel5.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel5.HTBGAlpha = ((byte)(0));
+            this.htPanel5.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel5.HTFrameWidth = 3;
+            this.htPanel5.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel5.HTShowFrame = false;
+            this.htPanel5.Location = new System.Drawing.Point(590, 0);
+            this.htPanel5.Name = "htPanel5";
+            this.htPanel5.Size = new System.Drawing.Size(90, 37);
+            this.htPanel5.TabIndex = 35;
+            // 
+            // htButtonNormalModify
+            // 
+            this.htButtonNormalModify.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalModify.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTAlphaMouse = 140;
+            this.htButtonNormalModify.HTAlphaNormal = 180;
+            this.htButtonNormalModify.HTAlphaSelect = 48;
+            this.htButtonNormalModify.HTAlphaSelectMouse = 80;
+            this.htButtonNormalModify.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalModify.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalModify.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalModify.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalModify.HTImage = null;
+            this.htButtonNormalModify.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalModify.HTShowFrame = true;
+            this.htButtonNormalModify.HTShowImage = true;
+            this.htButtonNormalModify.HTShowSelect = false;
+            this.htButtonNormalModify.HTShowText = true;
+            this.htButtonNormalModify.HTSysID = "";
+            this.htButtonNormalModify.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Right;
+            this.htButtonNormalModify.HTTextDiffImage = 5;
+            this.htButtonNormalModify.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalModify.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalModify.Name = "htButtonNormalModify";
+            this.htButtonNormalModify.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalModify.TabIndex = 5;
+            this.htButtonNormalModify.Text = "修  改";
+            // 
+            // htPanel6
+            // 
+            this.htPanel6.AutoScroll = true;
+            this.htPanel6.BackColor = System.Drawing.Color.Transparent;
+            this.htPanel6.Controls.Add(this.htButtonNormalNew);
+            this.htPanel6.Dock = System.Windows.Forms.DockStyle.Right;
+            this.htPanel6.HTBGAlpha = ((byte)(0));
+            this.htPanel6.HTColorFrame = System.Drawing.Color.FromArgb(((int)(((byte)(128)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTColorNormal = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))), ((int)(((byte)(255)))));
+            this.htPanel6.HTFrameWidth = 3;
+            this.htPanel6.HTRegionPad = new System.Windows.Forms.Padding(0);
+            this.htPanel6.HTShowFrame = false;
+            this.htPanel6.Location = new System.Drawing.Point(500, 0);
+            this.htPanel6.Name = "htPanel6";
+            this.htPanel6.Size = new System.Drawing.Size(90, 37);
+            this.htPanel6.TabIndex = 36;
+            // 
+            // htButtonNormalNew
+            // 
+            this.htButtonNormalNew.BackColor = System.Drawing.Color.Transparent;
+            this.htButtonNormalNew.ForeColor = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTAlphaMouse = 140;
+            this.htButtonNormalNew.HTAlphaNormal = 180;
+            this.htButtonNormalNew.HTAlphaSelect = 48;
+            this.htButtonNormalNew.HTAlphaSelectMouse = 80;
+            this.htButtonNormalNew.HTColorFrame = System.Drawing.SystemColors.Highlight;
+            this.htButtonNormalNew.HTColorMouse = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalNew.HTColorNormal = System.Drawing.Color.ForestGreen;
+            this.htButtonNormalNew.HTColorSelect = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTColorSelectMouse = System.Drawing.Color.White;
+            this.htButtonNormalNew.HTImage = null;
+            this.htButtonNormalNew.HTRegionPad = new System.Windows.Forms.Padding(3);
+            this.htButtonNormalNew.HTShowFrame = true;
+            this.htButtonNormalNew.HTShowImage = true;
+            this.htButtonNormalNew.HTShowSelect = false;
+            this.htButtonNormalNew.HTShowText = true;
+            this.htButtonNormalNew.HTSysID = "";
+            this.htButtonNormalNew.HTTextAlign = MIROVIA.Controls.HTButtonGlass.EnumTextAlign.Right;
+            this.htButtonNormalNew.HTTextDiffImage = 5;
+            this.htButtonNormalNew.Location = new System.Drawing.Point(5, 6);
+            this.htButtonNormalNew.Margin = new System.Windows.Forms.Padding(10, 3, 3, 3);
+            this.htButtonNormalNew.Name = "htButtonNormalNew";
+            this.htButtonNormalNew.Size = new System.Drawing.Size(80, 27);
+            this.htButtonNormalNew.TabIndex = 6;
+            this.htButtonNormalNew.Text = "添  加";
+            // 
+            // htDataGridView1
+            // 
+            this.htDataGridView1.BackgroundColor = System.Drawing.SystemColors.Window;
+            this.htDataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.htDataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.htDataGridView1.GUID = "0e411b25-28dc-529c-92f2-d9c0fa8c423d";
+            this.htDataGridView1.Location = new System.Drawing.Point(0, 0);
+            this.htDataGridView1.Name = "htDataGridView1";
+            this.htDataGridView1.RowTemplate.Height = 23;
+            this.htDataGridView1.Size = new System.Drawing.Size(900, 371);
+            this.htDataGridView1.TabIndex = 0;
+            // 
+            // HTFrmRPRecord
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.Name = "HTFrmRPRecord";
+            this.htPanelTop.ResumeLayout(false);
+            this.htPanelTop.PerformLayout();
+            this.htPanelMain.ResumeLayout(false);
+            this.htPanel3.ResumeLayout(false);
+            this.htPanel4.ResumeLayout(false);
+            this.htPanel5.ResumeLayout(false);
+            this.htPanel6.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.htDataGridView1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private MIROVIA.Controls.HTPanel htPanel2;
+        private MIROVIA.Controls.HTPanel htPanel3;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalSort;
+        private MIROVIA.Controls.HTPanel htPanel4;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalDelete;
+        private MIROVIA.Controls.HTPanel htPanel5;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalModify;
+        private MIROVIA.Controls.HTPanel htPanel6;
+        private MIROVIA.Controls.HTButtonNormal htButtonNormalNew;
+        private MIROVIA.Controls.HTDataGridView htDataGridView1;
+    }
+}

@@ -1,0 +1,78 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using MIROVIA.Service;
+using Xunit;
+
+namespace MIROVIA.Win.Tests
+{
+    /// <summary>
+    /// Navigation set-up and print templates: a window row made in 窗口管理 reaches the menu, and a
+    /// receipt of an other-income bill is drawn from the bill's own figures.
+    /// </summary>
+    public class NavPrintTests : IClassFixture<WinFixture>
+    {
+        private readonly WinFixture _fx;
+
+        public NavPrintTests(WinFixture fx)
+        {
+            _fx = fx;
+        }
+
+        [Fact]
+        public void NavWinNewIsSeenByTheMenu()
+        {
+            // 窗口管理: 添加 opens the window dialog; the row saved there, put under the module 导航设置,
+            // is among the windows the menu loads for Admin.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000001A4");
+            string strWinNo = "W" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmNavWin01)
+                {
+                    WinFixture.Get<TextBox>(f, "htTextBoxWinNo").Text = strWinNo;
+                    WinFixture.Get<TextBox>(f, "htTextBoxWinName").Text = "Test";
+                    WinFixture.Get<TextBox>(f, "htTextBoxWinDLL").Text = "MIROVIA.Win.dll";
+                    WinFixture.Get<TextBox>(f, "htTextBoxWinClass").Text = "MIROVIA.Win.HTFrmMngVer";
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+            NavWinInfo model = BLLNavWin.GetInstance().GetModelAll().Single(m => m.WinNo == strWinNo);
+            BLLNavMoudleWin.GetInstance().Add(new NavMoudleWinInfo { SysID = Guid.NewGuid(), Moudle = Guid.Parse("00000000-0000-0000-0013-000000000019"), Win = model.SysID, ShowIndex = 99, RowStatus = 20 });
+
+            List<NavWinInfo> listWin = BLLNavNavigate.GetInstance().GetLocalWin("00000000-0000-0000-0010-000000000001", HTGlobalInfo.gsOprtSysID, HTGlobalInfo.gnRegType);
+            Assert.Equal("MIROVIA.Win.HTFrmMngVer", listWin.Single(m => m.SysID == model.SysID).WinClass);
+        }
+
+        [Fact]
+        public void OtherInReceiptCarriesTheBillFigures()
+        {
+            // 其它收入 prints record 1101 with the bill number; its default template reads that bill.
+            // (No printer here, so the receipt is drawn the way 票据模板's 预览 draws it.)
+            SavePayInfo payInfo = new SavePayInfo { ListPay = new List<BSBillPayInfo>(), RealValue = 23.4m, CostValue = 23.4m, PayCash = 23.4m };
+            string strBillNo = SVROtherInOut.GetInstance().SaveInMoney("C" + Guid.NewGuid().ToString("N").Substring(0, 8), 23.4m, "", payInfo);
+            RPRecordInfo record = BLLRPRecord.GetInstance().GetModelByNo(Convert.ToInt32(HTRecordPrint.RPHT1101).ToString());
+            RPTemplateInfo template = BLLRPTemplate.GetInstance().GetDefaultModelByRecord(record.SysID);
+
+            HTPrintRecord print = new HTPrintRecord();
+            using (Bitmap bitmap = new Bitmap(400, 600))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                print.PreviewRecord(g, template, strBillNo);
+            }
+
+            DataTable dt = (DataTable)typeof(HTPrintRecord).GetField("_dtSectionData", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(print);
+            DataRow row = dt.Rows.Cast<DataRow>().Single();
+            Assert.Equal(strBillNo, row["RecordNo"]);
+            Assert.Equal(23.4m, Convert.ToDecimal(row["RealValue"]));
+        }
+    }
+}
