@@ -99,6 +99,30 @@ namespace MIROVIA.Controls.Tests
         }
 
         [Fact]
+        public void GridNamedBeforeItIsShownKeepsItsColumns()
+        {
+            using (var f = new Form())
+            {
+                // A window's constructor binds a table and names its columns before the menu shows it.
+                var win = new UserControl();
+                var grid = new HTDataGridView { AllowUserToAddRows = false };
+                win.Controls.Add(grid);
+                var dt = new DataTable();
+                dt.Columns.Add("SysID");
+                dt.Columns.Add("Name");
+                dt.Rows.Add("1", "a");
+                grid.DataSource = dt.DefaultView;
+                grid.Columns["SysID"].Visible = false;
+                grid.Columns["Name"].HeaderText = "名称";
+                f.Controls.Add(win);
+                f.Show();
+                Application.DoEvents();
+                Assert.False(grid.Columns["SysID"].Visible);
+                Assert.Equal("名称", grid.Columns["Name"].HeaderText);
+            }
+        }
+
+        [Fact]
         public void BindingCollectionSortsTheCallersListByProperty()
         {
             var list = new List<Item> { new Item { Name = "b", Qty = 1 }, new Item { Name = "a", Qty = 3 }, new Item { Name = "c", Qty = 2 } };
