@@ -124,6 +124,17 @@ class Catalogs
         foreach (var (n, d) in all ?? List()) { ins.Parameters.Clear(); ins.Parameters.AddWithValue("$n", n); ins.Parameters.AddWithValue("$d", d); ins.ExecuteNonQuery(); }
     }
 
+    /// <summary>Refills the connection's master..sysprocesses with the live sessions (spid, and the
+    /// catalog each is in as this connection's db_id numbers it).</summary>
+    public void FillSysProcesses(SqliteConnection c, List<(int Spid, string Db)> live)
+    {
+        using var ins = c.CreateCommand();
+        ins.CommandText = "DELETE FROM temp.sysprocesses";
+        ins.ExecuteNonQuery();
+        ins.CommandText = "INSERT INTO temp.sysprocesses VALUES ($s, db_id($n))";
+        foreach (var (spid, db) in live) { ins.Parameters.Clear(); ins.Parameters.AddWithValue("$s", spid); ins.Parameters.AddWithValue("$n", db); ins.ExecuteNonQuery(); }
+    }
+
     public void Invalidate(string db) { lock (_colTypes) _colTypes.Remove(db); }
 
     /// <summary>A column's declared type by "table.column", or by its name alone from any table of the catalog (the first one seen).</summary>

@@ -12,6 +12,8 @@ class Engine : IDisposable
     public SqliteConnection Conn;
     public string Db;
     public Dictionary<string, object> Vars = new();
+    /// <summary>This session's process id (master..sysprocesses, KILL).</summary>
+    public int Spid;
     TdsWriter _w;
     readonly List<long> _dones = new();
     int _txDepth; long _txId; static long _txSeq;
@@ -213,7 +215,9 @@ class Engine : IDisposable
             return;
         }
         if (w.Is("drop") && t.Count > 2 && t[2].T.StartsWith('#')) { NonQuery("DROP TABLE temp." + t[2], token, 0, false); return; }
+        if (w.Is("kill") && t.Count == 2 && t[1].K == TK.Num) { Session.Kill(int.Parse(t[1].T), Spid); Done(token, 0, 0, 0); return; }
         if (t.Any(x => x.Is("sysdatabases"))) _cat.FillSysDatabases(Conn);
+        if (t.Any(x => x.Is("sysprocesses"))) _cat.FillSysProcesses(Conn, Session.Live());
         string text = w.Is("create") && t.Count > 1 ? Ddl.One(t) ?? Rw().Rewrite(t) : Rw().Rewrite(t);
         if (w.Is("select") || w.Is("with") || w.Is("(") || w.Is("values")) Query(text, token);
         else

@@ -11,7 +11,8 @@
 //   --create builds the catalog from Schema.sql and Seed.sql when its file is not there yet
 //   (with --recreate: always); without a Schema.sql it starts empty. --database-dir defaults to
 //   the nearest Database/ folder above the working folder or the program. CREATE DATABASE makes an
-//   empty catalog; BACKUP DATABASE .. TO DISK and RESTORE (for JalbeVo) copy catalog files.
+//   empty catalog; BACKUP DATABASE .. TO DISK and RESTORE (for JalbeVo) copy catalog files;
+//   master..sysprocesses lists the live sessions (spid, dbid) and KILL <spid> ends one.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;

@@ -15,6 +15,27 @@ class Session
     Engine _e;
     string _loginDb;
 
+    /// <summary>The logged-in sessions by spid (user sessions start at 51, as on SQL Server), for
+    /// master..sysprocesses and KILL.</summary>
+    static readonly Dictionary<int, Session> s_live = new();
+    static int s_nextSpid = 50;
+    int _spid;
+
+    /// <summary>Each live session's spid and current catalog.</summary>
+    public static List<(int Spid, string Db)> Live()
+    {
+        lock (s_live) return s_live.Select(kv => (kv.Key, kv.Value._e.Db)).ToList();
+    }
+
+    /// <summary>KILL spid: ends that session's connection, as SQL Server does.</summary>
+    public static void Kill(int spid, int self)
+    {
+        if (spid == self) throw new SqlError(6104, "Cannot use KILL to kill your own process.");
+        Session s;
+        lock (s_live) if (!s_live.TryGetValue(spid, out s)) throw new SqlError(6106, "Process ID " + spid + " is not an active process ID.");
+        s._client.Close();
+    }
+
     public Session(TcpClient client, Options opt, Catalogs cat) { _client = client; _opt = opt; _cat = cat; }
 
     public void Run()
@@ -42,7 +63,11 @@ class Session
             }
         }
         catch (Exception ex) when (ex is IOException or SocketException or ObjectDisposedException) { }
-        finally { _e?.Dispose(); }
+        finally
+        {
+            lock (s_live) s_live.Remove(_spid);
+            _e?.Dispose();
+        }
     }
 
     /// <summary>Answers VERSION, ENCRYPTION (not supported: the client then sends all in the clear), INSTOPT, THREADID, MARS.</summary>
@@ -104,6 +129,7 @@ class Session
         w.Done(0xFD, 0, 0, 0);
         _s.Send(4, w.ToArray());
         _s.PacketSize = packetSize;
+        lock (s_live) { _spid = _e.Spid = ++s_nextSpid; s_live[_spid] = this; }
         return true;
     }
 

@@ -80,7 +80,7 @@ static class Parser
 {
     static readonly HashSet<string> Starters = new(StringComparer.OrdinalIgnoreCase)
     { "select", "insert", "update", "delete", "set", "if", "begin", "declare", "exec", "execute", "truncate", "drop", "create",
-      "alter", "print", "return", "use", "restore", "backup", "commit", "rollback", "while", "with" };
+      "alter", "print", "return", "use", "restore", "backup", "commit", "rollback", "while", "with", "kill" };
 
     public static List<Stmt> Parse(List<Tok> t)
     {
