@@ -36,8 +36,9 @@ namespace MIROVIA.ComDev
 
             //数据初始化
             InitWin();
-            //打开窗体
-            OpenWin();
+            //打开窗体: once the window sits in its page (SetParentFrm) and is shown, so the status
+            // query's notices reach the page's log window and the answer is drawn on the lamps.
+            Load += (s, e) => OpenWin();
         }
 
         #region 设备相关全局变量
@@ -125,6 +126,7 @@ namespace MIROVIA.ComDev
 
             //初始化灯光状态
             QueryStatus();
+            SetStatus();
         }
         #endregion
 
@@ -135,7 +137,7 @@ namespace MIROVIA.ComDev
         /// </summary>
         private void QueryStatus()
         {
-            // This runs from the constructor, so the dialog is not ready until every device has
+            // This runs when the window is first shown, so it is not ready until every device has
             // been queried. Each device takes at least m_nDevTimeOut after its last reply.
             // Clearing the last frame here starts the duplicate check fresh each round.
             m_strRecvData = "";
