@@ -47,7 +47,11 @@ namespace MIROVIA.ComDev
                 return;
             }
             m_dtData = dt;
+            // Columns are generated for this binding only, so the headers set below stay when the grid
+            // is bound again on being shown.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = m_dtData.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["SysID"].Visible = false;
             htDataGridView1.Columns["CardNo"].HeaderText = "卡号";
             htDataGridView1.Columns["CardShowNo"].HeaderText = "卡面号";
@@ -96,16 +100,20 @@ namespace MIROVIA.ComDev
             htDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             htPanelMain.Controls.Add(htDataGridView1);
 
-            int nLeft = 10;
             htButtonNormalRefresh = new HTButtonNormal();
             htButtonNormalRefresh.Text = "刷新";
             htButtonNormalRefresh.Click += (s, e) => QueryData();
+            // Each button in its own panel docked right, clear of the base window's message label.
             foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalRefresh })
             {
+                HTPanel htPanelButton = new HTPanel();
+                htPanelButton.BackColor = System.Drawing.Color.Transparent;
+                htPanelButton.Dock = DockStyle.Right;
+                htPanelButton.Width = 100;
                 btn.Size = new System.Drawing.Size(90, 30);
-                btn.Location = new System.Drawing.Point(nLeft, 5);
-                nLeft += 100;
-                htPanelTop.Controls.Add(btn);
+                btn.Location = new System.Drawing.Point(5, 4);
+                htPanelButton.Controls.Add(btn);
+                htPanelTop.Controls.Add(htPanelButton);
             }
             htDataGridView1.CellFormatting += (s, e) => FormatCardStatus(e);
             Name = "HTFrmComDev04";

@@ -70,7 +70,11 @@ namespace MIROVIA.ComDev
             }
 
             m_dtData = ds.Tables["Com_DevLamp"];
+            // Columns are generated for this binding only, so the headers set below stay when the grid
+            // is bound again on being shown.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = m_dtData.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["SysID"].Visible = false;
             htDataGridView1.Columns["Dev"].Visible = false;
             htDataGridView1.Columns["LampID"].HeaderText = "线路编号";
@@ -229,15 +233,25 @@ namespace MIROVIA.ComDev
             htComboBoxDev.Location = new System.Drawing.Point(10, 10);
             htComboBoxDev.Size = new System.Drawing.Size(260, 20);
             htComboBoxDev.SelectedIndexChanged += (s, e) => FilterDev();
-            htPanelTop.Controls.Add(htComboBoxDev);
+            // In a panel docked right, left of the buttons, clear of the base window's message label.
+            HTPanel htPanelDev = new HTPanel();
+            htPanelDev.BackColor = System.Drawing.Color.Transparent;
+            htPanelDev.Dock = DockStyle.Right;
+            htPanelDev.Width = 280;
+            htPanelDev.Controls.Add(htComboBoxDev);
+            htPanelTop.Controls.Add(htPanelDev);
 
-            int nLeft = 280;
+            // Each button in its own panel docked right, clear of the base window's message label.
             foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalAdd, htButtonNormalDelete, htButtonNormalSave, htButtonNormalRefresh })
             {
+                HTPanel htPanelButton = new HTPanel();
+                htPanelButton.BackColor = System.Drawing.Color.Transparent;
+                htPanelButton.Dock = DockStyle.Right;
+                htPanelButton.Width = 100;
                 btn.Size = new System.Drawing.Size(90, 30);
-                btn.Location = new System.Drawing.Point(nLeft, 5);
-                nLeft += 100;
-                htPanelTop.Controls.Add(btn);
+                btn.Location = new System.Drawing.Point(5, 4);
+                htPanelButton.Controls.Add(btn);
+                htPanelTop.Controls.Add(htPanelButton);
             }
             htButtonNormalAdd.Text = "新增";
             htButtonNormalDelete.Text = "删除";
