@@ -9,7 +9,8 @@
  * an environment variable. With MIROVIA_GATE_FILE set, LL_LoadSDK starts one controller that
  * connects at once (FD_ACCEPT, socket 1) and takes its card reads from that file, one a line, the
  * lines there at the start and every line appended later (echo 1273788135 >> "$MIROVIA_GATE_FILE"):
- *     ip 192.168.10.18          the controller's address (LL_GetIP); until then 127.0.0.1
+ *     ip 192.168.10.18          the controller's address (LL_GetIP), read before it connects when the
+ *                               line is in the file at the start; else 127.0.0.1
  *     1273788135                a card at reader 1 (the swipe reader): its serial, decimal or 0x hex
  *     1273788135 2              the same card at reader 2 (the slot that takes single-use cards)
  * Lines starting with '#' are skipped. Each read is announced with FD_READ, and LL_PeekCmd /
@@ -115,18 +116,19 @@ static void post(void *dpy, unsigned long atom, long lparam)
     pXFlush(dpy);
 }
 
-/* The controller: connects, then reads the file's new lines every 100 ms. */
+/* The controller: reads the file's new lines every 100 ms; it connects after the first reading,
+ * so an address given in the file at the start is the one it connects with. */
 static void *controller(void *arg)
 {
     const char *path = getenv("MIROVIA_GATE_FILE");
     void *dpy = pXOpenDisplay(NULL);
     unsigned long atom;
     long offset = 0;
+    int connected = 0;
     char line[256];
     (void)arg;
     if (!dpy) return NULL;
     atom = pXInternAtom(dpy, "_SWF_PostMessageAtom", 0);
-    post(dpy, atom, FD_ACCEPT);
     while (running) {
         FILE *f = fopen(path, "r");
         int posted = 0;
@@ -160,6 +162,8 @@ static void *controller(void *arg)
             }
             fclose(f);
         }
+        if (!connected) post(dpy, atom, FD_ACCEPT);
+        connected = 1;
         if (posted) post(dpy, atom, FD_READ);
         usleep(100000);
     }

@@ -26,7 +26,12 @@ namespace MIROVIA.SidePrograms.Tests
             DataAccess.SetSQLServerParam(Server, "sa", "", "MIROVIA", 30);
             HTGlobalInfo.gsPartSysID = Part.ToString();
             HTGlobalInfo.gsShopSysID = "00000000-0000-0000-0003-000000000001";
+            HTGlobalInfo.gsOprtSysID = Guid.NewGuid().ToString();
+            HTGlobalInfo.gsOprtNo = "test";
+            HTGlobalInfo.gsOprtName = "test";
             HTGlobalInfo.gsOprtNoName = "test";
+            HTGlobalInfo.gsComputer = "test";
+            HTGlobalInfo.gsComputerIP = "127.0.0.1";
         }
 
         static void Exec(string strSQL, params object[] values)
