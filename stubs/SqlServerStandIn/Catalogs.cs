@@ -103,8 +103,8 @@ class Catalogs
         c.Open();
         Functions.Register(c);
         var all = List();
-        var names = all.Select(x => x.Name).ToList();
-        c.CreateFunction("db_id", (string n) => { int k = names.FindIndex(x => x.Equals(n, StringComparison.OrdinalIgnoreCase)); return k < 0 ? (object)DBNull.Value : (long)(k + 1); });
+        // the catalogs there are when it is called: one created after this connection opened has an id too
+        c.CreateFunction("db_id", (string n) => { int k = List().FindIndex(x => x.Name.Equals(n, StringComparison.OrdinalIgnoreCase)); return k < 0 ? (object)DBNull.Value : (long)(k + 1); });
         using var cmd = c.CreateCommand();
         cmd.CommandText = "PRAGMA busy_timeout=30000;" + (create ? "PRAGMA journal_mode=WAL; CREATE TABLE __standin_info(name nvarchar(128), crdate datetime);" +
             "INSERT INTO __standin_info VALUES ($n, getdate());" : "") + "CREATE TEMP TABLE sysdatabases(name nvarchar(128), crdate datetime); CREATE TEMP TABLE sysprocesses(spid smallint, dbid smallint);";
