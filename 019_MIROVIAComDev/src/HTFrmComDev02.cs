@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using MIROVIA.Controls;
 using MIROVIA.Fun;
@@ -9,12 +13,13 @@ using MIROVIA.Model;
 namespace MIROVIA.ComDev
 {
     /// <summary>
-    /// 设备管理-设备管理：Com_Dev 设备列表，修改用 HTFrmComDev21，排序用 HTFrmComDev22。
+    /// 设备管理-设备管理：Com_Dev 设备列表，新增（查找到的设备）与修改用 HTFrmComDev21，排序用 HTFrmComDev22。
     /// </summary>
     public class HTFrmComDev02 : HTBaseWin03
     {
         private System.ComponentModel.IContainer components = null;
         private HTDataGridView htDataGridView1;
+        private HTButtonNormal htButtonNormalAdd;
         private HTButtonNormal htButtonNormalModify;
         private HTButtonNormal htButtonNormalSort;
         private HTButtonNormal htButtonNormalRefresh;
@@ -47,7 +52,11 @@ namespace MIROVIA.ComDev
                 return;
             }
             m_dtData = dt;
+            // Columns are generated for this binding only, so the headers set below stay when the grid
+            // is bound again on being shown.
+            htDataGridView1.AutoGenerateColumns = true;
             htDataGridView1.DataSource = m_dtData.DefaultView;
+            htDataGridView1.AutoGenerateColumns = false;
             htDataGridView1.Columns["SysID"].Visible = false;
             htDataGridView1.Columns["ShowIndex"].Visible = false;
             htDataGridView1.Columns["DevGateIPAddr"].Visible = false;
@@ -82,6 +91,109 @@ namespace MIROVIA.ComDev
                 return null;
             }
             return ((DataRowView)htDataGridView1.CurrentRow.DataBoundItem).Row;
+        }
+
+        /// <summary>
+        /// 新增设备：广播查找设备（HTDev 查控制器），未登记的设备（按 MAC）逐个用 HTFrmComDev21 添加；
+        /// 设备类型、MAC、端口、版本取自设备的应答，网络参数按设备当前地址下载。
+        /// </summary>
+        private void AddData()
+        {
+            if (m_dtData == null)
+            {
+                return;
+            }
+            WriteMsg("正在查找设备...");
+            List<HTDev_DevInfo> listDev = SearchDev();
+            if (listDev == null)
+            {
+                return;
+            }
+            int nNew = 0;
+            foreach (HTDev_DevInfo devInfo in listDev)
+            {
+                if (m_dtData.Select("DevMACAddr = '" + devInfo.HTDevMacAddr.Replace("'", "''") + "'").Length > 0)
+                {
+                    continue;
+                }
+                nNew++;
+                DataRow dr = m_dtData.NewRow();
+                dr["DevID"] = devInfo.HTDevID;
+                dr["DevName"] = "";
+                dr["DevType"] = devInfo.HTDevType;
+                dr["DevMACAddr"] = devInfo.HTDevMacAddr;
+                dr["DevIPAddr"] = devInfo.HTDevIPAddr;
+                dr["DevPort"] = devInfo.HTDevPort;
+                dr["DevGateIPAddr"] = devInfo.HTDevGateIPAddr;
+                dr["DevMaskCode"] = devInfo.HTDevMaskCode;
+                dr["DataServerIPAddr"] = devInfo.HTDataServerIPAddr;
+                dr["DataServerPort"] = devInfo.HTDataServerPort;
+                dr["EvtServerIPAddr"] = devInfo.HTEvtServerIPAddr;
+                dr["EvtServerPort"] = devInfo.HTEvtServerPort;
+                dr["DevVer"] = devInfo.HTDevVer;
+                dr["Remark"] = "";
+                HTFrmComDev21 frm = new HTFrmComDev21();
+                frm.m_WinStatus = NorneRixStatus.WinStatus_Add;
+                frm.m_dtData = m_dtData;
+                frm.m_drData = dr;
+                frm.m_strDevIPAddr = devInfo.HTDevIPAddr;
+                frm.m_nDevPort = devInfo.HTDevPort;
+                frm.m_nDevTimeOut = HTParamDefaultInfo.gnDevTimeOut;
+                frm.ShowDialog();
+            }
+            WriteMsg(nNew == 0 ? "没有找到新设备！" : "");
+        }
+
+        /// <summary>
+        /// 查找设备：向设备端口广播查控制器命令，收集 gnDevTimeOut 内各设备的应答；发送失败返回 null
+        /// </summary>
+        private List<HTDev_DevInfo> SearchDev()
+        {
+            UdpClient uClient = null;
+            // A free local port in 20000-20499, as HTFrmComDev21 takes one.
+            while (true)
+            {
+                try
+                {
+                    uClient = new UdpClient(new Random(DateTime.Now.Millisecond).Next(20000, 20500));
+                }
+                catch
+                {
+                    continue;
+                }
+                break;
+            }
+            uClient.EnableBroadcast = true;
+            byte[] arrCmd = HTDev.GetCmd_Search();
+            try
+            {
+                uClient.Send(arrCmd, arrCmd.Length, new IPEndPoint(IPAddress.Broadcast, HTParamDefaultInfo.gnDevPort));
+            }
+            catch (Exception ex)
+            {
+                uClient.Close();
+                WriteMsg("发送查找命令失败！ " + ex.Message, true);
+                return null;
+            }
+            List<HTDev_DevInfo> listDev = new List<HTDev_DevInfo>();
+            IPEndPoint iep = null;
+            DateTime dtEnd = DateTime.Now.AddMilliseconds(HTParamDefaultInfo.gnDevTimeOut);
+            while (DateTime.Now < dtEnd)
+            {
+                Thread.Sleep(50);
+                Application.DoEvents();
+                if (uClient.Available <= 0)
+                {
+                    continue;
+                }
+                HTDev_DevInfo devInfo = HTDev.AnalyseCmd_Search(uClient.Receive(ref iep));
+                if (devInfo != null)
+                {
+                    listDev.Add(devInfo);
+                }
+            }
+            uClient.Close();
+            return listDev;
         }
 
         /// <summary>
@@ -158,7 +270,9 @@ namespace MIROVIA.ComDev
             htDataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             htPanelMain.Controls.Add(htDataGridView1);
 
-            int nLeft = 10;
+            htButtonNormalAdd = new HTButtonNormal();
+            htButtonNormalAdd.Text = "新增";
+            htButtonNormalAdd.Click += (s, e) => AddData();
             htButtonNormalModify = new HTButtonNormal();
             htButtonNormalModify.Text = "修改";
             htButtonNormalModify.Click += (s, e) => ModifyData();
@@ -168,12 +282,17 @@ namespace MIROVIA.ComDev
             htButtonNormalRefresh = new HTButtonNormal();
             htButtonNormalRefresh.Text = "刷新";
             htButtonNormalRefresh.Click += (s, e) => QueryData();
-            foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalModify, htButtonNormalSort, htButtonNormalRefresh })
+            // Each button in its own panel docked right, clear of the base window's message label.
+            foreach (HTButtonNormal btn in new HTButtonNormal[] { htButtonNormalAdd, htButtonNormalModify, htButtonNormalSort, htButtonNormalRefresh })
             {
+                HTPanel htPanelButton = new HTPanel();
+                htPanelButton.BackColor = System.Drawing.Color.Transparent;
+                htPanelButton.Dock = DockStyle.Right;
+                htPanelButton.Width = 100;
                 btn.Size = new System.Drawing.Size(90, 30);
-                btn.Location = new System.Drawing.Point(nLeft, 5);
-                nLeft += 100;
-                htPanelTop.Controls.Add(btn);
+                btn.Location = new System.Drawing.Point(5, 4);
+                htPanelButton.Controls.Add(btn);
+                htPanelTop.Controls.Add(htPanelButton);
             }
             htDataGridView1.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) ModifyData(); };
             htDataGridView1.CellFormatting += (s, e) => FormatDevType(e);

@@ -103,8 +103,8 @@ class Catalogs
         c.Open();
         Functions.Register(c);
         var all = List();
-        var names = all.Select(x => x.Name).ToList();
-        c.CreateFunction("db_id", (string n) => { int k = names.FindIndex(x => x.Equals(n, StringComparison.OrdinalIgnoreCase)); return k < 0 ? (object)DBNull.Value : (long)(k + 1); });
+        // the catalogs there are when it is called: one created after this connection opened has an id too
+        c.CreateFunction("db_id", (string n) => { int k = List().FindIndex(x => x.Name.Equals(n, StringComparison.OrdinalIgnoreCase)); return k < 0 ? (object)DBNull.Value : (long)(k + 1); });
         using var cmd = c.CreateCommand();
         cmd.CommandText = "PRAGMA busy_timeout=30000;" + (create ? "PRAGMA journal_mode=WAL; CREATE TABLE __standin_info(name nvarchar(128), crdate datetime);" +
             "INSERT INTO __standin_info VALUES ($n, getdate());" : "") + "CREATE TEMP TABLE sysdatabases(name nvarchar(128), crdate datetime); CREATE TEMP TABLE sysprocesses(spid smallint, dbid smallint);";
@@ -122,6 +122,17 @@ class Catalogs
         ins.ExecuteNonQuery();
         ins.CommandText = "INSERT INTO temp.sysdatabases VALUES ($n, $d)";
         foreach (var (n, d) in all ?? List()) { ins.Parameters.Clear(); ins.Parameters.AddWithValue("$n", n); ins.Parameters.AddWithValue("$d", d); ins.ExecuteNonQuery(); }
+    }
+
+    /// <summary>Refills the connection's master..sysprocesses with the live sessions (spid, and the
+    /// catalog each is in as this connection's db_id numbers it).</summary>
+    public void FillSysProcesses(SqliteConnection c, List<(int Spid, string Db)> live)
+    {
+        using var ins = c.CreateCommand();
+        ins.CommandText = "DELETE FROM temp.sysprocesses";
+        ins.ExecuteNonQuery();
+        ins.CommandText = "INSERT INTO temp.sysprocesses VALUES ($s, db_id($n))";
+        foreach (var (spid, db) in live) { ins.Parameters.Clear(); ins.Parameters.AddWithValue("$s", spid); ins.Parameters.AddWithValue("$n", db); ins.ExecuteNonQuery(); }
     }
 
     public void Invalidate(string db) { lock (_colTypes) _colTypes.Remove(db); }
