@@ -1,0 +1,147 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using Xunit;
+
+namespace MIROVIA.Win.Tests
+{
+    /// <summary>
+    /// The list windows of tickets, training and inventory, each opened from its Nav_Win row as the
+    /// menu opens it, driven by its own buttons and dialogs, with the database read back through
+    /// the BLL.
+    /// </summary>
+    public class TicketTrainInvListTests : IClassFixture<WinFixture>
+    {
+        private readonly WinFixture _fx;
+
+        public TicketTrainInvListTests(WinFixture fx)
+        {
+            _fx = fx;
+        }
+
+        private static string NewName(string strPrefix)
+        {
+            return strPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void TKTicketIsAddedUnderChosenType()
+        {
+            // 门票: a ticket type is picked on the left, 新增 opens the ticket dialog with that type
+            // filled in; its save adds the ticket to the type. Ticket types are listed with their venue.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            SptVenueTypeInfo venueType = new SptVenueTypeInfo { SysID = Guid.NewGuid(), VenueTypeName = "VT", RowStatus = 20, Part = part };
+            BLLSptVenueType.GetInstance().Add(venueType);
+            SptVenueInfo venue = new SptVenueInfo { SysID = Guid.NewGuid(), VenueType = venueType.SysID, VenueName = "Pool", IsActive = true, RowStatus = 20, Part = part };
+            BLLSptVenue.GetInstance().Add(venue);
+            TKTicketTypeInfo type = new TKTicketTypeInfo { SysID = Guid.NewGuid(), TicketTypeName = NewName("T"), Venue = venue.SysID, RowStatus = 20, Part = part };
+            BLLTKTicketType.GetInstance().Add(type);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000181");
+            WinFixture.Select<TKTicketTypeInfo>(WinFixture.Get<DataGridView>(win, "htDataGridViewType"), m => m.SysID == type.SysID);
+            string strName = NewName("K");
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmTKTicket01)
+                {
+                    WinFixture.Get<TextBox>(f, "htTextBoxTicketName").Text = strName;
+                    WinFixture.Get<NumericUpDown>(f, "htNumericUpDownSellPrice").Value = 25m;
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            TKTicketInfo ticket = BLLTKTicket.GetInstance().GetModelAll().Single(m => m.TicketName == strName);
+            Assert.Equal(type.SysID, ticket.TicketType);
+            Assert.Equal(25m, ticket.SellPrice);
+        }
+
+        [Fact]
+        public void TRCourseIsAddedWithTrainerGroup()
+        {
+            // 课程: a course type is picked, 新增 opens the course dialog, whose trainer group is
+            // browsed from the member types of trainers; its save adds the course.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            TRCourseTypeInfo type = new TRCourseTypeInfo { SysID = Guid.NewGuid(), CourseTypeName = NewName("C"), RowStatus = 20, Part = part };
+            BLLTRCourseType.GetInstance().Add(type);
+            HREmpTypeInfo trainerType = new HREmpTypeInfo { SysID = Guid.NewGuid(), EmpTypeName = NewName("G"), EmpIdentity = Convert.ToInt32(HTEmpIdentity.Trainer), RowStatus = 20, Part = part };
+            BLLHREmpType.GetInstance().Add(trainerType);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000183");
+            WinFixture.Select<TRCourseTypeInfo>(WinFixture.Get<DataGridView>(win, "htDataGridViewType"), m => m.SysID == type.SysID);
+            string strName = NewName("S");
+            int nStep = 0;
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmBrowTrainerType)
+                {
+                    WinFixture.Select<HREmpTypeInfo>(WinFixture.Get<DataGridView>(f, "htDataGridView1"), m => m.SysID == trainerType.SysID);
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+                else if (f is HTFrmTRCourse01 && nStep == 0)
+                {
+                    nStep = 1;
+                    WinFixture.Get<TextBox>(f, "htTextBoxCourseName").Text = strName;
+                    WinFixture.Get<NumericUpDown>(f, "htNumericUpDownTrainPrice").Value = 180m;
+                    // The browse dialog is opened from a posted click, as a user's click would
+                    // open it, so the timer goes on handing over forms while it is shown.
+                    f.BeginInvoke(new Action(() => WinFixture.Click(f, "htButtonNormalBrowTrainerType")));
+                }
+                else if (f is HTFrmTRCourse01 && nStep == 1 && WinFixture.Get<TextBox>(f, "htTextBoxTrainerType").Text != "")
+                {
+                    nStep = 2;
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            TRCourseInfo course = BLLTRCourse.GetInstance().GetModelAll().Single(m => m.CourseName == strName);
+            Assert.Equal(type.SysID, course.CourseType);
+            Assert.Equal(trainerType.SysID, course.TrainerType);
+            Assert.Equal(180m, course.TrainPrice);
+        }
+
+        [Fact]
+        public void InvSupplierIsAddedUnderChosenType()
+        {
+            // 供应商: a supplier type is picked, 新增 opens the supplier dialog with that type; its
+            // save adds the supplier, which stock-in then offers as a provider.
+            InvSupplierTypeInfo type = new InvSupplierTypeInfo { SysID = Guid.NewGuid(), SupplierTypeName = NewName("P"), SupplierIdentity = Convert.ToInt32(HTSupplierIdentity.Provider), RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLInvSupplierType.GetInstance().Add(type);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000187");
+            WinFixture.Select<InvSupplierTypeInfo>(WinFixture.Get<DataGridView>(win, "htDataGridViewType"), m => m.SysID == type.SysID);
+            string strName = NewName("A");
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmInvSupplier01)
+                {
+                    WinFixture.Get<TextBox>(f, "htTextBoxSupplierName").Text = strName;
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            InvSupplierInfo supplier = BLLInvSupplier.GetInstance().GetModelAll(Convert.ToInt32(HTSupplierIdentity.Provider)).Single(m => m.SupplierName == strName);
+            Assert.Equal(type.SysID, supplier.SupplierType);
+        }
+
+        [Fact]
+        public void InvSupplierTypeIsListedOnceAfterAdd()
+        {
+            // 供应商类型: the add dialog puts the saved type into the window's list itself, so the
+            // window must not add it a second time.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000186");
+            string strName = NewName("Y");
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalNew"), f =>
+            {
+                if (f is HTFrmInvSupplierType01)
+                {
+                    WinFixture.Get<TextBox>(f, "htTextBoxSupplierTypeName").Text = strName;
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+
+            Assert.Single(BLLInvSupplierType.GetInstance().GetModelAll(), m => m.SupplierTypeName == strName);
+            Assert.Single(WinFixture.Get<DataGridView>(win, "htDataGridView1").Rows.Cast<DataGridViewRow>(), r => ((InvSupplierTypeInfo)r.DataBoundItem).SupplierTypeName == strName);
+        }
+    }
+}
