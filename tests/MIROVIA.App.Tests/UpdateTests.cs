@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using MIROVIA.BLL;
 using MIROVIA.Global;
@@ -29,8 +30,8 @@ namespace MIROVIA.App.Tests
                 File.Copy(strFile, Path.Combine(strDir, Path.GetFileName(strFile)));
             }
             string strConfig = Path.Combine(strDir, "MIROVIA.App.exe.config");
-            File.WriteAllText(strConfig, File.ReadAllText(strConfig)
-                .Replace("key=\"DBServer\" value=\"127.0.0.1\"", "key=\"DBServer\" value=\"" + SeedDatabase.Server + "\""));
+            File.WriteAllText(strConfig, Regex.Replace(File.ReadAllText(strConfig),
+                "key=\"DBServer\" value=\"[^\"]*\"", "key=\"DBServer\" value=\"" + SeedDatabase.Server + "\""));
             string strProbe = Guid.NewGuid().ToString();
             File.WriteAllText(Path.Combine(strStage, "UpdateProbe.txt"), strProbe);
 
