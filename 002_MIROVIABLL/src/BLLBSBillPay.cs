@@ -279,7 +279,7 @@ namespace MIROVIA.BLL
                     _BLLEmpInOut.Counter(model.EmpInOut);
                 }
 
-                // Bank card, online and front-desk payments all keep a net-pay record keyed by
+                // Card-terminal (银联刷卡), online and front-desk payments all keep a net-pay record keyed by
                 // PayVoucherNo.
                 if (model.PayModeType == Convert.ToInt32(HTPayModeType.银行刷卡)
                     || model.PayModeType == Convert.ToInt32(HTPayModeType.网络支付)
@@ -456,7 +456,7 @@ namespace MIROVIA.BLL
 
                     #region
 
-                    // Front-desk payments are not checked here. Only bank card and online payments
+                    // Front-desk payments are not checked here. Only card-terminal and online payments
                     // must have a successful payment-type net-pay record.
                     if (info.PayModeType == Convert.ToInt32(HTPayModeType.银行刷卡)//银联刷卡
                         || info.PayModeType == Convert.ToInt32(HTPayModeType.网络支付))//网络支付

@@ -946,8 +946,8 @@ namespace MIROVIA.Model
         现金 = Money,
         [EnumDescription("移动支付-SSApi")]
         网络支付 = SSApiPay,
-        [EnumDescription("银行卡")]
-        银行刷卡 = BankCard,
+        [EnumDescription("移动支付-SSApi")]
+        银行刷卡 = SSApiPay,
         [EnumDescription("银行卡")]
         银行卡 = BankCard,
         [EnumDescription("会员卡")]

@@ -86,5 +86,36 @@ namespace MIROVIA.BLL.Tests
             HTGlobalInfo.gsShopSysID = shop.SysID.ToString();
             Assert.Equal(strFirst.Substring(0, 10) + "0002", bllRecordType.GetRecordNo(nRecordType));
         }
+
+        [Fact]
+        public void BankCardPaymentWithAVoucherSavesButANetPaymentNeedsItsNetPayRow()
+        {
+            // A 银行卡 payment as HTFrmPay.AddPayBank builds it from HTFrmPayBank (voucher typed, no net-pay row).
+            GLPayModeInfo bank = BLLGLPayMode.GetInstance().GetModelByBank();
+            string strKey = Guid.NewGuid().ToString("N").Substring(0, 10);
+            BSBillPayInfo info = new BSBillPayInfo();
+            info.SysID = Guid.NewGuid();
+            info.RowStatus = Convert.ToInt32(HTRowStatus.Active);
+            info.PayTime = DateTime.Now;
+            info.PayMode = bank.SysID;
+            info.PayModeName = bank.PayModeName;
+            info.PayModeType = bank.PayModeType;
+            info.PayValue = info.RealValue = info.CostValue = info.CashMoney = 80;
+            info.PayRate = 1;
+            info.PayVoucherNo = "V001";
+            SavePayInfo save = new SavePayInfo();
+            save.BillMasterSysID = Guid.NewGuid();
+            save.BillRecordNo = "B" + strKey;
+            save.PayRecordNo = "P" + strKey;
+            save.ListPay = new List<BSBillPayInfo> { info };
+            BLLBSBillPay.GetInstance().SavePay(save);
+            Assert.True(BLLBSBillPay.GetInstance().Exists(info.SysID));
+
+            // Through HTFrmPayNet (the terminal, SSApiPay) a voucher with no BS_NetPay row is refused.
+            info.SysID = Guid.NewGuid();
+            info.PayModeType = Convert.ToInt32(HTPayModeType.SSApiPay);
+            Assert.Equal("网付失败！", Assert.ThrowsAny<Exception>(() => BLLBSBillPay.GetInstance().SavePay(save)).Message);
+            Assert.False(BLLBSBillPay.GetInstance().Exists(info.SysID));
+        }
     }
 }

@@ -106,6 +106,10 @@ namespace MIROVIA.Database.Tests
             Assert.Equal(215.30m, dtN.Rows.Cast<DataRow>().Sum(a => Convert.ToDecimal(a["PayValue"])));
             DataSet dsY = BLLDB.GetInstance().GetDataBySQL("Exec up_HTDZSZWRpt01 '" + strDay + "'  ,'" + strDay + "'  ,'Y' ");
             Assert.Equal(265.30m, dsY.Tables[1].Rows.Cast<DataRow>().Sum(a => Convert.ToDecimal(a["PayValue"])));
+            // 代购销汇总表 (HTFrmDZXHRpt01): both result sets, by item and by pay mode.
+            DataSet dsXH = BLLDB.GetInstance().GetDataBySQL(" up_HTDZXHRpt01  '" + strDay + "'  ,'" + strDay + "' ", 0);
+            Assert.Equal(265.30m, dsXH.Tables[0].Rows.Cast<DataRow>().Sum(a => Convert.ToDecimal(a["BillValue"])));
+            Assert.Equal(265.30m, dsXH.Tables[1].Rows.Cast<DataRow>().Sum(a => Convert.ToDecimal(a["PayValue"])));
 
             // The day report puts the same kept takings in "other" (QTJE), and counts both payments.
             DataSet ds02 = BLLDB.GetInstance().GetDataBySQL("Exec up_HTDZNSWTRpt02 '" + strDay + "'  ,'" + strDay + "' ");
