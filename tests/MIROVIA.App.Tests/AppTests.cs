@@ -65,7 +65,7 @@ namespace MIROVIA.App.Tests
         /// Runs body while a timer shows onDialog each open window, so that a dialog the program
         /// opens (or a message box) is seen and closed instead of waiting for a click.
         /// </summary>
-        private static T WithDialogs<T>(Func<T> body, Action<Form> onDialog)
+        internal static T WithDialogs<T>(Func<T> body, Action<Form> onDialog)
         {
             using (Timer timer = new Timer { Interval = 200 })
             {

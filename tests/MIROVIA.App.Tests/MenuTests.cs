@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Windows.Forms;
 using MIROVIA.BLL;
+using MIROVIA.Controls;
 using MIROVIA.Global;
 using MIROVIA.Model;
 using Xunit;
@@ -9,7 +11,8 @@ namespace MIROVIA.App.Tests
 {
     /// <summary>
     /// The menu as Admin meets it after login: every window row is a tab of a module on a page of
-    /// the navigation, and no module has more tabs than fit across the band at 1366 px (8).
+    /// the navigation, no module has more tabs than fit across the band at 1366 px (8), and each
+    /// module, opened in the main window at 1366 px beside its title, shows every tab in full.
     /// </summary>
     public class MenuTests : IClassFixture<SeedDatabase>
     {
@@ -20,14 +23,40 @@ namespace MIROVIA.App.Tests
             string strOprt = BLLMngOprt.GetInstance().GetModel("Admin").SysID.ToString();
             List<NavPageMoudleInfo> listPageMoudle = BLLNavNavigate.GetInstance().GetLocalPageMoudle(strNavigate, strOprt, HTGlobalInfo.gnRegType);
             HashSet<string> setTab = new HashSet<string>();
-            foreach (NavPageMoudleInfo modelPageMoudle in listPageMoudle)
+            using (HTFrmMain frmMain = new HTFrmMain { Width = 1366, Height = 768 })
             {
-                List<NavMoudleWinInfo> listTab = BLLNavMoudleWin.GetInstance().GetModelListByMoudle(modelPageMoudle.Moudle);
-                Assert.True(listTab.Count <= 8, modelPageMoudle.MoudleName + ": " + listTab.Count);
-                setTab.UnionWith(listTab.Select(t => t.Win.ToString()));
+                foreach (NavPageMoudleInfo modelPageMoudle in listPageMoudle)
+                {
+                    List<NavMoudleWinInfo> listTab = BLLNavMoudleWin.GetInstance().GetModelListByMoudle(modelPageMoudle.Moudle);
+                    Assert.True(listTab.Count <= 8, modelPageMoudle.MoudleName + ": " + listTab.Count);
+                    setTab.UnionWith(listTab.Select(t => t.Win.ToString()));
+
+                    // Opened as a navigation page's module button opens it; the window a module opens
+                    // first is not found beside the test runner, and its message is closed.
+                    HTButtonGlass button = new HTButtonGlass { HTSysID = modelPageMoudle.Moudle.ToString(), Text = modelPageMoudle.MoudleName, HTImage = BLLNavMoudle.GetInstance().GetShowImage(modelPageMoudle.Moudle) };
+                    AppTests.WithDialogs(() => { frmMain.UpdateData((int)HTUpdateCode.ShowMoudle, button); return true; }, f => f.Close());
+                    HTFrmMoudle frmMoudle = FindAll(frmMain).OfType<HTFrmMoudle>().Single(f => f.HTSysID == button.HTSysID);
+                    Assert.Equal(listTab.Count, frmMoudle.htPanelWinList.Controls.Count);
+                    foreach (Control tab in frmMoudle.htPanelWinList.Controls)
+                    {
+                        Assert.True(tab.Right <= frmMoudle.htPanelWinList.Width, modelPageMoudle.MoudleName + " → " + tab.Text + ": " + tab.Right + " > " + frmMoudle.htPanelWinList.Width);
+                    }
+                }
             }
 
             Assert.Empty(BLLNavWin.GetInstance().GetModelAll().Where(w => !setTab.Contains(w.SysID.ToString())).Select(w => w.WinNo));
+        }
+
+        private static IEnumerable<Control> FindAll(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control child in FindAll(c))
+                {
+                    yield return child;
+                }
+            }
         }
     }
 }

@@ -225,7 +225,7 @@ namespace MIROVIA.Controls
             // HTFrmMoudleBase
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htPanelMain);
             this.Controls.Add(this.htPanelTop);
             this.Name = "HTFrmMoudleBase";
