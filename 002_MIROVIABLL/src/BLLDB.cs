@@ -197,6 +197,20 @@ namespace MIROVIA.BLL
             }
             #endregion
 
+            InitWXParam();
+
+            //记录数
+            HTGlobalInfo.gnPageSize = BLLApp.GetInstance().GetParamWithCacheAppPageSize();
+            #endregion
+
+            return true;
+        }
+
+        /// <summary>
+        /// Takes the active WeChat account into the session: at login, and after 激活 in 微信服务.
+        /// </summary>
+        public void InitWXParam()
+        {
             #region 微信参数
             //获取相关参数
             WXServiceInfo modelWXService = BLLWXService.GetInstance().GetModelDefault();
@@ -221,12 +235,6 @@ namespace MIROVIA.BLL
                 AccessTokenContainer.Register(HTGlobalInfo.gsWeiXinAppID, HTGlobalInfo.gsWeiXinAppSecret);
             }
             #endregion
-
-            //记录数
-            HTGlobalInfo.gnPageSize = BLLApp.GetInstance().GetParamWithCacheAppPageSize();
-            #endregion
-
-            return true;
         }
         #endregion
 

@@ -375,6 +375,7 @@ namespace MIROVIA.Win
             {
                 model.ModifyBy = HTGlobalInfo.gsOprtNoName;
                 _BLLModel.SetActive(model);
+                BLLDB.GetInstance().InitWXParam();
             }
             catch (Exception ex)
             {
@@ -382,8 +383,8 @@ namespace MIROVIA.Win
                 return;
             }
 
-            // The store leaves only this account active. The program reads the active account
-            // (HTGlobalInfo.gsWeiXinService) when it logs in.
+            // The store leaves only this account active, and the session (HTGlobalInfo.gsWeiXinService)
+            // now uses it, as after a login.
             foreach (WXServiceInfo modelService in _listModel)
             {
                 modelService.IsActive = false;

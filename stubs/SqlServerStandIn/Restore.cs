@@ -14,9 +14,13 @@ class Restore
     static string Disk(List<Tok> t, Engine e)
     {
         int k = t.FindIndex(x => x.Is("disk"));
+        string file;
         // DISK = @variable, as SQL Server takes it too (e.g. a parameter of the command).
-        if (k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Param && e.Vars.TryGetValue(t[k + 2].T.ToLowerInvariant(), out var v)) return Convert.ToString(v);
-        return k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Str ? t[k + 2].T : throw new SqlError(102, "Incorrect syntax: FROM DISK = '<file>' expected.");
+        if (k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Param && e.Vars.TryGetValue(t[k + 2].T.ToLowerInvariant(), out var v)) file = Convert.ToString(v);
+        else file = k >= 0 && k + 2 < t.Count && t[k + 2].K == TK.Str ? t[k + 2].T : throw new SqlError(102, "Incorrect syntax: FROM DISK = '<file>' expected.");
+        // A Windows path, as SQL Server takes it: '\' separates its folders (JalbeVo's default file is
+        // StartupPath + "\Data\TELTETO.bak").
+        return file.Replace('\\', Path.DirectorySeparatorChar);
     }
 
     /// <summary>The catalog name kept in a backup file; fails as SQL Server does when it is no backup.</summary>

@@ -1,6 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
-using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MIROVIA.BLL;
 using MIROVIA.Global;
@@ -10,8 +11,8 @@ using Xunit;
 namespace MIROVIA.App.Tests
 {
     /// <summary>
-    /// The caller-ID box's read callback of the main window (HTFrmMain.JDOnRead, registered with
-    /// declareJD.dllSetReadNo), with a number from the seed database's session.
+    /// A call reported by the caller-ID box (the stand-in, fed through MIROVIA_CALLER_FILE) reaches
+    /// the read callback that the main window registers when it opens (declareJD.dllSetReadNo).
     /// </summary>
     public class PhoneCallTests : IClassFixture<SeedDatabase>
     {
@@ -32,25 +33,26 @@ namespace MIROVIA.App.Tests
             BLLHREmpType.GetInstance().Add(type);
             HREmpInfo emp = new HREmpInfo { SysID = Guid.NewGuid(), EmpType = type.SysID, EmpNo = "P" + DateTime.Now.ToString("HHmmssff"), EmpName = "Caller", LinkInfo = strPhone, RowStatus = 20 };
             BLLHREmp.GetInstance().Add(emp);
+            string strFile = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("MIROVIA_CALLER_FILE", strFile);
             string strShown = null;
 
             using (HTFrmMain frmMain = new HTFrmMain())
-            using (Timer timer = new Timer { Interval = 200 })
             {
-                timer.Tick += (s, e) =>
+                frmMain.Show();
+                File.AppendAllText(strFile, strPhone + "\n");
+                // The popup opens on the box's thread; it is read and closed from here.
+                for (DateTime end = DateTime.Now.AddSeconds(30); strShown == null && DateTime.Now < end; Thread.Sleep(50))
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    Application.DoEvents();
+                    HTFrmHRPhoneCall21 frm = Application.OpenForms.OfType<HTFrmHRPhoneCall21>().FirstOrDefault();
+                    if (frm != null && frm.IsHandleCreated)
                     {
-                        if (f is HTFrmHRPhoneCall21)
-                        {
-                            strShown = ((HTFrmHRPhoneCall21)f).m_strEmpSysID;
-                        }
-                        f.Close();
+                        strShown = frm.m_strEmpSysID;
+                        frm.BeginInvoke(new Action(frm.Close));
                     }
-                };
-                timer.Start();
-                typeof(HTFrmMain).GetMethod("JDOnRead", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(frmMain, new object[] { strPhone, "", "" });
+                }
+                frmMain.Close();
             }
 
             Assert.Equal(emp.SysID.ToString(), strShown);

@@ -1,0 +1,41 @@
+using System;
+using System.Windows.Forms;
+using MIROVIA.BLL;
+using MIROVIA.Controls;
+using MIROVIA.Global;
+using MIROVIA.Model;
+using Xunit;
+
+namespace MIROVIA.Win.Tests
+{
+    /// <summary>
+    /// WeChat: the account activated in 微信号 is the one the session's WeChat windows use at once.
+    /// </summary>
+    public class WeChatTests : IClassFixture<WinFixture>
+    {
+        private readonly WinFixture _fx;
+
+        public WeChatTests(WinFixture fx)
+        {
+            _fx = fx;
+        }
+
+        [Fact]
+        public void ActivatedAccountIsUsedByMenu()
+        {
+            // 微信号: an account is activated; 微信菜单's upload then goes to its AppID, without a new login.
+            string strAppID = "wx" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            WXServiceInfo service = new WXServiceInfo { SysID = Guid.NewGuid(), WXNo = strAppID, WXID = "gh", WXName = "Club", AppID = strAppID, AppSecret = "s", RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLWXService.GetInstance().Add(service);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000108");
+            WinFixture.Select<WXServiceInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == service.SysID);
+            WinFixture.Click(win, "htButtonNormalSetActive");
+
+            HTBaseWin03 winMenu = _fx.Open("00000000-0000-0000-0015-0000000000B5");
+            WinFixture.Click(winMenu, "htButtonNormalUpload");
+
+            // The WeChat stand-in refuses, naming the AppID it was asked for.
+            Assert.Contains("(AppID " + strAppID + ")", WinFixture.Get<Control>(winMenu, "htLabelMsg").Text);
+        }
+    }
+}
