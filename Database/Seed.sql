@@ -44,6 +44,10 @@ Insert Into GL_PayMode (SysID ,PayModeName ,PayModeType ,PayRate ,IsFix ,IsForei
     ,('00000000-0000-0000-0006-000000000002' ,N'银行卡' ,20 ,1 ,'Y' ,'N' ,'N' ,'Y' ,2 ,'00000000-0000-0000-0002-000000000001' ,20)
     ,('00000000-0000-0000-0006-000000000003' ,N'会员卡' ,30 ,1 ,'Y' ,'N' ,'N' ,'Y' ,3 ,'00000000-0000-0000-0002-000000000001' ,20)
 GO
+-- The company type that 公司管理's add and edit dialog (HTFrmHRCompany01) requires; no window adds one.
+Insert Into HR_CompanyType (SysID ,CompanyTypeName ,ShowIndex ,Part ,RowStatus) Values
+    ('00000000-0000-0000-0018-000000000001' ,N'合作单位' ,1 ,'00000000-0000-0000-0002-000000000001' ,20)
+GO
 -- Navigation: the default navigation, one page per area, modules (business / queries and reports) with their windows.
 -- HTFrmMoudle loads a window from WinDLL (beside the program) and creates WinClass, a full type name deriving from HTBaseWin03.
 Insert Into Nav_Navigate (SysID ,NavigateName ,IsActive ,IsDefault ,ShowIndex ,RowStatus) Values
