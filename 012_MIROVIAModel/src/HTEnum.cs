@@ -5026,451 +5026,451 @@ namespace MIROVIA.Model
         /// <summary>
         /// 系统日志
         /// </summary>
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         System = 10,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         SysDeal = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         加载 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         系统 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         DbVisit = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         Player = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         系统操作员 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         系统操作 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         DataBase = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         tlThread = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         系统重要日志 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         运行 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         SysMonitor = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         灯光控制 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         DeviceManager = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         核心操作 = System,
-        [EnumDescription("系统日志")]
-        重要操作 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
+        重要操作 = Login,
+        [EnumDescription("核心操作")]
         InstallModify = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         数据库操作 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         系统日志 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         业务监控 = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         Administrator = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         SysOpen = System,
-        [EnumDescription("系统日志")]
+        [EnumDescription("核心操作")]
         InstSet = System,
 
         /// <summary>
         /// 登录日志
         /// </summary>
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         Login = 20,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         LoginForm = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         Loigin = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         系统启动 = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         LoginOperate = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         操作员登录 = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         ltProgram = Login,
-        [EnumDescription("登录日志")]
+        [EnumDescription("重要操作")]
         Logon_Open = Login,
 
         /// <summary>
         /// 进入窗口
         /// </summary>
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OpenWin = 30,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Frm = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗口跳转 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         HTFrmRPRecordSection = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Open = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OprtForm = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         浏览 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         WinOpen = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         LogType_01_进入窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         营业720_进出查询 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         opencm = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         策略设置窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Browse = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Manage = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         HTLogType30 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         主窗体ListClick = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Read = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OpenWindow = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Visit = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         打开窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         PageAccess = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Browser = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗口控制 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OprtQuery = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗口操作 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Tab_TKShopTicket_Enter = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         UI = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Query = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Information = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         _P_EnterWin = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         功能窗口操作 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         浏览数据 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         View_History = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         HTLog_DataBase_Open = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         APP_WIN_OPEN = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         View = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Operate = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         浏览单据 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入窗 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗体操作 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         打开 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         打开数据维护功能 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入菜单 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         JINRU = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         E = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         查询窗口 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         访问窗体 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         WindowLog = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         g30 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         ModuleOpen = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         功能查询 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         查询资料 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         窗体及其他按钮操作记录 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OpenForm = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         OprtWin = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         WinOprt = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         打开页面查询 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         H000027_OpenWin = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         MngTreeInto = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入模块 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         VisitWin = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         emLogType30UI操作 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         LT30 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Main = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         ENTER = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         进入窗体 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         GoInWin = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         导航 = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         NormalOperate = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         AdvDataConsole = OpenWin,
-        [EnumDescription("进入窗口")]
+        [EnumDescription("普通操作")]
         Enter = OpenWin,
 
         /// <summary>
         /// 基础数据
         /// </summary>
-        [EnumDescription("基础数据")]
-        BaseData = 40,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
+        BaseData = Login,
+        [EnumDescription("重要操作")]
         Base = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         Oprt = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         OprtFun = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         Exam03 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         TabletOprt = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         GatherPlan = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         HTGL = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         节假日管理 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         GLMng = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         OprtLog = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         isOprtFun = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         Class3 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         LOG_OPRT = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         公司分店 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         BaseInfo = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         LogTypeData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         RecordInfo = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         基本数据 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         BasicData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         RepMgr = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         Edit = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         Mod = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         ObjData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         MngData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         EditData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         表对象 = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         BindingOperator = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         RemoveBindingOperator = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         UpdateData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         DeleteData = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         DataOperation = BaseData,
-        [EnumDescription("基础数据")]
+        [EnumDescription("重要操作")]
         基础数据 = BaseData,
 
         /// <summary>
         /// 参数设置
         /// </summary>
-        [EnumDescription("参数设置")]
-        ParamOper = 50,
-        [EnumDescription("参数设置")]
+        [EnumDescription("核心操作")]
+        ParamOper = System,
+        [EnumDescription("核心操作")]
         VenueBill_Param = ParamOper,
-        [EnumDescription("参数设置")]
+        [EnumDescription("核心操作")]
         参数 = ParamOper,
-        [EnumDescription("参数设置")]
+        [EnumDescription("核心操作")]
         参数管理 = ParamOper,
-        [EnumDescription("参数设置")]
+        [EnumDescription("核心操作")]
         短信字段 = ParamOper,
-        [EnumDescription("参数设置")]
+        [EnumDescription("核心操作")]
         参数设置 = ParamOper,
 
         /// <summary>
         /// 业务日志
         /// </summary>
-        [EnumDescription("业务日志")]
-        Business = 60,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
+        Business = Login,
+        [EnumDescription("重要操作")]
         BillMast = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         Cashier = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         快速发手牌 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         维护业务 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         运营日志 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         BSPutDeposit = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         销售一点通 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         门票销售 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         业务操作 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         库存日志 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         买单付款 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         TRReg = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         SignSK = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         营业员系统 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         业务 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         LogTypeEmpInOut = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         Sport = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         付款信息 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         BillSheetDeposit = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         分赠 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         运营 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         反操作 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         Financial = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         单据打印 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         商城 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         开单 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         pzgl = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         微信 = Business,
-        [EnumDescription("业务日志")]
+        [EnumDescription("重要操作")]
         eBill = Business,
 
         /// <summary>
         /// 错误日志
         /// </summary>
-        [EnumDescription("错误日志")]
-        LogType_Err = 70,
-        [EnumDescription("错误日志")]
+        [EnumDescription("核心操作")]
+        LogType_Err = System,
+        [EnumDescription("核心操作")]
         错误日志 = LogType_Err,
 
         /// <summary>
         /// 操作日志
         /// </summary>
-        [EnumDescription("操作日志")]
-        Normal = 80,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
+        Normal = OpenWin,
+        [EnumDescription("普通操作")]
         Info = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         快速写入 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         其他 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         一般日志 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Other = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         操作记录 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         M = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         未知 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         其它 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Operation = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         WORK = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         eOther = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Low = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Exec = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         操作 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         LOGTYPE_SOFT_NORMAL = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         HTWen = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         c1_02_24 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         OPER = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         操作流程 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Common = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Part = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         lgPress = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         日常操作 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         正常 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         常规操作 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         操作日志 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         UserAction = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         其它操作 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         一般 = Normal,
-        [EnumDescription("操作日志")]
+        [EnumDescription("普通操作")]
         Yes = Normal,
     }
 
