@@ -4756,7 +4756,7 @@ namespace MIROVIA.Model
         /// 未归还
         /// </summary>
         [EnumDescription("未归还")]
-        Lease = 10,
+        Lease = 0,
         [EnumDescription("未归还")]
         未归还 = Lease,
         [EnumDescription("未归还")]
