@@ -3548,8 +3548,8 @@ namespace MIROVIA.Model
         GoodsTransSellExcel = Out_Sell,
         [EnumDescription("手工入库")]
         I13 = In_Hand,
-        [EnumDescription("手工出库")]
-        O13 = Out_Hand,
+        [EnumDescription("销售出库")]
+        O13 = Out_Sell,
         [EnumDescription("手工入库")]
         PurchaseIn = In_Hand,
         [EnumDescription("销售出库")]
@@ -3558,8 +3558,8 @@ namespace MIROVIA.Model
         SellGoods = Out_Sell,
         [EnumDescription("调拨出库")]
         TransOut = Out_Transfer,
-        [EnumDescription("手工出库")]
-        出库 = Out_Hand,
+        [EnumDescription("销售出库")]
+        出库 = Out_Sell,
         [EnumDescription("损耗出库")]
         损耗_损耗登记 = Out_Loss,
         [EnumDescription("盘亏出库")]
