@@ -443,6 +443,7 @@ namespace MIROVIA.Service
                 TrainRegInfo.EmpType = billInfo.Emp.EmpType;
                 TrainRegInfo.EmpTypeName = billInfo.Emp.EmpTypeName;
                 TrainRegInfo.TrainSign = TrainSignInfo.SysID;
+                TrainRegInfo.Course = TrainSignInfo.Course;
                 TrainRegInfo.CourseName = TrainSignInfo.CourseName;
                 TrainRegInfo.Trainer = billInfo.Trainer.SysID;
                 TrainRegInfo.TrainerNo = billInfo.Trainer.EmpNo;
@@ -623,6 +624,7 @@ namespace MIROVIA.Service
                 TrainRegInfo.EmpType = billInfo.Emp.EmpType;
                 TrainRegInfo.EmpTypeName = billInfo.Emp.EmpTypeName;
                 TrainRegInfo.TrainSign = TrainSignInfo.SysID;
+                TrainRegInfo.Course = TrainSignInfo.Course;
                 TrainRegInfo.CourseName = TrainSignInfo.CourseName;
                 TrainRegInfo.Trainer = billInfo.Trainer.SysID;
                 TrainRegInfo.TrainerNo = billInfo.Trainer.EmpNo;

@@ -819,6 +819,7 @@ namespace MIROVIA.Service
                                     modelTRTrainRegInfo.EmpName = modelTrainSign.EmpName;
                                     modelTRTrainRegInfo.EmpType = modelTrainSign.EmpType;
                                     modelTRTrainRegInfo.EmpTypeName = modelTrainSign.EmpTypeName;
+                                    modelTRTrainRegInfo.Course = modelTrainSign.Course;
                                     modelTRTrainRegInfo.CourseName = modelTrainSign.CourseName;
                                     modelTRTrainRegInfo.Trainer = modelTrainSign.Trainer;
                                     modelTRTrainRegInfo.TrainerNo = modelTrainSign.TrainerNo;
