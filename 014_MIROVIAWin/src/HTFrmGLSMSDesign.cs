@@ -284,12 +284,12 @@ namespace MIROVIA.Win
             {
                 if (this.htDataGridView1.CurrentRow != null)
                 {
-                    strSysID = this.htDataGridView1.CurrentRow.Cells["SysID"].Value.ToString();
+                    strSysID = this.htDataGridView1.CurrentRow.Cells["Key"].Value.ToString();
                 }
             }
 
-            // QueryData rebinds the grid and loses the position, so it is restored by SysID
-            // afterwards.
+            // QueryData rebinds the grid and loses the position, so it is restored by Key (the
+            // function type's text) afterwards.
             QueryData();
             PointToDataGrid(strSysID);
         }
@@ -298,7 +298,7 @@ namespace MIROVIA.Win
         {
             for (int i = 0; i < this.htDataGridView1.Rows.Count; i++)
             {
-                if (Convert.ToString(this.htDataGridView1.Rows[i].Cells["SysID"].Value) == strSysID)
+                if (Convert.ToString(this.htDataGridView1.Rows[i].Cells["Key"].Value) == strSysID)
                 {
                     // The first matching row becomes current. With no match the position is left
                     // as it was.

@@ -233,6 +233,7 @@ namespace MIROVIA.Win
             _listModel.Add(winAddEdit._model);
             this.FillData();
             this.PointToDataGrid(winAddEdit._model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HREmpTypeUpdate);
         }
         #endregion
 
@@ -265,6 +266,7 @@ namespace MIROVIA.Win
 
             this.FillData();
             this.PointToDataGrid(model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HREmpTypeUpdate);
         }
         #endregion
 
@@ -309,6 +311,7 @@ namespace MIROVIA.Win
             this._listModel.Remove(model);
             this.FillData();
             WriteMsg("删除成功！");
+            NoticeTo((int)HTUpdateCode.HREmpTypeUpdate);
         }
         #endregion
 

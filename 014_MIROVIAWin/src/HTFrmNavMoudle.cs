@@ -193,6 +193,7 @@ namespace MIROVIA.Win
                 _listModel.Add(win._model);
                 FillData();
                 PointToDataGrid(win._model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.NavMoudleUpdate);
             }
         }
 
@@ -221,6 +222,7 @@ namespace MIROVIA.Win
             {
                 FillData();
                 PointToDataGrid(model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.NavMoudleUpdate);
             }
         }
 
@@ -269,6 +271,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.NavMoudleUpdate);
         }
 
         /// <summary>

@@ -285,6 +285,7 @@ namespace MIROVIA.Win
                 // 重新读取当前单据段的设计
                 ChgType();
                 PointToDataGrid(win._model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPDesignUpdate);
             }
         }
 
@@ -315,6 +316,7 @@ namespace MIROVIA.Win
                 // 重新读取当前单据段的设计
                 ChgType();
                 PointToDataGrid(model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPDesignUpdate);
             }
         }
 
@@ -363,6 +365,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.RPDesignUpdate);
         }
 
         /// <summary>

@@ -199,6 +199,7 @@ namespace MIROVIA.Win
                 _listModel.Add(win._model);
                 FillData();
                 PointToDataGrid(win._model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPSectionUpdate);
             }
         }
 
@@ -227,6 +228,7 @@ namespace MIROVIA.Win
             {
                 FillData();
                 PointToDataGrid(model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPSectionUpdate);
             }
         }
 
@@ -275,6 +277,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.RPSectionUpdate);
         }
 
         /// <summary>

@@ -298,6 +298,7 @@ namespace MIROVIA.Win
                 // 重新读取当前单据的模板
                 ChgType();
                 PointToDataGrid(win._model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPTemplateUpdate);
             }
         }
 
@@ -328,6 +329,7 @@ namespace MIROVIA.Win
                 // 重新读取当前单据的模板
                 ChgType();
                 PointToDataGrid(model.SysID.ToString());
+                NoticeTo((int)HTUpdateCode.RPTemplateUpdate);
             }
         }
 
@@ -376,6 +378,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.RPTemplateUpdate);
         }
 
         /// <summary>

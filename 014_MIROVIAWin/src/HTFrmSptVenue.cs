@@ -297,6 +297,7 @@ namespace MIROVIA.Win
             // The dialog may have put the venue under another type, so the list is read again.
             ChgType();
             PointToDataGrid(frmWin._model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenue_UpdateVenue);
         }
 
         /// <summary>
@@ -318,6 +319,7 @@ namespace MIROVIA.Win
 
             ChgType();
             PointToDataGrid(model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenue_UpdateVenue);
         }
 
         /// <summary>
@@ -351,6 +353,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenue_UpdateVenue);
         }
 
         /// <summary>

@@ -306,6 +306,7 @@ namespace MIROVIA.Win
             _listModel.Add(frmWin._model);
             FillData();
             PointToDataGrid(frmWin._model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenuePrice_UpdateVenueTypePrice);
         }
 
         /// <summary>
@@ -339,6 +340,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenuePrice_UpdateVenueTypePrice);
         }
 
         /// <summary>

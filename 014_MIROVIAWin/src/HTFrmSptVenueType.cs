@@ -182,6 +182,7 @@ namespace MIROVIA.Win
             _listModel.Add(frmWin._model);
             FillData();
             PointToDataGrid(frmWin._model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenueType_UpdateVenueType);
         }
 
         /// <summary>
@@ -202,6 +203,7 @@ namespace MIROVIA.Win
 
             FillData();
             PointToDataGrid(model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenueType_UpdateVenueType);
         }
 
         /// <summary>
@@ -235,6 +237,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmSptVenueType_UpdateVenueType);
         }
 
         /// <summary>

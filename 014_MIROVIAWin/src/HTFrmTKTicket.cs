@@ -385,6 +385,7 @@ namespace MIROVIA.Win
             if (_modelType != null)
                 ChgType();
             PointToDataGrid(frmWin._model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.TKTicketUpdate);
         }
 
         /// <summary>
@@ -413,6 +414,7 @@ namespace MIROVIA.Win
             //刷新当前类型（类型可能已改）
             ChgType();
             PointToDataGrid(model.SysID.ToString());
+            NoticeTo((int)HTUpdateCode.TKTicketUpdate);
         }
 
         /// <summary>
@@ -455,6 +457,7 @@ namespace MIROVIA.Win
             _listModel.Remove(model);
             FillData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.TKTicketUpdate);
         }
 
         /// <summary>

@@ -429,6 +429,9 @@ namespace MIROVIA.App
             {
                 HTFrmMoudle frmMoudle = new HTFrmMoudle();
                 frmMoudle.HTSysID = strSysID;
+                // Each page its own Name: a notice stops at a Name it has passed, so pages sharing
+                // one would keep notices from every page but the sender's.
+                frmMoudle.Name = strSysID;
                 frmMoudle.SetFrmImageTitle(strText, img);
                 frmMoudle.SetParentFrm(this);
                 frmMoudle.InitData();

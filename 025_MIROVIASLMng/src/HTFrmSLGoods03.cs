@@ -160,7 +160,8 @@ namespace MIROVIA.SLMng
             {
                 frm.m_strGoodTypeSysID = Convert.ToString(dr["GoodsType"]);
             }
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+                NoticeTo((int)HTUpdateCode.SLGoodsUpdate);
         }
 
         /// <summary>
@@ -180,7 +181,8 @@ namespace MIROVIA.SLMng
             }
             frm.m_WinStatus = NorneRixStatus.Modify;
             frm.m_drData = dr;
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+                NoticeTo((int)HTUpdateCode.SLGoodsUpdate);
         }
 
         public override void RefreshWin()

@@ -180,6 +180,7 @@ namespace MIROVIA.SysMng
             if (frmNew.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(frmNew.m_strNewSysID);
+                NoticeTo((int)HTUpdateCode.HTFrmMngAppAct_UpdateApp);
             }
         }
 
@@ -199,6 +200,7 @@ namespace MIROVIA.SysMng
             if (frmModify.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(Convert.ToString(drData["SysID"]));
+                NoticeTo((int)HTUpdateCode.HTFrmMngAppAct_UpdateApp);
             }
         }
 
@@ -236,6 +238,7 @@ namespace MIROVIA.SysMng
 
             QueryData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmMngAppAct_UpdateApp);
         }
 
         public override void RefreshWin()

@@ -92,7 +92,8 @@ namespace MIROVIA.SysMng
             frm.m_WinStatus = NorneRixStatus.New;
             frm.m_dtData = m_dtData;
             frm.m_drData = m_dtData.NewRow();
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+                NoticeTo((int)HTUpdateCode.HTFrmMngPart_UpdateShop);
         }
 
         /// <summary>
@@ -109,7 +110,8 @@ namespace MIROVIA.SysMng
             frm.m_WinStatus = NorneRixStatus.Modify;
             frm.m_dtData = m_dtData;
             frm.m_drData = dr;
-            frm.ShowDialog();
+            if (frm.ShowDialog() == DialogResult.OK)
+                NoticeTo((int)HTUpdateCode.HTFrmMngPart_UpdateShop);
         }
 
         /// <summary>

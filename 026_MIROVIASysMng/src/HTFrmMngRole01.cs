@@ -169,6 +169,7 @@ namespace MIROVIA.SysMng
             if (frmNew.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(frmNew.m_strNewSysID);
+                NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateRole);
             }
         }
 
@@ -188,6 +189,7 @@ namespace MIROVIA.SysMng
             if (frmModify.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(Convert.ToString(drData["SysID"]));
+                NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateRole);
             }
         }
 
@@ -225,6 +227,7 @@ namespace MIROVIA.SysMng
 
             QueryData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateRole);
         }
 
         private void SortData()

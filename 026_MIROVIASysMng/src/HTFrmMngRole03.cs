@@ -174,6 +174,7 @@ namespace MIROVIA.SysMng
             if (frmNew.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(frmNew.m_strNewSysID);
+                NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateOprt);
             }
         }
 
@@ -193,6 +194,7 @@ namespace MIROVIA.SysMng
             if (frmModify.ShowDialog() == DialogResult.OK)
             {
                 RefreshData(Convert.ToString(drData["SysID"]));
+                NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateOprt);
             }
         }
 
@@ -230,6 +232,7 @@ namespace MIROVIA.SysMng
 
             QueryData();
             WriteMsg("删除成功！", false);
+            NoticeTo((int)HTUpdateCode.HTFrmMngRole_UpdateOprt);
         }
 
         private void SortData()
