@@ -296,7 +296,7 @@ namespace MIROVIA.Win
             this.htButtonNormalNew.Name = "htButtonNormalNew";
             this.htButtonNormalNew.Size = new System.Drawing.Size(80, 27);
             this.htButtonNormalNew.TabIndex = 0;
-            this.htButtonNormalNew.Text = "新  增";
+            this.htButtonNormalNew.Text = "添  加";
             // 
             // htPanel7
             // 

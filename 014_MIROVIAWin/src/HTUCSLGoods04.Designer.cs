@@ -73,7 +73,7 @@ namespace MIROVIA.Win
             this.htButtonNormalNewExt.Name = "htButtonNormalNewExt";
             this.htButtonNormalNewExt.Size = new System.Drawing.Size(80, 27);
             this.htButtonNormalNewExt.TabIndex = 0;
-            this.htButtonNormalNewExt.Text = "添加";
+            this.htButtonNormalNewExt.Text = "添  加";
             // 
             // htButtonNormalModifyExt
             // 
