@@ -13,6 +13,8 @@ using MIROVIA.Fun;
 using MIROVIA.Model;
 using Xunit;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MIROVIA.Database.Tests
 {
     /// <summary>

@@ -97,16 +97,20 @@ namespace MIROVIA.Win.Tests
         }
 
         /// <summary>
-        /// Runs action while every 200 ms each open form but the main window is handed to onForm
-        /// (a dialog to fill in, a message box to read and close).
+        /// Runs action while every 200 ms each shown form but the main window is handed to onForm
+        /// (a dialog to fill in, a message box to read and close); a form still loading (a Load that
+        /// calls DoEvents lets the timer tick) waits until Mono has raised its Shown, so its fields are
+        /// filled before it is driven.
         /// </summary>
+        static readonly FieldInfo FormShown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+
         public void Run(Action action, Action<Form> onForm)
         {
             using (Timer timer = new Timer { Interval = 200 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Host).ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != Host && (bool)FormShown.GetValue(f)).ToList())
                     {
                         onForm(f);
                     }
