@@ -206,7 +206,7 @@ namespace MIROVIA.App.Tests
             }
         }
 
-        private static IEnumerable<Control> FindAll(Control parent)
+        internal static IEnumerable<Control> FindAll(Control parent)
         {
             foreach (Control c in parent.Controls)
             {

@@ -35,7 +35,7 @@ namespace MIROVIA.App.Tests
                     // first is not found beside the test runner, and its message is closed.
                     HTButtonGlass button = new HTButtonGlass { HTSysID = modelPageMoudle.Moudle.ToString(), Text = modelPageMoudle.MoudleName, HTImage = BLLNavMoudle.GetInstance().GetShowImage(modelPageMoudle.Moudle) };
                     AppTests.WithDialogs(() => { frmMain.UpdateData((int)HTUpdateCode.ShowMoudle, button); return true; }, f => f.Close());
-                    HTFrmMoudle frmMoudle = FindAll(frmMain).OfType<HTFrmMoudle>().Single(f => f.HTSysID == button.HTSysID);
+                    HTFrmMoudle frmMoudle = AppTests.FindAll(frmMain).OfType<HTFrmMoudle>().Single(f => f.HTSysID == button.HTSysID);
                     Assert.Equal(listTab.Count, frmMoudle.htPanelWinList.Controls.Count);
                     foreach (Control tab in frmMoudle.htPanelWinList.Controls)
                     {
@@ -47,16 +47,5 @@ namespace MIROVIA.App.Tests
             Assert.Empty(BLLNavWin.GetInstance().GetModelAll().Where(w => !setTab.Contains(w.SysID.ToString())).Select(w => w.WinNo));
         }
 
-        private static IEnumerable<Control> FindAll(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control child in FindAll(c))
-                {
-                    yield return child;
-                }
-            }
-        }
     }
 }

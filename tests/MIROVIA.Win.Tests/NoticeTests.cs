@@ -1,7 +1,5 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using MIROVIA.App;
 using MIROVIA.BLL;
@@ -50,20 +48,16 @@ namespace MIROVIA.Win.Tests
 
         /// <summary>
         /// Opens a module page in the main window by a module icon's notice (an id of no module, so
-        /// that it brings no windows of its own), and hosts the window in it as HTFrmMoudle.CreateWin
-        /// does (the window's DLL taken from the tests' folder).
+        /// that it brings no windows of its own), and hosts the window in it (WinFixture.Open) as one of
+        /// its tabs.
         /// </summary>
-        private static HTBaseWin03 OpenTab(HTFrmMain frmMain, string strWin)
+        private HTBaseWin03 OpenTab(HTFrmMain frmMain, string strWin)
         {
             string strMoudle = Guid.NewGuid().ToString();
             frmMain.UpdateData((int)HTUpdateCode.功能菜单图标, new HTButtonGlass { HTSysID = strMoudle, Text = "" });
             HTFrmMoudle frmMoudle = WinFixture.Get<Control>(frmMain, "htPanelMain").Controls.OfType<HTFrmMoudle>().Single(m => m.HTSysID == strMoudle);
 
-            NavWinInfo modelWin = BLLNavWin.GetInstance().GetModel(Guid.Parse(strWin));
-            HTBaseWin03 win = (HTBaseWin03)Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, modelWin.WinDLL)).CreateInstance(modelWin.WinClass, true);
-            win.SetParentFrm(frmMoudle);
-            win.Dock = DockStyle.Fill;
-            WinFixture.Get<Control>(frmMoudle, "htPanelMain").Controls.Add(win);
+            HTBaseWin03 win = _fx.Open(strWin, frmMoudle);
             frmMoudle.HTDictWin.Add(Guid.Parse(strWin), win);
             return win;
         }

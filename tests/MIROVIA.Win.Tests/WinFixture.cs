@@ -53,14 +53,15 @@ namespace MIROVIA.Win.Tests
         /// Creates the window named by the Nav_Win row as HTFrmMoudle.CreateWin does (WinDLL from
         /// the program's folder, WinClass ignoring case) and hosts it in the module page.
         /// </summary>
-        public HTBaseWin03 Open(string strNavWinSysID)
+        public HTBaseWin03 Open(string strNavWinSysID, HTFrmMoudle moudle = null)
         {
+            moudle = moudle ?? Moudle;
             NavWinInfo modelWin = BLLNavWin.GetInstance().GetModel(Guid.Parse(strNavWinSysID));
             string strDLL = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, modelWin.WinDLL);
             HTBaseWin03 win = (HTBaseWin03)Assembly.LoadFrom(strDLL).CreateInstance(modelWin.WinClass, true);
-            win.SetParentFrm(Moudle);
+            win.SetParentFrm(moudle);
             win.Dock = DockStyle.Fill;
-            Get<Control>(Moudle, "htPanelMain").Controls.Add(win);
+            Get<Control>(moudle, "htPanelMain").Controls.Add(win);
             win.BringToFront();
             Application.DoEvents();
             return win;
