@@ -5060,7 +5060,7 @@ namespace MIROVIA.Model
         DeviceManager = System,
         [EnumDescription("核心操作")]
         核心操作 = System,
-        [EnumDescription("核心操作")]
+        [EnumDescription("重要操作")]
         重要操作 = Login,
         [EnumDescription("核心操作")]
         InstallModify = System,

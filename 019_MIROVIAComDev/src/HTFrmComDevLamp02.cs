@@ -253,7 +253,7 @@ namespace MIROVIA.ComDev
                 htPanelButton.Controls.Add(btn);
                 htPanelTop.Controls.Add(htPanelButton);
             }
-            htButtonNormalAdd.Text = "新增";
+            htButtonNormalAdd.Text = "添  加";
             htButtonNormalDelete.Text = "删除";
             htButtonNormalSave.Text = "保存";
             htButtonNormalRefresh.Text = "刷新";

@@ -215,7 +215,7 @@ namespace MIROVIA.GLMng
                 htPanelTop.Controls.Add(panel);
                 htPanelTop.Controls.SetChildIndex(panel, 0);
             }
-            htButtonNormalAdd.Text = "新增";
+            htButtonNormalAdd.Text = "添  加";
             htButtonNormalDelete.Text = "删除";
             htButtonNormalSave.Text = "保存";
             htButtonNormalRefresh.Text = "刷新";

@@ -211,7 +211,7 @@ namespace MIROVIA.SLMng
             htPanelMain.Controls.Add(htDataGridView1);
 
             htButtonNormalAdd = new HTButtonNormal();
-            htButtonNormalAdd.Text = "新增";
+            htButtonNormalAdd.Text = "添  加";
             htButtonNormalAdd.Click += (s, e) => AddData();
             htButtonNormalModify = new HTButtonNormal();
             htButtonNormalModify.Text = "修改";

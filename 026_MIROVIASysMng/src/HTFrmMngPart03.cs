@@ -157,7 +157,7 @@ namespace MIROVIA.SysMng
             htPanelMain.Controls.Add(htDataGridView1);
 
             htButtonNormalAdd = new HTButtonNormal();
-            htButtonNormalAdd.Text = "新增";
+            htButtonNormalAdd.Text = "添  加";
             htButtonNormalAdd.Click += (s, e) => AddData();
             htButtonNormalModify = new HTButtonNormal();
             htButtonNormalModify.Text = "修改";

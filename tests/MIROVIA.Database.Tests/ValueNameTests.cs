@@ -90,6 +90,10 @@ namespace MIROVIA.Database.Tests
             Assert.True(n10 > 0 && n20 > 0 && n30 > 0);
             Assert.Equal(written.Length, n10 + n20 + n30);
             Assert.Equal(written.Length, count(true, true, true));
+            // Its grid shows each log's level by name, whichever of the level's members the runtime names.
+            Assert.Equal(new[] { "核心操作", "重要操作", "普通操作" }, new[] { 10, 20, 30 }.Select(HTEnumInfo.GetLogType));
+            Assert.All(typeof(HTLogType).GetFields(BindingFlags.Public | BindingFlags.Static), f =>
+                Assert.Equal(HTEnumInfo.GetLogType((int)f.GetValue(null)), f.GetCustomAttribute<EnumDescriptionAttribute>().EnumDescription));
         }
 
         [Fact]
