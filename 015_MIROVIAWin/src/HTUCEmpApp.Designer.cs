@@ -87,7 +87,7 @@ namespace MIROVIA.Win
             // HTUCEmpApp
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htPictureBoxGo);
             this.Controls.Add(this.htLabel4);
             this.Controls.Add(this.htLabelEndDay);

@@ -102,7 +102,7 @@ namespace MIROVIA.Win
             // HTUCEmpInOutTitle
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htLabelCashMoney);
             this.Controls.Add(this.htLabelValueAfter);
             this.Controls.Add(this.htLabelInOutValue);

@@ -52,7 +52,7 @@ namespace MIROVIA.Win
             // HTUCEmpLog
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htLabelLogText);
             this.Controls.Add(this.htLabelLogTime);
             this.Controls.Add(this.htLabel1);

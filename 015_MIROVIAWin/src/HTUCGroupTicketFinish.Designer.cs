@@ -86,7 +86,7 @@ namespace MIROVIA.Win
             // HTUCGroupTicketFinish
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.htLabel7);
             this.Controls.Add(this.htLabel2);

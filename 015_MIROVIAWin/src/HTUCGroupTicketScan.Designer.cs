@@ -59,7 +59,7 @@ namespace MIROVIA.Win
             // HTUCGroupTicketScan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.htLabel2);
             this.Controls.Add(this.htLabelScaning);

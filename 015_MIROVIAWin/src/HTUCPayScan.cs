@@ -86,7 +86,7 @@ namespace MIROVIA.Win
             // HTUCPayScan
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.Transparent;
             this.Controls.Add(this.htLabelInfo);
             this.Controls.Add(this.htLabelSecond);

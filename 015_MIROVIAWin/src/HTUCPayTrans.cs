@@ -71,7 +71,7 @@ namespace MIROVIA.Win
             // HTUCPayTrans
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
             this.Controls.Add(this.htLabelInfo);
             this.Controls.Add(this.htLabelSecond);

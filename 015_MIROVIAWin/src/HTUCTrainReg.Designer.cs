@@ -85,7 +85,7 @@ namespace MIROVIA.Win
             // HTUCTrainReg
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htLabelTotalRegNum);
             this.Controls.Add(this.htLabelRegNum);
             this.Controls.Add(this.htLabelTrainerName);

@@ -103,7 +103,7 @@ namespace MIROVIA.Win
             // HTUCTrainRegTitle
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htLabelCashMoney);
             this.Controls.Add(this.htLabelValueAfter);
             this.Controls.Add(this.htLabelInOutValue);

@@ -100,7 +100,7 @@ namespace MIROVIA.Win
             // HTUCTrainSign
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.Controls.Add(this.htPictureBoxGo);
             this.Controls.Add(this.htLabelTrainerName);
             this.Controls.Add(this.htLabelEndDay);
