@@ -7,6 +7,9 @@ using MIROVIA.Global;
 using MIROVIA.Model;
 using Xunit;
 
+// The tests share the program's globals (HTGlobalInfo), which EnumRuleTests' BLLDB.InitDBParam sets: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace MIROVIA.BLL.Tests
 {
     /// <summary>
