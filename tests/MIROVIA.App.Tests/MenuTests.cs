@@ -60,6 +60,5 @@ namespace MIROVIA.App.Tests
 
             Assert.Empty(BLLNavWin.GetInstance().GetModelAll().Where(w => !setTab.Contains(w.SysID.ToString())).Select(w => w.WinNo));
         }
-
     }
 }

@@ -29,7 +29,7 @@ namespace MIROVIA.Database.Tests
             BLLDB.GetInstance().InitDBParam();
         }
 
-        static void Exec(string strSQL, params object[] values)
+        internal static void Exec(string strSQL, params object[] values)
         {
             SqlParameter[] parameters = values.Select((v, i) => new SqlParameter("@p" + i, v ?? DBNull.Value)).ToArray();
             DBHelpSQL.ExecSQL(strSQL, parameters);

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Reflection;
 using MIROVIA.BLL;
 using MIROVIA.DALFactory;
-using MIROVIA.DBUtility;
 using MIROVIA.Fun;
 using MIROVIA.Global;
 using MIROVIA.Model;
@@ -34,11 +32,6 @@ namespace MIROVIA.Database.Tests
             BLLDB.GetInstance().InitDBParam();
         }
 
-        static void Exec(string strSQL, params object[] values)
-        {
-            DBHelpSQL.ExecSQL(strSQL, values.Select((v, i) => new SqlParameter("@p" + i, v ?? DBNull.Value)).ToArray());
-        }
-
         static T Field<T>(object owner, string strName)
         {
             return (T)owner.GetType().GetField(strName, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -52,9 +45,9 @@ namespace MIROVIA.Database.Tests
         static Guid NewGoods(string strName, bool bCanStore)
         {
             Guid unit = Guid.NewGuid(), type = Guid.NewGuid(), goods = Guid.NewGuid();
-            Exec("Insert Into GL_Unit (SysID ,ShowIndex ,UnitName ,IsDecimal ,DecimalNum ,DefaultNum ,MinNum ,RowStatus) Values (@p0 ,1 ,N'个' ,'N' ,0 ,1 ,1 ,20)", unit);
-            Exec("Insert Into SL_GoodsType (SysID ,ShowIndex ,GoodsTypeName ,RowStatus) Values (@p0 ,1 ,@p1 ,20)", type, "T" + type.ToString("N").Substring(0, 8));
-            Exec("Insert Into SL_Goods (SysID ,GoodsNo ,GoodsName ,GoodsType ,GoodsUnit ,IsActive ,CanStore ,CanSell ,CanLease ,LeasePrice ,IsPricePlan ,ShowIndex ,RowStatus)"
+            ProcedureTests.Exec("Insert Into GL_Unit (SysID ,ShowIndex ,UnitName ,IsDecimal ,DecimalNum ,DefaultNum ,MinNum ,RowStatus) Values (@p0 ,1 ,N'个' ,'N' ,0 ,1 ,1 ,20)", unit);
+            ProcedureTests.Exec("Insert Into SL_GoodsType (SysID ,ShowIndex ,GoodsTypeName ,RowStatus) Values (@p0 ,1 ,@p1 ,20)", type, "T" + type.ToString("N").Substring(0, 8));
+            ProcedureTests.Exec("Insert Into SL_Goods (SysID ,GoodsNo ,GoodsName ,GoodsType ,GoodsUnit ,IsActive ,CanStore ,CanSell ,CanLease ,LeasePrice ,IsPricePlan ,ShowIndex ,RowStatus)"
                 + " Values (@p0 ,@p1 ,@p2 ,@p3 ,@p4 ,'Y' ,@p5 ,'Y' ,'Y' ,5 ,'N' ,1 ,20)", goods, "G" + goods.ToString("N").Substring(0, 8), strName, type, unit, bCanStore ? "Y" : "N");
             return goods;
         }
@@ -129,10 +122,10 @@ namespace MIROVIA.Database.Tests
             // A stocked item with 10 in the shop's storage, sold twice at 3.50 on an open bill.
             string strName = "Cola" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Guid goods = NewGoods(strName, true);
-            Exec("Insert Into Inv_StorageGoods (SysID ,Storage ,Goods ,CurrValue ,CurrPrice ,CurrMoney ,RowStatus) Values (@p0 ,@p1 ,@p2 ,10 ,2 ,20 ,20)",
+            ProcedureTests.Exec("Insert Into Inv_StorageGoods (SysID ,Storage ,Goods ,CurrValue ,CurrPrice ,CurrMoney ,RowStatus) Values (@p0 ,@p1 ,@p2 ,10 ,2 ,20 ,20)",
                 Guid.NewGuid(), Guid.Parse(HTGlobalInfo.gsStorageSysID), goods);
             string strBillNo = "V" + goods.ToString("N").Substring(0, 12);
-            Exec("Insert Into BS_BillMaster (SysID ,RecordNo ,BillStatus ,CostValue ,RowStatus) Values (@p0 ,@p1 ,@p2 ,0 ,20)", Guid.NewGuid(), strBillNo, (int)HTBillStatus.未结账);
+            ProcedureTests.Exec("Insert Into BS_BillMaster (SysID ,RecordNo ,BillStatus ,CostValue ,RowStatus) Values (@p0 ,@p1 ,@p2 ,0 ,20)", Guid.NewGuid(), strBillNo, (int)HTBillStatus.未结账);
             SLSellGoodsInfo model = new SLSellGoodsInfo();
             model.SysID = Guid.NewGuid();
             model.RowStatus = Convert.ToInt32(HTRowStatus.正常);
