@@ -331,7 +331,7 @@ namespace MIROVIA.Win
             this.htLabelPageIndex.ForeColor = System.Drawing.Color.White;
             this.htLabelPageIndex.Location = new System.Drawing.Point(677, 838);
             this.htLabelPageIndex.Name = "htLabelPageIndex";
-            this.htLabelPageIndex.Size = new System.Drawing.Size(32, 12);
+            this.htLabelPageIndex.Size = new System.Drawing.Size(32, 14);
             this.htLabelPageIndex.TabIndex = 6;
             this.htLabelPageIndex.Text = "1";
             this.htLabelPageIndex.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -342,7 +342,7 @@ namespace MIROVIA.Win
             this.htLabelPageCount.ForeColor = System.Drawing.Color.White;
             this.htLabelPageCount.Location = new System.Drawing.Point(732, 838);
             this.htLabelPageCount.Name = "htLabelPageCount";
-            this.htLabelPageCount.Size = new System.Drawing.Size(53, 12);
+            this.htLabelPageCount.Size = new System.Drawing.Size(53, 14);
             this.htLabelPageCount.TabIndex = 7;
             this.htLabelPageCount.Text = "1";
             // 
@@ -352,7 +352,7 @@ namespace MIROVIA.Win
             this.htLabel3.ForeColor = System.Drawing.Color.White;
             this.htLabel3.Location = new System.Drawing.Point(715, 838);
             this.htLabel3.Name = "htLabel3";
-            this.htLabel3.Size = new System.Drawing.Size(11, 12);
+            this.htLabel3.Size = new System.Drawing.Size(11, 14);
             this.htLabel3.TabIndex = 8;
             this.htLabel3.Text = "/";
             // 

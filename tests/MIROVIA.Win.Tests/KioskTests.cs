@@ -64,5 +64,32 @@ namespace MIROVIA.Win.Tests
             Assert.True(new Rectangle(0, 0, 1366, 768).Contains(rectMsg), rectMsg.ToString());
             Assert.Equal(emp.SysID, BLLTKTicketBill.GetInstance().GetModelByTicketNo(strTicketNo).OwnerValue);
         }
+
+        [Fact]
+        public void ExitButtonAndPageCounterAreShown()
+        {
+            // The main window's hidden exit (top-right) lies within a 1440x900 screen where the
+            // form sits centred; the detail screens' page counter is tall enough to be drawn.
+            Rectangle rectClose = Rectangle.Empty;
+            using (kiosk::MIROVIA.App.HTFrmMain frm = new kiosk::MIROVIA.App.HTFrmMain())
+            {
+                _fx.Run(() => frm.ShowDialog(), f =>
+                {
+                    if (f != frm) return;
+                    rectClose = WinFixture.Get<Control>(f, "htButtonGlassClose").Bounds;
+                    rectClose.Offset((1440 - f.Width) / 2, (900 - f.Height) / 2);
+                    f.Close();
+                });
+            }
+            Assert.True(new Rectangle(0, 0, 1440, 900).Contains(rectClose), rectClose.ToString());
+            using (HTFrmBaseDetail frm = new HTFrmBaseDetail())
+            {
+                foreach (string strLabel in new[] { "htLabelPageIndex", "htLabel3", "htLabelPageCount" })
+                {
+                    Label label = WinFixture.Get<Label>(frm, strLabel);
+                    Assert.True(label.Height >= label.Font.Height, strLabel);
+                }
+            }
+        }
     }
 }
