@@ -97,14 +97,14 @@ namespace MIROVIA.Win.Tests
                 .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
+        static readonly FieldInfo FormShown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
+
         /// <summary>
         /// Runs action while every 200 ms each shown form but the main window is handed to onForm
         /// (a dialog to fill in, a message box to read and close); a form still loading (a Load that
         /// calls DoEvents lets the timer tick) waits until Mono has raised its Shown, so its fields are
         /// filled before it is driven.
         /// </summary>
-        static readonly FieldInfo FormShown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
-
         public void Run(Action action, Action<Form> onForm)
         {
             using (Timer timer = new Timer { Interval = 200 })
