@@ -47,9 +47,17 @@ namespace MIROVIA.BackWorker.Helper
                     //加载汉化文件
                     JArray localText = await VMDataService.LoadingJArray(_LocalText);
 
-                    //功法效果
                     if (localText != null)
+                    {
+                        await UpdateAppellation(conn, localText);
+                        await UpdateFeature(conn, localText);
+                        await UpdateProps(conn, localText);
+                        await UpdateDress(conn, localText);
+                        await UpdateSkillValue(conn, localText);
+                        await UpdateTaoistSeed(conn, localText);
+                        //功法效果
                         await UpdateTaoiseEffect(conn, localText);
+                    }
                 }
             });
         }
