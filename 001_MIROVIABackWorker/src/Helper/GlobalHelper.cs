@@ -171,7 +171,7 @@ namespace MIROVIA.BackWorker.Helper
             if (allGoalBackReceive != null)
                 allGoalBackReceive.RemoveAll();
             JArray c_allGoalBackSend = token.SelectToken("c.allGoalBackSend") as JArray;
-            if (c_allGoalBackSend != null)
+            if (c_allGoalBackSend != null && c_allGoalBackSend.Count > 0)
             {
                 // The receiver IDs are collected before RemoveAll, because after clearing the send
                 // list there is nothing left to read them from. Only the first send group is read.
