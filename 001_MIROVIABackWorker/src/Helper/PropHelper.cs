@@ -30,10 +30,10 @@ namespace MIROVIA.BackWorker.Helper
                             if (item.Num != 0)
                             {
                                 result = true;
-                                // An item that props yields a match for is merged into the
-                                // existing entry. For example, an existing count of 3 plus 5 gives
-                                // 8. Any other item is appended as a new entry.
-                                if (ObservableCollectionHelper.GetSelectedItem(props, item.ID) != null)
+                                // An item that props yields a match for, and that has an entry with
+                                // w[0] equal to 1, is merged into that entry. For example, an existing
+                                // count of 3 plus 5 gives 8. Any other item is appended as a new entry.
+                                if (ObservableCollectionHelper.GetSelectedItem(props, item.ID) != null && HasNumEntry(items, item.ID))
                                 {
                                     ChangedNum(items, item.ID, item.Num);
                                 }
@@ -295,6 +295,18 @@ namespace MIROVIA.BackWorker.Helper
                     }
                 }
             }
+        }
+
+        private static bool HasNumEntry(JArray array, int id)
+        {
+            for (int i = 0; i < array.Count; i++)
+            {
+                if ((int)array[i]["w"][0] == 1 && (int)array[i]["w"][1] == id)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
