@@ -524,7 +524,7 @@ namespace MIROVIA.BackWorker.Helper
                         {
                             if (reader.Read())
                             {
-                                role.AgeMax = role.AgeMax * 12 + GetAgeMax(conn, (int)obj, Tools.GetGradeID(role.Grade.ID));
+                                role.AgeMax = (role.AgeMax * 12 + GetAgeMax(conn, Tools.GetGradeID((int)obj), Tools.GetGradeID(role.Grade.ID))) / 12;
                                 role.AbilityPoint += reader.GetInt32(1);
                                 role.Attack += reader.GetInt32(2);
                                 role.Defense += reader.GetInt32(3);
@@ -1111,7 +1111,7 @@ namespace MIROVIA.BackWorker.Helper
             {
                 for(var i= 0; i < jobj.Count(); i++)
                 {
-                    var item = jobj.First as JProperty;
+                    var item = jobj.Children().ElementAt(i) as JProperty;
                     if (Tools.HasVelue(conn, "Fate", (int)item.Value["luck"]))
                     {
                         item.Remove();
