@@ -137,7 +137,7 @@ namespace MIROVIA.BackWorker.Helper {
                 }
                 if (selectRoleToken != null
                     && selectRoleToken.SelectToken("x.p") is JArray selectMaster) {
-                    GlobalHelper.ClearJArray(selectMaster, rootRole.UUID);
+                    GlobalHelper.Remove(selectMaster, rootRole.UUID);
                 }
             });
         }
