@@ -138,12 +138,13 @@ namespace MIROVIA.BLL
                     decBy = 10;
                 }
 
+                decRet = decBillMoney * 100;
                 if (nZeroType == Convert.ToInt32(HTZeroTpye.ZeroUp)
-                    && (decBillMoney % decBy) > 0)
+                    && (decRet % decBy) > 0)
                 {
-                    decRet = decBillMoney + decBy;
+                    decRet = decRet + decBy;
                 }
-                decRet = Convert.ToInt32(decRet / decBy) * decBy / (decimal)100;
+                decRet = Math.Truncate(decRet / decBy) * decBy / (decimal)100;
             }
 
             // The return value is a discount amount, not the rounded bill. Callers subtract it
