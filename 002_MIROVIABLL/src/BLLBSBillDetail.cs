@@ -312,11 +312,11 @@ namespace MIROVIA.BLL
                     throw new Exception("不支持此类型反结账");
                 }
 
-                // The result of the delete is not checked. The scope completes either way once the
-                // module's reversal has succeeded.
-                dal.Delete(model);
-
-                ts.Complete();
+                // The scope completes only when the data layer reports the detail deleted.
+                if (dal.Delete(model))
+                {
+                    ts.Complete();
+                }
             }
         }
         #endregion
@@ -326,8 +326,8 @@ namespace MIROVIA.BLL
         #region CanCheckOut - 验证
         /// <summary>
         /// Rejects checkout by throwing. Returning normally means checkout may proceed. Only lease,
-        /// hand card and ticket bills have real checks. HRCardDeposit and HRCardDepositOut are not
-        /// listed, so they reach the throw.
+        /// hand card and ticket bills have real checks. HRCardDeposit and HRCardDepositOut pass
+        /// without a check.
         /// </summary>
         public void CanCheckOut(BSBillDetailInfo model)
         {
@@ -353,7 +353,9 @@ namespace MIROVIA.BLL
                 || model.BillType == Convert.ToInt32(HTBillType.TrainSignBack)
                 || model.BillType == Convert.ToInt32(HTBillType.HREmpCardBill)
                 || model.BillType == Convert.ToInt32(HTBillType.BSOtherInPay)
-                || model.BillType == Convert.ToInt32(HTBillType.BSOtherOutPay))
+                || model.BillType == Convert.ToInt32(HTBillType.BSOtherOutPay)
+                || model.BillType == Convert.ToInt32(HTBillType.HRCardDeposit)
+                || model.BillType == Convert.ToInt32(HTBillType.HRCardDepositOut))
             {
                 //无需验证
             }
