@@ -101,8 +101,18 @@ namespace MIROVIA.BLL
                         + "]成功！";
                 _logBLL.Add(strLogText, HTLogType.其它, model.SysID.ToString());
 
-                // Update and Delete change only the invoice row; the amount copied to the bill
-                // master in Add is left as it was.
+                // Update and Delete keep the amount copied to the bill master in Add in step
+                // with the invoice row.
+                BLLBSBillMaster _BLLMaster = BLLBSBillMaster.GetInstance();
+                BSBillMasterInfo modelInfo = _BLLMaster.GetModel(model.BillRecordNo);
+                if (modelInfo != null)
+                {
+                    modelInfo.InvoiceValue = model.InvoiceValue;
+                    modelInfo.ModifyBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
+                    modelInfo.ModifyDay = DateTime.Now;
+                    _BLLMaster.Update(modelInfo);
+                }
+
                 bResult = dal.Update(model);
                 if (bResult)
                 {
@@ -142,6 +152,15 @@ namespace MIROVIA.BLL
                 bResult = dal.Delete(model);
                 if (bResult)
                 {
+                    BLLBSBillMaster _BLLMaster = BLLBSBillMaster.GetInstance();
+                    BSBillMasterInfo modelInfo = _BLLMaster.GetModel(model.BillRecordNo);
+                    if (modelInfo != null)
+                    {
+                        modelInfo.InvoiceValue = 0;
+                        modelInfo.ModifyBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
+                        modelInfo.ModifyDay = DateTime.Now;
+                        _BLLMaster.Update(modelInfo);
+                    }
                     _TS.Complete();
                 }
             }
