@@ -132,7 +132,7 @@ namespace MIROVIA.BLL
         /// <param name="nMinute">分钟数</param>
         public void DeleteQRCode(int nMinute)
         {
-            dal.DeleteQRCode(2);
+            dal.DeleteQRCode(nMinute);
         }
 
         #endregion
