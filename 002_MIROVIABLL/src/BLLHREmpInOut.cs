@@ -814,6 +814,10 @@ namespace MIROVIA.BLL
                 {
                     throw new Exception("反结账数据不存在！");
                 }
+                if (modelInOut.IsActive == false)
+                {
+                    throw new Exception("该数据已反结账或为反结账数据，不可反结账！");
+                }
 
                 // The reversal needs the member's current account for this app, because the before
                 // and after values are taken from it.
