@@ -66,6 +66,11 @@ namespace MIROVIA.BLL
                 {
                     throw new Exception("此单不是销售数据，不可反结账！");
                 }
+                // A sale already marked inactive has been reversed before.
+                if (infoInOut.IsActive == false)
+                {
+                    throw new Exception("此单已反结账，不可重复反结账！");
+                }
                 // The new movement is recorded as a return (退货) rather than an inbound entry, so
                 // reports can tell a reversal apart from fresh stock.
                 int nNewInOutType = Convert.ToInt32(HTStorageInOutType.退货);
