@@ -60,7 +60,7 @@ namespace MIROVIA.BLL
             int nIndex = 0;
             DirectoryInfo info = new DirectoryInfo(strFilePath);
             // Passing the root path length lets every level strip the same prefix from full paths.
-            this.CreateVer(model, info, info.FullName.Length, ref nIndex);
+            this.CreateVer(model, info, info.FullName.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar).Length, ref nIndex);
         }
 
         /// <summary>
