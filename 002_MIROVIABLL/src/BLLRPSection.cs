@@ -299,8 +299,8 @@ namespace MIROVIA.BLL
                     modelField.FieldAlias = strColumnName;
                     modelField.FieldName = strColumnName;
                     // The mapping compares the CLR type name, e.g. "DateTime", "Int32" or
-                    // "Decimal". Only the DateTime and Decimal comparisons can match CLR names;
-                    // "char" matches Char and "int" matches no CLR type name.
+                    // "Decimal". The DateTime, Int32 and Decimal comparisons match CLR names;
+                    // "char" matches Char.
                     if (dc.DataType.Name.ToUpper() == "DateTime".ToUpper())
                     {
                         modelField.FieldType = Convert.ToInt32(HTDataFieldType.DateTime);
@@ -309,7 +309,7 @@ namespace MIROVIA.BLL
                     {
                         modelField.FieldType = Convert.ToInt32(HTDataFieldType.Varchar);
                     }
-                    else if (dc.DataType.Name.ToUpper() == "int".ToUpper())
+                    else if (dc.DataType.Name.ToUpper() == "Int32".ToUpper())
                     {
                         modelField.FieldType = Convert.ToInt32(HTDataFieldType.Int);
                     }
@@ -319,9 +319,9 @@ namespace MIROVIA.BLL
                     }
                     else
                     {
-                        // Any type not matched above, including String and Int32, is stored as
-                        // DateTime.
-                        modelField.FieldType = Convert.ToInt32(HTDataFieldType.DateTime);
+                        // Any type not matched above, including String, is stored as
+                        // Varchar.
+                        modelField.FieldType = Convert.ToInt32(HTDataFieldType.Varchar);
                     }
                     modelField.Section = model.SysID;
                     modelField.SectionName = model.SectionName;
