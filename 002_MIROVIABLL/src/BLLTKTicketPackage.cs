@@ -950,9 +950,13 @@ namespace MIROVIA.BLL
             {
                 throw new Exception("套票错误");
             }
+            if (modelPackage.OwnerEmp != modelWxEmp.SysID)
+            {
+                throw new Exception("套票错误");
+            }
             // The remaining-count check and the expiry check run before the transaction, against a
-            // copy read outside it. Two concurrent uses of the same package can both pass this
-            // check. Each then writes CurrNum from its own copy.
+            // copy read outside it. The package is read and its count checked again inside the
+            // transaction below, and the counts written back come from that copy.
             if (modelPackage.CurrNum <= 0)
             {
                 throw new Exception("套票已用完");
@@ -973,6 +977,16 @@ namespace MIROVIA.BLL
             // calls use Required scopes, so they join this one instead of committing on their own.
             using (TransactionScope tt = new TransactionScope(TransactionScopeOption.Required))
             {
+                modelPackage = _BLLPackage.GetModel(ticketPackageSysID);
+                if (modelPackage == null)
+                {
+                    throw new Exception("套票错误");
+                }
+                if (modelPackage.CurrNum <= 0)
+                {
+                    throw new Exception("套票已用完");
+                }
+
                 //自动生成消费编号
                 strTicketNO = _BLLBill.AutoTicketNo(modelPackage.Ticket);
 
