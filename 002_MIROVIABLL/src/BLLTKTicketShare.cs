@@ -55,6 +55,8 @@ namespace MIROVIA.BLL
         /// <summary>“分赠”工作单例。</summary>
         private static BLLTKTicketShare _BLLObject = null;
         private static object _objLock = new object();
+        /// <summary>分赠与领取的余额读取、检查与写入串行执行。</summary>
+        private static readonly object _shareLock = new object();
 
         /// <summary>
         /// “操作日志”工作类
@@ -881,6 +883,8 @@ namespace MIROVIA.BLL
                 //未设置
                 throw new Exception("系统应用错误");
             }
+            lock (_shareLock)
+            {
             //1.2、获得会员应用
             HREmpAppInfo empApp = _BLLHREmpApp.GetModelByEmpApp(empSysID.Value, appInfo.SysID);
 
@@ -896,8 +900,8 @@ namespace MIROVIA.BLL
             // The shares are multiplied as decimal, not int, so the total cannot overflow int.
             // Example: 3 shares of 2 tickets each need 6 from the balance.
             decimal nNeed = (decimal)nShareNum * nShareQuantity;
-            // The check runs against the balance read before the transaction opens. The deduction
-            // below subtracts from that same in-memory value.
+            // The check runs against the balance read before the transaction opens, under
+            // _shareLock. The deduction below subtracts from that same in-memory value.
             if (nNeed > empApp.CurrValue)
             {
                 throw new Exception("超出分赠额度" + empApp.CurrValue.ToString("0"));
@@ -1037,6 +1041,7 @@ namespace MIROVIA.BLL
             }
 
             return model;
+            }
         }
 
         /// <summary>
@@ -1063,6 +1068,8 @@ namespace MIROVIA.BLL
                 throw new Exception("微会员错误");
             }
 
+            lock (_shareLock)
+            {
             //2、检查分赠
             TKTicketShareInfo shareInfo = _BLLTKTicketShare.GetModel(ticketShareSysID);
             if (shareInfo == null)
@@ -1071,7 +1078,7 @@ namespace MIROVIA.BLL
             }
 
             // This rejects the claim once every share has been taken. ReceiveNum is read outside
-            // the transaction, so the check and the increment below are separate steps.
+            // the transaction; _shareLock keeps this check and the increment below together.
             if (shareInfo.ShareNum <= shareInfo.ReceiveNum)
             {
                 throw new Exception("已领取完毕");
@@ -1202,6 +1209,7 @@ namespace MIROVIA.BLL
             }
 
             return packageInfo;
+            }
 
         }
 
