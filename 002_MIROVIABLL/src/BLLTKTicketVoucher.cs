@@ -48,7 +48,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public void VerifyData(TKTicketVoucherInfo model)
         {
-            string strNoExists = "";
+            string strNoExists = model.InvalidNo ?? "";
 
             List<string> arrNoExists = new List<string>();
             string strTicketNo = "";
