@@ -135,8 +135,10 @@ namespace MIROVIA.BLL
                 // For example, 120 is logged as "120.00".
                 _BLLLog.Add(strLog, HTLogType.Financial, signmodel.SysID.ToString());
                 //4.删除报名对象
-                dal.Delete(signmodel);
-                oTS.Complete();
+                if (dal.Delete(signmodel))
+                {
+                    oTS.Complete();
+                }
             }
         }        
         /// <summary>
@@ -202,13 +204,13 @@ namespace MIROVIA.BLL
                 return false;
             }
 
-            // This holiday rule reads IsAllNotHoliday and IsAllHoliday, the same flags used by the
-            // first slot.
-            if (model.IsAllNotHoliday && bHoliday)
+            // This holiday rule reads IsAllNotHoliday1 and IsAllHoliday1, the second slot's own
+            // flags.
+            if (model.IsAllNotHoliday1 && bHoliday)
             {
                 return false;
             }
-            if (model.IsAllHoliday && !bHoliday)
+            if (model.IsAllHoliday1 && !bHoliday)
             {
                 return false;
             }
