@@ -110,9 +110,11 @@ namespace MIROVIA.BLL
 
                 // Deletes directly through the data layer rather than this class's Delete, so no
                 // separate deletion log is written; the reversal log above stands for both steps.
-                // Its return value is not checked, and the scope completes whatever it is.
-                dal.Delete(model);
-                ts.Complete();
+                // The scope completes only when the data layer reports the row deleted.
+                if (dal.Delete(model))
+                {
+                    ts.Complete();
+                }
             }
         }
 
