@@ -790,12 +790,11 @@ namespace MIROVIA.BLL
         {
             // Picks the first cached rule that matches incoming text, case-insensitively through
             // ToUpper. A Normal rule needs the whole stored text to equal the incoming text. A
-            // Like rule matches when the stored text contains the incoming text, not the other way
-            // round. So stored "OPENING HOURS" answers "hours", while stored "HOURS" does not
-            // answer "opening hours". Rules are tried in the order the cached list returns them,
+            // Like rule matches when the incoming text contains the stored text. So stored
+            // "HOURS" answers "opening hours". Rules are tried in the order the cached list returns them,
             // so an earlier Like rule can shadow a later exact one. A null strText, or a Text rule
             // with a null RequestText, throws here.
-            return GetModelAllWithCache().FirstOrDefault(a => a.RequestType == Convert.ToInt32(HTWXRequestType.Text) && ((a.RequestTextType == Convert.ToInt32(HTWXRequestTextType.Normal) && a.RequestText.ToUpper() == strText.ToUpper()) || (a.RequestTextType == Convert.ToInt32(HTWXRequestTextType.Like) && a.RequestText.ToUpper().Contains(strText.ToUpper()))));
+            return GetModelAllWithCache().FirstOrDefault(a => a.RequestType == Convert.ToInt32(HTWXRequestType.Text) && ((a.RequestTextType == Convert.ToInt32(HTWXRequestTextType.Normal) && a.RequestText.ToUpper() == strText.ToUpper()) || (a.RequestTextType == Convert.ToInt32(HTWXRequestTextType.Like) && strText.ToUpper().Contains(a.RequestText.ToUpper()))));
         }
         #endregion
 
