@@ -210,9 +210,9 @@ namespace MIROVIA.Controls
         public virtual void UpdateData(int nCode, object objValue = null, List<object> sender = null) 
         {
             // sender must not be null here, because only NoticeTo starts the list. The call stops
-            // when this Name is already in the chain after its first entry, so a notice that loops
+            // when this Name is already anywhere in the chain, so a notice that loops
             // back ends.
-            if(sender.IndexOf(this.Name)>0)
+            if(sender.IndexOf(this.Name)>=0)
             {//发送者原路返回时，停止发送
                 return;
             }
