@@ -24,9 +24,13 @@ namespace MIROVIA.Controls
         }
         public virtual void UpdateData(int nCode, object objValue = null, List<object> sender = null)
         {
-            // sender must not be null here. The call stops when the chain already holds this Name
-            // after its first entry.
-            if (sender.IndexOf(this.Name) > 0)
+            // A null sender starts a new chain. The call stops when the chain already holds this Name,
+            // so a notice that loops back to its originator ends.
+            if (sender == null)
+            {
+                sender = new List<object>();
+            }
+            if (sender.IndexOf(this.Name) >= 0)
             {//发送者原路返回时，停止发送
                 return;
             }
