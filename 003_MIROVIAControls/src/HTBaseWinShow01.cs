@@ -80,6 +80,7 @@ namespace MIROVIA.Controls
         private void MouseDownMoveWindow(object sender, MouseEventArgs e)
         {
             //移动窗体
+            if (e.Button != MouseButtons.Left) return;
             ReleaseCapture();
             // 0xF010 + 0x0002 asks Windows to start its own move loop as if the caption were
             // grabbed. Capture is released first so that loop can take over the mouse.
