@@ -38,6 +38,7 @@ namespace MIROVIA.Controls
         }
         private void MouseDownMoveWindow(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             // Release the mouse capture held by the control under the cursor, then send a
             // caption-move command so Windows runs its own drag loop on this borderless form.
             ReleaseCapture();
