@@ -61,6 +61,10 @@ namespace MIROVIA.Controls
         {
             // Capture must be released first, or the control keeps the mouse and the system move
             // loop gets no input.
+            if (e.Button != MouseButtons.Left)
+            {
+                return;
+            }
             ReleaseCapture();
             // SC_MOVE + HTCAPTION gives 0xF012, the system move command sent as if from the
             // caption. Because the form has no border, this lets the OS drag the window from the
@@ -135,7 +139,7 @@ namespace MIROVIA.Controls
             // A double click does not start a drag.
             if (e.Clicks < 2)  //非鼠标双击
             {
-                if (e.Button == MouseButtons.Left && e.RowIndex >= 0)   //鼠标左键
+                if (e.Button == MouseButtons.Left && e.RowIndex >= 0 && !this.htDataGridView1.Rows[e.RowIndex].IsNewRow)   //鼠标左键
                 {
                     this.htDataGridView1.DoDragDrop(this.htDataGridView1.Rows[e.RowIndex], DragDropEffects.Move);  //转移
                 }
@@ -147,7 +151,7 @@ namespace MIROVIA.Controls
             // RectangleToScreen.
             int rowIndex = this.GetRowFromPoint(e.X, e.Y);         //对于拖动后目标行的获取
             // A drop on the header or empty area is ignored.
-            if (rowIndex < 0)
+            if (rowIndex < 0 || this.htDataGridView1.Rows[rowIndex].IsNewRow)
             {
                 return;
             }
@@ -197,6 +201,10 @@ namespace MIROVIA.Controls
         {
             // Needs a selected row. With several selected, only the first one in SelectedRows
             // moves.
+            if (htDataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int index = htDataGridView1.SelectedRows[0].Index;
             if (index > 0)
             {
@@ -207,6 +215,10 @@ namespace MIROVIA.Controls
         //下移
         private void htButtonNormalDown_Click(object sender, EventArgs e)
         {
+            if (htDataGridView1.SelectedRows.Count == 0)
+            {
+                return;
+            }
             int index = htDataGridView1.SelectedRows[0].Index;
             if (index < htDataGridView1.Rows.Count - 1)
             {
