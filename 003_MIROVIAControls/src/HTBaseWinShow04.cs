@@ -73,6 +73,7 @@ namespace MIROVIA.Controls
         /// 移动窗口事件
         private void MouseDownMoveWindow(object sender, MouseEventArgs e)
         {
+            if (e.Button != MouseButtons.Left) return;
             ReleaseCapture();
             // The capture must be released first or the system move loop can't take the mouse.
             // 0xF010 + 0x0002 = 0xF012 asks Windows to move the window as if its caption were
