@@ -195,6 +195,7 @@ namespace MIROVIA.Controls
                                                     Padding.Top,                                                    // Y
                                                     rectClient.Width - Padding.Left - Padding.Right,                // Width
                                                     rectClient.Height - Padding.Top - Padding.Bottom);              // Height
+                g.Dispose();
                 return;
             }
             // 临时保存计算Y坐标
@@ -289,8 +290,8 @@ namespace MIROVIA.Controls
                 // 计算图片区域大小
                 sizeDraw = ZoomImage(m_rectImg.Width, m_rectImg.Height, m_imgMain.Width, m_imgMain.Height);
                 // 重计算文字区域及图片区域
-                                m_rectText = new Rectangle(m_rectText.Left, m_rectText.Top - (m_rectImg.Height - sizeDraw.Height),
-                                                     m_rectText.Width, m_rectText.Height+(m_rectImg.Height-sizeDraw.Height));
+                                m_rectText = new Rectangle(m_rectText.Left, m_rectText.Top - (m_rectImg.Height - sizeDraw.Height) / 2,
+                                                     m_rectText.Width, m_rectText.Height+(m_rectImg.Height-sizeDraw.Height) / 2);
                 m_rectImg = new Rectangle(m_rectImg.Left + (m_rectImg.Width - sizeDraw.Width) / 2,
                                                     m_rectImg.Top + (m_rectImg.Height - sizeDraw.Height) / 2,
                                                     sizeDraw.Width, sizeDraw.Height);
@@ -347,6 +348,7 @@ namespace MIROVIA.Controls
             // OnClick, so icon and click target stay in step. It is m_szStatusImgSize big, sits at
             // the top, and its x is the image width less the icon width.
             m_rectStatusImg=new Rectangle(m_rectImg.Width-m_szStatusImgSize.Width,0,m_szStatusImgSize.Width,m_szStatusImgSize.Height);
+            g.Dispose();
         }
         /// <summary>
         /// 等比,返回最大图片
