@@ -446,7 +446,7 @@ namespace MIROVIA.Controls
                 ptLocation = new Point(0, m_listButton.Count);
             }
 
-            return AddButton(strSysID, strText, null, 0, 0);
+            return AddButton(strSysID, strText, null, ptLocation.X, ptLocation.Y);
         }
 
         /// <summary>
@@ -468,7 +468,7 @@ namespace MIROVIA.Controls
                 ptLocation = new Point(0, m_listButton.Count);
             }
 
-            return AddButton(strSysID, "", imgMain, 0, 0);
+            return AddButton(strSysID, "", imgMain, ptLocation.X, ptLocation.Y);
         }
 
         /// <summary>
