@@ -647,6 +647,7 @@ namespace MIROVIA.DALSQL
                 // query repeats just the status filter.
                 strSQL.Append(" " + strWhere);
             }
+            strSQL.Append(" Order By RowIndex ");
             strSQL.Append(") TabA ");
             strSQL.Append(GetWhereSQL());
             strSQL.Append(" And " + GetTableName() + ".SysID = TabA.SysID ");
