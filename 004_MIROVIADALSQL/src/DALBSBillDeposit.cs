@@ -469,8 +469,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strWhere = new StringBuilder();
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> sqlParameters = new List<SqlParameter>();
-            // The sort list must produce a non-empty sort here, because the paged query cannot run
-            // without one.
+            // An empty sort list makes the paged query fall back to the default InOutTime order.
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, sqlParameters);
 
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), sqlParameters.ToArray());
@@ -537,15 +536,16 @@ namespace MIROVIA.DALSQL
             // the outer filter drops the earlier pages, so nPageIndex is 1-based. For example,
             // page 3 with size 20 gives Top 60 and RowIndex > 40, which returns rows 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here. Unlike the unpaged
-            // query, there is no default to fall back on.
-            strSql.Append(" BS_BillDeposit.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to the default
+            // InOutTime order, as in the unpaged query.
+            strSql.Append(" BS_BillDeposit.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the enabled-status filter because it joins BS_BillDeposit a
             // second time, against the page's SysIDs in TabA.
