@@ -503,15 +503,16 @@ namespace MIROVIA.DALSQL
             // keeps those whose RowIndex is above (nPageIndex-1)*nPageSize. With page 3 and size
             // 20 that is Top 60, then RowIndex 41 to 60. nPageIndex is 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed straight into Over(Order By ...), so it must not be empty here;
-            // unlike the unpaged overload, this one has no default order.
-            strSql.Append(" BS_BillInvoice.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed straight into Over(Order By ...); when it is empty, the same
+            // default order as the unpaged overload is used.
+            strSql.Append(" BS_BillInvoice.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // TabA is joined through the comma in the From list, with the join condition added
             // here after the status filter.
