@@ -523,15 +523,16 @@ namespace MIROVIA.DALSQL
             // then keeps only those past the previous pages. For example, page 3 with size 20
             // selects Top 60 and keeps RowIndex 41 to 60. nPageIndex counts from 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort has to be a non-empty sort expression here.
-            // The default order from GetOrderSQL is not used on this path.
-            strSql.Append(" BS_BillLog.SysID ," + "Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so the default order from GetOrderSQL is used when
+            // strSort is empty.
+            strSql.Append(" BS_BillLog.SysID ," + "Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query applies the join and Normal-status filter again, because it reads
