@@ -837,15 +837,16 @@ namespace MIROVIA.DALSQL
             // This is paging on a 1-based page index. For page 3 with a page size of 20, the inner
             // query takes the first 60 rows, and the outer filter keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort must name at least one column, because Row_Number needs an Order By. The
+            // Row_Number needs an Order By, so an empty strSort falls back to newest payment first. The
             // same ordering decides both which rows fall inside Top and how RowIndex is numbered.
-            strSql.Append(" BS_BillPay.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" BS_BillPay.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "BS_BillPay.PayTime Desc") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The base conditions are applied again on the outer level. This is because the outer
             // From re-joins the full row set, and the match on TabA.SysID alone would not filter
@@ -1198,8 +1199,8 @@ namespace MIROVIA.DALSQL
         /// <returns> List</returns>
         public List<HTSortField> GetSortField()
         {
-            // PayTime is the only sortable field offered, which suits the paged query, since that
-            // query needs a non-empty sort.
+            // PayTime is the only sortable field offered, which matches the paged query's default
+            // ordering.
             return new List<HTSortField>()
             {
                 new HTSortField("PayTime","BS_BillPay.PayTime","收银时间"),
@@ -1300,8 +1301,8 @@ namespace MIROVIA.DALSQL
         private string GetOrderSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // This default order applies only to the unpaged lists. The paged query always orders
-            // by the caller's sort.
+            // This default order applies only to the unpaged lists. The paged query orders by the
+            // caller's sort, or by PayTime descending when none is given.
             strSql.Append(" Order By BS_BillPay.PayTime Desc ");
             return strSql.ToString();
         }
