@@ -519,17 +519,19 @@ namespace MIROVIA.DALSQL
 
             //分页SQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString() );
-            // Row_Number numbers the filtered rows in the caller's sort order, and Top keeps only
+            // Row_Number numbers the filtered rows in the caller's sort order (or the default order
+            // when none is given), and Top keeps only
             // the first nPageIndex * nPageSize of them. nPageIndex counts from 1. For example,
             // page 3 with size 20 keeps the first 60 rows here, and the outer filter keeps rows 41
             // to 60.
-            strSql.Append(" BS_BillSpecialEvt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" BS_BillSpecialEvt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query repeats the join to BS_BillMaster and the Active filter, because its
