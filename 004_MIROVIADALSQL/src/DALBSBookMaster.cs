@@ -555,6 +555,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query filters RowStatus again and joins the old-style comma list to TabA
@@ -703,7 +704,7 @@ namespace MIROVIA.DALSQL
             // The first name is the key used by the screens and the second is the column put into
             // SQL, so the second must keep the BS_BookMaster prefix the query builders use.
             list.Add(new HTQueryField("CreateDay", "BS_BookMaster.CreateDay", HTQueryFieldType.Date, "操作时间", "yyyy-MM-dd"));
-            list.Add(new HTQueryField("CreateBy", "BS_BookMaster.CreateBy", HTQueryFieldType.Date, "操作员", "yyyy-MM-dd"));
+            list.Add(new HTQueryField("CreateBy", "BS_BookMaster.CreateBy", HTQueryFieldType.Char, "操作员", ""));
             list.Add(new HTQueryField("RecordNo", "BS_BookMaster.RecordNo", HTQueryFieldType.Char, "单据号", ""));
             list.Add(new HTQueryField("Computer", "BS_BookMaster.Computer", HTQueryFieldType.Char, "计算机", ""));
             list.Add(new HTQueryField("Remark", "BS_BookMaster.Remark", HTQueryFieldType.Char, "备注", ""));
