@@ -461,15 +461,16 @@ namespace MIROVIA.DALSQL
             //用SQL语句分页
             strSql.Append(" ," + "( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" GL_PayVoucher.SysID ");
-            // Row_Number needs an Order By, so this overload expects a non-empty strSort. The
+            // Row_Number needs an Order By, so an empty strSort falls back to the default order. The
             // numbering, and so the page contents, follow that sort.
-            strSql.Append("," + "Row_Number() Over (" + " Order By " + strSort + " ) As RowIndex ");
+            strSql.Append("," + "Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             // The inner select is joined to the outer tables by comma, so the fixed join and
             // status filter are repeated for the outer rows.
             strSql.Append(" ) TabA ");
