@@ -503,15 +503,16 @@ namespace MIROVIA.DALSQL
             // nPageIndex = 3 and nPageSize = 20 it keeps 60 rows, numbered 1 to 60 by Row_Number.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" GL_PayVoucherDetail.SysID ");
-            // strSort is placed straight into Over ( Order By ... ), so it must be non-empty here;
-            // unlike the unpaged list there is no fallback to the fixed order.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed straight into Over ( Order By ... ); like the unpaged list, an
+            // empty sort falls back to the fixed order.
+            strSql.Append(" ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the fixed joins and the Normal status filter because the
             // outer From lists the three tables again next to TabA.
