@@ -459,13 +459,14 @@ namespace MIROVIA.DALSQL
             // selects the top 60 and keeps RowIndex 41 to 60. nPageIndex therefore counts from 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" GL_PricePlanDetail.SysID ");
-            // Row_Number needs an Order By, so strSort must not be empty here. Unlike the unpaged
-            // list, this overload has no fallback to GetOrderSQL.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged list.
+            strSql.Append(" ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
                 strSql.Append(" " + strWhere);
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query applies the join and active-row filter again because the outer From
             // lists all four tables a second time. Without it the outer rows would not be tied to
