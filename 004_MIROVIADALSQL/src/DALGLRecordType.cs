@@ -658,14 +658,15 @@ namespace MIROVIA.DALSQL
             //分页
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Row_Number takes its order from strSort, so the page contents depend on the caller's
-            // sort. Unlike the unpaged list, there is no ShowIndex default here.
-            strSql.Append(" GL_RecordType.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // sort. As in the unpaged list, an empty sort falls back to ShowIndex.
+            strSql.Append(" GL_RecordType.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "GL_RecordType.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins the table to TabA on SysID. The RowStatus filter is repeated
             // so the outer rows match the inner Normal-only set.
