@@ -334,7 +334,11 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> lsPara = new List<SqlParameter>();
 
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, lsPara);
-            // An empty sort list gives an empty strSort, which the paged query cannot use.
+            // An empty sort list falls back to the default order, as the paged query needs one.
+            if (strSort.ToString().Trim() == "")
+            {
+                strSort.Append(" GL_TimeSection.ShowIndex ,GL_TimeSectionDay.SectionDay ");
+            }
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), lsPara.ToArray());
 
         }
@@ -414,6 +418,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and enabled-row filter so that the page rows get
             // their section name. strWhere is applied only inside the subquery, so its parameters
