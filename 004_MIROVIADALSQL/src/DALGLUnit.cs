@@ -544,9 +544,9 @@ namespace MIROVIA.DALSQL
             // 10, the inner query keeps the first 30 rows by strSort and the outer one keeps
             // RowIndex 21 to 30. Pages are counted from 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an ordering, so strSort must hold a non-empty Order By expression
-            // here. Unlike the unpaged list, no default of ShowIndex is applied.
-            strSql.Append(" GL_Unit.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an ordering, so an empty strSort falls back to ShowIndex, as in
+            // the unpaged list.
+            strSql.Append(" GL_Unit.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "GL_Unit.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The inner query filters on RowStatus and on strWhere, so the ranking counts only
             // matching enabled rows. The outer Where at the next GetWhereSQL then joins back to
@@ -556,6 +556,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             strSql.Append(GetWhereSQL());
