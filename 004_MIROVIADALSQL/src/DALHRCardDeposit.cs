@@ -607,15 +607,16 @@ namespace MIROVIA.DALSQL
             // SysID and drops the earlier pages. For example, page 3 with size 20 takes Top 60 and
             // keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			// strSort must not be empty, because Row_Number() needs an Order By. nPageIndex is
-			// 1-based.
-			strSql.Append(" HR_CardDeposit.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// Row_Number() needs an Order By, so an empty strSort falls back to GetOrderSQL.
+			// nPageIndex is 1-based.
+			strSql.Append(" HR_CardDeposit.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and status conditions because it reads the tables a
             // second time, outside the numbered subquery.
