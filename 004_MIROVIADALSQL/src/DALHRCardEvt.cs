@@ -169,7 +169,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.DevMacAddr.ToString() != "")
+            if (!string.IsNullOrEmpty(model.DevMacAddr))
             {
                 parameters[nIndex++].Value = model.DevMacAddr;
             }
@@ -201,7 +201,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.Computer.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Computer))
             {
                 parameters[nIndex++].Value = model.Computer;
             }
@@ -209,7 +209,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.ComputerIP.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ComputerIP))
             {
                 parameters[nIndex++].Value = model.ComputerIP;
             }
@@ -217,7 +217,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.CreateBy.ToString() != "")
+            if (!string.IsNullOrEmpty(model.CreateBy))
             {
                 parameters[nIndex++].Value = model.CreateBy;
             }
@@ -225,7 +225,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.ModifyBy.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ModifyBy))
             {
                 parameters[nIndex++].Value = model.ModifyBy;
             }
@@ -233,7 +233,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Remark))
             {
                 parameters[nIndex++].Value = model.Remark;
             }
@@ -626,9 +626,9 @@ namespace MIROVIA.DALSQL
             // rows a page, Top is 60 and RowIndex must exceed 40, so rows 41 to 60 come back.
             // nPageIndex starts at 1.
             strSqlPage.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must name at least one column here. Unlike
-            // the unpaged list, there is no fallback to the default EvtTime order.
-            strSqlPage.Append(" HR_CardEvt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By. As in the unpaged list, an empty strSort falls back to
+            // the default EvtTime order.
+            strSqlPage.Append(" HR_CardEvt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "HR_CardEvt.EvtTime") + " ) As RowIndex ");
 
             strSqlPage.Append(GetFromSQL());
             strSqlPage.Append(GetWhereSQL());
@@ -637,6 +637,7 @@ namespace MIROVIA.DALSQL
             {
                 strSqlPage.Append(" " + strWhere);
             }
+            strSqlPage.Append(" Order By RowIndex ");
 
             // The derived table TabA is joined by a comma after the other tables, so the outer
             // Where below must repeat the join conditions and tie each event to its TabA row.
