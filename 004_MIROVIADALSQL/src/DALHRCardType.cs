@@ -476,15 +476,16 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so this overload needs a non-empty sort. The same
-            // ordering decides both which rows fall in the Top set and their page numbers.
-            strSql.Append(" HR_CardType.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty sort falls back to the default ShowIndex
+            // order. The same ordering decides both which rows fall in the Top set and their page numbers.
+            strSql.Append(" HR_CardType.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer Where repeats the Normal-status filter on the joined table before matching
             // it to TabA by SysID.
