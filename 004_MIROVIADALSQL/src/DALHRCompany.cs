@@ -442,15 +442,16 @@ namespace MIROVIA.DALSQL
             // Pages are numbered from 1. The inner query takes the first nPageIndex * nPageSize
             // ids in sort order; for page 3 of 20 that is the top 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so this method requires a non-empty sort expression;
-            // the sort also decides which rows fall on which page.
-            strSql.Append(" HR_Company.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty sort expression falls back to the default
+            // order; the sort also decides which rows fall on which page.
+            strSql.Append(" HR_Company.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query lists HR_Company, HR_CompanyType and TabA together, so the base
             // filter and the company-to-type join are repeated here to keep the result from
