@@ -94,8 +94,8 @@ namespace MIROVIA.DALSQL
             // Values are assigned by position, so these checks must stay in the same order as the
             // parameter array above.
             int nIndex = 0;
-            // Calling ToString on a null string property throws here, so CreateBy, ModifyBy,
-            // CompanyTypeName and Remark must be non-null.
+            // Null or empty CreateBy, ModifyBy, CompanyTypeName and Remark values are stored as
+            // DBNull.
             if (model.SysID.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.SysID;
@@ -104,7 +104,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.CompanyTypeName.ToString() != "")
+            if (model.CompanyTypeName != null && model.CompanyTypeName.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.CompanyTypeName;
             }
@@ -120,7 +120,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.CreateBy.ToString() != "")
+            if (model.CreateBy != null && model.CreateBy.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.CreateBy;
             }
@@ -128,7 +128,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.ModifyBy.ToString() != "")
+            if (model.ModifyBy != null && model.ModifyBy.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.ModifyBy;
             }
@@ -136,7 +136,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (model.Remark != null && model.Remark.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.Remark;
             }
@@ -185,7 +185,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.CompanyTypeName.ToString() != "")
+            if (model.CompanyTypeName != null && model.CompanyTypeName.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.CompanyTypeName;
             }
@@ -193,7 +193,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.ModifyBy.ToString() != "")
+            if (model.ModifyBy != null && model.ModifyBy.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.ModifyBy;
             }
@@ -201,7 +201,7 @@ namespace MIROVIA.DALSQL
             {
                 sqlParameters[nIndex++].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (model.Remark != null && model.Remark.ToString() != "")
             {
                 sqlParameters[nIndex++].Value = model.Remark;
             }
@@ -454,6 +454,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query is a comma join with TabA, so its join and page conditions follow
