@@ -656,15 +656,16 @@ namespace MIROVIA.DALSQL
             // 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort goes straight into Row_Number() Over ( Order By ... ), and an empty Order By
-            // there is a SQL syntax error. Unlike the unpaged overload, there is no fallback to
-            // GetOrderSQL, so callers must supply at least one sort field.
-            strSql.Append(" HR_Emp.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // there is a SQL syntax error, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged overload.
+            strSql.Append(" HR_Emp.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and RowStatus filter because HR_Emp and HR_EmpType
             // are listed again in the outer From. Without it the outer query would cross join
