@@ -636,15 +636,16 @@ namespace MIROVIA.DALSQL
 			// For example, page 3 of size 20 takes the top 60 and returns rows 41 to 60.
 			// nPageIndex is treated as starting at 1.
 			strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			// Row_Number needs an Order By, so strSort must not be empty here. This overload never
-			// falls back to GetOrderSQL the way the unpaged list does.
-			strSql.Append(" HR_EmpCard.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, the
+			// same way the unpaged list does.
+			strSql.Append(" HR_EmpCard.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
 			if (strWhere.Trim() != "")
 			{
 				strSql.Append(" " + strWhere);
 			}
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(" ) TabA ");
             // The outer query joins the full row back to TabA by SysID. Its Where clause must
             // start with GetWhereSQL, because the appended conditions begin with "And".
