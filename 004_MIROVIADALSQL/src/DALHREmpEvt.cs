@@ -552,9 +552,9 @@ namespace MIROVIA.DALSQL
             // Pages are numbered from 1. For example, page 3 with size 20 takes the top 60
             // numbered rows here, and the filter below keeps RowIndex 41 to 60.
             sb.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number's Over clause, which requires an Order By. The
-            // paged call therefore needs a non-empty sort; there is no default sort on this path.
-            sb.Append(" HR_EmpEvt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort goes straight into Row_Number's Over clause, which requires an Order By. An
+            // empty sort falls back to the default EvtTime order.
+            sb.Append(" HR_EmpEvt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             sb.Append(GetFromSQL());
             // The inner query applies the same joins, status filter and caller conditions, so row
             // numbers count only rows the page could show.
@@ -562,6 +562,7 @@ namespace MIROVIA.DALSQL
             // The caller's parameters are referenced only inside this inner query, and the same
             // array is sent with the whole statement.
             if (strWhere.Trim() != "") sb.Append(" " + strWhere);
+            sb.Append(" Order By RowIndex ");
             sb.Append(" ) TabA ");
             sb.Append(GetWhereSQL());
             // Joining back on SysID pulls the full column set for only the numbered rows.
