@@ -506,16 +506,17 @@ namespace MIROVIA.DALSQL
             // For example, page 3 with 20 rows per page gives Top 60 and RowIndex > 40, which
             // returns rows 41 to 60. nPageIndex therefore counts from 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // The row number is taken over strSort alone, so the sort text must name columns by
-            // table, as in HR_EmpTypeLimit.MaxValue. The outer query orders by RowIndex, so page
-            // order follows this sort.
-            strSql.Append(" HR_EmpTypeLimit.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // The row number is taken over strSort, or over SysID when strSort is empty, so the sort
+            // text must name columns by table, as in HR_EmpTypeLimit.MaxValue. The outer query
+            // orders by RowIndex, so page order follows this sort.
+            strSql.Append(" HR_EmpTypeLimit.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "HR_EmpTypeLimit.SysID") + " ) As RowIndex ");
             strSql.Append(this.GetFromSQL());
             strSql.Append(this.GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             // strWhere goes into the inner query only, so the filter and its parameters decide
             // which rows get numbered.
             strSql.Append(" ) TabA ");
