@@ -689,13 +689,14 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + ((nPageIndex) * nPageSize).ToString());
             // The inner Order By decides which rows fall on which page. The outer query then sorts
             // by RowIndex to return them in that same order.
-            strSql.Append(" Inv_StorageIn.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Inv_StorageIn.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageIn.MakeDay") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and RowStatus conditions and then joins on SysID to
             // the numbered set. The caller's filter lives only in the inner query.
