@@ -983,8 +983,8 @@ namespace MIROVIA.DALSQL
             // the page index.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort goes straight into the Over clause. Row_Number requires an Order By there,
-            // so this overload depends on the caller supplying a sort expression.
-            strSql.Append(" Inv_StorageInOut.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // so the default InOutTime order is used when the caller gives no sort.
+            strSql.Append(" Inv_StorageInOut.SysID ,Row_Number() Over ( " + (string.IsNullOrWhiteSpace(strSort) ? GetOrderSQL() : " Order By " + strSort) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The inner query repeats the same joins and status filter so its row numbers count
             // only rows the outer query can return.
@@ -993,6 +993,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer Where reopens the join between the three lookup tables and the movement
             // table. TabA is only joined on through the SysID condition that follows.
