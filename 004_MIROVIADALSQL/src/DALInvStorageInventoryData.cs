@@ -427,8 +427,8 @@ namespace MIROVIA.DALSQL
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> listSqlParameter = new List<SqlParameter>();
             // Uses the same Analyse call as the unpaged list, so one set of query and sort inputs
-            // gives matching pages. A null or empty listSort leaves strSort empty, which the paged
-            // SQL needs to be non-empty.
+            // gives matching pages. A null or empty listSort leaves strSort empty, and the paged
+            // SQL then numbers rows in goods number order.
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listSqlParameter);
 
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listSqlParameter.ToArray());
@@ -516,10 +516,9 @@ namespace MIROVIA.DALSQL
             // Page 1 returns RowIndex 1 to 20.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Inv_StorageInventoryData.SysID ");
-            // strSort is placed straight into Over ( Order By ... ), so it has to be a non-empty
-            // sort list. Unlike the unpaged list, this method has no default order to fall back
-            // on.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed straight into Over ( Order By ... ). When it is empty, rows are
+            // numbered in goods number order, like the unpaged list's default.
+            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -528,6 +527,7 @@ namespace MIROVIA.DALSQL
                 // through the SysID match with TabA.
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join conditions because it has its own comma-joined From
             // list. Without them, each item row would be paired with every sheet, warehouse and
