@@ -409,8 +409,8 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> listParameters = new List<SqlParameter>();
 
             DALQuerySort.Analyse(listQuery, listSort, sbSQL, sbSort, listParameters);
-            // When listSort is empty, sbSort stays empty and the paging query's Row_Number() has
-            // no order. Callers should always give at least one sort.
+            // When listSort is empty, sbSort stays empty and the paging query falls back to
+            // product number order.
             return GetModelList(nPageIndex, nPageSize, sbSQL.ToString(), sbSort.ToString(), listParameters.ToArray());
         }
 
@@ -466,13 +466,14 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Inv_StorageInventoryDetail.SysID ");
-            // strSort must not be empty, because Row_Number() needs an Order By list. The row
-            // numbers and the final order both come from it.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number() needs an Order By list, so an empty strSort falls back to product
+            // number order. The row numbers and the final order both come from it.
+            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
                 strSql.Append(" " + strWhere);
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query uses the same joins and the Enable filter again. Each inner SysID
             // must join back to its document, warehouse and product before it is returned.
