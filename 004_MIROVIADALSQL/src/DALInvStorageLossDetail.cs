@@ -557,10 +557,9 @@ namespace MIROVIA.DALSQL
             // nPageSize row ids are kept. Page 3 with a page size of 20 keeps rows 1 to 60.
             // nPageIndex starts at 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString() );
-            // strSort goes straight into Row_Number's Over clause. When it is empty the statement
-            // has no sort key, because the default GetOrderSQL is not used on this path. The
-            // caller's sort list must therefore produce at least one column.
-            strSql.Append(" Inv_StorageLossDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort goes straight into Row_Number's Over clause. When it is empty the goods
+            // number, the same default column as GetOrderSQL, is used as the sort key.
+            strSql.Append(" Inv_StorageLossDetail.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -569,6 +568,7 @@ namespace MIROVIA.DALSQL
                 // row numbering apply to the filtered rows.
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins the same four tables again and must apply the same link and
             // RowStatus conditions. TabA is only tied to the detail table by SysID, so without
@@ -753,8 +753,8 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             List<HTSortField> listField = new List<HTSortField>();
-            // The default sort is not in this list. Sorting by goods number comes only from
-            // GetOrderSQL, which paging does not use.
+            // The default sort is not in this list. Sorting by goods number comes only from the
+            // default order used when no sort is given.
             listField.Add(new HTSortField("MakeDay", "Inv_StorageLoss.MakeDay", "制单时间"));
 
             return listField;
