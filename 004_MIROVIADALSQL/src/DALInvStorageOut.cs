@@ -670,15 +670,16 @@ namespace MIROVIA.DALSQL
             // tied back to the outer rows further down.
             strSql.Append("  ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Inv_StorageOut.SysID ");
-            // strSort is placed into the SQL text as it is. It must hold a valid, non-empty order
-            // list over these tables, because Row_Number cannot run without one.
-            strSql.Append("       ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed into the SQL text as it is. When it is empty the default MakeDay
+            // order is used, because Row_Number cannot run without one.
+            strSql.Append("       ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageOut.MakeDay") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The join and status conditions are repeated for the outer tables, because the ones
             // inside TabA apply only to the subquery's own copies of those tables.
