@@ -114,20 +114,19 @@ namespace MIROVIA.DALSQL
             if (model.SysID.ToString() != "") sqlParameters[nIndex++].Value = model.SysID; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.StorageOut.ToString() != "") sqlParameters[nIndex++].Value = model.StorageOut; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.Goods.ToString() != "") sqlParameters[nIndex++].Value = model.Goods; else sqlParameters[nIndex++].Value = DBNull.Value;
-            // If GoodsUnitName or any other string field is null, ToString throws here rather than
-            // sending NULL.
-            if (model.GoodsUnitName.ToString() != "") sqlParameters[nIndex++].Value = model.GoodsUnitName; else sqlParameters[nIndex++].Value = DBNull.Value;
+            // If GoodsUnitName or any other string field is null, it is sent as NULL.
+            if (!string.IsNullOrEmpty(model.GoodsUnitName)) sqlParameters[nIndex++].Value = model.GoodsUnitName; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutValue.ToString() != "") sqlParameters[nIndex++].Value = model.OutValue; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutPrice.ToString() != "") sqlParameters[nIndex++].Value = model.OutPrice; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutMoney.ToString() != "") sqlParameters[nIndex++].Value = model.OutMoney; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.InOutDetail.ToString() != "") sqlParameters[nIndex++].Value = model.InOutDetail; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.Part.ToString() != "") sqlParameters[nIndex++].Value = model.Part; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.Shop.ToString() != "") sqlParameters[nIndex++].Value = model.Shop; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.ComputerIP.ToString() != "") sqlParameters[nIndex++].Value = model.ComputerIP; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.Computer.ToString() != "") sqlParameters[nIndex++].Value = model.Computer; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.CreateBy.ToString() != "") sqlParameters[nIndex++].Value = model.CreateBy; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.ModifyBy.ToString() != "") sqlParameters[nIndex++].Value = model.ModifyBy; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.Remark.ToString() != "") sqlParameters[nIndex++].Value = model.Remark; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.ComputerIP)) sqlParameters[nIndex++].Value = model.ComputerIP; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.Computer)) sqlParameters[nIndex++].Value = model.Computer; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.CreateBy)) sqlParameters[nIndex++].Value = model.CreateBy; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.ModifyBy)) sqlParameters[nIndex++].Value = model.ModifyBy; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.Remark)) sqlParameters[nIndex++].Value = model.Remark; else sqlParameters[nIndex++].Value = DBNull.Value;
 
             DBHelpSQL.ExecSQL(strSql.ToString(), sqlParameters);
         }
@@ -178,16 +177,16 @@ namespace MIROVIA.DALSQL
             if (model.SysID.ToString() != "") sqlParameters[nIndex++].Value = model.SysID; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.StorageOut.ToString() != "") sqlParameters[nIndex++].Value = model.StorageOut; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.Goods.ToString() != "") sqlParameters[nIndex++].Value = model.Goods; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.GoodsUnitName.ToString() != "") sqlParameters[nIndex++].Value = model.GoodsUnitName; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.GoodsUnitName)) sqlParameters[nIndex++].Value = model.GoodsUnitName; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutValue.ToString() != "") sqlParameters[nIndex++].Value = model.OutValue; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutPrice.ToString() != "") sqlParameters[nIndex++].Value = model.OutPrice; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.OutMoney.ToString() != "") sqlParameters[nIndex++].Value = model.OutMoney; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.InOutDetail.ToString() != "") sqlParameters[nIndex++].Value = model.InOutDetail; else sqlParameters[nIndex++].Value = DBNull.Value;
             if (model.Shop.ToString() != "") sqlParameters[nIndex++].Value = model.Shop; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.ComputerIP.ToString() != "") sqlParameters[nIndex++].Value = model.ComputerIP; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.Computer.ToString() != "") sqlParameters[nIndex++].Value = model.Computer; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.ModifyBy.ToString() != "") sqlParameters[nIndex++].Value = model.ModifyBy; else sqlParameters[nIndex++].Value = DBNull.Value;
-            if (model.Remark.ToString() != "") sqlParameters[nIndex++].Value = model.Remark; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.ComputerIP)) sqlParameters[nIndex++].Value = model.ComputerIP; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.Computer)) sqlParameters[nIndex++].Value = model.Computer; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.ModifyBy)) sqlParameters[nIndex++].Value = model.ModifyBy; else sqlParameters[nIndex++].Value = DBNull.Value;
+            if (!string.IsNullOrEmpty(model.Remark)) sqlParameters[nIndex++].Value = model.Remark; else sqlParameters[nIndex++].Value = DBNull.Value;
 
             // The result is false when no row has this SysID.
             return DBHelpSQL.ExecSQL(strSql.ToString(), sqlParameters) > 0;
@@ -376,15 +375,15 @@ namespace MIROVIA.DALSQL
             // The inner query keeps only the first nPageIndex * nPageSize rows in sort order; with
             // page 3 of size 20 that is the top 60. nPageIndex is taken as starting at 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here. Unlike the unpaged
-            // list, this method has no default order to fall back on.
-            strSql.Append(" Inv_StorageOutDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to goods number order.
+            strSql.Append(" Inv_StorageOutDetail.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (!string.IsNullOrEmpty(strWhere.Trim()))
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins the same tables again, so the join and Normal-status
             // conditions are repeated. The caller's filter is applied only inside TabA, and the
@@ -527,8 +526,8 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            // MakeDay is the only field offered for sorting. Paged calls need at least one sort
-            // entry so that Row_Number has an order.
+            // MakeDay is the only field offered for sorting. Paged calls without a sort entry
+            // number rows by goods number.
             List<HTSortField> ret = new List<HTSortField>{
                  new HTSortField("MakeDay","Inv_StorageOut.MakeDay","制单时间")
             };
