@@ -117,22 +117,22 @@ namespace MIROVIA.DALSQL
             // A value whose text form is empty is sent as DBNull, so a null string or null
             // nullable field becomes NULL in the column.
             if (model.SysID.ToString() != "") { parameters[nIndex++].Value = model.SysID; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.RecordNo.ToString() != "") { parameters[nIndex++].Value = model.RecordNo; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.RecordNo ?? "") != "") { parameters[nIndex++].Value = model.RecordNo; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.RecordStatus.ToString() != "") { parameters[nIndex++].Value = model.RecordStatus; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.StorageSrc.ToString() != "") { parameters[nIndex++].Value = model.StorageSrc; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.StorageTar.ToString() != "") { parameters[nIndex++].Value = model.StorageTar; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.SumMoney.ToString() != "") { parameters[nIndex++].Value = model.SumMoney; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.MakeBy.ToString() != "") { parameters[nIndex++].Value = model.MakeBy; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.MakeBy ?? "") != "") { parameters[nIndex++].Value = model.MakeBy; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.MakeDay.ToString() != "") { parameters[nIndex++].Value = model.MakeDay; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.CheckBy.ToString() != "") { parameters[nIndex++].Value = model.CheckBy; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.CheckBy ?? "") != "") { parameters[nIndex++].Value = model.CheckBy; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.CheckDay.ToString() != "") { parameters[nIndex++].Value = model.CheckDay; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.Part.ToString() != "") { parameters[nIndex++].Value = model.Part; } else { parameters[nIndex++].Value = DBNull.Value; }
             if (model.Shop.ToString() != "") { parameters[nIndex++].Value = model.Shop; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.ComputerIP.ToString() != "") { parameters[nIndex++].Value = model.ComputerIP; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.Computer.ToString() != "") { parameters[nIndex++].Value = model.Computer; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.CreateBy.ToString() != "") { parameters[nIndex++].Value = model.CreateBy; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.ModifyBy.ToString() != "") { parameters[nIndex++].Value = model.ModifyBy; } else { parameters[nIndex++].Value = DBNull.Value; }
-            if (model.Remark.ToString() != "") { parameters[nIndex++].Value = model.Remark; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.ComputerIP ?? "") != "") { parameters[nIndex++].Value = model.ComputerIP; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.Computer ?? "") != "") { parameters[nIndex++].Value = model.Computer; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.CreateBy ?? "") != "") { parameters[nIndex++].Value = model.CreateBy; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.ModifyBy ?? "") != "") { parameters[nIndex++].Value = model.ModifyBy; } else { parameters[nIndex++].Value = DBNull.Value; }
+            if ((model.Remark ?? "") != "") { parameters[nIndex++].Value = model.Remark; } else { parameters[nIndex++].Value = DBNull.Value; }
             DBHelpSQL.ExecSQL(strSql.ToString(), parameters);
         }
 
@@ -400,15 +400,16 @@ namespace MIROVIA.DALSQL
             // page 3 of size 20, Top is 60 and RowIndex > 40, which gives rows 41 to 60. Page 1
             // gives Top 20 and RowIndex > 0.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort must not be empty here, because Row_Number needs an Order By. Unlike the
-            // unpaged list, this method has no default ordering to fall back on.
-            strSql.Append(" Inv_StorageTransfer.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to MakeDay, as in the
+            // unpaged list.
+            strSql.Append(" Inv_StorageTransfer.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageTransfer.MakeDay") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and status conditions because it uses its own copy
             // of the three tables. TabA contributes only SysID and RowIndex.
