@@ -372,7 +372,7 @@ namespace MIROVIA.DALSQL
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listParameter);
 
             // Paging needs a sort expression, because Row_Number requires an Order By; with an
-            // empty listSort the generated statement has no valid ordering.
+            // empty listSort the default display order is used.
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listParameter.ToArray());
         }
 
@@ -464,13 +464,14 @@ namespace MIROVIA.DALSQL
                 // Top is applied to the rows as numbered by the sort inside Over, so the rows on
                 // each page follow strSort.
                 strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-                strSql.Append(" Inv_Supplier.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+                strSql.Append(" Inv_Supplier.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
                 strSql.Append(GetFromSQL());
                 strSql.Append(GetWhereSQL());
                 if (strWhere.Trim() != "")
                 {
                     strSql.Append(" " + strWhere);
                 }
+                strSql.Append(" Order By RowIndex ");
                 strSql.Append(" ) TabA ");
                 // The outer query joins Inv_Supplier and Inv_SupplierType again to fetch full
                 // columns, so the fixed join and status filter are repeated here and the page is
