@@ -461,8 +461,8 @@ namespace MIROVIA.DALSQL
             // (nPageIndex-1)*nPageSize. For example, page 3 of size 20 takes the top 60 and
             // returns RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number uses the same sort text as the Top, so the numbered rows are exactly the
-            // first ones in the requested order. Without a sort it falls back to ShowIndex.
+            // The Top keeps the rows numbered first, so they are exactly the first ones in the
+            // requested order. Without a sort it falls back to ShowIndex.
             strSql.Append(" Inv_SupplierType.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
@@ -472,6 +472,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query joins Inv_SupplierType to TabA, so both carry a SysID column. Column
