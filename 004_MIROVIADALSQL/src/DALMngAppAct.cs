@@ -573,9 +573,8 @@ namespace MIROVIA.DALSQL
             // strSort. For example, page 3 with size 20 takes the top 60 rows, and the filter
             // below keeps RowIndex 41 to 60. Pages count from 1.
             strSql.Append( " ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort must not be empty here, because Row_Number needs an Order By. There is no
-            // fallback to GetOrderSQL in this method.
-            strSql.Append( " Mng_AppAct.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL.
+            strSql.Append( " Mng_AppAct.SysID ,Row_Number() Over ( " + (string.IsNullOrWhiteSpace(strSort) ? GetOrderSQL() : " Order By " + strSort) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             // The caller's filter and its parameters apply only inside the numbered subquery. The
@@ -584,6 +583,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the app join and the Normal status filter, so a row outside
             // them never appears even though its id is in TabA.
