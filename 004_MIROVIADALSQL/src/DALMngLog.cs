@@ -418,7 +418,7 @@ namespace MIROVIA.DALSQL
             // 调用系统的将查询条件和排序条件转换为SQL语句的方法
             DALQuerySort.Analyse(listQuery, listSort, strSqlWhere, strSqlSort, listParameter);
 
-            // A sort is required here, because the paged query cannot run without an Order By.
+            // With no sort given, the paged query orders by ShowIndex.
             return GetModelList(nPageIndex, nPageSize, strSqlWhere.ToString(), strSqlSort.ToString(), listParameter.ToArray());
         }
 
@@ -488,16 +488,17 @@ namespace MIROVIA.DALSQL
             // Fetches only the first (nPageIndex + 1) * nPageSize candidate ids, so nPageIndex is
             // zero-based; for page 2 of size 20 it takes 60 ids and keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + ((nPageIndex + 1) * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here, unlike the unpaged
-            // list, which falls back to ShowIndex.
+            // Row_Number needs an Order By, so an empty strSort falls back to ShowIndex, as the
+            // unpaged list does.
             strSql.Append(" Mng_Log.SysID ,Row_Number() Over ( " +
-                " Order By " + strSort + " ) As RowIndex ");
+                " Order By " + (strSort.Trim() != "" ? strSort : "Mng_Log.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" And " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             // The derived table TabA is cross-joined with Mng_Log and Mng_Oprt and matched on
             // SysID, so each page row is read in full with the operator columns.
             strSql.Append(" ) TabA ");
