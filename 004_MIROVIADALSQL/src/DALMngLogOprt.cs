@@ -420,15 +420,16 @@ namespace MIROVIA.DALSQL
             // * nPageSize. Example: page 3 of size 20 takes Top 60 and keeps RowIndex 41 to 60.
             // nPageIndex is 1-based; with 0 the Top is 0 and no rows come back.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed into Over ( Order By ... ) as it stands, so it must be non-empty
-            // here; unlike the unpaged list there is no fallback to GetOrderSQL.
-            strSql.Append(" Mng_LogOprt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed into Over ( Order By ... ) as it stands; when it is empty the
+            // default order from GetOrderSQL is used, as in the unpaged list.
+            strSql.Append(" Mng_LogOprt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : GetOrderSQL().Replace(" Order By ", "")) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and status conditions because it lists the three
             // tables again and must join them to the same rows the inner query numbered.
