@@ -101,12 +101,12 @@ namespace MIROVIA.DALSQL
             // Nullable values that are null give "" from ToString and are sent as DBNull.
             parameters[nPara++].Value = model.SysID.ToString() != "" ? (object)model.SysID : DBNull.Value;
             parameters[nPara++].Value = model.Shop.ToString() != "" ? (object)model.Shop : DBNull.Value;
-            parameters[nPara++].Value = model.Contents.ToString() != "" ? (object)model.Contents : DBNull.Value;
+            parameters[nPara++].Value = model.Contents != null ? (object)model.Contents : DBNull.Value;
             parameters[nPara++].Value = model.Part.ToString() != "" ? (object)model.Part : DBNull.Value;
 
-            parameters[nPara++].Value = model.CreateBy.ToString() != "" ? (object)model.CreateBy : DBNull.Value;
-            parameters[nPara++].Value = model.ModifyBy.ToString() != "" ? (object)model.ModifyBy : DBNull.Value;
-            parameters[nPara++].Value = model.Remark.ToString() != "" ? (object)model.Remark : DBNull.Value;
+            parameters[nPara++].Value = !string.IsNullOrEmpty(model.CreateBy) ? (object)model.CreateBy : DBNull.Value;
+            parameters[nPara++].Value = !string.IsNullOrEmpty(model.ModifyBy) ? (object)model.ModifyBy : DBNull.Value;
+            parameters[nPara++].Value = !string.IsNullOrEmpty(model.Remark) ? (object)model.Remark : DBNull.Value;
 
             DBHelpSQL.ExecSQL(strSql.ToString(), parameters);
         }
@@ -138,10 +138,10 @@ namespace MIROVIA.DALSQL
             // Positional, like Add: keep this order in step with the array.
             parameters[nPara++].Value = model.SysID.ToString() != "" ? (object)model.SysID : DBNull.Value;
             parameters[nPara++].Value = model.Shop.ToString() != "" ? (object)model.Shop : DBNull.Value;
-            parameters[nPara++].Value = model.Contents.ToString() != "" ? (object)model.Contents : DBNull.Value;
+            parameters[nPara++].Value = model.Contents != null ? (object)model.Contents : DBNull.Value;
 
-            parameters[nPara++].Value = model.ModifyBy.ToString() != "" ? (object)model.ModifyBy : DBNull.Value;
-            parameters[nPara++].Value = model.Remark.ToString() != "" ? (object)model.Remark : DBNull.Value;
+            parameters[nPara++].Value = !string.IsNullOrEmpty(model.ModifyBy) ? (object)model.ModifyBy : DBNull.Value;
+            parameters[nPara++].Value = !string.IsNullOrEmpty(model.Remark) ? (object)model.Remark : DBNull.Value;
 
             return DBHelpSQL.ExecSQL(strSql.ToString(), parameters) > 0;
         }
@@ -166,7 +166,7 @@ namespace MIROVIA.DALSQL
                     new SqlParameter("@ModifyBy", SqlDbType.NVarChar,50),
             };
             parameters[0].Value = model.SysID;
-            parameters[1].Value = model.ModifyBy;
+            parameters[1].Value = (object)model.ModifyBy ?? DBNull.Value;
 
             return DBHelpSQL.ExecSQL(strSql.ToString(), parameters) > 0;
         }
@@ -335,16 +335,17 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             // The inner query takes rows 1 to nPageIndex*nPageSize and numbers them by strSort.
             // For example, page 3 with size 20 gives Top 60, and the filter below keeps RowIndex
-            // 41 to 60. nPageIndex therefore counts from 1. strSort must not be empty, because
-            // Row_Number() Over needs an Order By.
+            // 41 to 60. nPageIndex therefore counts from 1. Row_Number() Over needs an Order By,
+            // so an empty strSort falls back to SysID.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" Mng_MessageBoard.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Mng_MessageBoard.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_MessageBoard.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             // The caller's filter goes only into the inner query. It starts with "And" because it
             // follows the RowStatus condition.
             if (strWhere.Trim() != "")
                 strSql.Append(" " + strWhere);
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the RowStatus filter and joins back on SysID to fetch the
             // full columns for the numbered rows.
