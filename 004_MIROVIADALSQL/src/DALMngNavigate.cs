@@ -86,7 +86,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[0].Value = DBNull.Value;
             }
-            if (model.NavigateName.ToString() != "")
+            if (model.NavigateName != null && model.NavigateName.ToString() != "")
             {
                 parameters[1].Value = model.NavigateName;
             }
@@ -94,7 +94,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if (model.NavigateImage.ToString() != "")
+            if (model.NavigateImage != null && model.NavigateImage.ToString() != "")
             {
                 parameters[2].Value = model.NavigateImage;
             }
@@ -144,7 +144,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[7].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (model.Remark != null && model.Remark.ToString() != "")
             {
                 parameters[8].Value = model.Remark;
             }
@@ -204,7 +204,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[1].Value = DBNull.Value;
             }
-            if (model.NavigateImage.ToString() != "")
+            if (model.NavigateImage != null && model.NavigateImage.ToString() != "")
             {
                 parameters[2].Value = model.NavigateImage;
             }
@@ -236,7 +236,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[5].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (model.Remark != null && model.Remark.ToString() != "")
             {
                 parameters[6].Value = model.Remark;
             }
