@@ -111,7 +111,7 @@ namespace MIROVIA.DALSQL
             if (model.SysID.ToString() != "") { parameters[nIndex++].Value = model.SysID; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.ReleaseTime.ToString() != "") { parameters[nIndex++].Value = model.ReleaseTime; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.Title.ToString() != "") { parameters[nIndex++].Value = model.Title; } else { parameters[nIndex++].Value = System.DBNull.Value; }
-            if (model.Contents.ToString() != "") { parameters[nIndex++].Value = model.Contents; } else { parameters[nIndex++].Value = System.DBNull.Value; }
+            if (model.Contents != null) { parameters[nIndex++].Value = model.Contents; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.Part.ToString() != "") { parameters[nIndex++].Value = model.Part; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.CreateBy.ToString() != "") { parameters[nIndex++].Value = model.CreateBy; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.ModifyBy.ToString() != "") { parameters[nIndex++].Value = model.ModifyBy; } else { parameters[nIndex++].Value = System.DBNull.Value; }
@@ -154,7 +154,7 @@ namespace MIROVIA.DALSQL
             if (model.SysID.ToString() != "") { parameters[nIndex++].Value = model.SysID; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.ReleaseTime.ToString() != "") { parameters[nIndex++].Value = model.ReleaseTime; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.Title.ToString() != "") { parameters[nIndex++].Value = model.Title; } else { parameters[nIndex++].Value = System.DBNull.Value; }
-            if (model.Contents.ToString() != "") { parameters[nIndex++].Value = model.Contents; } else { parameters[nIndex++].Value = System.DBNull.Value; }
+            if (model.Contents != null) { parameters[nIndex++].Value = model.Contents; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.ModifyBy.ToString() != "") { parameters[nIndex++].Value = model.ModifyBy; } else { parameters[nIndex++].Value = System.DBNull.Value; }
             if (model.Remark.ToString() != "") { parameters[nIndex++].Value = model.Remark; } else { parameters[nIndex++].Value = System.DBNull.Value; }
 
@@ -427,11 +427,12 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort goes straight into Row_Number's Over clause, so it must be a valid order
-            // expression here.
-            strSql.Append(" Mng_Notice.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // expression here; when it is blank, GetOrderSQL is used instead.
+            strSql.Append(" Mng_Notice.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // Joining back on SysID pulls the full columns for the numbered ids. The outer Where
