@@ -691,15 +691,15 @@ namespace MIROVIA.DALSQL
             // and a value of 0 or less gives an empty result.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort goes straight into Over (Order By ...), and Row_Number needs an ordering
-            // there, so callers must pass a non-empty sort. The caching overloads do not apply a
-            // default order on this path.
-            strSql.Append(" Mng_Oprt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // there, so an empty sort falls back to the default ShowIndex order from GetOrderSQL.
+            strSql.Append(" Mng_Oprt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : this.GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(this.GetFromSQL());
             strSql.Append(this.GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the RowStatus filter and joins Mng_Oprt to TabA by SysID.
             // This keeps the page rows and the numbered rows from the same live set.
