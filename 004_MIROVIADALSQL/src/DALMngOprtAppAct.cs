@@ -529,16 +529,16 @@ namespace MIROVIA.DALSQL
             // are kept; nPageIndex is 1-based. For example, nPageIndex 3 and nPageSize 20 keep
             // rows 1 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here, unlike the unpaged
-            // list, which falls back to GetOrderSQL.
-            strSql.Append(" Mng_OprtAppAct.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged list.
+            strSql.Append(" Mng_OprtAppAct.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
-            strSql.Append(" ) TabA ");
+            strSql.Append(" Order By RowIndex ) TabA ");
             strSql.Append(GetWhereSQL());
             // The outer query joins the same tables again and matches each row to its page slot by
             // SysID, so each SysID must be unique among the joined rows.
