@@ -433,20 +433,21 @@ namespace MIROVIA.DALSQL
             // 60 and keeps RowIndex 41 to 60. nPageIndex is therefore 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Mng_OprtFun.SysID," +
-                " Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+                " Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_OprtFun.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query also filters on RowStatus, so a row soft-deleted after numbering is
             // dropped and the page comes back short rather than shifting.
             strSql.Append(GetWhereSQL());
             strSql.Append(" And Mng_OprtFun.SysID = TabA.SysID ");
             strSql.Append(" And TabA.RowIndex > " + ((nPageIndex - 1) * nPageSize).ToString());
-            // The inner Top has no Order By of its own, so page order rests only on this outer
+            // The inner Top is ordered by RowIndex, and page order rests on this outer
             // sort by RowIndex.
             strSql.Append(" Order By TabA.RowIndex ");
 
