@@ -425,12 +425,12 @@ namespace MIROVIA.DALSQL
             strSql.Append(this.GetFromSQL());
             // The inner query numbers rows by strSort and keeps only the first nPageIndex *
             // nPageSize of them, so pages are 1-based. For example, page 3 of size 20 takes the
-            // top 60 and keeps RowIndex 41 to 60. strSort is placed inside Over ( Order By ... )
-            // with no fallback, so paging needs a non-empty sort.
+            // top 60 and keeps RowIndex 41 to 60. strSort is placed inside Over ( Order By ... ),
+            // and an empty sort falls back to the default order.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // RowIndex comes from the caller's sort, and the outer query orders by it, so the rows
             // of a page keep that order.
-            strSql.Append(" Mng_PartOprt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Mng_PartOprt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : this.GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(this.GetFromSQL());
             strSql.Append(this.GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -438,7 +438,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
-            strSql.Append(" ) TabA ");
+            strSql.Append(" Order By RowIndex ) TabA ");
             // The outer query applies the join and Normal-status filter again because it lists the
             // three tables a second time next to TabA. The caller's filter is applied only inside
             // TabA, and it reaches the outer rows through the SysID match.
