@@ -553,16 +553,16 @@ namespace MIROVIA.DALSQL
             // The inner query takes at most nPageIndex * nPageSize rows, enough to reach the end
             // of the requested page; e.g. page 3 of size 20 takes the top 60 numbered rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed into Row_Number() Over (Order By ...) with no fallback, so the
-            // paged overload needs a non-empty sort; an empty one leaves "Order By" with nothing
-            // after it and the statement fails.
-            strSql.Append(" Mng_Project.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed into Row_Number() Over (Order By ...); an empty sort falls back to
+            // ShowIndex order, as in the unpaged list.
+            strSql.Append(" Mng_Project.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_Project.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the active-status filter because it joins Mng_Project to
             // TabA again and would otherwise be unfiltered on its own side.
