@@ -442,9 +442,9 @@ namespace MIROVIA.DALSQL
             // with a size of 20 takes the top 60 rows and returns RowIndex 41 through 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Mng_Role.SysID ");
-            // strSort is placed inside Row_Number() Over (Order By ...), so it must be a non-empty
-            // sort expression here. Unlike the unpaged list, there is no fallback to ShowIndex.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is placed inside Row_Number() Over (Order By ...). As with the unpaged list,
+            // an empty sort falls back to ShowIndex.
+            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_Role.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -452,6 +452,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the RowStatus filter and joins back to TabA on SysID. This
             // way only normal rows of the chosen page are returned, in RowIndex order.
