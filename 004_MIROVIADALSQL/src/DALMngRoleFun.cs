@@ -298,7 +298,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
                 strSql.Append(" Mng_RoleFun.SysID ");
                 //行号
-                strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+                strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_RoleFun.SysID") + " ) As RowIndex ");
                 //to
                 strSql.Append(GetFromSQL());
                 //专用from
@@ -307,6 +307,7 @@ namespace MIROVIA.DALSQL
                 //专用where
                 if (strWhere.Trim() != "") strSql.Append(" " + strWhere);
 
+                strSql.Append(" Order By RowIndex ");
                 strSql.Append(" ) TabA ");
                 //Where
                 strSql.Append(GetWhereSQL());
