@@ -383,12 +383,13 @@ namespace MIROVIA.DALSQL
             // takes 60 rows and RowIndex > 40 keeps rows 41 to 60. Pages are numbered from 1; page
             // 0 gives Top 0 and so no rows.
             strSql.Append(@" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // The row numbering needs an Order By, so strSort must not be empty here. Unlike the
-            // unpaged list, this path has no default order to fall back on.
-            strSql.Append(@" Mng_RoleOprt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // The row numbering needs an Order By, so an empty strSort falls back to ordering by
+            // Mng_RoleOprt.SysID on this path.
+            strSql.Append(@" Mng_RoleOprt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_RoleOprt.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }
+            strSql.Append(@" Order By RowIndex ");
             strSql.Append(@" ) TabA ");
             strSql.Append(GetWhereSQL());
             // Rows are joined back to the numbered subquery by SysID, so each SysID must appear
