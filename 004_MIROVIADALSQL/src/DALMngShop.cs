@@ -576,9 +576,9 @@ namespace MIROVIA.DALSQL
             // page 3 of size 20 this takes the first 60 and keeps rows 41 to 60, so page numbers
             // start at 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Unlike the unpaged list, no default order is put in here, so strSort must hold a
-            // non-empty Order By expression for the Row_Number window.
-            strSql.Append(" Mng_Shop.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // As in the unpaged list, an empty strSort falls back to the default ShowIndex order
+            // for the Row_Number window.
+            strSql.Append(" Mng_Shop.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -586,6 +586,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // The inner set is joined back on SysID to fetch the full columns, and both sides are
