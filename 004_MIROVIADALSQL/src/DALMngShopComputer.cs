@@ -94,7 +94,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[0].Value = System.DBNull.Value;
 			}
-			if(model.Computer.ToString() != "")
+			if(model.Computer != null && model.Computer.ToString() != "")
             {
 				parameters[1].Value = model.Computer;
 			}
@@ -118,7 +118,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[3].Value = System.DBNull.Value;
 			}
-			if(model.CreateBy.ToString() != "")
+			if(model.CreateBy != null && model.CreateBy.ToString() != "")
             {
 				parameters[4].Value = model.CreateBy;
 			}
@@ -126,7 +126,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[4].Value = System.DBNull.Value;
 			}
-			if(model.ModifyBy.ToString() != "")
+			if(model.ModifyBy != null && model.ModifyBy.ToString() != "")
             {
 				parameters[5].Value = model.ModifyBy;
 			}
@@ -134,7 +134,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[5].Value = System.DBNull.Value;
 			}
-			if(model.Remark.ToString() != "")
+			if(model.Remark != null && model.Remark.ToString() != "")
             {
 				parameters[6].Value = model.Remark;
 			}
@@ -177,7 +177,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[0].Value = System.DBNull.Value;
 			}
-			if(model.Computer.ToString() != "")
+			if(model.Computer != null && model.Computer.ToString() != "")
             {
 				parameters[1].Value = model.Computer;
 			}
@@ -193,7 +193,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[2].Value = System.DBNull.Value;
 			}
-			if(model.ModifyBy.ToString() != "")
+			if(model.ModifyBy != null && model.ModifyBy.ToString() != "")
             {
 				parameters[3].Value = model.ModifyBy;
 			}
@@ -201,7 +201,7 @@ namespace MIROVIA.DALSQL
 			{
 				parameters[3].Value = System.DBNull.Value;
 			}
-			if(model.Remark.ToString() != "")
+			if(model.Remark != null && model.Remark.ToString() != "")
             {
 				parameters[4].Value = model.Remark;
 			}
@@ -446,15 +446,16 @@ namespace MIROVIA.DALSQL
             // pageIndex 0 gives Top 0 and an empty page.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is spliced into Row_Number() Over (Order By ...), which needs an order
-            // clause, so an empty sort string makes invalid SQL here. Unlike the unpaged list,
-            // this path has no fallback to ShowIndex.
-            strSql.Append(" Mng_ShopComputer.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // clause, so an empty sort string falls back to ShowIndex, as the unpaged list
+            // does.
+            strSql.Append(" Mng_ShopComputer.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_Shop.ShowIndex") + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());	
 			strSql.Append(GetWhereSQL());	
 			if(strWhere.Trim()!="")
 			{
 				strSql.Append(" "+strWhere);
 			}
+		    strSql.Append(" Order By RowIndex ");
 		    strSql.Append(" ) TabA ");	
 			// The outer query repeats the join and the Normal-status filter because TabA carries
 			// only SysID and RowIndex, and the outer From still needs its own join condition.
