@@ -450,15 +450,16 @@ namespace MIROVIA.DALSQL
             // gives Top 0 or a negative Top, so it never yields rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Nav_MoudleWin.SysID");
-            // SQL Server needs an Order By inside Row_Number() Over, so strSort must not be empty
-            // on this path. No default order is filled in here, unlike the unpaged list.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // SQL Server needs an Order By inside Row_Number() Over, so when strSort is empty the
+            // default order of the unpaged list is filled in here.
+            strSql.Append(" ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL()); 
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 			// The outer From joins the same three tables again, so the join conditions and the
 			// RowStatus filter must be repeated here. Without them the outer rows would multiply
