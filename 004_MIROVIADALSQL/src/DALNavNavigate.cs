@@ -433,9 +433,9 @@ namespace MIROVIA.DALSQL
             // the earlier pages. For example, page 3 with size 20 takes the top 60 and keeps
             // RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty on this path, unlike the
-            // unpaged query, which falls back to ShowIndex.
-            strSql.Append(" Nav_Navigate.SysID ," + "Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to ShowIndex, as in the
+            // unpaged query.
+            strSql.Append(" Nav_Navigate.SysID ," + "Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Nav_Navigate.ShowIndex") + " ) As RowIndex ");
 
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
@@ -444,6 +444,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             
             // The outer Where repeats the active-row filter before joining to TabA on SysID. The
@@ -766,7 +767,8 @@ namespace MIROVIA.DALSQL
             // A hit needs the marker to be present and equal to this navigate id plus operator id.
             // Any other pair reloads all six lists.
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listPage;
             }
@@ -786,7 +788,8 @@ namespace MIROVIA.DALSQL
             String strCasheKey = _strCacheKey_Init;
             ObjectCache mcache = MemoryCache.Default;
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listModule;
             }
@@ -804,7 +807,8 @@ namespace MIROVIA.DALSQL
             String strCasheKey = _strCacheKey_Init;
             ObjectCache mcache = MemoryCache.Default;
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listWin;
             }
@@ -822,7 +826,8 @@ namespace MIROVIA.DALSQL
             String strCasheKey = _strCacheKey_Init;
             ObjectCache mcache = MemoryCache.Default;
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listFun;
             }
@@ -840,7 +845,8 @@ namespace MIROVIA.DALSQL
             String strCasheKey = _strCacheKey_Init;
             ObjectCache mcache = MemoryCache.Default;
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listPageMoudle;
             }
@@ -858,7 +864,8 @@ namespace MIROVIA.DALSQL
             String strCasheKey = _strCacheKey_Init;
             ObjectCache mcache = MemoryCache.Default;
             if (mcache[strCasheKey] != null
-                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID))
+                && Convert.ToString(mcache[strCasheKey]) == (strNavigateSysID + strOprtSysID)
+                && _CasheString == (strNavigateSysID + strOprtSysID))
             {
                 return _listMoudleWin;
             }
