@@ -437,9 +437,9 @@ namespace MIROVIA.DALSQL
             // with RowIndex above 40, so rows 41 to 60 come back.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" RP_Design.SysID ");
-            // Row_Number requires an Order By, so strSort must not be empty here. Unlike the
-            // unpaged list, this method has no fallback to the default order.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number requires an Order By, so with no strSort given it falls back to the
+            // default order, like the unpaged list.
+            strSql.Append(" ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             // The inner query uses the same join, status and filter as the outer one, so numbering
@@ -448,6 +448,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and Normal filter, then matches each design to its
             // numbered row by SysID.
