@@ -847,8 +847,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strWhere = new StringBuilder();
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> listParams = new List<SqlParameter>();
-            // strSort must come back non-empty. The paged query places it inside Row_Number() Over
-            // (Order By ...), which is invalid SQL without a sort expression.
+            // An empty strSort makes the paged query number the rows in the default order.
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listParams);
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listParams.ToArray());
         }
@@ -918,15 +917,15 @@ namespace MIROVIA.DALSQL
             StringBuilder strSql = new StringBuilder();
             strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
-            // Without its own Order By, the Top in the subquery does not follow Row_Number. Which
-            // rows survive Top is then left to the server. RowIndex is the value the page is
+            // The subquery has its own Order By RowIndex, so that Top keeps the rows that
+            // Row_Number numbers first. RowIndex is the value the page is
             // filtered on.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" RP_DesignControl.SysID ");
             // Row numbers follow strSort, and the outer Order By TabA.RowIndex returns the page in
             // that same order. If strSort does not make rows unique, ties can move between pages
             // from one call to the next.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The filter and its parameters apply only inside TabA. The outer query links back to
             // it through SysID.
@@ -935,6 +934,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The join and status conditions are repeated so that the outer RP_Design and
             // RP_Section references are bound to the current control. Without them the outer comma
