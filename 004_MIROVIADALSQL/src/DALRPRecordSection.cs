@@ -437,15 +437,16 @@ namespace MIROVIA.DALSQL
             // The inner query keeps only the first nPageIndex * nPageSize rows in sort order,
             // numbered from 1 by Row_Number. With page 3 and size 20 it takes the top 60 rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must hold a sort expression here. Unlike
-            // the unpaged query, no default order is put in its place.
-            strSql.Append(" RP_RecordSection.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By. As in the unpaged query, the default order is used
+            // when strSort is empty.
+            strSql.Append(" RP_RecordSection.SysID ,Row_Number() Over ( " + (strSort != null && strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // Joins the numbered ids back to the full rows. The outer Where repeats the join and
