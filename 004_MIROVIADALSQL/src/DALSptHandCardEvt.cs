@@ -336,13 +336,13 @@ namespace MIROVIA.DALSQL
 			// Top 0 and returns nothing.
 			strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize));
             // strSort goes straight into Row_Number() Over ( Order By ... ), and SQL Server needs
-            // an ordering there, so paging with an empty sort list builds a query the server
-            // rejects. Unlike the unpaged list, this path never falls back to the default EvtTime
-            // order.
-            strSql.Append(" Spt_HandCardEvt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // an ordering there, so an empty sort list falls back to the default EvtTime order,
+            // as the unpaged list does.
+            strSql.Append(" Spt_HandCardEvt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_HandCardEvt.EvtTime Desc") + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if (strWhere.Trim()!="") strSql.Append(" " + strWhere);
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(" ) TabA ");
 			// The outer query joins the three tables again and repeats the enabled-row filter, so
 			// the row set matches the inner query's numbering. The caller's strWhere is not
@@ -433,13 +433,12 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The first argument is the name exposed to callers and the second is the column
-            // spliced into the SQL; CardTypeName filters on Spt_HandCard.CardType rather than on
-            // the type's name column.
+            // spliced into the SQL; CardTypeName filters on the type's name column.
             return new List<HTQueryField>()
             {
                 new HTQueryField("EvtTime", "Spt_HandCardEvt.EvtTime", HTQueryFieldType.DateTimeType, "操作时间", "yyyy-MM-dd"),
                 new HTQueryField("EvtType", "Spt_HandCardEvt.EvtType", HTQueryFieldType.ForeignType, "事件类型", ""),
-                new HTQueryField("CardTypeName", "Spt_HandCard.CardType", HTQueryFieldType.StringType, "手牌类型", ""),
+                new HTQueryField("CardTypeName", "Spt_HandCardType.CardTypeName", HTQueryFieldType.StringType, "手牌类型", ""),
                 new HTQueryField("CardNo", "Spt_HandCard.CardNo", HTQueryFieldType.StringType, "手牌号", ""),
                 new HTQueryField("CardShowNo", "Spt_HandCard.CardShowNo", HTQueryFieldType.StringType, "手牌显示号码", ""),
                 new HTQueryField("CardSN", "Spt_HandCard.CardSN", HTQueryFieldType.StringType, "卡SN", ""),
