@@ -399,16 +399,17 @@ namespace MIROVIA.DALSQL
             // The inner query ranks every matching row with Row_Number over strSort and keeps only
             // the first nPageIndex * nPageSize of them, so nPageIndex counts from 1. For example,
             // page 3 with size 20 takes Top 60 here and then keeps RowIndex 41 to 60 below.
-            // strSort ends up inside Over ( Order By ... ), so it must not be empty, or the
-            // statement is invalid; this overload has no fallback to GetOrderSQL.
+            // strSort ends up inside Over ( Order By ... ); when it is empty, the order from
+            // GetOrderSQL is used instead.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" Spt_ShopVenue.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Spt_ShopVenue.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the base Where so that Mng_Shop is joined to the outer
             // Spt_ShopVenue and only rows with RowStatus Normal come back. The caller's strWhere
