@@ -739,15 +739,16 @@ namespace MIROVIA.DALSQL
             // 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is placed straight into Over ( Order By ... ), and Row_Number needs an
-            // ordering, so an empty strSort gives invalid SQL here; unlike the non-paged overload
-            // there is no fallback to GetOrderSQL.
-            strSql.Append(" Spt_VenueBill.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // ordering, so an empty strSort falls back to GetOrderSQL as in the non-paged
+            // overload.
+            strSql.Append(" Spt_VenueBill.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the common join and RowStatus conditions because TabA only
             // carries SysID and RowIndex, and the outer tables must be joined again on their own.
