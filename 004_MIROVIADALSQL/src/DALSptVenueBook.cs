@@ -467,15 +467,16 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // RowIndex follows strSort. With no tie-breaking column, rows with equal sort values
-            // can move across page boundaries between calls.
-            strSql.Append(" Spt_VenueBook.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // RowIndex follows strSort, or the default order when strSort is empty. With no
+            // tie-breaking column, rows with equal sort values can move across page boundaries between calls.
+            strSql.Append(" Spt_VenueBook.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and the RowStatus filter because it selects from
             // the same three tables again, alongside TabA.
