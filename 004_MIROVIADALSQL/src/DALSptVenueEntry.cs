@@ -494,16 +494,17 @@ namespace MIROVIA.DALSQL
             // sort order, and the outer filter drops the earlier pages. For page 2 with a size of
             // 10, Top 20 is taken and rows with RowIndex 11 to 20 are returned.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is used inside Row_Number() Over (Order By ...) with no default, so callers
-            // must pass a non-empty sort. The same ordering decides both which rows fall in the
+            // strSort is used inside Row_Number() Over (Order By ...); an empty sort falls back to
+            // ShowIndex, as in the unpaged list. The same ordering decides both which rows fall in the
             // Top set and which RowIndex each row gets.
-            strSql.Append(" Spt_VenueEntry.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueEntry.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueEntry.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim()!="")
 			{
 				strSql.Append(" " + strWhere);
 			}
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and live-row filter because the derived table TabA
             // is joined back on SysID to fetch the full columns.
