@@ -451,16 +451,16 @@ namespace MIROVIA.DALSQL
             // pages are 1-based. Example: page 3 of size 20 takes Top 60 here and keeps RowIndex
             // 41 to 60 below. Page 0 or size 0 gives Top 0 and an empty list.
             sbSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number() Over ( Order By ... ), so the paged list
-            // needs a non-empty sort; an empty sort string produces invalid SQL here, unlike the
-            // unpaged GetModelList, which falls back to GetOrderSQL.
-            sbSql.Append(" Spt_VenueEvt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort goes straight into Row_Number() Over ( Order By ... ); an empty sort string
+            // falls back to GetOrderSQL, as in the unpaged GetModelList.
+            sbSql.Append(" Spt_VenueEvt.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             sbSql.Append(GetFromSQL());
             sbSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 sbSql.Append(" " + strWhere);
             }
+            sbSql.Append(" Order By RowIndex ");
             sbSql.Append(" ) TabA ");
             // The outer query repeats the join and Normal-status filter so the selected venue and
             // venue type columns come from the same joined rows that TabA numbered.
