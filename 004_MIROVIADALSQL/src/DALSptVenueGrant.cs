@@ -775,7 +775,7 @@ namespace MIROVIA.DALSQL
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listParameters);
 
             // The Order By is built from listSort. Row_Number needs a non-empty order, so an empty
-            // listSort yields an "Over ( Order By )" that SQL Server rejects.
+            // listSort falls back to the default GrantTime Desc order.
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listParameters.ToArray());
         }
 
@@ -870,13 +870,14 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is concatenated straight into the SQL text. It must hold column expressions
             // that are valid against the joined tables, such as those from GetSortField.
-            strSql.Append(" Spt_VenueGrant.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueGrant.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueGrant.GrantTime Desc") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             strSql.Append(" And Spt_VenueGrant.SysID = TabA.SysID ");
