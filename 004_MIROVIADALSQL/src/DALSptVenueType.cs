@@ -320,13 +320,14 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             // The inner query keeps only the first nPageIndex * nPageSize rows in strSort order,
             // numbered by Row_Number; with nPageIndex 3 and nPageSize 20 that is rows 1 to 60.
-            // strSort is placed inside Over ( Order By ... ) as it stands, so an empty sort string
-            // gives invalid SQL here, unlike the unpaged overload, which falls back to ShowIndex.
+            // strSort is placed inside Over ( Order By ... ); an empty sort string falls back to
+            // ShowIndex, as in the unpaged overload.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" Spt_VenueType.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueType.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueType.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer table is filtered on RowStatus again and joined to TabA by SysID, so only
             // normal rows of the chosen page come back, in RowIndex order.
