@@ -417,15 +417,16 @@ namespace MIROVIA.DALSQL
             // numbered rows and the filter below keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" TK_TicketType.SysID ");
-            // strSort sits inside Over(Order By …), so here it must name at least one column.
-            // There is no ShowIndex fallback on this path.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort sits inside Over(Order By …). When it is empty, ShowIndex is used, as in the
+            // unpaged list.
+            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "TK_TicketType.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the base joins and the Normal filter on the outer tables,
             // then matches each one to its numbered row by SysID.
