@@ -417,15 +417,16 @@ namespace MIROVIA.DALSQL
 			// pages. Page 3 with size 20 takes 60 rows and keeps RowIndex 41 to 60.
 			strWholeSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
 			strWholeSql.Append(" TR_CourseType.SysID ");
-			// Row_Number needs an Order By, so strSort must not be empty here; the default
-			// ShowIndex order is not applied on this path.
-			strWholeSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// Row_Number needs an Order By, so when strSort is empty the default
+			// ShowIndex order is applied on this path.
+			strWholeSql.Append(" ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strWholeSql.Append(GetFromSQL());
 			strWholeSql.Append(GetWhereSQL());
 			if (strWhere.Trim() != "")
 			{
 				strWholeSql.Append(" " + strWhere);
 			}
+			strWholeSql.Append(" Order By RowIndex ");
 			strWholeSql.Append(" ) TabA ");
 
 			// The outer query needs its own active-row filter and join to TabA, because the From
