@@ -161,7 +161,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.Computer.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Computer))
             {
                 parameters[n++].Value = model.Computer;
             }
@@ -169,7 +169,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.ComputerIP.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ComputerIP))
             {
                 parameters[n++].Value = model.ComputerIP;
             }
@@ -177,7 +177,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.CreateBy.ToString() != "")
+            if (!string.IsNullOrEmpty(model.CreateBy))
             {
                 parameters[n++].Value = model.CreateBy;
             }
@@ -185,7 +185,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.ModifyBy.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ModifyBy))
             {
                 parameters[n++].Value = model.ModifyBy;
             }
@@ -193,7 +193,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Remark))
             {
                 parameters[n++].Value = model.Remark;
             }
@@ -285,7 +285,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.Computer.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Computer))
             {
                 parameters[n++].Value = model.Computer;
             }
@@ -293,7 +293,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.ComputerIP.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ComputerIP))
             {
                 parameters[n++].Value = model.ComputerIP;
             }
@@ -301,7 +301,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.ModifyBy.ToString() != "")
+            if (!string.IsNullOrEmpty(model.ModifyBy))
             {
                 parameters[n++].Value = model.ModifyBy;
             }
@@ -309,7 +309,7 @@ namespace MIROVIA.DALSQL
             {
                 parameters[n++].Value = DBNull.Value;
             }
-            if (model.Remark.ToString() != "")
+            if (!string.IsNullOrEmpty(model.Remark))
             {
                 parameters[n++].Value = model.Remark;
             }
@@ -538,6 +538,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
 
             // The outer query joins TR_TrainerInOut and HR_Emp again for the selected columns, so
