@@ -585,6 +585,7 @@ namespace MIROVIA.DALSQL
             // Caller filter text is appended after the fixed Where and must start with "And" (or
             // another connective), because GetWhereSQL already opened the Where clause.
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(") TabA ");
             // The outer query repeats the enabled-row filter and joins back on SysID, so every
             // column is read from WX_Response and WX_Service while TabA only carries the key and
