@@ -761,6 +761,7 @@ namespace MIROVIA.DALSQL
 			{
 				strSql.Append(" " + strWhere);
 			}
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(") TabA ");
 			// The outer Where repeats the Normal status filter because the outer query reads
 			// WX_Service again to join it with TabA.
