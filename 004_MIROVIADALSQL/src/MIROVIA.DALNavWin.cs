@@ -429,7 +429,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strSql = new StringBuilder();
             StringBuilder strOrder = new StringBuilder();
             List<SqlParameter> paramList = new List<SqlParameter>();
-            // The sort built here is required by the paged query for Row_Number().
+            // The sort built here orders the paged query's Row_Number().
             DALQuerySort.Analyse(listQuery, listSort, strSql, strOrder, paramList);
             return GetModelList(nPageIndex, nPageSize, strSql.ToString(), strOrder.ToString(), paramList.ToArray());
         }
@@ -494,16 +494,17 @@ namespace MIROVIA.DALSQL
             // RowIndex 41 to 60. So nPageIndex is 1-based, and a page index of 0 gives "Top 0",
             // which returns no rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number() needs an Order By, so strSort must not be empty here, unlike the
-            // unpaged overload, which falls back to ShowIndex. The same ordering decides both
+            // Row_Number() needs an Order By, so an empty strSort falls back to ShowIndex, as in
+            // the unpaged overload. The same ordering decides both
             // which ids fall in the top N*S and their RowIndex.
-            strSql.Append(" Nav_Win.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" Nav_Win.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Nav_Win.ShowIndex") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the active-row filter, and the join on SysID then limits the
             // full columns to the ids picked in TabA.
