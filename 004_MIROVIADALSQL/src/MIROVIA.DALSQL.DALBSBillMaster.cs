@@ -448,7 +448,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
-            strSql.Append(" ) TabA ");
+            strSql.Append(" Order By RowIndex ) TabA ");
             strSql.Append(GetWhereSQL());
             // TabA is joined to the outer table by SysID through a comma join. The outer Where
             // repeats the RowStatus filter, so rows marked deleted cannot slip back in through the
