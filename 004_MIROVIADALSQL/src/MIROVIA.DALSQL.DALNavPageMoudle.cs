@@ -142,7 +142,7 @@ namespace MIROVIA.DALSQL
                 {
                     parameters[iIndex++].Value =  System.DBNull.Value;
                 }
-					    if (model.CreateBy.ToString() != "")
+					    if (!string.IsNullOrEmpty(model.CreateBy))
                 {
                    parameters[iIndex++].Value = model.CreateBy;
                 }
@@ -150,7 +150,7 @@ namespace MIROVIA.DALSQL
                 {
                     parameters[iIndex++].Value =  System.DBNull.Value;
                 }
-					    if (model.ModifyBy.ToString() != "")
+					    if (!string.IsNullOrEmpty(model.ModifyBy))
                 {
                    parameters[iIndex++].Value = model.ModifyBy;
                 }
@@ -158,7 +158,7 @@ namespace MIROVIA.DALSQL
                 {
                     parameters[iIndex++].Value =  System.DBNull.Value;
                 }
-					    if (model.Remark.ToString() != "")
+					    if (!string.IsNullOrEmpty(model.Remark))
                 {
                    parameters[iIndex++].Value = model.Remark;
                 }
@@ -242,7 +242,7 @@ namespace MIROVIA.DALSQL
                 {
                     parameters[iIndex++].Value =  System.DBNull.Value;
                 }
-					    if (model.ModifyBy.ToString() != "")
+					    if (!string.IsNullOrEmpty(model.ModifyBy))
                 {
                    parameters[iIndex++].Value = model.ModifyBy;
                 }
@@ -250,7 +250,7 @@ namespace MIROVIA.DALSQL
                 {
                     parameters[iIndex++].Value =  System.DBNull.Value;
                 }
-					    if (model.Remark.ToString() != "")
+					    if (!string.IsNullOrEmpty(model.Remark))
                 {
                    parameters[iIndex++].Value = model.Remark;
                 }
@@ -429,8 +429,7 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> listSqlParameter = new List<SqlParameter>();
             DALQuerySort.Analyse(listQuery, listSort, sbWhere, sbSort, listSqlParameter);
 
-            // listSort must produce a non-empty sort, because the paged query orders Row_Number by
-            // it.
+            // An empty listSort gives the default order for Row_Number in the paged query.
             return GetModelList(nPageIndex, nPageSize, sbWhere.ToString(), sbSort.ToString(), listSqlParameter.ToArray());
         }
 
@@ -511,16 +510,17 @@ namespace MIROVIA.DALSQL
             // * nPageSize of them. With page 3 and size 10 it keeps 30 rows, and the outer filter
             // RowIndex > 20 leaves rows 21 to 30. nPageIndex starts at 1.
             sbSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so this overload needs a non-empty strSort. Unlike the
-            // unpaged list, it has no fallback to the default order. RowIndex here is the row
+            // Row_Number needs an Order By, so an empty strSort falls back to the default order, as
+            // in the unpaged list. RowIndex here is the row
             // number from TabA, not the table column of the same name.
-            sbSql.Append(" Nav_PageMoudle.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            sbSql.Append(" Nav_PageMoudle.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             sbSql.Append(GetFromSQL());
             sbSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 sbSql.Append(" " + strWhere);
             }
+            sbSql.Append(" Order By RowIndex ");
             sbSql.Append(" ) TabA ");
             // The outer query repeats the join and status filter so the selected columns line up
             // with the rows numbered in TabA.
