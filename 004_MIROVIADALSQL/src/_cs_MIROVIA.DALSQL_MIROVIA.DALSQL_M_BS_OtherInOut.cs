@@ -354,16 +354,17 @@ namespace MIROVIA.DALSQL
             strSQL.Append(GetFromSQL());
             // The subquery keeps only the first nPageIndex * nPageSize rows in strSort order, so
             // nPageIndex is 1-based. For page 3 of size 20 it takes Top 60 and numbers them 1 to
-            // 60. strSort is placed straight into Over ( Order By ... ), so it must not be empty
-            // here, unlike the unpaged overload, which falls back to GetOrderSQL.
+            // 60. strSort is placed straight into Over ( Order By ... ), and an empty strSort
+            // falls back to GetOrderSQL, as in the unpaged overload.
             strSQL.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			strSQL.Append(" BS_OtherInOut.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			strSQL.Append(" BS_OtherInOut.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSQL.Append(GetFromSQL());
             strSQL.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSQL.Append(" " + strWhere);
             }
+			strSQL.Append(" Order By RowIndex ");
 			strSQL.Append(" ) TabA ");
             // The outer From repeats BS_OtherInOut, so the Normal RowStatus filter is applied
             // again. The join to TabA on SysID then narrows the outer rows to the ones picked by
