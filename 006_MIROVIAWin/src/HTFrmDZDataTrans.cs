@@ -319,8 +319,17 @@ namespace MIROVIA.Win
                 model.AppTrainName = arrValue[nIndex++].Trim();
                 // Convert uses the current culture. Text that does not parse, including an empty
                 // field, throws FormatException.
-                model.CardValue = Convert.ToDecimal(arrValue[nIndex++].Trim());
-                model.EndDay = Convert.ToDateTime(arrValue[nIndex++].Trim());
+                try
+                {
+                    model.CardValue = Convert.ToDecimal(arrValue[nIndex++].Trim());
+                    model.EndDay = Convert.ToDateTime(arrValue[nIndex++].Trim());
+                }
+                catch (FormatException ex)
+                {
+                    sErr = sLineText + "    " + ex.Message;
+                    WriteLog(sErr, HTRunLogType.Error);
+                    break;
+                }
                 model.TrainerName = arrValue[nIndex++].Trim();
                 model.CardNo = arrValue[nIndex++].Trim();
                 model.OprtName = arrValue[nIndex++].Trim();
