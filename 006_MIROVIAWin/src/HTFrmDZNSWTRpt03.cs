@@ -498,11 +498,9 @@ namespace MIROVIA.Win
 
                             if (drQuery[sz] != DBNull.Value)
                             {
-                                // Convert.ToInt32 rounds each source value to a whole number
-                                // before it is added, a midway value going to the even neighbour,
-                                // so 12.5 adds 12 and 13.5 adds 14. This holds for the amount
-                                // columns too, though their target columns are Decimal.
-                                dValue = (decimal)Convert.ToInt32(drQuery[sz]);
+                                // Each source value is added as a decimal, so any fractional
+                                // part is kept.
+                                dValue = Convert.ToDecimal(drQuery[sz]);
                             }
 
                             dDataValue = 0;
