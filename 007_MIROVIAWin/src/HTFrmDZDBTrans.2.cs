@@ -441,6 +441,7 @@ namespace MIROVIA.Win
                 listCourseTypes.Add( modelCourseType );
             }
 
+            Dictionary<Guid, TRCourseTypeInfo> dictGroupByOldID = new Dictionary<Guid, TRCourseTypeInfo>( );
             strSql = " Select sysid ,grpname from sport_trainclassgrp ";
             try
             {
@@ -454,8 +455,8 @@ namespace MIROVIA.Win
             }
             foreach ( DataRow drRow in dsTemp.Tables[ 0 ].Rows )
             {
-                // Groups are matched by name. When an existing group has the same name but a
-                // different SysID, the class lookup by classgrp will not find it.
+                // Groups are matched by name. Each old sysid is mapped to the group found or
+                // created, so the class lookup by classgrp finds it even when the SysIDs differ.
                 modelCourseType = listCourseTypes.FirstOrDefault( a => a.CourseTypeName == Convert.ToString( drRow[ "grpname" ] ) );
                 if ( modelCourseType == null )
                 {
@@ -477,6 +478,7 @@ namespace MIROVIA.Win
                     bllCourseType.Add( modelCourseType );
                     listCourseTypes.Add( modelCourseType );
                 }
+                dictGroupByOldID[ Guid.Parse( Convert.ToString( drRow[ "sysid" ] ) ) ] = modelCourseType;
             }
 
             BLLTRCourse bllCourse = BLLTRCourse.GetInstance( );
@@ -546,10 +548,11 @@ namespace MIROVIA.Win
             }
             foreach ( DataRow drRow in dsTemp.Tables[ 0 ].Rows )
             {
-                // The class's group is matched by Guid against the sysid kept when the group was
-                // created above. This relies on every group having already been created or found
-                // before this loop runs.
-                modelCourseType = listCourseTypes.FirstOrDefault( a => a.SysID == Guid.Parse( Convert.ToString( drRow[ "classgrp" ] ) ) );
+                // The class's group is found through the old sysid mapped above, then by SysID.
+                // A class whose group is not found goes into 原场地培训.
+                Guid gidGroup = Guid.Parse( Convert.ToString( drRow[ "classgrp" ] ) );
+                if ( !dictGroupByOldID.TryGetValue( gidGroup, out modelCourseType ) )
+                    modelCourseType = listCourseTypes.FirstOrDefault( a => a.SysID == gidGroup ) ?? listCourseTypes.FirstOrDefault( a => a.CourseTypeName == "原场地培训" );
                 // The lookup key has to be built exactly as the name at the next assignment,
                 // "classname[classno]". For example, class "Swim" with number "03" becomes
                 // "Swim[03]". If only one of the two expressions changes, every rerun adds the
