@@ -199,7 +199,8 @@ namespace MIROVIA.Win
                 }
 
                 // Only the first matching member row is used.
-                modelEmp = bllEmp.GetModel(Guid.Parse(Convert.ToString(ds.Tables[0].Rows[0][0])));
+                modelEmp = ds.Tables[0].Rows.Count == 0 ? null
+                    : bllEmp.GetModel(Guid.Parse(Convert.ToString(ds.Tables[0].Rows[0][0])));
                 if (modelEmp == null)
                 {
                     strErr = "培训课程[" + strCardNo + "]不正确";
