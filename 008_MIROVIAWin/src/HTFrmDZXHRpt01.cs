@@ -178,6 +178,7 @@ namespace MIROVIA.Win
             _dataView.RowFilter = "Class = '" + ZHJ + "' ";
             // This relies on SetPayData having added exactly one row with this Class value.
             DataRowView _drv = _dataView[0];
+            d = 0;
             foreach (string strCol in _dictColumn.Values)
             {
                 // Each payment column's total is summed over all rows. The total row's own cell is
@@ -191,7 +192,9 @@ namespace MIROVIA.Win
                     }
                 }
                 _drv[strCol] = d2;
+                d += d2;
             }
+            _drv["BillValue"] = d;
         }
 
         /// <summary>
