@@ -964,8 +964,9 @@ namespace MIROVIA.Win
         /// </summary>
         private void htButtonNormalQueryCurrDay_Click(object sender, EventArgs e)
         {
-            // Only the start date moves. The end date keeps whatever the user set.
+            // Both dates move to the same day, so the range is that single day.
             htDateTimePickerStartDay.Value = DateTime.Now.Date;
+            htDateTimePickerEndDay.Value = DateTime.Now.Date;
             // Lets the picker repaint its new value before the query holds the UI thread.
             Application.DoEvents();
             QueryData();
@@ -977,6 +978,7 @@ namespace MIROVIA.Win
         private void htButtonNormalQueryYesterDay_Click(object sender, EventArgs e)
         {
             htDateTimePickerStartDay.Value = DateTime.Now.Date.AddDays(-1);
+            htDateTimePickerEndDay.Value = DateTime.Now.Date.AddDays(-1);
             Application.DoEvents();
             QueryData();
         }
