@@ -235,7 +235,7 @@ namespace MIROVIA.Win
             // _nDiffDay is the day count behind both averages, which divide by TS_COUNT *
             // _nDiffDay. If it comes out as 0, those decimal divisions throw
             // DivideByZeroException.
-            _nDiffDay = PelraRiaTime.GetTimeSpan(Convert.ToInt32(HTTimeSpanType.Hour), dtStartTime, dtEndTime, false) + 1;
+            _nDiffDay = (dtEndTime - dtStartTime).Days + 1;
 
 
             // Each query keeps only rows whose date falls between the two picked days, both days
@@ -740,18 +740,18 @@ namespace MIROVIA.Win
         private void htButtonNormalQueryCurrDay_Click(object sender, EventArgs e)
         {
             htDateTimePickerStartDay.Value = DateTime.Now.Date;
-            // This processes pending messages so the picker shows the new date before the
-            // synchronous query holds the UI thread. Only the start date changes here; the end
-            // picker keeps whatever date it had.
+            htDateTimePickerEndDay.Value = DateTime.Now.Date;
+            // This processes pending messages so the pickers show the new date before the
+            // synchronous query holds the UI thread. Both dates move, so the range is today only.
             Application.DoEvents();
             QueryData();
         }
 
         private void htButtonNormalQueryYesterDay_Click(object sender, EventArgs e)
         {
-            // As with the current-day button, only the start date is set, so the range runs to the
-            // end picker's current value.
+            // As with the current-day button, both dates are set, so the range is yesterday only.
             htDateTimePickerStartDay.Value = DateTime.Now.Date.AddDays(-1);
+            htDateTimePickerEndDay.Value = DateTime.Now.Date.AddDays(-1);
             Application.DoEvents();
             QueryData();
         }
