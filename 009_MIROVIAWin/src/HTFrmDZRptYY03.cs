@@ -947,8 +947,9 @@ namespace MIROVIA.Win
         private void htButtonNormalQueryCurrDay_Click(object sender, EventArgs e)
         {
             this.htDateTimePickerStartDay.Value = DateTime.Now.Date;
-            // Lets the picker repaint with the new date before the query holds the UI thread. Only
-            // the start day is set here; the end day is read from its picker as it stands.
+            this.htDateTimePickerEndDay.Value = DateTime.Now.Date;
+            // Lets the pickers repaint with the new date before the query holds the UI thread. Both
+            // the start day and the end day are set to today.
             Application.DoEvents();
             this.QueryData();
         }
@@ -956,8 +957,9 @@ namespace MIROVIA.Win
         private void htButtonNormalQueryYesterDay_Click(object sender, EventArgs e)
         {
             this.htDateTimePickerStartDay.Value = DateTime.Now.Date.AddDays(-1);
-            // Same as for the current day: only the start picker changes, and the end day keeps
-            // its value.
+            this.htDateTimePickerEndDay.Value = DateTime.Now.Date.AddDays(-1);
+            // Same as for the current day, the pickers repaint before the query; here both the
+            // start day and the end day are set to yesterday.
             Application.DoEvents();
             this.QueryData();
         }
