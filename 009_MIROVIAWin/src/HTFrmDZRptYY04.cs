@@ -14,7 +14,7 @@ namespace MIROVIA.Win
     public partial class HTFrmDZRptYY04 : MIROVIA.Controls.HTBaseWin03
     {
         /// <summary>
-        /// InitData fixes the row layout: 28 income slot rows, the income subtotal, 26 use-count
+        /// InitData fixes the row layout: 28 income slot rows, the income subtotal, 28 use-count
         /// slot rows, the use-count subtotal, then average use rate, average price,
         /// booked-not-arrived, maintenance time and court changes. Every cell holds text. Sums
         /// parse it back to numbers, and an empty cell (DBNull read as "") means nothing has been
@@ -234,6 +234,8 @@ namespace MIROVIA.Win
             m_dtData.Rows.Add(new object[]{FSDSR,TS_FM8,TS_ALL});
             m_dtData.Rows.Add(new object[]{SRXJ,TS_ALL,TS_ALL});
 
+            m_dtData.Rows.Add(new object[]{FSDSYCS,TS_XX0,TS_ALL});
+            m_dtData.Rows.Add(new object[]{FSDSYCS,TS_XX1,TS_ALL});
             m_dtData.Rows.Add(new object[]{FSDSYCS,TS_XX2,TS_ALL});
             m_dtData.Rows.Add(new object[]{FSDSYCS,TS_XX3,TS_ALL});
             m_dtData.Rows.Add(new object[]{FSDSYCS,TS_XX4,TS_ALL});
@@ -800,9 +802,9 @@ namespace MIROVIA.Win
         private void htButtonNormalQueryCurrDay_Click(object sender, EventArgs e)
         {
             this.htDateTimePickerStartDay.Value = DateTime.Now.Date;
-            // DoEvents lets the start picker show the new date before QueryData blocks the UI
-            // thread. Only the start date changes; the range still ends at whatever end date is
-            // set.
+            this.htDateTimePickerEndDay.Value = DateTime.Now.Date;
+            // DoEvents lets the pickers show the new date before QueryData blocks the UI thread.
+            // Both dates move, so the range is today only.
             Application.DoEvents();
             QueryData();
         }
@@ -814,9 +816,10 @@ namespace MIROVIA.Win
         /// <param name="e"></param>
         private void htButtonNormalQueryYesterDay_Click(object sender, EventArgs e)
         {
-            // As with the current-day button, only the start date moves back one day, and the end
-            // picker keeps its value.
+            // As with the current-day button, both dates move back one day, so the range is
+            // yesterday only.
             this.htDateTimePickerStartDay.Value = DateTime.Now.Date.AddDays(-1);
+            this.htDateTimePickerEndDay.Value = DateTime.Now.Date.AddDays(-1);
             Application.DoEvents();
             QueryData();
         }
