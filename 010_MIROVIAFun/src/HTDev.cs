@@ -121,16 +121,16 @@ namespace MIROVIA.Fun
                 cDevInfo.HTDevGateIPAddr = arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++];
                 cDevInfo.HTDevMaskCode = arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++];
 
-                // Ports are little-endian Int16, so values above 32767 read as negative.
-                cDevInfo.HTDevPort = BitConverter.ToInt16(arrCmd, nIndex);
+                // Ports are little-endian UInt16, so the full range 0-65535 reads correctly.
+                cDevInfo.HTDevPort = BitConverter.ToUInt16(arrCmd, nIndex);
                 nIndex += 2;
 
                 cDevInfo.HTDataServerIPAddr = arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++];
-                cDevInfo.HTDataServerPort = BitConverter.ToInt16(arrCmd, nIndex);
+                cDevInfo.HTDataServerPort = BitConverter.ToUInt16(arrCmd, nIndex);
                 nIndex += 2;
 
                 cDevInfo.HTEvtServerIPAddr = arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++] + "." + arrCmd[nIndex++];
-                cDevInfo.HTEvtServerPort = BitConverter.ToInt16(arrCmd, nIndex);
+                cDevInfo.HTEvtServerPort = BitConverter.ToUInt16(arrCmd, nIndex);
                 nIndex += 2;
 
                 cDevInfo.HTDevVer = PelraRiaTrans.BytesToStringBCD(arrCmd, nIndex, 8);
@@ -257,7 +257,7 @@ namespace MIROVIA.Fun
             nIndex += arrResult.Length;
 
             //服务器端口号
-            arrResult = BitConverter.GetBytes(Convert.ToInt16(devInfo.HTDataServerPort));
+            arrResult = BitConverter.GetBytes(Convert.ToUInt16(devInfo.HTDataServerPort));
             Array.Copy(arrResult, 0, arrCmd, nIndex, arrResult.Length);
             nIndex += arrResult.Length;
 
@@ -267,7 +267,7 @@ namespace MIROVIA.Fun
             nIndex += arrResult.Length;
 
             //接收实时监控消息得端口
-            arrResult = BitConverter.GetBytes(Convert.ToInt16(devInfo.HTEvtServerPort));
+            arrResult = BitConverter.GetBytes(Convert.ToUInt16(devInfo.HTEvtServerPort));
             Array.Copy(arrResult, 0, arrCmd, nIndex, arrResult.Length);
             nIndex += arrResult.Length;
 
