@@ -71,7 +71,7 @@ namespace MIROVIA.Fun
             try
             {
                 // If ComputeHash throws, the stream is not closed.
-                System.IO.FileStream objFile = new System.IO.FileStream(strFileName, System.IO.FileMode.Open);
+                System.IO.FileStream objFile = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(objFile);
                 objFile.Close();
