@@ -254,8 +254,9 @@ namespace MIROVIA.Fun
                             Directory.CreateDirectory(fileName);
                             continue;
                         }
-                        // Overwrites an existing file. The parent folder must already exist, or
-                        // this throws and the method returns false.
+                        // Overwrites an existing file. The parent folder is created first if it is
+                        // missing.
+                        Directory.CreateDirectory(Path.GetDirectoryName(fileName));
                         fileStream = File.Create(fileName);
                         int size = 2048;
                         byte[] data = new byte[size];
