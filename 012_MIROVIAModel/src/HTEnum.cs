@@ -2483,7 +2483,7 @@ namespace MIROVIA.Model
         /// <summary>
         /// 其它
         /// </summary>
-        Other = 20,
+        Other = 21,
     }
     #endregion
     #endregion
