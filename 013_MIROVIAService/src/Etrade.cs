@@ -103,10 +103,12 @@ namespace MIROVIA.Service
             // The value is left-padded to its width and then only the rightmost characters are
             // kept. For example, TransType 5 at width 2 with '0' becomes "05", and a longer value
             // loses its leading characters.
-            string field = new string(padChar, length) + value;
-            field = field.Substring(field.Length - length, length);
-            // Exactly length bytes are copied, so the width is both a character count and a byte
-            // count. This holds only for single-byte characters in the system code page.
+            string field = value;
+            while (Encoding.Default.GetByteCount(field) > length)
+                field = field.Substring(1);
+            field = new string(padChar, length - Encoding.Default.GetByteCount(field)) + field;
+            // Exactly length bytes are copied. The width is a byte count in the system code page,
+            // so whole leading characters are dropped until the value fits.
             Array.Copy(Encoding.Default.GetBytes(field), 0, arrData, offset, length);
             return offset + length;
         }
