@@ -166,6 +166,8 @@ namespace MIROVIA.Service
             for (int icopy = 0; icopy < _PrintNum; icopy++)
             {
                 _PrintIndex = icopy + 1;
+                _DrawRowLeft = 0;
+                _DrawRowHeight = 0;
                 _DrawTop = 0;
 
                 PrintDocument printDoc = new PrintDocument();
