@@ -33,7 +33,7 @@ namespace MIROVIA.Service
             sPayData.SetValue("DYNAMIC_ID_TYPE", 1);//1、场景码 2、用户识别码
             sPayData.SetValue("DEV_ID", model.RegisterID);//终端号
             sPayData.SetValue("OPER_ID", model.CasherNo);//操作员号
-            sPayData.SetValue("AMT", model.PayValue);//付款额（分）
+            sPayData.SetValue("AMT", Convert.ToInt32(model.PayValue * 100));//付款额（分）
             sPayData.SetValue("CHARGE_CODE", model.RecordNo);//交易流水号
             sPayData.SetValue("PAY_SUBJECT", "SSPay");//微信中“body”，支付宝中“subject”，直连支付为“pay_subject”
             sPayData.SetValue("DYNAMIC_ID", strPayCode);//用户付款码
@@ -52,7 +52,7 @@ namespace MIROVIA.Service
             strUserData = MakeMD5(strUserData).ToLower();//使用时间戳进行md5加密
             strUserData = strUserData + ":" + sign;
 
-            string url = "https://www.sssyin.cn/openGateway/openService/preOrder?sign=" + strUserData + "&_type=json&busiCode=" + strSSKey;
+            string url = "https://www.sssyin.cn/openGateway/openService/preOrder?sign=" + strUserData + "&_type=json&busiCode=" + strSSID;
 
             string xmlReqData = sPayData.ToJson();
             
