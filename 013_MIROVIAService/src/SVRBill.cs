@@ -204,8 +204,7 @@ namespace MIROVIA.Service
             decDeposit = infoBillMaster.DepositValue;
             //////重新计算最终费用
             var listBillDetail = _BLLBillDetail.GetModelListByRecordNo(strBillRecordNo);
-            // The sum built here is not used by the update below, which works from amounts already
-            // stored on the bill.
+            // The sum built here replaces the stored cost value in the update below.
             foreach (BSBillDetailInfo info in listBillDetail)
             {
                 decCostValue += info.RealValue;
@@ -218,6 +217,7 @@ namespace MIROVIA.Service
                 // is what gets moved out as an OutMoney row below.
                 infoBillMaster.BillStatus = Convert.ToInt32(HTBillStatus.CheckOut);
                 infoBillMaster.DepositValue =  0;
+                infoBillMaster.CostValue = decCostValue;
                 // Final amount: cost minus discount, present and run values, plus service, low-pos
                 // and zero values. Example: 100 - 10 - 5 - 0 + 8 + 0 + 0.4 = 93.4.
                 infoBillMaster.RealValue = infoBillMaster.CostValue - infoBillMaster.DiscountValue - infoBillMaster.PresentValue
