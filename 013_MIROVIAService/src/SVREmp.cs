@@ -1443,10 +1443,8 @@ namespace MIROVIA.Service
                 HTEmpAppInfo.UseNum += 1;
                 HTEmpAppInfo.CashMoney += billInfo.PayInfo.RealValue;
                 HTEmpAppInfo.TotalInValue += billInfo.HTInOutValue;
-                // TotalInDay is computed after EndDay was overwritten with HTEndDay, so both
-                // GetTimeSpan arguments are the same date and the span runs from a date to itself;
-                // InDay on the in/out row used the pre-update EndDay.
-                HTEmpAppInfo.TotalInDay = PelraRiaTime.GetTimeSpan(Convert.ToInt32(HTTimeSpanType.按天), HTEmpAppInfo.EndDay.Value.Date, billInfo.HTEndDay.Date, false); ;
+                // TotalInDay accumulates InDay from the in/out row, which used the pre-update EndDay.
+                HTEmpAppInfo.TotalInDay += HTEmpInOutInfo.InDay;
                 HTEmpAppInfo.Part = new Guid(HTGlobalInfo.gsPartSysID);
                 HTEmpAppInfo.Shop = new Guid(HTGlobalInfo.gsShopSysID);
                 HTEmpAppInfo.Computer = HTGlobalInfo.gsComputer;
