@@ -782,7 +782,7 @@ namespace MIROVIA.Service
                     modelSellGoodsRefund.RealValue = -1 * modelSellGoods.RealValue;
 
                     modelSellGoodsRefund.LinkData = modelSellGoods.SysID;
-                    if (modelSellGoods.CanStore)
+                    if (modelSellGoods.CanStore && modelSellGoods.StorageInOut != null)
                     {
                         // The refund line links to the new inbound movement, and LinkData above
                         // points back to the sold line. Together these let a sale, its refund and
