@@ -570,9 +570,9 @@ namespace MIROVIA.Service
                     modelBillDeposit.RowUDTime = DateTime.Now;
                     modelBillDeposit.RowStatus = Convert.ToInt32(HTRowStatus.RowStatus_Normal);
                     modelBillDeposit.Bill = modelBillMaster.SysID;
-                    // strBillPayRecordNo is never assigned in this method, so this row and the
-                    // payment row below carry an empty BillRecordNo.
-                    modelBillDeposit.BillRecordNo = strBillPayRecordNo;
+                    // This row and the payment row below carry the bill's own record number as
+                    // BillRecordNo.
+                    modelBillDeposit.BillRecordNo = modelBillMaster.RecordNo;
                     modelBillDeposit.InOutTime = DateTime.Now;
                     modelBillDeposit.OutMoney = decDeposit;
                     modelBillDeposit.Part = new Guid(HTGlobalInfo.gsPartSysID);
@@ -615,7 +615,7 @@ namespace MIROVIA.Service
                     modelBillPay.RowStatus = Convert.ToInt32(HTRowStatus.RowStatus_Normal);
                     modelBillPay.RowUDTime = DateTime.Now;
                     modelBillPay.Bill = modelBillMaster.SysID;
-                    modelBillPay.BillRecordNo = strBillPayRecordNo;
+                    modelBillPay.BillRecordNo = modelBillMaster.RecordNo;
                     modelBillPay.RecordNo = strBillPayRecordNo_Back;
                     modelBillPay.PayTime = DateTime.Now;
 
