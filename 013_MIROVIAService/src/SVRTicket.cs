@@ -924,10 +924,9 @@ namespace MIROVIA.Service
             List<HTSortInfo> listSort = new List<HTSortInfo>();
             HTQueryField queryField = null;
             queryField = _BLLTicketBill.GetQueryField("SellTime");
-            // The lower bound uses GreaterThan on the start date, not GreaterOrEqual. How a sale
-            // on the start day itself is counted depends on how the query layer compares the date
-            // string.
-            listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.GreaterThan, dateSate.ToString("yyyy-MM-dd"), false));
+            // The lower bound uses GreaterOrEqual on the start date, so a sale on the start day
+            // itself is counted.
+            listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.GreaterOrEqual, dateSate.ToString("yyyy-MM-dd"), false));
             queryField = _BLLTicketBill.GetQueryField("SellTime");
             listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.LessOrEqual, dateNow.ToString("yyyy-MM-dd"), false));
             queryField = _BLLTicketBill.GetQueryField("OwnerValue");
@@ -961,7 +960,7 @@ namespace MIROVIA.Service
             List<HTSortInfo> listSort = new List<HTSortInfo>();
             HTQueryField queryField = null;
             queryField = _BLLTicketBill.GetQueryField("SellTime");
-            listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.GreaterThan, dateSate.ToString("yyyy-MM-dd"), false));
+            listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.GreaterOrEqual, dateSate.ToString("yyyy-MM-dd"), false));
             queryField = _BLLTicketBill.GetQueryField("SellTime");
             listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.LessOrEqual, dateNow.ToString("yyyy-MM-dd"), false));
             queryField = _BLLTicketBill.GetQueryField("OwnerValue");
