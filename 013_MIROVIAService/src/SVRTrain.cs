@@ -131,8 +131,8 @@ namespace MIROVIA.Service
                     TrainSignInfo.DefaultRegNum = billInfo.DefaultRegNum;
                     TrainSignInfo.TrainTime = billInfo.TrainTime;
                     // The stored price applies the per-period discount as a percentage, rounded to
-                    // 2 places. Example: TrainPrice 1000 with Discount 85 gives 850.00, while
-                    // CashMoney keeps the full 1000.
+                    // 2 places. Example: TrainPrice 1000 with Discount 85 gives 850.00, and
+                    // CashMoney starts at the same 850.00.
                     TrainSignInfo.TrainPrice = MIROVIA.Fun.PelraRiaCalc.GetDecimal(billInfo.TrainPrice * (decimal)item.Discount / 100, 2);
                     TrainSignInfo.InBefore = billInfo.InBefore;
                     TrainSignInfo.OutAfter = billInfo.OutAfter;
@@ -149,9 +149,9 @@ namespace MIROVIA.Service
                     TrainSignInfo.EndTime1 = billInfo.EndTime1;
                     TrainSignInfo.RegNum = 0;
                     TrainSignInfo.PatchRegNum = 0;
-                    // CashMoney starts at the undiscounted TrainPrice, not the discounted
-                    // TrainPrice above; consumption later splits this amount across lessons.
-                    TrainSignInfo.CashMoney = billInfo.TrainPrice;
+                    // CashMoney starts at the discounted TrainPrice above; consumption later
+                    // splits this amount across lessons.
+                    TrainSignInfo.CashMoney = TrainSignInfo.TrainPrice;
                     TrainSignInfo.BillRecordNo = strBillNo;
                     TrainSignInfo.PayRecordNo = strPayNo;
                     TrainSignInfo.Part = Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsPartSysID);
@@ -259,11 +259,11 @@ namespace MIROVIA.Service
                 _BLLBillMaster.Add(billMasterInfo);
 
                 TrainSignInfo = _BLLTrainSign.GetModel(billInfo.Sign.SysID);
-                // Optimistic concurrency check on refunds: if another refund was saved since the
-                // caller loaded this sign-up, BackNum differs and the operation aborts. Because
+                // Optimistic concurrency check on refunds: if another refund or consumption was saved
+                // since the caller loaded this sign-up, BackNum or RegNum differs and the operation aborts. Because
                 // the master bill was already added above, the throw relies on the transaction
                 // scope to discard it.
-                if (TrainSignInfo.BackNum != billInfo.Sign.BackNum)
+                if (TrainSignInfo.BackNum != billInfo.Sign.BackNum || TrainSignInfo.RegNum != billInfo.Sign.RegNum)
                 {
                     throw new Exception("报名信息已更新，请刷新后重试");
                 }
