@@ -444,15 +444,15 @@ namespace MIROVIA.Service
                 {
                     // The booking row and the book detail that points to it by value are removed
                     // together.
+                    modelVenueBook = _BLLVenueBook.GetModel(sysID);
                     _BLLVenueBook.Delete(sysID);
                     _BLLBookDetail.DeleteByValue(sysID);
 
                     if (bEvt)
                     {
-                        modelVenueBook = _BLLVenueBook.GetModel(sysID);
-                        if (modelVenueBook != null)
+                        if (modelVenueBook == null)
                         {
-                            throw new Exception(modelVenueBook.VenueName + "[" + modelVenueBook.StartTime.Value.ToString("yyyy-MM-dd HH:mm") + "] 未预订！");
+                            throw new Exception("[" + sysID.ToString() + "] 未预订！");
                         }
 
                         modelVenueEvt = new SptVenueEvtInfo();
