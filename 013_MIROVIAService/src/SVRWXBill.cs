@@ -14,6 +14,7 @@ namespace MIROVIA.Service
     {
         private static SVRWXBill _SVRObject = null;
         private static object _objLock = new object();
+        private static readonly object _objCheckOutLock = new object();
         /// <summary>
         /// 获得实例(单例模式)
         /// </summary>
@@ -319,10 +320,13 @@ namespace MIROVIA.Service
         public void CheckOutBill(string strNetPayRecordNo, string strOrderCode)
         {
             BLLBSNetPay bllNetPay = BLLBSNetPay.GetInstance();
-            WXBillMasterInfo modelWXBillMaster = BLLWXBillMaster.GetInstance().GetModelByNetPayRecordNo(strNetPayRecordNo);
-            if (modelWXBillMaster == null) { throw new Exception("营业单不存在"); }
-            if (modelWXBillMaster.BillStatus == Convert.ToInt32(HTWXBillStatus.eChecked)) { return; }
-            CheckOut(modelWXBillMaster, strOrderCode);
+            lock (_objCheckOutLock)
+            {
+                WXBillMasterInfo modelWXBillMaster = BLLWXBillMaster.GetInstance().GetModelByNetPayRecordNo(strNetPayRecordNo);
+                if (modelWXBillMaster == null) { throw new Exception("营业单不存在"); }
+                if (modelWXBillMaster.BillStatus == Convert.ToInt32(HTWXBillStatus.eChecked)) { return; }
+                CheckOut(modelWXBillMaster, strOrderCode);
+            }
         }
         /// <summary>
         /// 结账
