@@ -89,6 +89,10 @@ namespace MIROVIA.Win
             if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmBSBillPayShopSum_Query"))
             {
                 htButtonNormalQuery.Enabled = false;
+                htButtonNormalQueryCurrDay.Enabled = false;
+                htButtonNormalQueryYesterDay.Enabled = false;
+                htButtonNormalQueryCurrMonth.Enabled = false;
+                htButtonNormalQueryCurrYear.Enabled = false;
             }
 
             if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmBSBillPayShopSum_Export"))
