@@ -1034,6 +1034,12 @@ namespace MIROVIA.Win
                 {
                     this._MainBLL.Counter(myBillMaster);
                 }
+                else
+                {
+                    strRst = "账单不可反结账！";
+                    WriteMsg(strRst, true);
+                    return;
+                }
             }
             catch (Exception ex)
             {
