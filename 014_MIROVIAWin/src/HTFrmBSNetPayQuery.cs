@@ -1015,6 +1015,12 @@ namespace MIROVIA.Win
                 {
                     billBLL.Counter(billModel);
                 }
+                else
+                {
+                    strMsg = "云端不允许反结账！";
+                    WriteMsg(strMsg, true);
+                    return;
+                }
             }
             catch (Exception e1)
             {
