@@ -295,9 +295,11 @@ namespace MIROVIA.Win
                         if (model == null)
                         { throw new Exception("账单输入有误！"); }
                     }
-                    // Both lookup paths must end on a bill whose status is exactly SettledAccount;
-                    // any other status is refused.
-                    if (model.BillStatus != (int)HTBillStatus.SettledAccount)
+                    // Both lookup paths must end on a bill that SVRBill.AddDeposit accepts: an
+                    // open, to-pay or settled bill; any other status is refused.
+                    if (model.BillStatus != (int)HTBillStatus.SettledAccount
+                        && model.BillStatus != (int)HTBillStatus.Consume
+                        && model.BillStatus != (int)HTBillStatus.Pay)
                     { throw new Exception("账单状态有误！"); }
                     this.SetBillRecord(model);
                 }
