@@ -88,7 +88,7 @@ namespace MIROVIA.Win
                 if (_model != null)
                 {
                    // This stays null if _listPayMode has no pay mode with the stored ID. Saving
-                   // reads its fields, so the list must contain the voucher's pay mode.
+                   // then asks for a pay mode to be chosen before it reads its fields.
                    _modelPayMode = _listPayMode.FirstOrDefault(a => a.SysID == _model.PayMode);
                    htTextBoxPayMode.Text = _model.PayModeName;
                    htTextBoxPayVoucher.Text = _model.PayVoucherName;
@@ -156,7 +156,7 @@ namespace MIROVIA.Win
             }
 
             // The text box is read-only, so it is filled only from a chosen or stored pay mode.
-            if (this.htTextBoxPayMode.Text.Trim() == "")
+            if (this.htTextBoxPayMode.Text.Trim() == "" || _modelPayMode == null)
             {
                 sMsg = "付款方式不能为空！";
                 WriteMsg(sMsg);
