@@ -85,14 +85,14 @@ namespace MIROVIA.Win
         {
             string stro = "";
             WriteMsg("", false);
-            // The check is on the text boxes rather than on the selected records.
-            if (htTextBoxTimeSectionName.Text.Trim() == "")
+            // The check covers both the text boxes and the selected records.
+            if (htTextBoxTimeSectionName.Text.Trim() == "" || _currTimeSection == null)
             {
                 stro = "时段名称不能为空！";
                 WriteMsg(stro, false);
                 return false;
             }
-            if (htTextBoxPriceName.Text.Trim() == "")
+            if (htTextBoxPriceName.Text.Trim() == "" || _currPrice == null)
             {
                 stro = "价格名称不能为空！";
                 WriteMsg(stro, false);
