@@ -702,6 +702,12 @@ namespace MIROVIA.Win
                     {
                         bllBillMaster.Counter(billMasterInfo);
                     }
+                    else
+                    {
+                        sMsg = "对应单据不可反冲，不可反发卡！";
+                        WriteMsg(sMsg, true);
+                        return;
+                    }
                 }
                 else
                 {
@@ -766,6 +772,12 @@ namespace MIROVIA.Win
                     if (bllBillMaster.CanCounter(billMasterInfo))
                     {
                         bllBillMaster.Counter(billMasterInfo);
+                    }
+                    else
+                    {
+                        sMsg = "对应单据不可反冲，不可反退卡！";
+                        WriteMsg(sMsg, true);
+                        return;
                     }
                 }
                 else
