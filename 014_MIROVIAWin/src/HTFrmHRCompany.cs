@@ -270,7 +270,7 @@ namespace MIROVIA.Win
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.大于等于,
                     this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于,
-                    this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                    this.htDateTimePickerEndDay.Value.Date.AddDays(1).ToString("yyyy-MM-dd"), false));
             }
             if (this.htCheckBoxModifyDay.Checked)
             {
@@ -278,7 +278,7 @@ namespace MIROVIA.Win
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.大于等于,
                     this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于,
-                    this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                    this.htDateTimePickerEndDay.Value.Date.AddDays(1).ToString("yyyy-MM-dd"), false));
             }
             if (this.htCheckBoxStartDay.Checked)
             {
@@ -286,7 +286,7 @@ namespace MIROVIA.Win
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.大于等于,
                     this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于,
-                    this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                    this.htDateTimePickerEndDay.Value.Date.AddDays(1).ToString("yyyy-MM-dd"), false));
             }
             if (this.htCheckBoxEndDay.Checked)
             {
@@ -294,7 +294,7 @@ namespace MIROVIA.Win
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.大于等于,
                     this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于,
-                    this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                    this.htDateTimePickerEndDay.Value.Date.AddDays(1).ToString("yyyy-MM-dd"), false));
             }
             if (this.htTextBoxCompanyName.Text.Trim() != "")
             {
