@@ -200,6 +200,7 @@ namespace MIROVIA.Win
 
             ResetData();
             _currEmpCard = null;
+            _currEmp = null;
 
             string sMsg = "";
 
@@ -598,6 +599,7 @@ namespace MIROVIA.Win
         {
             if (e.KeyCode == Keys.Return)
             {
+                _currEmpCard = null;
                 ChgEmp();
             }
         }
