@@ -183,9 +183,11 @@ namespace MIROVIA.Win
             this.htTextBoxPreFix.Text = _modelEmpNoCreate.PreFix;
             this.htTextBoxSufFix.Text = _modelEmpNoCreate.SufFix;
             // NumericUpDown throws if the value is outside Minimum..Maximum, which is 0..20 for
-            // the length and 0..10000 for the counter.
+            // the length; the counter's Maximum is raised when the stored value exceeds it.
             this.htNumericUpDownNumLen.Value = _modelEmpNoCreate.NumLen;
             this.htTextBoxFilterValue.Text = _modelEmpNoCreate.FilterValue;
+            if (_modelEmpNoCreate.CurrNum > this.htNumericUpDownCurrNum.Maximum)
+                this.htNumericUpDownCurrNum.Maximum = _modelEmpNoCreate.CurrNum;
             this.htNumericUpDownCurrNum.Value = _modelEmpNoCreate.CurrNum;
         }
         //保存数据
@@ -225,6 +227,7 @@ namespace MIROVIA.Win
                 }
                 catch (Exception ex)
                 {
+                    _modelEmpNoCreate = null;
                     strErr = ex.Message;
                     this.WriteMsg(strErr, true); return;
                 }
