@@ -192,6 +192,7 @@ namespace MIROVIA.Win
 
             ResetData();
             _currEmp = null;
+            _currEmpApp = null;
             String strMsg = "";
             HREmpInfo mRE = _BLLEmp.GetModelByEmpInfo(strEmpInfo);
             try
@@ -228,6 +229,8 @@ namespace MIROVIA.Win
 
             ResetData();
             _currEmpCard = null;
+            _currEmp = null;
+            _currEmpApp = null;
             String strMsg = "";
             HREmpCardInfo mREC = _BLLEmpCard.GetModelByCardInfo(strCardInfo, false);
             try
@@ -509,7 +512,7 @@ namespace MIROVIA.Win
         // 会员文本框回车
         private void htTextBoxEmpInfo_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Enter) { ChgEmp(); }
+            if (e.KeyCode == Keys.Enter) { _currEmpCard = null; ChgEmp(); }
         }
 
         // 卡片文本框回车
