@@ -190,12 +190,12 @@ namespace MIROVIA.Win
         //htNumericUpDownPrice_ValueChanged
         private void htNumericUpDownPrice_ValueChanged(object sender, EventArgs e)
         {
-            // The product is stored unrounded and must not exceed the Money box Maximum of
+            // The product is stored unrounded and is capped at the Money box Maximum of
             // 1,000,000. For example, 2000 × 600 = 1,200,000 is out of range, and NumericUpDown
-            // rejects that with an exception.
+            // would reject that with an exception.
             decimal decValue = this.htNumericUpDownValue.Value;
             decimal decPrice = this.htNumericUpDownPrice.Value;
-            this.htNumericUpDownMoney.Value = decValue * decPrice;
+            this.htNumericUpDownMoney.Value = Math.Min(decValue * decPrice, this.htNumericUpDownMoney.Maximum);
         }
 
         //{/FSectionKey}        
@@ -208,7 +208,7 @@ namespace MIROVIA.Win
             // from calling each other endlessly.
             decimal decValue = this.htNumericUpDownValue.Value;
             decimal decPrice = this.htNumericUpDownPrice.Value;
-            this.htNumericUpDownMoney.Value = decValue * decPrice;
+            this.htNumericUpDownMoney.Value = Math.Min(decValue * decPrice, this.htNumericUpDownMoney.Maximum);
         }
         //{/FSectionKey}
         
@@ -225,7 +225,7 @@ namespace MIROVIA.Win
             }
             // Money 10.00 and quantity 3 give a price of 3.333…, shown to 4 places and rounded to
             // 3.3333 on save.
-            this.htNumericUpDownPrice.Value = decMoney / decValue;
+            this.htNumericUpDownPrice.Value = Math.Min(decMoney / decValue, this.htNumericUpDownPrice.Maximum);
         }
         //{/FSectionKey}
 
