@@ -76,5 +76,34 @@ namespace MIROVIA.DAL.Tests
             List<SLGoodsTypeInfo> page3 = dal.GetModelList(3, 2, listQuery, listSort);
             Assert.Equal(new[] { strPrefix + "-5" }, page3.Select(m => m.GoodsTypeName).ToArray());
         }
+
+        [Fact]
+        public void PagedListWithoutSortUsesDefaultOrder()
+        {
+            // HR_CardType offers no sort fields, so its paged list always gets an empty sort list.
+            IDALHRCardType dal = DataAccess.CreateDALHRCardType();
+            foreach (int n in new[] { 2, 1 })
+            {
+                dal.Add(new HRCardTypeInfo { SysID = Guid.NewGuid(), CardTypeName = "C" + Guid.NewGuid().ToString("N").Substring(0, 10), ShowIndex = n, CreateBy = "test", ModifyBy = "test" });
+            }
+
+            List<HTQueryInfo> listQuery = new List<HTQueryInfo>();
+            List<HTSortInfo> listSort = new List<HTSortInfo>();
+            List<HRCardTypeInfo> listAll = dal.GetModelList(listQuery, listSort);
+            List<HRCardTypeInfo> page1 = dal.GetModelList(1, 2, listQuery, listSort);
+            Assert.Equal(listAll.Take(2).Select(m => m.ShowIndex).ToArray(), page1.Select(m => m.ShowIndex).ToArray());
+        }
+
+        [Fact]
+        public void AddStoresNullTextAsNull()
+        {
+            IDALHRCompanyType dal = DataAccess.CreateDALHRCompanyType();
+            HRCompanyTypeInfo model = new HRCompanyTypeInfo { SysID = Guid.NewGuid(), CompanyTypeName = "T" + Guid.NewGuid().ToString("N").Substring(0, 12), CreateBy = "test", ModifyBy = "test", Remark = null };
+            dal.Add(model);
+
+            HRCompanyTypeInfo read = dal.GetModel(model.SysID);
+            Assert.Equal(model.CompanyTypeName, read.CompanyTypeName);
+            Assert.Equal("", read.Remark);
+        }
     }
 }
