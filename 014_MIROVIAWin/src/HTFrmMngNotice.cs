@@ -263,7 +263,7 @@ namespace MIROVIA.Win
                 qf = GetQueryField("ReleaseTime");
                 // Both bounds are formatted as date only, so the time of day held by the pickers,
                 // including the 23:59:59 set on the end picker, never reaches the query.
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.ExpThan, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.MoreEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.ExpLThanEqu, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             //条件2:标题，自己录入
