@@ -281,7 +281,7 @@ namespace MIROVIA.Win
                 // Bounds are sent as date-only text, so the end picker's 23:59:59 time part is
                 // dropped.
                 this._listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.AND, false, htQuery,
-                    MIROVIA.Model.HTQueryOperator.Greater, this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                    MIROVIA.Model.HTQueryOperator.GreaterOrEqual, this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 this._listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.AND, false, htQuery,
                     MIROVIA.Model.HTQueryOperator.LessOrEqual, this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
@@ -290,7 +290,7 @@ namespace MIROVIA.Win
             {
                 htQuery = this._BLLModel.GetQueryField("UseTime");
                 this._listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.AND, false, htQuery,
-                    MIROVIA.Model.HTQueryOperator.Greater, this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                    MIROVIA.Model.HTQueryOperator.GreaterOrEqual, this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 this._listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.AND, false, htQuery,
                     MIROVIA.Model.HTQueryOperator.LessOrEqual, this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
