@@ -271,13 +271,13 @@ namespace MIROVIA.Win
                 // text, so the 23:59:59 set on the end picker is dropped.
                 field = _BLLModel.GetQueryField("StartTime");
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.GreaterEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Less, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             if (htCheckBoxEndTime.Checked == true)
             {
                 field = _BLLModel.GetQueryField("EndTime");
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.GreaterEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Less, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
 
             //
