@@ -332,7 +332,7 @@ namespace MIROVIA.Win
                 // Both bounds are sent as date-only strings. The time part of the pickers,
                 // including the 23:59:59 set on the end picker, is not part of the condition.
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.大于等于, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.小于等于, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
 
             //----手牌卡号-----
