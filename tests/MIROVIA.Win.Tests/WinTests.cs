@@ -274,5 +274,48 @@ namespace MIROVIA.Win.Tests
             Assert.Equal(10, menu.MenuIndex);
             Assert.Equal(Guid.Parse(HTGlobalInfo.gsWeiXinService), menu.Service);
         }
+
+        [Fact]
+        public void HRPhoneCallQueryFindsTodaysCall()
+        {
+            // 来电记录: the call-time filter at its default range (today to today) finds a call of today.
+            string strPhone = "138" + DateTime.Now.ToString("HHmmssff");
+            BLLHRPhoneCall.GetInstance().Add(new HRPhoneCallInfo { SysID = Guid.NewGuid(), Phone = strPhone, CallTime = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000001F");
+            WinFixture.Get<CheckBox>(win, "htCheckBoxCallTime").Checked = true;
+            WinFixture.Get<TextBox>(win, "htTextBoxPhone").Text = strPhone;
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            Assert.Single(WinFixture.Get<List<HRPhoneCallInfo>>(win, "_listModel"), m => m.Phone == strPhone);
+        }
+
+        [Fact]
+        public void BSPutDepositTakesOpenBill()
+        {
+            // 补交押金: the number of an open bill, typed and entered, selects that bill.
+            string strRecordNo = "D" + DateTime.Now.ToString("HHmmssff");
+            BLLBSBillMaster.GetInstance().Add(new BSBillMasterInfo { SysID = Guid.NewGuid(), RecordNo = strRecordNo, BillStatus = (int)HTBillStatus.Initial, BillDay = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000095");
+            WinFixture.Get<TextBox>(win, "htTextBoxRecordNo").Text = strRecordNo;
+            win.GetType().GetMethod("htTextBoxRecordNo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+
+            Assert.Equal(strRecordNo, WinFixture.Get<BSBillMasterInfo>(win, "_modelBillMaster")?.RecordNo);
+        }
+
+        [Fact]
+        public void InputNumPriceTakesProductAboveMoneyMaximum()
+        {
+            // 输入数量价格: a quantity and a price within their boxes whose product exceeds the money box.
+            using (HTFrmInputNumPrice frm = new HTFrmInputNumPrice { Value = 1m, Price = 1m })
+            {
+                frm.Show();
+                WinFixture.Get<NumericUpDown>(frm, "htNumericUpDownValue").Value = 2000m;
+                WinFixture.Get<NumericUpDown>(frm, "htNumericUpDownPrice").Value = 600m;
+
+                NumericUpDown money = WinFixture.Get<NumericUpDown>(frm, "htNumericUpDownMoney");
+                Assert.Equal(money.Maximum, money.Value);
+            }
+        }
     }
 }
