@@ -1266,12 +1266,12 @@ namespace MIROVIA.Model
         XIAOYU_HUOZHEDENGYU = LessEqual,
         [EnumDescription("等于")]
         equeal = Equal,
-        [EnumDescription("大于")]
-        greateornoLess = More,
+        [EnumDescription("大于等于")]
+        greateornoLess = MoreEqual,
         [EnumDescription("不等于")]
         noEqual = NotEqual,
-        [EnumDescription("等于")]
-        noGreaterorLess = Equal,
+        [EnumDescription("小于等于")]
+        noGreaterorLess = LessEqual,
         [EnumDescription("等于")]
         oEqual = Equal,
         [EnumDescription("小于等于")]
