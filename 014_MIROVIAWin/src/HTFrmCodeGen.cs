@@ -1042,7 +1042,7 @@ namespace MIROVIA.Win
             WriteMsg("			{");
             WriteMsg("				sbSQL.Append(\" \" + strWhere);");
             WriteMsg("			}");
-            WriteMsg("			sbSQL.Append(\") TabA \");");
+            WriteMsg("			sbSQL.Append(\" Order By RowIndex) TabA \");");
             WriteMsg("			sbSQL.Append(GetWhereSQL());");
             WriteMsg("			sbSQL.Append(\" And " + strTableName + ".SysID = TabA.SysID \");");
             WriteMsg("			sbSQL.Append(\" And TabA.RowIndex > \" + ((nPageIndex - 1) * nPageSize).ToString());");
