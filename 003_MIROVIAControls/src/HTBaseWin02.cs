@@ -35,9 +35,13 @@ namespace MIROVIA.Controls
         }
         public virtual void UpdateData(int nCode, object objValue = null, List<object> sender = null)
         {
-            // As in HTBaseWin01: the chain stops when it already holds this Name after its first
-            // entry.
-            if (sender.IndexOf(this.Name) > 0)
+            // As in HTBaseWin01: a null sender starts a new chain, and the chain stops when it
+            // already holds this Name.
+            if (sender == null)
+            {
+                sender = new List<object>();
+            }
+            if (sender.IndexOf(this.Name) >= 0)
             {//发送者原路返回时，停止发送
                 return;
             }
