@@ -101,6 +101,7 @@ namespace MIROVIA.Controls {
                 this.Padding.Top,
                 rect.Width - this.m_padRegion.Left - this.Padding.Left - this.Padding.Right,
                 rect.Height - this.Padding.Top - this.Padding.Bottom);
+                g.Dispose();
                 return;
             }
 
@@ -124,6 +125,7 @@ namespace MIROVIA.Controls {
                 this.Padding.Top,
                 rect.Width - this.m_padRegion.Left - Padding.Left - Padding.Right - sizeImg.Width - this.m_nTextDiffImage,
                 rect.Height - Padding.Top - Padding.Bottom);
+            g.Dispose();
         }
 
         /// <summary>
