@@ -148,6 +148,37 @@ namespace MIROVIA.Controls.Tests
         }
 
         [Fact]
+        public void WindowUpdateWithOnlyACodeReachesParent()
+        {
+            var home = new Home();
+            var win = new HTBaseWin01 { Name = "win" };
+            win.SetParentFrm(home);
+            win.UpdateData(7);
+            Assert.Equal(7, home.Code);
+        }
+
+        [Fact]
+        public void NoticeThatComesBackToItsSenderIsNotSentAgain()
+        {
+            var win = new HTBaseWin01 { Name = "win" };
+            var relay = new Relay { Child = win };
+            win.SetParentFrm(relay);
+            win.NoticeTo(7);
+            Assert.Equal(1, relay.Count);
+        }
+
+        [Fact]
+        public void ButtonsAddedInFixedCellLayoutTakeTheirOwnCells()
+        {
+            using (var panel = new HTButtonPanel { HTViewSingle = false, HTViewArr = false, Size = new Size(400, 200) })
+            {
+                var a = panel.AddButton("a", "A");
+                var b = panel.AddButton("b", "B");
+                Assert.NotEqual(a.Location, b.Location);
+            }
+        }
+
+        [Fact]
         public void CentreAlignedButtonCentresImageAndDrawsTextOverIt()
         {
             using (var f = new Form())
@@ -171,6 +202,21 @@ namespace MIROVIA.Controls.Tests
                         textInMiddle |= bmp.GetPixel(x, y).B > 128 && bmp.GetPixel(x, y).R < 128;
                 Assert.True(textInMiddle);
             }
+        }
+
+        // A parent that, like the module frame, adds its name and passes the notice down to its child.
+        private class Relay : IHTUpdate
+        {
+            public int Count;
+            public IHTUpdate Child;
+            public void UpdateData(int nCode, object objValue = null, List<object> sender = null)
+            {
+                Count++;
+                if (sender.IndexOf("relay") > 0) return;
+                sender.Add("relay");
+                Child.UpdateData(nCode, objValue, sender);
+            }
+            public void NoticeTo(int nCode, object objValue = null, List<object> sender = null) { }
         }
 
         private class Home : IHTUpdate
