@@ -531,7 +531,7 @@ namespace MIROVIA.App
             {
                 sender = new List<object>();
             }
-            if (sender.IndexOf(this.Name) > 0)
+            if (sender.IndexOf(this.Name) >= 0)
             {
                 return;
             }

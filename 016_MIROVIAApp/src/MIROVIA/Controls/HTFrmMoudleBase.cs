@@ -145,7 +145,7 @@ namespace MIROVIA.Controls
         {
             // sender holds the names of windows that have already relayed this notice; the same
             // list is passed along the whole chain.
-            if (sender.IndexOf(this.Name) > 0) return;
+            if (sender.IndexOf(this.Name) >= 0) return;
             sender.Add(this.Name);//自己处理过的窗体
             // Passing the existing list on keeps NoticeTo from starting a new one.
             NoticeTo(nCode, objValue, sender);
