@@ -237,5 +237,16 @@ namespace MIROVIA.Win.Tests
 
             Assert.Equal(typeof(HTFrmSptTicketBillNewBill), opened);
         }
+
+        [Fact]
+        public void UnBookVenueWithEventLogRemovesTheBooking()
+        {
+            SptVenueInfo venue = AddVenue(AddVenueType());
+            SptVenueBookInfo book = new SptVenueBookInfo { SysID = Guid.NewGuid(), Venue = venue.SysID, VenueName = venue.VenueName, VenueType = venue.VenueType, VenueTypeName = venue.VenueTypeName, StartTime = DateTime.Today.AddHours(9), EndTime = DateTime.Today.AddHours(10), RowStatus = 20, Part = _part };
+            BLLSptVenueBook.GetInstance().Add(book);
+            BLLBSBookDetail.GetInstance().Add(new BSBookDetailInfo { SysID = Guid.NewGuid(), BookValue = book.SysID, RowStatus = 20, Part = _part });
+            MIROVIA.Service.SVRVenue.GetInstance().UnBookVenue(new List<Guid> { book.SysID.Value }, true);
+            Assert.Null(BLLSptVenueBook.GetInstance().GetModel(book.SysID));
+        }
     }
 }
