@@ -675,9 +675,8 @@ namespace MIROVIA.DALSQL
             // Row_Number pages over the first nPageIndex * nPageSize matches, so nPageIndex is
             // 1-based: page 3 of size 20 takes Top 60 and keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Over ( Order By ... ), so it has to be non-empty here;
-            // unlike the unpaged list there is no fallback to GetOrderSQL.
-            strSql.Append(" BS_BillDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL, as in the unpaged list.
+            strSql.Append(" BS_BillDetail.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -569,8 +569,6 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> param = new List<SqlParameter>();
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, param);
 
-            // The sort built here feeds Row_Number, so listSort must produce a non-empty sort for
-            // this overload.
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), param.ToArray());
         }
 
@@ -641,10 +639,10 @@ namespace MIROVIA.DALSQL
             // with size 10 takes the top 30 and keeps RowIndex 21 to 30. nPageIndex counts from 1.
             // With 0, Top becomes 0 and the result is empty.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here. Unlike the unpaged
-            // overload, there is no fallback to GetOrderSQL. Ties in strSort can shift rows
-            // between pages, because the numbering within a tie is not fixed.
-            strSql.Append(" BS_BookDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged overload. Ties in the sort can shift rows between pages, because the
+            // numbering within a tie is not fixed.
+            strSql.Append(" BS_BookDetail.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

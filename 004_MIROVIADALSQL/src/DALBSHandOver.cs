@@ -541,10 +541,9 @@ namespace MIROVIA.DALSQL
             // RowIndex > (n-1)*s. With n=3 and s=20, Top 60 is read and rows 41..60 are returned.
             // nPageIndex is 1-based, and a page index of 0 or less yields no rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is put inside Over(Order By ...) with no fallback, so an empty sort string
-            // makes invalid SQL here. Callers must pass a sort for paged queries, unlike the
-            // unpaged GetModelList, which falls back to GetOrderSQL.
-            strSql.Append(" BS_HandOver.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL inside Over(...), as in the unpaged
+            // GetModelList.
+            strSql.Append(" BS_HandOver.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -379,8 +379,6 @@ namespace MIROVIA.DALSQL
             StringBuilder sbWhere = new StringBuilder();
             StringBuilder sbSort = new StringBuilder();
             List<SqlParameter> listParam = new List<SqlParameter>();
-            // The paged query needs a non-empty sort, because Row_Number() Over (Order By ...)
-            // cannot take an empty Order By. listSort must therefore hold at least one entry.
             DALQuerySort.Analyse(listQuery, listSort, sbWhere, sbSort, listParam);
             return GetModelList(nPageIndex, nPageSize,
                 sbWhere.ToString(), sbSort.ToString(), listParam.ToArray());
@@ -447,9 +445,9 @@ namespace MIROVIA.DALSQL
             // Page numbers start at 1. The inner query numbers the first nPageIndex * nPageSize
             // matching rows. For example, page 3 with size 20 takes Top 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // The row numbering follows strSort, so the page boundaries depend on the caller's
-            // sort order.
-            strSql.Append(" GL_Holiday.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // The row numbering follows strSort, or Holiday when it is empty, as in the unpaged
+            // list, so the page boundaries depend on the caller's sort order.
+            strSql.Append(" GL_Holiday.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "GL_Holiday.Holiday") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -648,10 +648,9 @@ namespace MIROVIA.DALSQL
 			// previous pages. nPageIndex is 1-based. For page 3 with size 20, the inner query
 			// takes Top 60 and the outer filter keeps RowIndex > 40, which gives rows 41 to 60.
 			strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			// strSort is placed inside Over ( Order By ... ) with no fallback here. It must be a
-			// non-empty sort list, or the statement is not valid SQL. It also decides which rows
-			// fall on which page.
-			strSql.Append(" GL_Price.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// An empty strSort falls back to GetOrderSQL inside Over ( ... ), as in the unpaged
+			// list. The sort also decides which rows fall on which page.
+			strSql.Append(" GL_Price.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			// The inner query applies the enabled-row filter and the caller's conditions, so row
 			// numbers count only matching enabled rows.

@@ -379,9 +379,9 @@ namespace MIROVIA.DALSQL
             // 1-based: page 3 with size 20 gives Top 60 and RowIndex > 40, so rows 41 to 60 come
             // back. A page index of 0 or less yields no rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number() Over needs an Order By, so strSort must not be empty here. Unlike the
-            // unpaged list, there is no ShowIndex fallback.
-            strSql.Append(" GL_PricePlan.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number() Over needs an Order By, so an empty strSort falls back to ShowIndex, as
+            // in the unpaged list.
+            strSql.Append(" GL_PricePlan.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : this.GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(this.GetFromSQL());
             strSql.Append(this.GetWhereSQL());
             // The caller's filter applies only inside TabA. The outer query reaches it only

@@ -409,9 +409,8 @@ namespace MIROVIA.DALSQL
             // nPageIndex*nPageSize is int arithmetic and is not checked here; a page index below 1
             // gives Top 0 or a negative Top.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number's Over clause; if it is empty the text becomes
-            // "Order By  )", which is invalid SQL, so this overload needs a non-empty sort.
-            strSql.Append(" GL_SMSProvider.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL in Row_Number's Over clause.
+            strSql.Append(" GL_SMSProvider.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

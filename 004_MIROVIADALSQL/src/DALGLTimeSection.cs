@@ -570,10 +570,9 @@ namespace MIROVIA.DALSQL
             // 3 and nPageSize 20 that is Top 60 and RowIndex > 40, rows 41 to 60. nPageIndex is
             // 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed straight inside Over ( Order By ... ) with no fallback, so it must
-            // be a non-empty column list here; otherwise the statement is not valid SQL. The same
-            // order fixes which rows land on which page.
-            strSql.Append(" GL_TimeSection.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL inside Over ( ... ), as in the unpaged
+            // list. The same order fixes which rows land on which page.
+            strSql.Append(" GL_TimeSection.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -355,8 +355,6 @@ namespace MIROVIA.DALSQL
 
             DALQuerySort.Analyse(listQuery, listSort, strQuery, strSort, listSqlParam);
 
-            // The sort built from listSort must not be empty, because the paged query ranks rows
-            // with it.
             return GetModelList(nPageIndex, nPageSize, strQuery.ToString(), strSort.ToString(), listSqlParam.ToArray());
 
         }
@@ -442,9 +440,9 @@ namespace MIROVIA.DALSQL
             // 20 takes the top 60 and keeps RowIndex 41 to 60. nPageIndex is therefore 1-based:
             // page 0 gives Top 0, and an index past the end gives an empty list.
             s.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must be non-empty here. Unlike the unpaged
-            // list, this method has no fallback to GetOrderSQL.
-            s.Append(" HR_EmpNoCreate.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to SysID (GetOrderSQL
+            // is empty).
+            s.Append(" HR_EmpNoCreate.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "HR_EmpNoCreate.SysID") + " ) As RowIndex ");
             s.Append(GetFromSQL());
             s.Append(GetWhereSQL());
 

@@ -413,10 +413,9 @@ namespace MIROVIA.DALSQL
 			// the outer filter keeps those above (nPageIndex - 1) * nPageSize. With page 3 of size
 			// 20 that is Top 60 and RowIndex > 40, giving rows 41 to 60. Pages are counted from 1.
 			strSql.Append(@" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			// strSort goes straight into Over ( Order By ... ), so it must not be empty here:
-			// Row_Number requires an ordering, unlike the unpaged list, which falls back to
-			// GetOrderSQL.
-			strSql.Append(@" Inv_ShopStorage.SysID ,Row_Number() Over ( Order By " + strSort + @" ) As RowIndex ");
+			// Row_Number requires an ordering, so an empty strSort falls back to SysID (GetOrderSQL
+			// is empty).
+			strSql.Append(@" Inv_ShopStorage.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_ShopStorage.SysID") + @" ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if(strWhere.Trim()!="")

@@ -337,8 +337,6 @@ namespace MIROVIA.DALSQL
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> listParams = new List<SqlParameter>();
 
-            // If listSort yields an empty sort, the paged query cannot be built (see the paged
-            // overload).
             DALQuerySort.Analyse(listQuery, listSort, strQuery, strSort, listParams);
 
             return GetModelList(nPageIndex, nPageSize, strQuery.ToString(), strSort.ToString(), listParams.ToArray());
@@ -416,9 +414,9 @@ namespace MIROVIA.DALSQL
             // the outer filter drops every row up to the previous page. For example, page 3 with
             // size 20 takes Top 60 and keeps RowIndex 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort must not be empty here, because Row_Number() needs an Order By. Unlike the
-            // unpaged list, this path has no fallback to ShowIndex.
-            strSql.Append(" Inv_Storage.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number() needs an Order By, so an empty strSort falls back to GetOrderSQL
+            // (ShowIndex), as in the unpaged list.
+            strSql.Append(" Inv_Storage.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }

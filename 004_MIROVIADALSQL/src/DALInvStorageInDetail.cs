@@ -525,8 +525,6 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> listParam = new List<SqlParameter>();
 
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listParam);
-            // The sort list must yield at least one column here, because the paging query cannot
-            // run without an Order By.
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listParam.ToArray());
         }
 
@@ -607,10 +605,10 @@ namespace MIROVIA.DALSQL
             // with size 20 gives Top 60 here and RowIndex > 40 below, which is rows 41 to 60. A
             // page past the end returns an empty list.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty on this path. The
-            // numbering follows strSort, and the final Order By TabA.RowIndex keeps that order in
-            // the result.
-            strSql.Append(" Inv_StorageInDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to SysID (GetOrderSQL is
+            // empty). The numbering follows the sort, and the final Order By TabA.RowIndex keeps
+            // that order in the result.
+            strSql.Append(" Inv_StorageInDetail.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageInDetail.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The inner query applies the same joins, RowStatus filter and caller conditions as
             // the outer one, so the row numbers count only visible lines.

@@ -502,10 +502,10 @@ namespace MIROVIA.DALSQL
             // negative Top, so no rows come back.
             strSQL.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
 
-            // strSort is used here without a fallback, and Row_Number needs an Order By inside
-            // Over. The paged path therefore needs a non-empty sort expression from DALQuerySort.
-            // It must name columns qualified by table, because both tables are in scope.
-            strSQL.Append(" Inv_StorageLoss.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By inside Over, so an empty strSort falls back to
+            // GetOrderSQL, as in the unpaged list. strSort must name columns qualified by table,
+            // because both tables are in scope.
+            strSQL.Append(" Inv_StorageLoss.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 
             strSQL.Append(GetFromSQL());
             strSQL.Append(GetWhereSQL());

@@ -665,10 +665,9 @@ namespace MIROVIA.DALSQL
             // numbers therefore start at 1; with page 0 the Top count is zero and nothing comes
             // back.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Over ( Order By ... ), so an empty sort leaves "Order By
-            // )" and the statement fails. Paged calls always need a sort, unlike the unpaged list,
-            // which falls back to GetOrderSQL.
-            strSql.Append(" Inv_StorageTransferDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to SysID inside Over ( Order By ... ), since GetOrderSQL
+            // is empty.
+            strSql.Append(" Inv_StorageTransferDetail.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageTransferDetail.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

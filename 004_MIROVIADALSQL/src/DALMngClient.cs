@@ -413,10 +413,9 @@ namespace MIROVIA.DALSQL
             // sort order, and the outer filter drops the earlier pages. For example, page 3 with
             // size 20 takes Top 60 and keeps RowIndex > 40, which is rows 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number's Over clause, so it must be a non-empty sort
-            // expression for this SQL to be valid. Unlike the unpaged list, there is no ShowIndex
-            // fallback here.
-            strSql.Append(" Mng_Client.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL (ShowIndex) in Row_Number's Over clause,
+            // as in the unpaged list.
+            strSql.Append(" Mng_Client.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The caller's filter applies only to the inner query. It must start with "And"
             // because it follows this Where clause.

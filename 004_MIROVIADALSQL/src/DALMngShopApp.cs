@@ -292,8 +292,6 @@ namespace MIROVIA.DALSQL
 
 			DALQuerySort.Analyse(listQuery,listSort,strWhere,strSort,listSqlParameter);
 
-			// The sort built from listSort is placed inside Row_Number, so a sort must be given
-			// for paging.
 			return GetModelList(nPageIndex,nPageSize,strWhere.ToString(), strSort.ToString(), listSqlParameter.ToArray());
 		}
 		
@@ -354,9 +352,8 @@ namespace MIROVIA.DALSQL
 			// nPageIndex*nPageSize rows and the outer filter drops the earlier pages. For page 3
 			// of size 20 that is Top 60 and RowIndex > 40, giving rows 41 to 60.
 			strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString() );
-			// Row_Number needs an ordering, so strSort must be non-empty here. The default order
-			// in GetOrderSQL is not applied on this path.
-			strSql.Append(" Mng_ShopApp.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// Row_Number needs an ordering, so an empty strSort falls back to GetOrderSQL.
+			strSql.Append(" Mng_ShopApp.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if(strWhere.Trim() != ""){ strSql.Append(" " + strWhere ); }

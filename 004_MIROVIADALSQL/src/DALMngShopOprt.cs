@@ -381,10 +381,9 @@ namespace MIROVIA.DALSQL
             // 20 keeps ranks 41 to 60. nPageIndex is 1-based, so page 0 gives Top 0 and returns
             // nothing.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into the Over clause with no default, so an empty sort string
-            // leaves "Order By  )" and the statement fails; unlike the unpaged list, this path
-            // never falls back to GetOrderSQL.
-            strSql.Append(" Mng_ShopOprt.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL in the Over clause, as in the unpaged
+            // list.
+            strSql.Append(" Mng_ShopOprt.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

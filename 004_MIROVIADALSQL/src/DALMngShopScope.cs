@@ -431,10 +431,8 @@ namespace MIROVIA.DALSQL
             // and the outer filter keeps RowIndex 41 to 60. nPageIndex starts at 1; with 0, Top 0
             // returns no rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into the Over clause, so it must hold at least one column. An
-            // empty string here produces invalid SQL, unlike the unpaged list, which falls back to
-            // GetOrderSQL.
-            strSql.Append(" Mng_ShopScope.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to SysID in the Over clause, since GetOrderSQL is empty.
+            strSql.Append(" Mng_ShopScope.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_ShopScope.SysID") + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -441,9 +441,9 @@ namespace MIROVIA.DALSQL
             // past the previous pages. With page 3 and size 20 the inner query keeps 60 rows and
             // rows 41 to 60 are returned. nPageIndex is 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs a non-empty Order By, so callers of the paged overload must pass a
-            // sort; unlike the unpaged overload there is no fallback to GetOrderSQL here.
-            strSql.Append(" Mng_VerDetail.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs a non-empty Order By, so an empty strSort falls back to GetOrderSQL,
+            // as in the unpaged overload.
+            strSql.Append(" Mng_VerDetail.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -314,12 +314,12 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             // Paging is 1-based: page 3 of size 20 takes the first 60 rows here and keeps RowIndex
             // 41 to 60 below. strSort goes into Row_Number's Over clause, which SQL Server
-            // requires to have an Order By, so callers must pass a non-empty sort.
+            // requires to have an Order By, so an empty sort falls back to GetOrderSQL.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize));
             // Only SysID and a row number are taken inside the subquery, and the outer query joins
             // back on SysID to fetch full rows. Both levels apply the same active and window
             // filters.
-            strSql.Append(@" Nav_Fun.SysID ," + "Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(@" Nav_Fun.SysID ," + "Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

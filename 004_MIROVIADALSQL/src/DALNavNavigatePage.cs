@@ -470,10 +470,10 @@ namespace MIROVIA.DALSQL
             // and size 10 the inner query takes the top 30 and rows 21 to 30 come back, so
             // nPageIndex counts from 1.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here, unlike the unpaged
-            // query, which falls back to GetOrderSQL. strSort and strWhere are put into the SQL
-            // text as they are, and only their values go in as parameters.
-            strSql.Append(" Nav_NavigatePage.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged query. strSort and strWhere are put into the SQL text as they are, and
+            // only their values go in as parameters.
+            strSql.Append(" Nav_NavigatePage.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

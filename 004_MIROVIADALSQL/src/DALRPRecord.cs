@@ -460,10 +460,9 @@ namespace MIROVIA.DALSQL
             // keeps rows numbered above (nPageIndex - 1) * nPageSize. Example: page 3 of size 20
             // takes Top 60 and keeps RowIndex 41 to 60, so nPageIndex counts from 1.
             strSQL.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number() Over (Order By ...), and SQL Server rejects
-            // an empty Over (Order By ), so this overload needs a sort expression from its caller.
-            // There is no ShowIndex default here, unlike the unpaged list.
-            strSQL.Append(" RP_Record.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // SQL Server rejects an empty Over (Order By ), so an empty strSort falls back to
+            // ShowIndex, as in the unpaged list.
+            strSQL.Append(" RP_Record.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "RP_Record.ShowIndex") + " ) As RowIndex ");
             strSQL.Append(GetFromSQL());
             strSQL.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

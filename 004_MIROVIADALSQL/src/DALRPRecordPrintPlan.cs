@@ -470,7 +470,7 @@ namespace MIROVIA.DALSQL
         }
 
         /// <summary>
-        /// The sort from listSort feeds Row_Number, so callers must supply at least one sort field.
+        /// The sort from listSort feeds Row_Number; an empty sort falls back to ShowIndex.
         /// </summary>
         public List<RPRecordPrintPlanInfo> GetModelList(int nPageIndex, int nPageSize, List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
@@ -544,9 +544,9 @@ namespace MIROVIA.DALSQL
             // nPageSize. For example, page 3 with size 20 gives Top 60 and RowIndex > 40, which
             // returns rows 41 to 60.
             sbSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort must not be empty here, because Row_Number() Over requires an Order By.
-            // Unlike the unpaged list, this method applies no ShowIndex default.
-            sbSql.Append(" RP_RecordPrintPlan.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number() Over requires an Order By, so an empty strSort falls back to ShowIndex,
+            // as in the unpaged list.
+            sbSql.Append(" RP_RecordPrintPlan.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "RP_RecordPrintPlan.ShowIndex") + " ) As RowIndex ");
             sbSql.Append(GetFromSQL());
             // The inner query applies the Enable filter and the caller's conditions, so RowIndex
             // numbers only the matching live rows.

@@ -467,7 +467,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" RP_Section.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" RP_Section.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

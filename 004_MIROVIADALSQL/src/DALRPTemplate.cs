@@ -546,9 +546,9 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Paging uses 1-based page numbers. The inner query keeps the first nPageIndex *
             // nPageSize rows in sort order, and the outer filter drops the earlier pages. For
-            // example, page 3 of size 20 takes Top 60 and keeps RowIndex 41 to 60. strSort must
-            // not be empty here, because Row_Number() requires an Order By.
-            strSql.Append(" RP_Template.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // example, page 3 of size 20 takes Top 60 and keeps RowIndex 41 to 60. An empty strSort
+            // falls back to GetOrderSQL, because Row_Number() requires an Order By.
+            strSql.Append(" RP_Template.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The join and active-row filter are applied inside the derived table, so the
             // numbering counts only active templates that have a matching RP_Record.

@@ -474,10 +474,9 @@ namespace MIROVIA.DALSQL
             // (nPageIndex-1)*nPageSize. Pages start at 1. For page 3 with 20 rows per page, Top 60
             // is taken and RowIndex 41 to 60 is returned.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into Row_Number() Over (Order By ...), which needs an
-            // ordering, so this overload needs a non-empty sort string. The ordering also decides
-            // which rows fall on each page.
-            strSql.Append(" RP_TemplateDesign.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number() Over (Order By ...) needs an ordering, so an empty strSort falls back
+            // to GetOrderSQL. The ordering also decides which rows fall on each page.
+            strSql.Append(" RP_TemplateDesign.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             // The inner query repeats the joins and the normal-row filter so that strWhere and its
             // parameters can name any of the joined tables.
             strSql.Append(GetFromSQL());

@@ -562,9 +562,8 @@ namespace MIROVIA.DALSQL {
             // Paging takes the first nPageIndex * nPageSize matching rows, numbered by strSort, so
             // nPageIndex counts from 1. For example, page 3 with a page size of 20 gives Top 60.
             oStrSqlSelect.Append(" ,( Select Top " + ( nPageIndex * nPageSize ).ToString() );
-            // strSort must not be empty here. Row_Number needs an Order By, and this overload does
-            // not fall back to GetOrderSQL.
-            oStrSqlSelect.Append(" Spt_HandCardBill.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex " );
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL.
+            oStrSqlSelect.Append(" Spt_HandCardBill.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex " );
             oStrSqlSelect.Append( GetFromSQL() );
             oStrSqlSelect.Append(GetWhereSQL());
             if ( strWhere.Trim() != "" ) {

@@ -562,8 +562,6 @@ namespace MIROVIA.DALSQL
 
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listParameter);
 
-            // listSort should yield a non-empty sort here, because the paged query needs it inside
-            // Row_Number() Over.
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listParameter.ToArray());
         }
 
@@ -640,9 +638,9 @@ namespace MIROVIA.DALSQL
             // rows, and the outer filter drops the earlier pages. For example, page 3 with 20 rows
             // per page gives Top 60 and RowIndex > 40, which is rows 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is inserted verbatim into Row_Number() Over (Order By ...). This method has
-            // no default order to fall back on, so an empty strSort yields an invalid statement.
-            strSql.Append(" Spt_HandCardGrant.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // strSort is inserted verbatim into Row_Number() Over (Order By ...); an empty strSort
+            // falls back to GetOrderSQL (GrantTime Desc), as in the unpaged list.
+            strSql.Append(" Spt_HandCardGrant.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }

@@ -518,9 +518,9 @@ namespace MIROVIA.DALSQL
             // The inner query numbers only the first nPageIndex * nPageSize matching rows;
             // nPageIndex is 1-based, so page 3 of size 20 takes the top 60 rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort goes straight into the Row_Number window, so an empty string yields "Order
-            // By  )", which SQL Server rejects; callers of the paged query must pass a sort.
-            strSql.Append(" Spt_Venue.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL in the Row_Number window, as in the
+            // unpaged list.
+            strSql.Append(" Spt_Venue.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -419,10 +419,9 @@ namespace MIROVIA.DALSQL
             // and the outer filter keeps RowIndex 41 to 60. nPageIndex starts at 1; page 0 gives
             // Top 0 and so no rows.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed straight into Over ( Order By ... ), so it must be a non-empty
-            // sort list. An empty string gives invalid SQL here, unlike the unpaged list, which
-            // falls back to InOutTime Desc.
-            strSql.Append(" Spt_VenueInOut.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL (InOutTime Desc) inside Over ( ... ), as
+            // in the unpaged list.
+            strSql.Append(" Spt_VenueInOut.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -500,10 +500,9 @@ namespace MIROVIA.DALSQL
 		    strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
 		    // Keeps the first nPageIndex * nPageSize rows in sort order, numbered by Row_Number;
-		    // for page 3 of 20 that is the top 60 rows. strSort is spliced into Over ( Order By
-		    // ... ), so it must not be empty here.
+		    // for page 3 of 20 that is the top 60 rows. An empty strSort falls back to GetOrderSQL.
 		    strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-		    strSql.Append(" Spt_VenueMainTain.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+		    strSql.Append(" Spt_VenueMainTain.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             // strWhere is appended after a Where that is already open, so it must begin with "
@@ -730,8 +729,7 @@ namespace MIROVIA.DALSQL
         /// <returns>排序字段列表</returns>
         public List<HTSortField> GetSortField()
         {
-            // StartTime is the only column callers may sort by. The paged query needs some sort,
-            // because strSort goes into Row_Number.
+            // StartTime is the only column callers may sort by.
             List<HTSortField> lstSortField = new List<HTSortField>{
 																		new HTSortField("StartTime", "Spt_VenueMaintain.StartTime", "开始时间")
 																		};

@@ -386,10 +386,8 @@ namespace MIROVIA.DALSQL
             // so rows 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             strSql.Append(" Spt_VenuePos.SysID ");
-            // strSort is placed here with no fallback to GetOrderSQL, so an empty strSort yields
-            // "Order By  )", which SQL Server rejects. The paged list needs at least one sort
-            // column.
-            strSql.Append(" ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL here.
+            strSql.Append(" ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(this.GetFromSQL());
             strSql.Append(this.GetWhereSQL());
             // strWhere is appended straight after a Where clause, so it must start with " And" or

@@ -338,9 +338,8 @@ namespace MIROVIA.DALSQL
             // numbered by Row_Number; for example page 3 of size 20 takes the top 60 and the outer
             // filter keeps RowIndex 41 to 60. nPageIndex is therefore 1-based.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort is placed straight into the Over clause with no fallback, so it must be
-            // non-empty here; an empty sort yields "Order By )" and the query fails.
-            strSql.Append(" Spt_VenuePrice.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // An empty strSort falls back to GetOrderSQL in the Over clause.
+            strSql.Append(" Spt_VenuePrice.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") strSql.Append(" " + strWhere);

@@ -256,8 +256,7 @@ namespace MIROVIA.DALSQL
         }
 
         /// <summary>
-        /// nPageIndex starts at 1. The sort produced from listSort must be non-empty for the paged
-        /// query to be valid.
+        /// nPageIndex starts at 1. An empty sort from listSort numbers the rows by SysID.
         /// </summary>
         public List<TKTicketAutoNoInfo> GetModelList(int nPageIndex, int nPageSize, List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
@@ -325,10 +324,10 @@ namespace MIROVIA.DALSQL
 			// Paging keeps nPageIndex 1-based. The inner query takes the first
 			// nPageIndex*nPageSize rows in sort order, and the outer filter keeps those past
 			// (nPageIndex-1)*nPageSize. For page 3 of size 20 that is Top 60 and RowIndex > 40,
-			// giving rows 41 to 60. strSort must be non-empty here, because Row_Number() Over
-			// needs an Order By.
+			// giving rows 41 to 60. Row_Number() Over needs an Order By, so an empty strSort
+			// falls back to SysID (GetOrderSQL is empty).
 			strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			strSql.Append(" TK_TicketAutoNo.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			strSql.Append(" TK_TicketAutoNo.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "TK_TicketAutoNo.SysID") + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if (strWhere.Trim() != "")

@@ -561,8 +561,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> sqlParameters = new List<SqlParameter>();
 
-            // Paging needs a non-empty sort, because that text goes straight into Row_Number()
-            // Over (Order By ...) and SQL Server rejects an empty Order By.
+            // An empty sort makes the paged query number the rows by GetOrderSQL.
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, sqlParameters);
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), sqlParameters.ToArray());
         }
@@ -644,7 +643,7 @@ namespace MIROVIA.DALSQL
             // The comma joins the derived table into the same old-style From list. Its own From
             // list is added next inside the parentheses.
             strSql.Append(" ,( " + " Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" TK_TicketPackageInOut.SysID " + " ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" TK_TicketPackageInOut.SysID " + " ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The inner query repeats the join and status conditions and the caller's filter, so
             // the numbering covers only the rows that qualify.

@@ -522,10 +522,9 @@ namespace MIROVIA.DALSQL
             strSqlObj.Append(GetFromSQL());
 
             // strSort is placed inside Over ( Order By ... ), which SQL Server requires to be
-            // non-empty. This method does not fall back to GetOrderSQL the way the unpaged list
-            // does.
+            // non-empty, so an empty strSort falls back to GetOrderSQL, as in the unpaged list.
             strSqlObj.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSqlObj.Append(" TK_TicketShare.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSqlObj.Append(" TK_TicketShare.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSqlObj.Append(GetFromSQL());
             // The same base filter and caller conditions go inside the ranking, so the numbering
             // counts only the rows the caller can see.

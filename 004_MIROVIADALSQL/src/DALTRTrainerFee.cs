@@ -592,9 +592,9 @@ namespace MIROVIA.DALSQL
             //关联表
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort has to be non-empty here, because Row_Number requires an Order By
-            // expression.
-            strSql.Append(" TR_TrainerFee.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number requires an Order By expression, so an empty strSort falls back to SysID
+            // (GetOrderSQL is empty).
+            strSql.Append(" TR_TrainerFee.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "TR_TrainerFee.SysID") + " ) As RowIndex ");
 
             //关联表
             strSql.Append(GetFromSQL());

@@ -388,7 +388,6 @@ namespace MIROVIA.DALSQL
             StringBuilder strWhere = new StringBuilder();
             StringBuilder strSort = new StringBuilder();
             List<SqlParameter> listPara = new List<SqlParameter>();
-            // The sort produced here feeds Row_Number in the paged query, so it must not be empty.
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, listPara);
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), listPara.ToArray());
         }
@@ -452,10 +451,10 @@ namespace MIROVIA.DALSQL
             // nPageSize rows, and the outer filter drops the earlier pages. For example, page 3
             // with size 20 gives Top 60 and RowIndex > 40, which returns rows 41 to 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Row_Number needs an Order By, so strSort must not be empty here, unlike the unpaged
-            // query, which falls back to GetOrderSQL. RowIndex follows this sort, and the final
-            // Order By TabA.RowIndex keeps the page in that order.
-            strSql.Append(" RP_SectionField.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number needs an Order By, so an empty strSort falls back to GetOrderSQL, as in
+            // the unpaged query. RowIndex follows this sort, and the final Order By TabA.RowIndex
+            // keeps the page in that order.
+            strSql.Append(" RP_SectionField.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             // The inner query applies the same join, row status and caller filter as the outer
             // query, so the row numbers count only visible rows.

@@ -342,10 +342,8 @@ namespace MIROVIA.DALSQL
 			// The inner query keeps only the first nPageIndex * nPageSize rows; with nPageIndex 3
 			// and nPageSize 20 that is Top 60, so nPageIndex is 1-based.
 			builder.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-			// strSort is placed inside Row_Number() Over ( Order By ... ) with nothing in front of
-			// it, so an empty sort string produces invalid SQL here; paged callers must pass a
-			// sort.
-			builder.Append(" TK_ShopTicket.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+			// An empty strSort falls back to GetOrderSQL inside Row_Number() Over ( ... ).
+			builder.Append(" TK_ShopTicket.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			builder.Append(GetFromSQL());
 			builder.Append(GetWhereSQL());
 			if (strWhere.Trim() != "")
