@@ -683,6 +683,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }            
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join to BS_BillMaster and the Normal status filter,
             // because its From clause is a fresh copy of both tables.

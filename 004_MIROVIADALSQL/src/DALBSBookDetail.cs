@@ -649,6 +649,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and the Normal status filter because the From
             // clause lists both tables again. Without it the outer rows would be a cross join of

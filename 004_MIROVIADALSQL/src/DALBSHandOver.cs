@@ -550,6 +550,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the operator join and the enabled filter because From lists
             // BS_HandOver and Mng_Oprt again beside the derived table TabA. Without that Where,

@@ -454,6 +454,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // This outer Where joins GL_Holiday to TabA through the comma in the From list and
             // filters RowStatus again for the outer rows.

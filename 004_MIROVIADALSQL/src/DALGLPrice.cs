@@ -659,6 +659,7 @@ namespace MIROVIA.DALSQL
 			{
 				strSql.Append(" " + strWhere);
 			}
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(" ) TabA ");
 			// The outer query repeats the base Where because the join condition below starts with
 			// And and needs a Where clause to follow.

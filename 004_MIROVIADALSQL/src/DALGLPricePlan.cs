@@ -388,6 +388,7 @@ namespace MIROVIA.DALSQL
             // through the SysID join.
             if (strWhere.Trim() != "")
             { strSql.Append(" " + strWhere); }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the RowStatus filter. This adds its own Where, so the join
             // and offset conditions below must begin with And.

@@ -417,6 +417,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The Active filter is applied again on the outer table because the join to TabA is
             // written in this Where clause.

@@ -579,6 +579,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer Where repeats the RowStatus filter so the joined GL_TimeSection row is
             // also a live one, and TabA is joined back by SysID.

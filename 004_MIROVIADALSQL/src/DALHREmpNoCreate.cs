@@ -451,6 +451,7 @@ namespace MIROVIA.DALSQL
                 s.Append(" " + strWhere);
             }
 
+            s.Append(" Order By RowIndex ");
             s.Append(" ) TabA ");
             // The outer query repeats the join and the Normal-status filter because it lists
             // HR_EmpNoCreate and HR_EmpType again beside TabA. Without this the two tables would

@@ -422,6 +422,7 @@ namespace MIROVIA.DALSQL
 			{
 				strSql.Append(@" " + strWhere);
 			}
+			strSql.Append(@" Order By RowIndex ");
 			strSql.Append(@" ) TabA ");
 
 			// The outer query repeats the join and the Normal-row filter because the paged rows

@@ -420,6 +420,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the active-row filter, so a row that is soft-deleted between
             // the two reads is not returned.

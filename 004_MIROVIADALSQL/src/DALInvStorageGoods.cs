@@ -263,6 +263,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             strSql.Append(" " + strWhere.ToString());
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             strSql.Append(" And Inv_StorageGoods.SysID = TabA.SysID ");

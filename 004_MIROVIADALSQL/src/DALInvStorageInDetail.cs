@@ -617,6 +617,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins back to TabA on SysID to fetch the full columns of the
             // numbered rows only.

@@ -607,6 +607,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             // TabA is the derived table of SysID plus RowIndex. It is listed in the From clause
             // after a comma, so it is joined by the Where conditions below.
             strSql.Append(" ) TabA ");

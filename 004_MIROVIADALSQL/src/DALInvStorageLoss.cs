@@ -514,6 +514,7 @@ namespace MIROVIA.DALSQL
                 strSQL.Append(" " + strWhere);
             }
 
+            strSQL.Append(" Order By RowIndex ");
             strSQL.Append(" ) TabA ");
 
             // The outer query repeats the join and the Normal-status filter, so each page row is

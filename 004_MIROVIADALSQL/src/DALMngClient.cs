@@ -424,6 +424,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // Soft-deleted rows are filtered again in the outer query, which joins back to the
             // table by SysID through TabA.

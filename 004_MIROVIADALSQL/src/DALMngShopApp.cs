@@ -357,6 +357,7 @@ namespace MIROVIA.DALSQL
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if(strWhere.Trim() != ""){ strSql.Append(" " + strWhere ); }
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(" ) TabA ");
             // The outer query repeats the join and status conditions for its own copy of the
             // tables. Caller filters are applied only inside TabA and reach the result through the

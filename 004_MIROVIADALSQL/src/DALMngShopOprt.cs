@@ -390,6 +390,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query needs the join and RowStatus conditions again because GetFromSQL
             // lists the three tables a second time, and without them the outer rows would multiply

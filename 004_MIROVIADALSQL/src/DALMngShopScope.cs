@@ -439,6 +439,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the valid-row filter and joins back on SysID, so the page
             // carries full rows in the same order as the numbered inner set.

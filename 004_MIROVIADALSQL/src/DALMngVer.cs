@@ -526,6 +526,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins Mng_Ver to TabA by SysID in the Where clause, so this filter
             // must stay ahead of the join condition that the next lines add with And.

@@ -450,6 +450,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query applies the join and the Available filter again, so it returns only
             // rows that are live when it runs, in the same statement.

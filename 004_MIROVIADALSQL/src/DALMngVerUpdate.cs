@@ -491,6 +491,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and the Normal-status filter, so it starts with "
             // Where" and the TabA join has to follow as an "And" clause.

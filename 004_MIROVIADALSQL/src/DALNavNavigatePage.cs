@@ -480,6 +480,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins the menu and page tables again, so each row gets its
             // NavigateName and PageName. It also applies the same row status check the inner query

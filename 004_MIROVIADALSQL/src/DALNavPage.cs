@@ -528,6 +528,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // Joining back on SysID keeps the outer rows limited to the ones numbered in TabA, and

@@ -469,6 +469,7 @@ namespace MIROVIA.DALSQL
             {
                 strSQL.Append(" " + strWhere);
             }
+            strSQL.Append(" Order By RowIndex ");
             strSQL.Append(" ) TabA ");
             // The outer query applies the RowStatus filter again, because the derived table TabA
             // is joined in the From list and only its inner query carries the caller's conditions.

@@ -555,6 +555,7 @@ namespace MIROVIA.DALSQL
             {
                 sbSql.Append(" " + strWhere);
             }
+            sbSql.Append(" Order By RowIndex ");
             sbSql.Append(" ) TabA ");
             // The outer Where is needed to join TabA back by SysID. It repeats the Enable filter
             // so the join starts with a Where clause.

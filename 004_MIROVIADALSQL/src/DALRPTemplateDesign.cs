@@ -485,6 +485,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query joins the tables again, so each paged SysID comes back with the same
             // columns as the unpaged list.

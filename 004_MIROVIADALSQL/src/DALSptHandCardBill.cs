@@ -569,6 +569,7 @@ namespace MIROVIA.DALSQL {
             if ( strWhere.Trim() != "" ) {
                 oStrSqlSelect.Append(" " + strWhere);
             }
+            oStrSqlSelect.Append( " Order By RowIndex " );
             oStrSqlSelect.Append( " ) TabA " );
             // The outer query applies the join and Enabled filter again, because it reads the
             // tables a second time beside TabA.

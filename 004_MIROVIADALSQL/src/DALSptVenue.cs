@@ -527,6 +527,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and the RowStatus filter because the joined tables
             // are listed again outside the derived table TabA.

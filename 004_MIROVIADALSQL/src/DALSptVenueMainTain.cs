@@ -511,6 +511,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+		    strSql.Append(" Order By RowIndex ");
 		    strSql.Append(" ) TabA ");
 		    // The outer query joins the three tables again, so their join and RowStatus filter are
 		    // applied a second time before matching on TabA.SysID.

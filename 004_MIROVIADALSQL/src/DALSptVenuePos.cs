@@ -395,6 +395,7 @@ namespace MIROVIA.DALSQL
             // GetModelCount.
             if (strWhere.Trim() != "")
                 strSql.Append(" " + strWhere);
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer query repeats the join and Normal-status filter because it joins the
             // lookup tables again for the selected columns. Only the SysID match ties it to TabA.

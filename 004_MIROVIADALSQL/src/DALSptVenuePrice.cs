@@ -343,6 +343,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") strSql.Append(" " + strWhere);
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // The outer query joins the full row back to the numbered keys, so the result follows

@@ -334,6 +334,7 @@ namespace MIROVIA.DALSQL
 			{
 				strSql.Append(" " + strWhere);
 			}
+			strSql.Append(" Order By RowIndex ");
 			strSql.Append(" ) TabA ");
 			strSql.Append(GetWhereSQL());
 			// The numbered subquery only carries SysID, so each full row is joined back to its

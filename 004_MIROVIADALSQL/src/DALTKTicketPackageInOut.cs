@@ -652,6 +652,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             // The outer Where repeats the join conditions for the outer copy of the tables. The
             // caller's parameters are bound once and can be used in the inner fragment.

@@ -533,6 +533,7 @@ namespace MIROVIA.DALSQL
             {
                 strSqlObj.Append(" " + strWhere);
             }
+            strSqlObj.Append(" Order By RowIndex ");
             strSqlObj.Append(" ) TabA ");
             // The outer query repeats the base Where because the outer From lists the same tables
             // again and needs the same join conditions.

@@ -606,6 +606,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             // The outer query repeats the fixed joins and status filter and joins back on SysID,
             // so that the full columns are selected only for the numbered rows.
             strSql.Append(" ) TabA ");

@@ -706,6 +706,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(") TabA ");
             strSql.Append(GetWhereSQL());
             strSql.Append(" And WX_Media.SysID = TabA.SysID ");

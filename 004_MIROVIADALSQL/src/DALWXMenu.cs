@@ -587,6 +587,7 @@ namespace MIROVIA.DALSQL
 			{
                 strSql.Append(" " + strWhere);
 			}
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(") TabA ");
             // The outer query repeats the RowStatus filter because it joins WX_Menu again to the
             // ranked ids through a comma join.

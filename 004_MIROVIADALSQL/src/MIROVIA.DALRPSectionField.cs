@@ -463,6 +463,7 @@ namespace MIROVIA.DALSQL
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             // TabA is joined back on SysID so that each numbered id picks up its full row and its

@@ -350,6 +350,7 @@ namespace MIROVIA.DALSQL
 			{
 				builder.Append(" " + strWhere);
 			}
+			builder.Append(" Order By RowIndex ");
 			builder.Append(" ) TabA ");
 			// The outer query repeats the enabled-status and shop join filter because it joins the
 			// tables again and matches on SysID only.
