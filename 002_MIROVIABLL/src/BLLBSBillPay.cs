@@ -292,11 +292,11 @@ namespace MIROVIA.BLL
                     _BLLPayVoucherDetail.Counter(model.PayVoucherNo);
                 }
 
-                // The return value is ignored here, so the scope completes even when no row was
-                // deleted.
-                dal.Delete(model);
-
-                ts.Complete();
+                // The scope completes only when the data layer reports the row deleted.
+                if (dal.Delete(model))
+                {
+                    ts.Complete();
+                }
             }
         }
 
