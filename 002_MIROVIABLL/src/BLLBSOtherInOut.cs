@@ -254,9 +254,11 @@ namespace MIROVIA.BLL
                         + "-" + (modelInfo.InValue - modelInfo.OutValue).ToString("0.00") + "]成功！";
                 _BLLLog.Add(strLogText, HTLogType.其它, modelInfo.SysID.ToString());
 
-                // The result of dal.Delete is not checked; the scope completes either way.
-                dal.Delete(modelInfo);
-                _TS.Complete();
+                // The scope completes only when the data layer reports the row deleted.
+                if (dal.Delete(modelInfo))
+                {
+                    _TS.Complete();
+                }
             }
         }
     }
