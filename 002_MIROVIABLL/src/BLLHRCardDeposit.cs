@@ -230,10 +230,12 @@ namespace MIROVIA.BLL
                 string strLog = "反结账卡押金[" + model.BillRecordNo + "-" + model.CardShowNo + "-" + (model.InMoney - model.OutMoney).ToString("0.00") + "]成功！";
                 _BLLLog.Add(strLog, HTLogType.LogTypeData, model.SysID.ToString());
 
-                // The deposit row is deleted outright rather than marked inactive. The result of
-                // Delete is not checked before Complete.
-                dal.Delete(model);
-                scope.Complete();
+                // The deposit row is deleted outright rather than marked inactive. The scope
+                // completes only when Delete reports the row deleted.
+                if (dal.Delete(model))
+                {
+                    scope.Complete();
+                }
             }
         }
         #endregion
