@@ -342,9 +342,10 @@ namespace MIROVIA.BLL
 
                 // The event row is deleted last, so it is removed only after the card change and
                 // both logs have been written in the same scope.
-                dal.Delete(model);
-
-                scope.Complete();
+                if (dal.Delete(model))
+                {
+                    scope.Complete();
+                }
             }
         }
 	}
