@@ -89,12 +89,12 @@ namespace MIROVIA.BLL
                 // 12.50.
                 _BLLLog.Add(strLog, HTLogType.操作, model.SysID.ToString());
 
-                // The return value of Delete is ignored here, so the scope completes even when no
-                // row was removed.
-                dal.Delete(model);
-
-                // Complete is reached only when every step above returned without throwing.
-                ts.Complete();
+                // The scope completes only when Delete reports the row removed, and every step
+                // above returned without throwing.
+                if (dal.Delete(model))
+                {
+                    ts.Complete();
+                }
             }
         }
 
