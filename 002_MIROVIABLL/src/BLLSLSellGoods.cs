@@ -122,9 +122,10 @@ namespace MIROVIA.BLL
                 }
 
                 //删除结账的记录
-                dal.Delete(model);
-
-                scope.Complete();
+                if (dal.Delete(model))
+                {
+                    scope.Complete();
+                }
             }
         }
 
