@@ -294,11 +294,11 @@ namespace MIROVIA.BLL
                 SptHandCardBillInfo model = GetModel(sysID);
                 String strMessage = "反结账手牌租赁[" + model.BillRecordNo + "-" + model.CardShowNo + "-" + model.BillValue.ToString("0.00") + "]成功！";
                 _BLLLog.Add(strMessage, HTLogType.数据库操作, model.SysID.ToString());
-                // The result of the delete is not checked; the scope completes even if no row was
-                // removed.
-                dal.Delete(model);
-
-                ts.Complete();
+                // The scope completes only when the delete reports the row removed.
+                if (dal.Delete(model))
+                {
+                    ts.Complete();
+                }
             }
         }
 
