@@ -290,9 +290,10 @@ namespace MIROVIA.BLL
 
                 // This goes straight to the data layer, so no second delete log is written beyond
                 // the reopen entry above.
-                dal.Delete(venuebillinfo);
-
-                ts.Complete();
+                if (dal.Delete(venuebillinfo))
+                {
+                    ts.Complete();
+                }
             }
         }
     }
