@@ -274,8 +274,10 @@ namespace MIROVIA.BLL
                 _BLLLog.Add(strLog, HTLogType.操作日志, Model.SysID.ToString());
 
                 //删除场馆出入记录
-                dal.Delete(Model);
-                _Scope.Complete();
+                if (dal.Delete(Model))
+                {
+                    _Scope.Complete();
+                }
             }
         }
         #endregion
