@@ -312,10 +312,11 @@ namespace MIROVIA.BLL
                 // The log entry is written before the delete in the same transaction, so it rolls
                 // back too if the delete throws.
                 _BLLLog.Add(strLog, MIROVIA.Model.HTLogType.Normal, theTKTicketBillInfo.SysID.ToString());
-                // The result of Delete is ignored, so the transaction completes even when nothing
-                // was deleted.
-                dal.Delete(theTKTicketBillInfo);
-                ts.Complete();
+                // The transaction completes only when Delete reports the row deleted.
+                if (dal.Delete(theTKTicketBillInfo))
+                {
+                    ts.Complete();
+                }
             }            
         }
 
