@@ -808,12 +808,13 @@ namespace MIROVIA.BLL
                         bllVenueInOut.Delete(inoutinfo);
                     }
                 }
-                // The boolean results of these two calls are ignored. The scope completes whatever
-                // they return, unlike Update and Delete, which only complete on success.
+                // The result of Update is not checked here. The scope completes only when the data
+                // layer reports the registration deleted.
                 bll.Update(signinfo);
-                dal.Delete(reginfo);
-
-                scope.Complete();
+                if (dal.Delete(reginfo))
+                {
+                    scope.Complete();
+                }
             }
 
         }
