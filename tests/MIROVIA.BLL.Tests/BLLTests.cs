@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using MIROVIA.BLL;
 using MIROVIA.DALFactory;
+using MIROVIA.DBUtility;
 using MIROVIA.Global;
 using MIROVIA.Model;
 using Xunit;
@@ -119,6 +121,46 @@ namespace MIROVIA.BLL.Tests
             info.PayModeType = Convert.ToInt32(HTPayModeType.SSApiPay);
             Assert.Equal("网付失败！", Assert.ThrowsAny<Exception>(() => BLLBSBillPay.GetInstance().SavePay(save)).Message);
             Assert.False(BLLBSBillPay.GetInstance().Exists(info.SysID));
+        }
+
+        [Fact]
+        public void ZeroCutTakesOnlyTheTailOffTheBill()
+        {
+            // 抹去零头 (到元): 120.45 is charged as 120.00.
+            BLLApp bll = BLLApp.GetInstance();
+            bll.SetParamPayZeroType(Convert.ToInt32(HTZeroTpye.ZeroCut));
+            bll.SetParamPayZeroAccuracy(Convert.ToInt32(HTZeroAccuracy.One));
+            try
+            {
+                Assert.Equal(0.45m, bll.GetZeroMoney(120.45m));
+            }
+            finally
+            {
+                bll.SetParamPayZeroType(Convert.ToInt32(HTZeroTpye.ZeroNone));
+            }
+        }
+
+        [Fact]
+        public void CardDepositDetailCanBeCheckedOut()
+        {
+            BLLBSBillDetail.GetInstance().CanCheckOut(new BSBillDetailInfo { BillType = Convert.ToInt32(HTBillType.HRCardDeposit) });
+            BLLBSBillDetail.GetInstance().CanCheckOut(new BSBillDetailInfo { BillType = Convert.ToInt32(HTBillType.HRCardDepositOut) });
+        }
+
+        [Fact]
+        public void MemberTopUpIsReversedOnlyOnce()
+        {
+            // A top-up of 50 on a balance of 100, reversed twice as from 会员收支查询.
+            HTGlobalInfo.gsShopSysID = Guid.NewGuid().ToString();
+            Guid emp = Guid.NewGuid(), app = Guid.NewGuid(), empApp = Guid.NewGuid(), inOut = Guid.NewGuid();
+            DBHelpSQL.ExecSQL("Insert Into HR_EmpApp (SysID ,Emp ,SysApp ,CurrValue ,CashMoney ,EndDay ,UseNum ,TotalInValue ,TotalOutValue ,RowStatus) Values (@p0 ,@p1 ,@p2 ,100 ,100 ,'2030-01-01' ,1 ,100 ,0 ,20)",
+                new[] { new SqlParameter("@p0", empApp), new SqlParameter("@p1", emp), new SqlParameter("@p2", app) });
+            DBHelpSQL.ExecSQL("Insert Into HR_EmpInOut (SysID ,Emp ,SysApp ,InOutType ,InValue ,InDay ,OutValue ,OutDay ,CashMoney ,IsActive ,RowStatus) Values (@p0 ,@p1 ,@p2 ,@p3 ,50 ,0 ,0 ,0 ,50 ,'Y' ,20)",
+                new[] { new SqlParameter("@p0", inOut), new SqlParameter("@p1", emp), new SqlParameter("@p2", app), new SqlParameter("@p3", Convert.ToInt32(HTEmpInOutType.EmpAppIn)) });
+
+            BLLHREmpInOut.GetInstance().Counter(inOut);
+            Assert.ThrowsAny<Exception>(() => BLLHREmpInOut.GetInstance().Counter(inOut));
+            Assert.Equal(50m, BLLHREmpApp.GetInstance().GetModelByEmpApp(emp, app).CurrValue);
         }
     }
 }

@@ -1,7 +1,9 @@
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Reflection;
 using MIROVIA.BackWorker;
 using MIROVIA.BackWorker.Model;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace MIROVIA.BackWorker.Tests
@@ -32,6 +34,19 @@ namespace MIROVIA.BackWorker.Tests
             {
                 vm.Cleanup();
             }
+        }
+
+        [Fact]
+        public void ReviveOfARoleWithAnEmptySendListClearsItsDeath()
+        {
+            // After a first revive the send list is left empty; reviving again must still work.
+            var token = JObject.Parse("{\"q\":{\"qn\":[{\"q\":\"1012\"}]},\"c\":{\"allGoalBackReceive\":[],\"allGoalBackSend\":[]}}");
+            var role = new Role("r1", "张三", token) { IsDie = true };
+            MethodInfo revive = typeof(Role).Assembly.GetType("MIROVIA.BackWorker.Helper.GlobalHelper").GetMethod("ReviceRole", BindingFlags.Static | BindingFlags.NonPublic);
+
+            revive.Invoke(null, new object[] { token, role, new ObservableCollection<Role> { role } });
+            Assert.False(role.IsDie);
+            Assert.Empty((JArray)token["q"]["qn"]);
         }
     }
 }

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using MIROVIA.BackWorker;
@@ -124,6 +126,20 @@ namespace MIROVIA.BackWorker.Tests
             {
                 vm.Cleanup();
             }
+        }
+
+        [Fact]
+        public async Task AddingAPropHeldOnlyInTheOtherFormAppendsTheCount()
+        {
+            // The role holds prop 5001 only as an entry whose w[0] is not 1 (id in w[4]).
+            var token = JObject.Parse("{\"z\":{\"allProps\":[{\"q\":\"p1\",\"w\":[2,0,1,0,5001]}]}}");
+            var held = new ObservableCollection<Prop> { new Prop("p1", 5001, "回春丹", 1, 1, "") };
+            var search = new ObservableCollection<Prop> { new Prop("p2", 5001, "回春丹", 5, 1, "") };
+            MethodInfo add = typeof(Prop).Assembly.GetType("MIROVIA.BackWorker.Helper.PropHelper").GetMethod("AddData", BindingFlags.Static | BindingFlags.NonPublic,
+                null, new[] { typeof(JToken), typeof(ObservableCollection<Prop>), typeof(ObservableCollection<Prop>) }, null);
+
+            Assert.True(await (Task<bool>)add.Invoke(null, new object[] { token, search, held }));
+            Assert.Equal(new[] { 1, 5001, 5 }, token["z"]["allProps"][1]["w"].Select(v => (int)v));
         }
     }
 }
