@@ -69,6 +69,16 @@ namespace MIROVIA.Foundation.Tests
             Assert.Null(HTDev.AnalyseCmd_HeartBeat(new byte[30]));
         }
 
+        [Fact]
+        public void SetNetParamCarriesServerPortsAbove32767()
+        {
+            HTDev_DevInfo dev = new HTDev_DevInfo { HTDevMacAddr = "0012AB34CD56", HTDevIPAddr = "192.168.1.20", HTDevGateIPAddr = "192.168.1.1", HTDevMaskCode = "255.255.255.0",
+                HTDataServerIPAddr = "192.168.1.2", HTDataServerPort = 40000, HTEvtServerIPAddr = "192.168.1.2", HTEvtServerPort = 40001 };
+            byte[] arrCmd = HTDev.GetCmd_SetNetParam(dev);
+            Assert.Equal(40000, BitConverter.ToUInt16(arrCmd, 31));
+            Assert.Equal(40001, BitConverter.ToUInt16(arrCmd, 37));
+        }
+
         private static PelraRiaCalcVenueMoney MakeVenueMoney(string strHolidayDay)
         {
             DataTable dtPrice = new DataTable();
