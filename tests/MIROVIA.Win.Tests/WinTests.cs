@@ -290,6 +290,28 @@ namespace MIROVIA.Win.Tests
         }
 
         [Fact]
+        public void SptHandCardBillQueryKeepsBothEndDays()
+        {
+            // 手牌营业账单查询: the hand-out time filter at its default range (today to today) finds today's bill and not yesterday's.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            string strCardNo = "HC" + DateTime.Now.ToString("HHmmssff");
+            SptHandCardTypeInfo type = new SptHandCardTypeInfo { SysID = Guid.NewGuid(), CardTypeName = strCardNo, RowStatus = 20, Part = part };
+            BLLSptHandCardType.GetInstance().Add(type);
+            SptHandCardInfo card = new SptHandCardInfo { SysID = Guid.NewGuid(), CardType = type.SysID, CardNo = strCardNo, CardShowNo = strCardNo, CardSN = strCardNo, RowStatus = 20, Part = part };
+            BLLSptHandCard.GetInstance().Add(card);
+            foreach (DateTime dt in new[] { DateTime.Today.AddHours(10), DateTime.Today.AddDays(-1).AddHours(10) })
+            {
+                BLLSptHandCardBill.GetInstance().Add(new SptHandCardBillInfo { SysID = Guid.NewGuid(), HandCard = card.SysID, CardType = type.SysID, CardNo = strCardNo, StartTime = dt, EndTime = dt.AddHours(1), RowStatus = 20, Part = part });
+            }
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000003A");
+            WinFixture.Get<CheckBox>(win, "htCheckBoxStartTime").Checked = true;
+            WinFixture.Get<TextBox>(win, "htTextBoxCardNo").Text = strCardNo;
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            Assert.Equal(new[] { DateTime.Today.AddHours(10) }, WinFixture.Get<List<SptHandCardBillInfo>>(win, "_listModel").Select(m => m.StartTime.Value));
+        }
+
+        [Fact]
         public void BSPutDepositTakesOpenBill()
         {
             // 补交押金: the number of an open bill, typed and entered, selects that bill.
