@@ -467,13 +467,14 @@ namespace MIROVIA.DALSQL
             strSql.Append(GetSelectSQL());
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" RP_Section.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            strSql.Append(" RP_Section.SysID ,Row_Number() Over (" + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
             {
                 strSql.Append(" " + strWhere);
             }
+            strSql.Append(" Order By RowIndex ");
             strSql.Append(" ) TabA ");
             strSql.Append(GetWhereSQL());
             strSql.Append(" And RP_Section.SysID = TabA.SysID ");

@@ -592,9 +592,9 @@ namespace MIROVIA.DALSQL
             //关联表
             strSql.Append(GetFromSQL());
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // strSort has to be non-empty here, because Row_Number requires an Order By
-            // expression.
-            strSql.Append(" TR_TrainerFee.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Row_Number requires an Order By expression, so an empty strSort falls back to SysID
+            // (GetOrderSQL is empty).
+            strSql.Append(" TR_TrainerFee.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "TR_TrainerFee.SysID") + " ) As RowIndex ");
 
             //关联表
             strSql.Append(GetFromSQL());
@@ -606,6 +606,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
 
+            strSql.Append(" Order By RowIndex ");
             // The outer query repeats the fixed joins and status filter and joins back on SysID,
             // so that the full columns are selected only for the numbered rows.
             strSql.Append(" ) TabA ");
