@@ -212,7 +212,7 @@ namespace MIROVIA.Controls.Tests
             public void UpdateData(int nCode, object objValue = null, List<object> sender = null)
             {
                 Count++;
-                if (sender.IndexOf("relay") > 0) return;
+                if (sender.IndexOf("relay") >= 0) return;
                 sender.Add("relay");
                 Child.UpdateData(nCode, objValue, sender);
             }
