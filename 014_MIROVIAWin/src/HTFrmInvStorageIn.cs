@@ -27,7 +27,7 @@ namespace MIROVIA.Win
 
 
         private List<SLGoodsTypeInfo> _listGoodsType;
-        private List<SLGoodsInfo> _listGoods;
+        private List<SLGoodsInfo> _listGoods = new List<SLGoodsInfo>();
         private List<InvStorageInfo> _listStorage;
         private InvStorageInfo _currStorage;
         private List<InvSupplierInfo> _listSupplier;
@@ -322,6 +322,11 @@ namespace MIROVIA.Win
 
             // The proposed price is looked up per warehouse and goods, so a warehouse must be set
             // before any goods are picked or scanned.
+            if (_currStorage == null)
+            {
+                WriteMsg("请选择仓库", true);
+                return;
+            }
             decimal decPrice = _BLLStorageInOut.GetInPrice(_currStorage.SysID, info.SysID);
 
             HTFrmInputNumPrice frm = new HTFrmInputNumPrice();
