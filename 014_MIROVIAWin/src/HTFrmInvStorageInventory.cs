@@ -99,6 +99,7 @@ namespace MIROVIA.Win
             // discarded.
             _listStorageInventoryData = _BLLInventoryData.GetModelByStorage(_currStorage.SysID);
             FillData();
+            SetTotal();
         }
 
         private void FillData()
