@@ -351,6 +351,11 @@ namespace MIROVIA.Win
         {
             // The scan must match GoodsScanCode exactly, including case. Zero matches and several
             // matches are both refused, and only a single match opens the quantity dialog.
+            if (_listGoods == null)
+            {
+                WriteMsg("请选择仓库", true);
+                return;
+            }
             List<InvStorageGoodsInfo> list = _listGoods.Where(a => a.GoodsScanCode == strScanCode).ToList();
             if (list.Count == 0)
             {
