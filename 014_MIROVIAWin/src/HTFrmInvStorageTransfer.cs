@@ -27,7 +27,7 @@ namespace MIROVIA.Win
         private SVRRecordPrint _SVRRecordPrint = SVRRecordPrint.GetInstance();
 
         private List<SLGoodsTypeInfo> _listGoodsType;
-        private List<InvStorageGoodsInfo> _listGoods;
+        private List<InvStorageGoodsInfo> _listGoods = new List<InvStorageGoodsInfo>();
         private List<InvStorageInfo> _listStorage;
 
         private InvStorageInfo _currStorageSrc = null;
