@@ -89,7 +89,7 @@ namespace MIROVIA.Win
 
             MemoryStream stream = new MemoryStream();
             richTextBox1.SaveFile(stream, RichTextBoxStreamType.RichText);
-            byte[] bts = stream.GetBuffer();
+            byte[] bts = stream.ToArray();
 
 
             if (_model == null)
