@@ -422,6 +422,17 @@ namespace MIROVIA.Win
             MngVerInfo mol = (MngVerInfo)bmb.Current;
 
 
+            //激活版本
+            try
+            {
+                _BLLModel.SetActive(mol);
+            }
+            catch (Exception ex)
+            {
+                WriteMsg(ex.Message, true);
+                return;
+            }
+
             //清除当前类型的 【激活属性】
             foreach (MngVerInfo model in _listModel)
             {
@@ -430,9 +441,7 @@ namespace MIROVIA.Win
                     model.IsActive = false;
                 }
             }
-
-            //激活版本
-            _BLLModel.SetActive(mol);
+            mol.IsActive = true;
             // The grid rebinds to the first row here, so the activated row is no longer selected.
             FillData1();
             WriteMsg("激活成功！", false);
