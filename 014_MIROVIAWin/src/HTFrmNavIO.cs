@@ -139,10 +139,10 @@ namespace MIROVIA.Win
             + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
             + " ,Remark "
             + " From Nav_Navigate "
-            + " Where RowStatus = "+ Convert.ToInt32(HTRowStatus.Discard)
+            + " Where RowStatus <> "+ Convert.ToInt32(HTRowStatus.Discard)
             + " And SysID = '" + SqlText(strNavigate) + "' ";
-            // Only rows whose RowStatus equals HTRowStatus.Discard are selected. Every level below
-            // applies the same filter, so a child row with another status is not exported even
+            // Rows whose RowStatus equals HTRowStatus.Discard are skipped. Every level below
+            // applies the same filter, so a discarded child row is not exported even
             // when its parent is.
             ds = bllDB.GetDataBySQL(strSQL);
             // A null result stops the export. The folder and any files already written stay on
@@ -164,7 +164,7 @@ namespace MIROVIA.Win
             + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
             + " ,Remark "
             + " From Nav_NavigatePage "
-            + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+            + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
             + " And Navigate = '" + SqlText(strNavigate) + "' ";
             ds = bllDB.GetDataBySQL(strSQL);
             if (ds == null)
@@ -190,7 +190,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_Page "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And SysID = '" + SqlText(Convert.ToString(ItemRow["Page"])) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
@@ -228,7 +228,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_PageMoudle "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And Page = '" + SqlText(Convert.ToString(ItemRow["SysID"])) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
@@ -263,7 +263,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_Moudle "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And SysID = '" + SqlText(ItemMoudle) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
@@ -294,7 +294,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_MoudleWin "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And Moudle = '" + SqlText(Convert.ToString(ItemRow["SysID"])) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
@@ -330,7 +330,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_Win "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And SysID = '" + SqlText(ItemWin) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
@@ -361,7 +361,7 @@ namespace MIROVIA.Win
                 + " ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay "
                 + " ,Remark "
                 + " From Nav_Fun "
-                + " Where RowStatus = " + Convert.ToInt32(HTRowStatus.Discard)
+                + " Where RowStatus <> " + Convert.ToInt32(HTRowStatus.Discard)
                 + " And Win = '" + SqlText(Convert.ToString(ItemRow["SysID"])) + "' ";
                 ds = bllDB.GetDataBySQL(strSQL);
                 if (ds == null)
