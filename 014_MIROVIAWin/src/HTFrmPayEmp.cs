@@ -382,7 +382,7 @@ namespace MIROVIA.Win
             this._decPayValue = htNumericUpDownOutValue.Value;
             // Cash value is the deduction scaled by CashMoney per CurrValue. For example, paying
             // 30 from a plan with CurrValue 100 and CashMoney 80 gives 30 / 100 * 80 = 24.
-            this._decCashValue = _decPayValue / decAppCashRate * decAppCashMoney;
+            this._decCashValue = decAppCashRate == 0 ? 0 : _decPayValue / decAppCashRate * decAppCashMoney;
 
             return true;
         }
