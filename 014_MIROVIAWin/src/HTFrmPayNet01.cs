@@ -164,6 +164,8 @@ namespace MIROVIA.Win
 
             if (_nPayStatus == 1)
             {
+                timerPay.Stop();
+                ShowScaning();
                 WriteMsg(_strPayMsg, true);
                 return;
             }
