@@ -306,6 +306,11 @@ namespace MIROVIA.Win
                 // A new design changes which design and section the element is saved under.
                 _modelType = frmBrow._model;
                 this.htTextBoxDesignName.Text = _modelType.DesignName;
+                _listField = _BLLSectionField.GetModelListBySection(_modelType.Section);
+                if (_FieldSelect != null && !_listField.Any(a => a.SysID == _FieldSelect.SysID))
+                {
+                    ClearField();
+                }
             }
         }
 
