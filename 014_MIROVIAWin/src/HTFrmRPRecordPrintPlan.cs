@@ -252,6 +252,7 @@ namespace MIROVIA.Win
             base.RefreshWin();
 
             this.QueryData();
+            this.QueryComputerData();
         }
 
         private void SaveData()
@@ -282,7 +283,8 @@ namespace MIROVIA.Win
             this._model.IsDefault = this.htCheckBoxIsDefault.Checked;
             this._model.IsPrint = this.htCheckBoxIsPrint.Checked;
             this._model.PrinterName = Convert.ToString(this.htComboBoxPrinter.SelectedValue);
-            this._model.PrintTemplate = Guid.Parse(Convert.ToString(this.htComboBoxPrintTemplate.SelectedValue));
+            string strTemplate = Convert.ToString(this.htComboBoxPrintTemplate.SelectedValue);
+            this._model.PrintTemplate = strTemplate == "" ? (Guid?)null : Guid.Parse(strTemplate);
             this._model.PrintNum = Convert.ToInt32(this.htNumericUpDownPrintNum.Value);
 
             try
