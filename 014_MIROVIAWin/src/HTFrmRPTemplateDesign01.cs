@@ -199,7 +199,7 @@ namespace MIROVIA.Win
         {
             if (htDataGridViewLeft.DataSource == null) { return; }
             BindingManagerBase bindingManager = this.BindingContext[htDataGridViewLeft.DataSource];
-            if (bindingManager.Count == 0) { return; }
+            if (bindingManager.Count == 0) { FillDataLeft(); return; }
             // The old index is read before the grid is rebound. Example: with 5 rows and index 4
             // selected, one removal leaves 4 rows. 4 > 4 fails and 4 > 3 holds, so the new last
             // row (index 3) is selected. When a middle row goes, the same index now shows the
@@ -221,7 +221,7 @@ namespace MIROVIA.Win
         {
             if (htDataGridViewRight.DataSource == null) { return; }
             BindingManagerBase bindingManager = this.BindingContext[htDataGridViewRight.DataSource];
-            if (bindingManager.Count == 0) { return; }
+            if (bindingManager.Count == 0) { FillDataRight(); return; }
             int iPosOld = bindingManager.Position;
             FillDataRight();
             if (htDataGridViewRight.DataSource == null) { return; }
