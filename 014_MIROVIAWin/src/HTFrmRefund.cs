@@ -766,7 +766,13 @@ namespace MIROVIA.Win
             decimal decPresentValue = Convert.ToDecimal(this.htTextBoxPresentValue.Text.Trim());
             decimal decPayMoney = Convert.ToDecimal(this.htTextBoxPayMoney.Text.Trim());
             decimal decPayCash = this.htNumericUpDownPayCash.Value;
-            decimal decPayCharge = Convert.ToDecimal(this.htTextBoxPayCharge.Text.Trim());
+            decimal decPayCharge;
+            if (!decimal.TryParse(this.htTextBoxPayCharge.Text.Trim(), out decPayCharge))
+            {
+                strResult = "找零额不正确，请检查！";
+                this.WriteMsg(strResult, true);
+                return false;
+            }
 
             decimal decPayValue = 0;
             foreach (BSBillPayInfo b in this._listPay)
