@@ -183,11 +183,10 @@ namespace MIROVIA.Win
         {
             this.SetFrmImageTitle(_strPayModeName + " 退款", null);
 
-            // Value is set before Maximum, so it is checked against the designer Maximum of 100000
-            // rather than the unpaid total. The next line then caps any later entry at the unpaid
-            // total.
-            this.htNumericUpDownOutValue.Value  = _decUnPay;
+            // Maximum is set before Value, so the unpaid total is accepted and any later entry is
+            // capped at the unpaid total.
             this.htNumericUpDownOutValue.Maximum = _decUnPay;
+            this.htNumericUpDownOutValue.Value  = _decUnPay;
             this.htTextBoxRemark.Text = "";
 
             this.htNumericUpDownOutValue.Focus();
@@ -285,15 +284,23 @@ namespace MIROVIA.Win
                 return;
             }
 
-            // The card ID is kept even if the member check below then fails.
-            _strCardSysID = modelCard.SysID.ToString();
             this.htTextBoxCardInfo.Text = modelCard.CardShowNo + " -" + modelCard.CardTypeName;
             // The card's member number goes through the member lookup, so the member status check
             // also applies to card entry.
             this.htTextBoxEmpInfo.Text = modelCard.EmpNo ;
 
 
+            // The card ID is stored only when the member check succeeds; otherwise the earlier
+            // member ID is restored.
+            string strEmpSysID = _strEmpSysID;
+            _strEmpSysID = "";
             ChgEmp();
+            if (_strEmpSysID == "")
+            {
+                _strEmpSysID = strEmpSysID;
+                return;
+            }
+            _strCardSysID = modelCard.SysID.ToString();
         }
 
         /// <summary>
