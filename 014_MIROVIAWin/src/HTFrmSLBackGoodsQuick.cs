@@ -293,6 +293,7 @@ namespace MIROVIA.Win
             {
                 msg = "账单不可结账！";
                 this.WriteMsg(msg, true);
+                _modelBillMaster = null;
                 return;
             }
 
@@ -363,6 +364,12 @@ namespace MIROVIA.Win
                 return;
             }
 
+            var oldStatus = model.BillStatus;
+            var oldEndTime = model.EndTime;
+            var oldBillValue = model.BillValue;
+            var oldModifyBy = model.ModifyBy;
+            var oldModifyDay = model.ModifyDay;
+
             if (bLose)    //丢失
             {
                 model.BillStatus = Convert.ToInt32(HTGoodsLeaseBillStatus.Lose);
@@ -389,6 +396,11 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
+                model.BillStatus = oldStatus;
+                model.EndTime = oldEndTime;
+                model.BillValue = oldBillValue;
+                model.ModifyBy = oldModifyBy;
+                model.ModifyDay = oldModifyDay;
                 msg = ex.Message;
                 this.WriteMsg(msg, true);
                 return;
