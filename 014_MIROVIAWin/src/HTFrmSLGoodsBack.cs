@@ -153,9 +153,11 @@ namespace MIROVIA.Win
                     }
                 }
 
-                // Only checked-out bills are accepted from typed input; any other status stops
-                // here.
-                if (model.BillStatus != Convert.ToInt32(HTBillStatus.CheckOut))
+                // Only bills not yet checked out are accepted from typed input, the same ones the
+                // browse list offers; any other status stops here.
+                if (model.BillStatus != Convert.ToInt32(HTBillStatus.Initial)
+                    && model.BillStatus != Convert.ToInt32(HTBillStatus.BillPay)
+                    && model.BillStatus != Convert.ToInt32(HTBillStatus.ScorePay))
                 {
                     WriteMsg("账单状态有误！", true);
                     return;
