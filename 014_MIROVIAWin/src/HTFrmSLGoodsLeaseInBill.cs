@@ -28,7 +28,7 @@ namespace MIROVIA.Win
         private BLLBSBillMaster _BLLBillMaster = BLLBSBillMaster.GetInstance();
 
         private List<SLGoodsTypeInfo> _listGoodsType;
-        private List<SLGoodsInfo> _listGoods;
+        private List<SLGoodsInfo> _listGoods = new List<SLGoodsInfo>();
 
         private List<SLLeaseGoodsInfo> _listLeaseGoods = new List<SLLeaseGoodsInfo>();
 
@@ -417,6 +417,7 @@ namespace MIROVIA.Win
             _listLeaseGoods.Add(tempinfo);
 
             FillLeaseGoods();
+            SetTotal();
 
             PointCurrLeaseGoods(tempinfo);
         }
@@ -454,6 +455,7 @@ namespace MIROVIA.Win
 
             _listLeaseGoods.Remove(tempSellGoods);
             FillLeaseGoods();
+            SetTotal();
         }
         #endregion 数据
 
