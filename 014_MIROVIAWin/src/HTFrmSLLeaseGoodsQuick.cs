@@ -422,6 +422,13 @@ namespace MIROVIA.Win
             //临时删除 明细不删 直接从单据集合删 2013-9-17
             _listLeaseGoods.Remove(info);
 
+            //扣除该商品押金
+            SLGoodsInfo infoGoods = _listGoods.FirstOrDefault(a => a.SysID == info.Goods);
+            if (infoGoods != null)
+            {
+                this.htNumericUpDownDeposit.Value = Math.Max(this.htNumericUpDownDeposit.Minimum, this.htNumericUpDownDeposit.Value - infoGoods.LeaseDeposit);
+            }
+
             //重新绑定
             FillLeaseGoods();
 
