@@ -1061,7 +1061,8 @@ namespace MIROVIA.Win
             this.htLabel6 = new HTLabel();
             this.htPanelGoodsType = new HTPanel();
             this.htButtonPanelGoodsType = new HTButtonPanel();
-            this.timer1 = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.htPanelMain.SuspendLayout();
             this.htPanelT.SuspendLayout();
             this.htPanelTopRight.SuspendLayout();
