@@ -44,7 +44,7 @@ namespace MIROVIA.Win
         {
             SetFrmImageTitle("扫描票号");
             // Focus lands in the box so a scan goes straight into it.
-            this.htTextBoxTicketNo.Focus();
+            this.ActiveControl = this.htTextBoxTicketNo;
         }
 
 
@@ -77,7 +77,7 @@ namespace MIROVIA.Win
                 return false;
             }
             // Only dates are compared, so a voucher is still accepted on its end day itself.
-            if (Model.EndDay.Value.Date < DateTime.Now.Date)
+            if (Model.EndDay.HasValue && Model.EndDay.Value.Date < DateTime.Now.Date)
             {
                 strMsg = "票号已过期！";
                 WriteMsg(strMsg, true);
