@@ -130,9 +130,10 @@ namespace MIROVIA.Win
 
             int iCount = 0;
             bool isHoliday = false;
+            DateTime dtLastKept = htDateTimePickerStartDay.Value;
 
-            // The loop has no condition of its own. It stops only at the end date in Day mode, or
-            // once enough dates have been kept in count mode.
+            // The loop has no condition of its own. It stops at the end date in Day mode. In count
+            // mode it stops once enough dates have been kept, or when the filters can keep no more.
             for (DateTime dt = htDateTimePickerStartDay.Value; ; dt = dt.AddDays(1))
             {
                 //结束日期
@@ -149,6 +150,12 @@ namespace MIROVIA.Win
                 {
                     //指定数量，则到指定数量为止
                     if (iCount >= htNumericUpDownNum.Value)
+                    {
+                        break;
+                    }
+                    // A full week with nothing kept and no calendar entries from then on repeats
+                    // every week, so no later date can be kept either.
+                    if (dt > dtLastKept.AddDays(7) && !_listHoliday.Any(a => a.Holiday >= dt.AddDays(-7)))
                     {
                         break;
                     }
@@ -229,6 +236,7 @@ namespace MIROVIA.Win
                 // rather than walking N calendar days. A date already in _listDay still counts
                 // toward N.
                 iCount++;
+                dtLastKept = dt;
             }
 
             //返回结果
