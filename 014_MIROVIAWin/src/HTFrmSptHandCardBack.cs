@@ -374,6 +374,13 @@ namespace MIROVIA.Win
         {
             string strInfo = "";
 
+            var oldBillStatus = model.BillStatus;
+            var oldEndTime = model.EndTime;
+            var oldBillValue = model.BillValue;
+            var oldCashMoney = model.CashMoney;
+            var oldModifyBy = model.ModifyBy;
+            var oldModifyDay = model.ModifyDay;
+
             // Status, end time and fee are written onto the in-memory row before the service call,
             // so the grid shows them on the next FillData.
             if (bLose)
@@ -399,6 +406,13 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
+                model.BillStatus = oldBillStatus;
+                model.EndTime = oldEndTime;
+                model.BillValue = oldBillValue;
+                model.CashMoney = oldCashMoney;
+                model.ModifyBy = oldModifyBy;
+                model.ModifyDay = oldModifyDay;
+
                 strInfo = ex.Message;
                 this.WriteMsg(strInfo, true);
             }
