@@ -22,6 +22,7 @@ namespace MIROVIA.Win
         private SVRHandCard _SVRHandCard = SVRHandCard.GetInstance();
 
         private BLLSptHandCardBill _BLLHandCardBill = BLLSptHandCardBill.GetInstance();
+        private Action _RestoreBillStatus;
         /// <summary>
         /// Both fields must be set before the form loads, since Load reads them.
         /// </summary>
@@ -94,6 +95,8 @@ namespace MIROVIA.Win
                 WriteMsg(strError, true);
                 return;
             }
+            var iOldStatus = model.BillStatus;
+            _RestoreBillStatus = () => model.BillStatus = iOldStatus;
             model.BillStatus = Convert.ToInt32(HTHandCardBillStatus.GoOut);
             BackHandCard(model);
         }
@@ -121,6 +124,8 @@ namespace MIROVIA.Win
                 WriteMsg(strError, true);
                 return;
             }
+            var iOldStatus = model.BillStatus;
+            _RestoreBillStatus = () => model.BillStatus = iOldStatus;
             model.BillStatus = Convert.ToInt32(HTHandCardBillStatus.Lose);
             BackHandCard(model);
         }
@@ -146,6 +151,7 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
+                if (_RestoreBillStatus != null) _RestoreBillStatus();
                 strError = ex.Message;
                 WriteMsg(strError, true);
                 return;
