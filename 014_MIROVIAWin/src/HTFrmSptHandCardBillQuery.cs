@@ -295,7 +295,7 @@ namespace MIROVIA.Win
             if (htComboBoxBillStatus.Text != "")
             {
                 qf = _BLLModel.GetQueryField("BillStatus");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.noEqual, Convert.ToString(htComboBoxBillStatus.SelectedValue), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.equeal, Convert.ToString(htComboBoxBillStatus.SelectedValue), false));
             }
             //操作员
             if (htTextBoxOprt.Text.Trim().Length > 0)
