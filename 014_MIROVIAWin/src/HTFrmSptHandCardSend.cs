@@ -380,9 +380,9 @@ namespace MIROVIA.Win
                 return;
             }
 
-            // IsUse comes from the stored card, and this list is not searched, so a card scanned
-            // twice before saving is listed twice and its deposit counted twice.
-            if (modelHandCard.IsUse)
+            // IsUse comes from the stored card, and the pending list is searched as well, so a
+            // card scanned twice before saving is listed once and its deposit counted once.
+            if (modelHandCard.IsUse || _listModel.Exists(p => p.HandCard == modelHandCard.SysID))
             {
                 err = "手牌已发放！";
                 WriteMsg(err, true);
@@ -464,9 +464,11 @@ namespace MIROVIA.Win
             // With no rows there is no current item to remove.
             if (cm.Count == 0) { return; }
 
-            // Removes the row the binding manager marks as current. The deposit box keeps its
-            // value; only the list changes.
+            // Removes the row the binding manager marks as current and takes its lease deposit
+            // off the deposit box.
             MIROVIA.Model.SptHandCardBillInfo model = (MIROVIA.Model.SptHandCardBillInfo)cm.Current;
+            decimal depositValue = _BLLHandCardType.GetModel(model.CardType).LeaseDeposit;
+            this.htNumericUpDownDeposit.Value = Math.Max(this.htNumericUpDownDeposit.Minimum, this.htNumericUpDownDeposit.Value - depositValue);
             _listModel.Remove(model);
 
             FillData();
