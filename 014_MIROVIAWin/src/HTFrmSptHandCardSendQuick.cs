@@ -269,8 +269,17 @@ namespace MIROVIA.Win
 
             SptHandCardTypeInfo modelHandCardType = _BLLHandCardType.GetModel(_modelHandCard.CardType);
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum,
-            // here 0 to 1,000,000 from the designer, so a type deposit above that stops the lookup
-            // at this point.
+            // here 0 to 1,000,000 from the designer, so a type deposit outside that is rejected
+            // here before it is assigned.
+            if (modelHandCardType == null
+                || modelHandCardType.LeaseDeposit < this.htNumericUpDownDeposit.Minimum
+                || modelHandCardType.LeaseDeposit > this.htNumericUpDownDeposit.Maximum)
+            {
+                _modelHandCard = null;
+                strMsg = "手牌类型押金无效！";
+                WriteMsg(strMsg, true);
+                return;
+            }
             this.htNumericUpDownDeposit.Value = modelHandCardType.LeaseDeposit;
             this.htRadioButtonPayMoney.Checked = true;
         }
