@@ -87,7 +87,7 @@ namespace MIROVIA.Win
             htCheckBoxIsAllVenue.Enabled = true;
             htRadioButtonSetByVenueType.Enabled = true;
             htRadioButtonSetByVenue.Enabled = true;
-            htButtonNormalSet.Enabled = true;
+            htButtonNormalSet.Enabled = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSptShopVenue_Save");
 
             _listShopVenue.Clear();
             FillDataScope();
