@@ -78,7 +78,7 @@ namespace MIROVIA.Win
                     _modelType=_listType.FirstOrDefault(a => a.SysID == _model.VenueType);
 
                     htTextBoxVenueName.Text = _model.VenueName;
-                    htTextBoxVenueType.Text = _modelType.VenueTypeName;
+                    htTextBoxVenueType.Text = _modelType != null ? _modelType.VenueTypeName : "";
                     htCheckBoxIsActive.Checked = _model.IsActive;
 
                     htTextBoxRemark.Text = _model.Remark;
