@@ -444,7 +444,7 @@ namespace MIROVIA.Win
         {
 
             // A type whose panel has not been built yet is skipped silently.
-            if (!_dictVenueBillPanel.ContainsKey(model.SysID.ToString()))
+            if (model == null || !_dictVenueBillPanel.ContainsKey(model.SysID.ToString()))
             {
                 return;
             }
