@@ -278,6 +278,7 @@ namespace MIROVIA.Win
             {
                 strExcep = ex.Message;
                 WriteMsg(strExcep, true);
+                _currEmp = null;
                 return;
             }
             htTextBoxEmpInfo.Text = _currEmp.EmpNoName + " -" + _currEmp.EmpTypeName;
@@ -547,10 +548,13 @@ namespace MIROVIA.Win
 
         void htButtonNormalClearEmp_Click(object sender, EventArgs e)
         {
-            // Clearing the selection does not reprice the rows, so the amounts from the previous
-            // member stay until another lookup.
+            // Clearing the selection reprices the rows without a member, with manual rent off as
+            // when a member is chosen.
             _currEmp = null;
             _currEmpCard = null;
+            htCheckBoxInputMoney.Checked = false;
+            CalcVenuePrice();
+            FillData();
             htTextBoxEmpInfo.Text = "";
             htTextBoxEmpInfo.Focus();
         }
@@ -559,6 +563,9 @@ namespace MIROVIA.Win
         {
             _currEmp = null;
             _currEmpCard = null;
+            htCheckBoxInputMoney.Checked = false;
+            CalcVenuePrice();
+            FillData();
             htTextBoxCardInfo.Text = "";
             htTextBoxCardInfo.Focus();
         }
