@@ -334,6 +334,7 @@ namespace MIROVIA.Win
             {
                 strMsg = ex.Message;
                 WriteMsg(strMsg, true);
+                _currEmp = null;
                 return;
             }
 
@@ -482,6 +483,11 @@ namespace MIROVIA.Win
             decimal decValue = htNumericUpDownBillMoney.Value;
 
             int intCount = _listVenueBill.Count;
+
+            if (intCount == 0)
+            {
+                return;
+            }
 
             // The typed total is split evenly across the slots and kept to two decimals, so the
             // slots may not add back exactly. For example, 100 over 3 slots gives 33.33 each,
@@ -662,6 +668,12 @@ namespace MIROVIA.Win
 
             htTextBoxEmpInfo.Text = "";
 
+            htCheckBoxInputMoney.Checked = false;
+
+            CalcVenuePrice();
+
+            FillData();
+
             htTextBoxEmpInfo.Focus();
         }
 
@@ -671,6 +683,12 @@ namespace MIROVIA.Win
             _currEmpCard = null;
 
             htTextBoxCardInfo.Text = "";
+
+            htCheckBoxInputMoney.Checked = false;
+
+            CalcVenuePrice();
+
+            FillData();
 
             htTextBoxCardInfo.Focus();
         }
