@@ -169,9 +169,11 @@ namespace MIROVIA.Win
 
             this.htNumericUpDownInNum.Enabled = bValue;
             this.htRadioButtonInType10.Enabled = bValue;
+            this.htRadioButtonInType20.Enabled = bValue;
 
             this.htNumericUpDownOutNum.Enabled = bValue;
             this.htRadioButtonOutType10.Enabled = bValue;
+            this.htRadioButtonOutType20.Enabled = bValue;
         }
         private void ClearData()
         {
