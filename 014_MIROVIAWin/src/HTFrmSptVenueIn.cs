@@ -393,11 +393,14 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
-                // On failure the previous price list is kept.
+                // On failure the price list is emptied, so no plan is offered for this venue.
+                _listVenuePos = new List<SptVenuePosInfo>();
                 strRet = ex.Message;
                 WriteMsg(strRet, true);
             }
 
+            _currEmpApp = null;
+            FillDataApp();
         }
 
 
