@@ -357,6 +357,10 @@ namespace MIROVIA.Win
                 return;
             }
 
+            if (this._currEmpApp != null)
+            {
+                this.ChgApp();
+            }
         }
 
 
