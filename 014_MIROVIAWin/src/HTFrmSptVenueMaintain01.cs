@@ -153,7 +153,7 @@ namespace MIROVIA.Win
 
             // The venue box is read-only and is filled only from _modelType, so a non-empty box
             // stands for a chosen venue.
-            if (htTextBoxVenue.Text.Trim() == "")
+            if (htTextBoxVenue.Text.Trim() == "" || _modelType == null)
             {
                 sMsg = "场馆名称不能为空！";
                 this.WriteMsg(sMsg);
