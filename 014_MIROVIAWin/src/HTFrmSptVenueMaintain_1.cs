@@ -153,8 +153,12 @@ namespace MIROVIA.Win
         //跳页
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press and reads the box's current Value. It queries again only
+            // Acts only on Enter and reads the box's current Value. It queries again only
             // when that Value differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {
