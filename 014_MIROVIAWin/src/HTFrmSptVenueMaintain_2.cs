@@ -116,9 +116,9 @@ namespace MIROVIA.Win
             if (htCheckBoxStartTime.Checked == true)
             {
                 field = GetQueryField("StartTime");
-                // Both bounds use the date only, so the pickers' times are dropped. The lower
-                // bound is inclusive and the upper exclusive, so a record starting on the end day
-                // itself is not matched.
+                // Both bounds use the date only, so the pickers' times are dropped. LessThan is an
+                // alias of LessEqual and the field is compared as yyyy-MM-dd text, so both bounds
+                // are inclusive and a record starting on the end day itself is matched.
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.GreatEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LessThan, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
@@ -133,9 +133,10 @@ namespace MIROVIA.Win
             if (htTextBoxOprt.Text.Trim().Length > 0)
             {
                 field = GetQueryField("CreateBy");
-                // Two Like conditions on CreateBy, the second joined by Or. Both use the text as
-                // typed, not trimmed.
+                // A Like condition on CreateBy and one on ModifyBy, the second joined by Or. Both
+                // use the text as typed, not trimmed.
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.Like, htTextBoxOprt.Text, false));
+                field = GetQueryField("ModifyBy");
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, field, HTQueryOperator.Like, htTextBoxOprt.Text, true));
             }
 
