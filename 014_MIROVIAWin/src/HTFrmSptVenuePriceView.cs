@@ -259,7 +259,7 @@ namespace MIROVIA.Win
         }
         private void ChgData()
         {
-            if (this._currVenueType == null)
+            if (this._currVenueType == null || this._currShop == null)
             {
                 return;
             }
@@ -279,8 +279,8 @@ namespace MIROVIA.Win
             
             // 会员类型
             Guid? empTypeSysID = null;
-            // ChgData dereferences _currShop, so a shop must be selected before a venue type is.
-            // With no shops loaded, this throws.
+            // ChgData dereferences _currShop, so it returns early until a shop is selected.
+            // With no shops loaded, nothing is priced.
             if (this._currEmpType != null)
             {
                 empTypeSysID = this._currEmpType.SysID;
