@@ -1080,7 +1080,7 @@ namespace MIROVIA.Win
             {
                 strSysID = strDataGridValue;
             }
-            else if (this.htDataGridView1.CurrentRow != null)
+            else if (this.htDataGridView1.CurrentRow != null && this.htDataGridView1.Columns.Contains("SysID"))
             {
                 strSysID = this.htDataGridView1.CurrentRow.Cells["SysID"].Value.ToString();
             }
@@ -1095,6 +1095,10 @@ namespace MIROVIA.Win
         /// <param name="strSysID"></param>
         void PointToDataGrid(String strSysID)
         {
+            if (!this.htDataGridView1.Columns.Contains("SysID"))
+            {
+                return;
+            }
             for (int i = 0; i < this.htDataGridView1.Rows.Count; i++)
             {
                 if (Convert.ToString(this.htDataGridView1.Rows[i].Cells["SysID"].Value) == strSysID)
