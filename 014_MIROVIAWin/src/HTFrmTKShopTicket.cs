@@ -87,7 +87,7 @@ namespace MIROVIA.Win
             this.htCheckBoxIsAllTicket.Enabled = true;
             this.htRadioButtonSetByTicketType.Enabled = true;
             this.htRadioButtonSetByTicket.Enabled = true;
-            this.htButtonNormalSet.Enabled = true;
+            this.htButtonNormalSet.Enabled = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTKShopTicket_Save");
             
             // Cleared before FillDataScope, so a branch that ends early in ChgShop shows an empty
             // scope grid.
