@@ -136,7 +136,10 @@ namespace MIROVIA.Win
                     // browse dialogs and SaveData start from the ticket's current choices.
                     _modelType = this._listType.FirstOrDefault(a => a.SysID == this._model.TicketType);
                     _modelPricePlan = this._listPricePlan.FirstOrDefault(a => a.SysID == this._model.PricePlan);
-                    htTextBoxTicketType.Text = this._modelType.TicketTypeName;
+                    if (this._modelType != null)
+                    {
+                        htTextBoxTicketType.Text = this._modelType.TicketTypeName;
+                    }
                     htTextBoxTicketName.Text = this._model.TicketName;
                     htCheckBoxIsActive.Checked = this._model.IsActive;
                     htNumericUpDownPresentTime.Value = this._model.PresentTime;
