@@ -218,11 +218,15 @@ namespace MIROVIA.Win
             htTextBoxPreFix.Text = _modelTicketAutoNo.PreFix;
             htTextBoxSufFix.Text = _modelTicketAutoNo.SufFix;
             // NumericUpDown.Value throws ArgumentOutOfRangeException outside Minimum..Maximum. The
-            // designer caps these at NumLen 20, RandNum 10 and CurrNum 10000, so a stored value
-            // above a cap fails here.
+            // designer caps these at NumLen 20 and RandNum 10, so a stored value above a cap fails
+            // here. The counter box's maximum is raised to fit the stored counter.
             htNumericUpDownNumLen.Value = _modelTicketAutoNo.NumLen;
             htTextBoxFilterValue.Text = _modelTicketAutoNo.FilterValue;
             htNumericUpDownRandNum.Value = _modelTicketAutoNo.RandNumLen;
+            if (_modelTicketAutoNo.CurrNum > htNumericUpDownCurrNum.Maximum)
+            {
+                htNumericUpDownCurrNum.Maximum = _modelTicketAutoNo.CurrNum;
+            }
             htNumericUpDownCurrNum.Value = _modelTicketAutoNo.CurrNum;  //当前计数由系统记录，输入框仅作为展示
         }
 
@@ -271,6 +275,7 @@ namespace MIROVIA.Win
                 }
                 catch (Exception ex)
                 {
+                    _modelTicketAutoNo = null;
                     strEx = ex.Message;
                     WriteMsg(strEx, true);
                     return;
@@ -278,8 +283,8 @@ namespace MIROVIA.Win
             }
             else
             {
-                // CurrNum is not assigned here, so the update sends the counter as it was when the
-                // ticket was selected. The read-only box is never read back.
+                // CurrNum is not assigned here, and Update does not write the counter, so numbers
+                // issued meanwhile are kept. The read-only box is never read back.
                 _modelTicketAutoNo.RowUDTime = DateTime.Now;
                 _modelTicketAutoNo.PreFix = htTextBoxPreFix.Text;
                 _modelTicketAutoNo.SufFix = htTextBoxSufFix.Text;
