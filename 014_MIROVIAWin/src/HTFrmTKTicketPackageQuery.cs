@@ -618,8 +618,8 @@ namespace MIROVIA.Win
             lstFieldName.Add("EndDay");
             lstFieldName.Add("ReceiveTime");
             lstFieldName.Add("SourceTypeName");
-            lstFieldName.Add("OwnerTypeName");
-            lstFieldName.Add("OwnerNoName");
+            lstFieldName.Add("OwnerEmpTypeName");
+            lstFieldName.Add("OwnerEmpName");
             lstFieldName.Add("ReceiveNum");
             lstFieldName.Add("ReShareNum");
             lstFieldName.Add("PosNum");
