@@ -59,7 +59,7 @@ namespace MIROVIA.Win
                 {
                     htTextBoxTicketTypeName.Text = _model.TicketTypeName;
                     _modelVenue = _listVenue.FirstOrDefault((a) => { return a.SysID == _model.Venue; });
-                    htTextBoxVenue.Text = _modelVenue.VenueName;
+                    htTextBoxVenue.Text = _modelVenue != null ? _modelVenue.VenueName : "";
                     htTextBoxRemark.Text = _model.Remark;
                 }
                 this.Show();
