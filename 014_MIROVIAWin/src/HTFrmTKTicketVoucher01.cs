@@ -199,15 +199,15 @@ namespace MIROVIA.Win
             }
 
             //门票
-            if (this.htTextBoxTicket.Text.Trim() == "")
+            if (this.htTextBoxTicket.Text.Trim() == "" || _modelTicket == null)
             {
                 strMsg = "门票不能为空！";
                 this.WriteMsg(strMsg);
                 return false;
             }
 
-            // The ticket check above tests only the text box, so the lines below rely on
-            // _modelTicket being set whenever that box has text. Both checks run before any field
+            // The ticket check above also requires _modelTicket, which the lines below rely on
+            // being set. Both checks run before any field
             // of _model is changed, so a rejected save leaves it as it was.
             _model.ModifyBy = HTGlobalInfo.gsOprtNoName;
 
