@@ -143,11 +143,11 @@ namespace MIROVIA.Win
             }
             if (htTextBoxOprt.Text.Trim().Length > 0)
             {
-                sSql = sSql + " And GL_PayVoucherDetail.ModifyBy Like " + "'%" + SqlEscape(htTextBoxOprt.Text) + "%'" + " ";
+                sSql = sSql + " And TK_TicketVoucherDetail.ModifyBy Like " + "'%" + SqlEscape(htTextBoxOprt.Text) + "%'" + " ";
             }
             if (textBoxTextRemark.Text.Trim() != "")
             {
-                sSql = sSql + " And GL_PayVoucherDetail.Remark Like " + "'%" + SqlEscape(textBoxTextRemark.Text) + "%'" + " ";
+                sSql = sSql + " And TK_TicketVoucherDetail.Remark Like " + "'%" + SqlEscape(textBoxTextRemark.Text) + "%'" + " ";
             }
 
             sSql = sSql + " Group By TK_Ticket.TicketName " + ",TK_TicketVoucher.VoucherName " + " ";
