@@ -204,6 +204,9 @@ namespace MIROVIA.Win
             // The current student is cleared before the lookup. A rejected lookup leaves none, and
             // RegData then refuses to save.
             _currEmp = null;
+            _currTrainSign = null;
+            _currTrainer = null;
+            htTextBoxTrainer.Text = "";
 
             string error = "";
             HREmpInfo recv = this._BLLEmp.GetModelByEmpInfo(empInfo);
