@@ -115,6 +115,7 @@ namespace MIROVIA.Win
             htNumericUpDownRegNum.Value = 0;
             htTextBoxRemark.Text = "";
             _listTrainReg.Clear();
+            _listShow.Clear();
 
             _listTrainSign.Clear();
             htButtonPanelSign.ClearButton();
