@@ -238,8 +238,8 @@ namespace MIROVIA.Win
             // Every opening of the window is logged as a view entry.
             _logBLL.Add(strMsg, HTLogType.View_History, "");
 
-            // Query, export and trainer change are each switched off when the operator lacks the
-            // matching function.
+            // Query, export, trainer change and reversal are each switched off when the operator
+            // lacks the matching function.
             if (!_oprtSVR.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTRRegQuery_Query"))
             {
                 this.htButtonNormalQuery.Enabled = false;
@@ -251,6 +251,10 @@ namespace MIROVIA.Win
             if (!_oprtSVR.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTRRegQuery_ChgTrainer"))
             {
                 this.htButtonNormalChgTrainer.Enabled = false;
+            }
+            if (!_oprtSVR.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTRRegQuery_Counter"))
+            {
+                this.htButtonNormalCounter.Enabled = false;
             }
             // Empty lists are created here, and the field lists are loaded once per window.
             _listQuery = new List<HTQueryInfo>();
