@@ -691,6 +691,8 @@ namespace MIROVIA.Win
                 htTextBoxCourse.Text = _currCourse.CourseName;
 
                 ChgCourse();
+
+                SetAddInfo();
             }
         }
 
