@@ -49,6 +49,7 @@ namespace MIROVIA.Win
         {
             this.htDateTimePickerStartDay.Value = _dtStartDay;
             this.htDateTimePickerEndDay.Value = _dtEndDay;
+            this.htNumericUpDownDiscount.Value = _nDiscount;
         }
 
         private void OpenWin()
