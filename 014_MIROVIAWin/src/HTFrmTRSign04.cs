@@ -43,13 +43,14 @@ namespace MIROVIA.Win
         }       
 
         /// <summary>
-        /// Runs at Load, so HTStartDay and HTDayNum must be set before showing. The day control's
+        /// Runs at Load, so HTStartDay, HTDayNum and HTDiscount must be set before showing. The day control's
         /// Maximum is 10000, so HTDayNum has to stay within the control's range.
         /// </summary>
         private void InitWin()
         {
             this.htDateTimePickerStartDay.Value = _dtStartDay;
             this.htNumericUpDownNum.Value = _nDayNum;
+            this.htNumericUpDownDiscount.Value = _nDiscount;
         }
 
         private void OpenWin()
