@@ -51,6 +51,7 @@ namespace MIROVIA.Win
         {
             this.htDateTimePickerStartDay.Value = _dtStartDay.Date;
             this.htNumericUpDownNum.Value = _nWeekNum;
+            this.htNumericUpDownDiscount.Value = _nDiscount;
         }
 
         private void OpenWin()
