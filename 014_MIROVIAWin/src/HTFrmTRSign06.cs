@@ -54,6 +54,7 @@ namespace MIROVIA.Win
             htDateTimePickerStartDay.Value = _dtStartDay;
             // HTMonthNum must fit the control's range, whose maximum is 10000.
             htNumericUpDownNum.Value = _nMonthNum;
+            htNumericUpDownDiscount.Value = _nDiscount;
         }
         void OpenWin()
         {
