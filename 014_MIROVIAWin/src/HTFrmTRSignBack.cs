@@ -224,6 +224,8 @@ namespace MIROVIA.Win
 
             this.ResetData(false);
             this._currEmpCard = null;
+            this._currEmp = null;
+            this._currTrainSign = null;
 
             string sMsgTip = "";
 
