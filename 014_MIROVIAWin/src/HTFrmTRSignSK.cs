@@ -379,6 +379,8 @@ namespace MIROVIA.Win
                 this.htTextBoxCourse.Text = _currCourse.CourseName;
 
                 ChgCourse();
+
+                SetAddInfo();
             }
 
         }
@@ -434,7 +436,13 @@ namespace MIROVIA.Win
             }
 
             //判断消费金额
-            decimal costValue = Convert.ToDecimal(this.htTextBoxCostMoney.Text);
+            decimal costValue;
+            if (!decimal.TryParse(this.htTextBoxCostMoney.Text, out costValue))
+            {
+                sMsg = "请输入正确的应收金额";
+                WriteMsg(sMsg, true);
+                return;
+            }
 
             // The amount charged is read back from the receivable text box, not recomputed from
             // the price. That box is editable, so whatever staff typed there is what the payment
