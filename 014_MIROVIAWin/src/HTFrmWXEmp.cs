@@ -740,6 +740,8 @@ namespace MIROVIA.Win
             // 获取微会员实时信息
             //------------------------------------------------
 
+            try
+            {
             var user = CommonApi.GetUserInfo(HTGlobalInfo.gsWeiXinAppID, mInfo.OpenID);
 
             // A member who no longer follows is turned away before any field is changed, so the
@@ -767,8 +769,6 @@ namespace MIROVIA.Win
             // Only 1 maps to true; any other value, such as 2 or 0, is stored as false.
             mInfo.EmpSex = (user.sex == 1) ? true : false;
 
-            try
-            {
 
                 _BLLWXEmp.Update(mInfo);
 
