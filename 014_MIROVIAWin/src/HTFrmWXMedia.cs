@@ -203,8 +203,12 @@ namespace MIROVIA.Win
         //跳转
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Every key press re-reads the spinner. A query runs only when the value differs from
+            // Only the Enter key re-reads the spinner. A query runs only when the value differs from
             // the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int n = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (n != _nPageIndex)
             {
