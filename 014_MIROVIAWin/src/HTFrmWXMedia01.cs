@@ -190,6 +190,7 @@ namespace MIROVIA.Win
                             dtUploadTime = GetUploadTime(image_item.update_time);
                             Title = image_item.name;
                             strURL = image_item.url;
+                            strDescription = "";
 
                             WXMediaInfo pInfo = new WXMediaInfo();
                             pInfo.MediaType = nType;
