@@ -581,14 +581,21 @@ namespace MIROVIA.Win
             }
 
             //执行
-            IButtonGroupBase menuData = Senparc.Weixin.MP.CommonAPIs.CommonApi.GetMenuFromJsonResult(menuRet, new ButtonGroup()).menu;
+            try
+            {
+                IButtonGroupBase menuData = Senparc.Weixin.MP.CommonAPIs.CommonApi.GetMenuFromJsonResult(menuRet, new ButtonGroup()).menu;
 
-            // The third argument is a request timeout of 10000 ms.
-            var result = CommonApi.CreateMenu(HTGlobalInfo.gsWeiXinAppID, menuData, 10000);
+                // The third argument is a request timeout of 10000 ms.
+                var result = CommonApi.CreateMenu(HTGlobalInfo.gsWeiXinAppID, menuData, 10000);
 
-            // errcode and errmsg are shown as returned; errcode 0 means the platform accepted the
-            // menu.
-            this.WriteMsg(result.errcode + "[" + result.errmsg + "]", false);
+                // errcode and errmsg are shown as returned; errcode 0 means the platform accepted the
+                // menu.
+                this.WriteMsg(result.errcode + "[" + result.errmsg + "]", false);
+            }
+            catch (Exception ex)
+            {
+                this.WriteMsg(ex.Message, true);
+            }
         }
 
         /// <summary>
