@@ -283,11 +283,10 @@ namespace MIROVIA.Win
                     iColumn++;
                     iColumn++;
                     strComputer = ws.Cells[i, iColumn++].Value2;
-                    // Value2 returns a formatted Excel date as a double, and Convert.ToDateTime
-                    // rejects a double. This column must therefore hold date text; a real date
-                    // cell ends the import as a format error. ImportDataTenPay converts the serial
-                    // itself instead.
-                    dateValue = Convert.ToDateTime(ws.Cells[i, iColumn++].Value2);
+                    // Value2 returns a formatted Excel date as a double, which is converted from
+                    // its serial; date text is still converted with Convert.ToDateTime.
+                    object objTime = ws.Cells[i, iColumn++].Value2;
+                    dateValue = objTime is double ? DateTime.FromOADate((double)objTime) : Convert.ToDateTime(objTime);
                     strPayStatus = ws.Cells[i, iColumn++].Value2;
                     strChannel = ws.Cells[i, iColumn++].Value2;
                 }
@@ -519,7 +518,7 @@ namespace MIROVIA.Win
                 strOprtNo = "Admin";
                 strComputer = "Web";
                 strChannel = "微信";
-                if (decValue < 0) strOrderCode = strOrderCodeTen;
+                if (decValue < 0 && strOrderCodeTen != "") strOrderCode = strOrderCodeTen;
                 data = new NetPayCheckData();
                 data.OrderCode = strOrderCode;
                 data.RecordNo = strRecordNo;
