@@ -10,9 +10,17 @@ namespace MIROVIA.Win
     public class FormTimeOutClose : Form
     {
         /// <summary>
-        /// 用户操作间隔时间
+        /// 用户操作次数
         /// </summary>
         private static int _nOperIndex = 0;
+        /// <summary>
+        /// 本窗口最近看到的用户操作次数
+        /// </summary>
+        private int _nSeenOper = _nOperIndex;
+        /// <summary>
+        /// 本窗口的用户操作间隔时间
+        /// </summary>
+        private int _nTickCount = 0;
 
         /// <summary>
         /// 设置是否超时自动关闭
@@ -27,7 +35,7 @@ namespace MIROVIA.Win
         /// </summary>
         public FormTimeOutClose()
         {
-            // Every form adds its own filter. They all reset the same static counter, so mouse
+            // Every form adds its own filter. They all advance the same static counter, so mouse
             // activity on any form restarts the countdown of every open form.
             this.InitializeComponent();
             Application.AddMessageFilter(new MyMessager());
@@ -46,11 +54,12 @@ namespace MIROVIA.Win
         /// <param name="e"></param>
         private void TimerTimeOut_Tick(object sender, EventArgs e)
         {
-            // _nOperIndex is static and shared by all open forms, and every running timer adds one
-            // to it on each tick.
-            _nOperIndex++;
+            // _nOperIndex is static and shared by all open forms; when it changes, this form's
+            // own tick count starts again.
+            if (_nSeenOper != _nOperIndex) { _nSeenOper = _nOperIndex; _nTickCount = 0; }
+            _nTickCount++;
             // When IsTimeOutClose is false the count keeps rising, but the form stays open.
-            if (_nOperIndex >= this.TimeOutCount && this.IsTimeOutClose)//超过时间间隔
+            if (_nTickCount >= this.TimeOutCount && this.IsTimeOutClose)//超过时间间隔
             {
                 this.Close();
             }
@@ -112,7 +121,7 @@ namespace MIROVIA.Win
                 // Only these listed mouse messages reset the count.
                 if (m.Msg == 0x0200 || m.Msg == 0x0201 || m.Msg == 0x0204 || m.Msg == 0x0207)
                 {
-                    _nOperIndex = 0;
+                    _nOperIndex++;
                 }
                 // Returning false lets the message reach its control as usual.
                 return false;
