@@ -272,12 +272,9 @@ namespace MIROVIA.Win
         {
             // Scans are ignored once the scan panel is hidden. This keeps a second Enter during
             // processing from starting another payment.
-            if (_ucPayScan != null)
+            if (_ucPayScan == null || _ucPayScan.Visible == false)
             {
-                if (_ucPayScan.Visible == false)
-                {
-                    return;
-                }
+                return;
             }
             // ShowTransing hides the scan panel, so this call must come first for the check above
             // to reject later scans.
