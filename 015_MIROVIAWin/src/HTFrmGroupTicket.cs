@@ -43,6 +43,7 @@ namespace MIROVIA.Win
             this.DoubleBuffered = true;
             this.Load += new EventHandler(HTFrm_Load);
             this.KeyDown += new KeyEventHandler(HTFrm_KeyDown);
+            this.KeyPress += new KeyPressEventHandler(HTFrm_KeyPress);
             
         }
 
@@ -143,7 +144,7 @@ namespace MIROVIA.Win
         {
             // Once the finish panel is showing, further scans are ignored until ShowScaning brings
             // the scan panel back.
-            if (_ucPayScan != null && !_ucPayScan.Visible)
+            if (_ucPayScan == null || !_ucPayScan.Visible)
             {
                 return;
             }
@@ -221,11 +222,18 @@ namespace MIROVIA.Win
                 {
                     _strOrderCode = "";
                 }
-                // Each key's code is appended as a character; letter keys give their upper-case
-                // character.
-                _strOrderCode = _strOrderCode + new string((char)e.KeyValue, 1);
+                // The typed character itself is appended in HTFrm_KeyPress.
                 _dtInPutTime = DateTime.Now;
             }
+        }
+
+        private void HTFrm_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsControl(e.KeyChar))
+            {
+                return;
+            }
+            _strOrderCode = _strOrderCode + new string(e.KeyChar, 1);
         }
 
 
