@@ -165,6 +165,7 @@ namespace MIROVIA.App
             foreach (UserControl mUserControl in HTDictWin.Values)
             {
                 htPanelMain.Controls.Remove(mUserControl);
+                mUserControl.Dispose();
             }
             // Clearing the dictionary ensures the pages reopened by OpenWin create new views.
             HTDictWin.Clear();
