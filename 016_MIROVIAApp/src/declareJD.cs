@@ -149,11 +149,11 @@ namespace MIROVIA.App
         public enum JDSetChanelStatus
         {
             /// <summary>
-            /// Values are implicit, 0 here and 1 below. Reordering the members changes the ints
-            /// sent to the driver.
+            /// Values are explicit, 1 here and 0 below, matching SetHandup. Changing them changes
+            /// the ints sent to the driver.
             /// </summary>
-            HandUp,  //摘机
-            HandOn,  //挂机
+            HandUp = 1,  //摘机
+            HandOn = 0,  //挂机
         }
 
         /// <summary>
