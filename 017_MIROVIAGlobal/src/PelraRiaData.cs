@@ -86,15 +86,14 @@ namespace MIROVIA.Global
             // the local PC clock. The same value is then stored as LastLoginTime.
             DateTime dtCurrDate = Convert.ToDateTime(drOprt["CurrDate"]);
             // A row whose StartDay lies in the future is refused, and so is a row whose EndDay is
-            // already past. A NULL in either column makes Convert.ToDateTime return
-            // DateTime.MinValue: a NULL StartDay never blocks sign-in, while a NULL EndDay always
-            // does.
-            if (Convert.ToDateTime(drOprt["StartDay"]) > dtCurrDate)
+            // already past. A NULL in either column is read as DateTime.MinValue: a NULL
+            // StartDay never blocks sign-in, while a NULL EndDay always does.
+            if ((drOprt["StartDay"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drOprt["StartDay"])) > dtCurrDate)
             {
                 strMsg = "此用户尚未启用！";
                 return 0;
             }
-            if (Convert.ToDateTime(drOprt["EndDay"]) < dtCurrDate)
+            if ((drOprt["EndDay"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(drOprt["EndDay"])) < dtCurrDate)
             {
                 strMsg = "此用户已失效！";
                 return 0;
