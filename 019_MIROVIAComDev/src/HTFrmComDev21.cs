@@ -181,7 +181,7 @@ namespace MIROVIA.ComDev
 
                     System.Threading.Thread.Sleep(50);
                     // DoEvents lets the form handle input during the wait, including another Save
-                    // click.
+                    // click, which the click handler ignores while a save is running.
                     Application.DoEvents();
 
                     if (udpDevComTemp.Available > 0)
@@ -445,14 +445,29 @@ namespace MIROVIA.ComDev
             this.InitWin();
         }
 
+        private Boolean m_blnSaving = false;
+
         private void htButtonNormalSave_Click(object sender, EventArgs e)
         {
-            // The dialog closes with OK only after a successful save. Otherwise it stays open
-            // showing the error.
-            if (SaveData())
+            // A click that arrives while a save is still running is ignored.
+            if (m_blnSaving)
             {
-                this.DialogResult = DialogResult.OK;
-                this.Close();
+                return;
+            }
+            m_blnSaving = true;
+            try
+            {
+                // The dialog closes with OK only after a successful save. Otherwise it stays open
+                // showing the error.
+                if (SaveData())
+                {
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
+                }
+            }
+            finally
+            {
+                m_blnSaving = false;
             }
         }
     }
