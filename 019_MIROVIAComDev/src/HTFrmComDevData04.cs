@@ -299,8 +299,16 @@ namespace MIROVIA.ComDev
         {
             string str = "[" + DateTime.Now.ToString("HH:mm:ss:fff") + "]" + strMsg + "\r\n";
             WriteTXTCallback WriteTXT = new WriteTXTCallback(this.WriteTXT);
-            // BeginInvoke posts the append to the UI thread and returns without waiting.
-            this.BeginInvoke(WriteTXT , new object[]{htTextBoxLog , str});
+            // Off the UI thread, BeginInvoke posts the append and returns without waiting; on it,
+            // the append runs at once.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(WriteTXT , new object[]{htTextBoxLog , str});
+            }
+            else
+            {
+                WriteTXT(htTextBoxLog, str);
+            }
         }
 
         delegate void WriteTXTCallback(System.Windows.Forms.TextBox txtBox, string value);
