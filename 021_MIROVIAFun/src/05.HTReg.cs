@@ -97,7 +97,8 @@ namespace MIROVIA.Fun
         public static void SetConfigValue( string strKey, string strValue )
         {
             Configuration config = ConfigurationManager.OpenExeConfiguration( ConfigurationUserLevel.None );
-            config.AppSettings.Settings[strKey].Value = strValue;
+            if( config.AppSettings.Settings[strKey] == null ) config.AppSettings.Settings.Add( strKey, strValue );
+            else config.AppSettings.Settings[strKey].Value = strValue;
             config.Save( ConfigurationSaveMode.Modified );
         }
         #endregion
