@@ -552,7 +552,7 @@ namespace MIROVIA.Fun
                 return HTRF.ERR_DEV;
             if (rf_authentication(icdev, HTRF.KEYModeA, infoSys.SectorBasic) != HTRF.OK_DEV)
                 return HTRF.ERR_IDENTIFY;
-            blockAddr = Convert.ToByte(nSector * 4);
+            blockAddr = Convert.ToByte(infoSys.SectorBasic * 4);
             if (HTRF.rf_read(icdev, blockAddr, buf) != HTRF.OK_DEV)
                 return HTRF.ERR_READ;
             HTRF.Decryptor(buf, infoSys.GuidApp);
