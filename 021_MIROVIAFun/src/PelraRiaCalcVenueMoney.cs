@@ -327,9 +327,9 @@ namespace MIROVIA.Fun
 
             dtStart = Convert.ToDateTime(m_drvCurr["StartTime"]);
             dtEnd = Convert.ToDateTime(m_drvCurr["EndTime"]);
-            // The rule window is placed on the date of m_dtStart, not on the date of m_dtCurr.
-            dtStart = new DateTime(m_dtStart.Year, m_dtStart.Month, m_dtStart.Day, dtStart.Hour, dtStart.Minute, dtStart.Second);
-            dtEnd = new DateTime(m_dtStart.Year, m_dtStart.Month, m_dtStart.Day, dtEnd.Hour, dtEnd.Minute, dtEnd.Second);
+            // The rule window is placed on the date of m_dtCurr, the time being billed.
+            dtStart = new DateTime(m_dtCurr.Year, m_dtCurr.Month, m_dtCurr.Day, dtStart.Hour, dtStart.Minute, dtStart.Second);
+            dtEnd = new DateTime(m_dtCurr.Year, m_dtCurr.Month, m_dtCurr.Day, dtEnd.Hour, dtEnd.Minute, dtEnd.Second);
             nFirstTime = Convert.ToInt32(m_drvCurr["FirstTime"]);// 首次递增时间
             decFirstPrice = Convert.ToDecimal(m_drvCurr["FirstPrice"]);// 首次递增金额
             nFirstDiffTime = Convert.ToInt32(m_drvCurr["FirstDiffTime"]);// 计费间隔时间
