@@ -316,6 +316,7 @@ namespace MIROVIA.GLMng
                     else
                     {
                         dvTemp[0]["IsHoliday"] = bIsHoliday ? "Y" : "N";
+                        dvTemp[0]["RowStatus"] = Convert.ToInt32(HTRowStatus.Normal);
                     }
                 }
                 else if (!bL)
@@ -368,6 +369,7 @@ namespace MIROVIA.GLMng
                         strSQL =
                         "Update GL_Holiday " +
             " Set  RowStatus = " + Convert.ToInt32(drTemp["RowStatus"]).ToString() + " "
+            + " ,IsHoliday = '" + SqlText(Convert.ToString(drTemp["IsHoliday"])) + "' "
             + " ,ModifyBy = '" + SqlText(HTGlobalInfo.gsOprtNoName) + "' "
             + "  ,ModifyDay = getdate() "
             + "  ,RowUDTime = getdate() "
@@ -402,8 +404,9 @@ namespace MIROVIA.GLMng
                 if (HTDataInfo.ExecCmdByList(list, ref strInfo) == false)
                 {
                     // RejectChanges drops every pending edit, returning m_dtData to what was last
-                    // loaded or saved.
+                    // loaded or saved, and the calendar is reloaded so it shows the same state.
                     m_dtData.RejectChanges();
+                    QueryData();
                     WriteMsg(strInfo, true);
                     return false;
                 }
