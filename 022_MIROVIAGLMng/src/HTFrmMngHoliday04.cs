@@ -322,6 +322,7 @@ namespace MIROVIA.GLMng
                     else
                     {
                         dv[0]["IsHoliday"] = (bIsHoliday ? "Y" : "N");
+                        dv[0]["RowStatus"] = Convert.ToInt32(HTRowStatus.Normal);
                     }
                 }
                 else
@@ -368,11 +369,12 @@ namespace MIROVIA.GLMng
                 {
                     if (dr.RowState == DataRowState.Modified)
                     {
-                        // Modified rows write back RowStatus and the audit columns, keyed by
-                        // SysID.
+                        // Modified rows write back IsHoliday, RowStatus and the audit columns,
+                        // keyed by SysID.
                         strSQL = "Update GL_Holiday " +
                             " Set " +
                             " RowStatus = " + Convert.ToInt32(dr["RowStatus"]).ToString() + " " +
+                            " ,IsHoliday = '" + SqlText(Convert.ToString(dr["IsHoliday"])) + "' " +
                             " ,ModifyBy = '" + SqlText(HTGlobalInfo.gsOprtNoName) + "' " +
                             " ,ModifyDay = getdate() " +
                             " ,RowUDTime = getdate() " +
@@ -420,8 +422,9 @@ namespace MIROVIA.GLMng
                 if (!HTDataInfo.ExecCmdByList(listSQL, ref strErrMsg))
                 {
                     // RejectChanges returns m_dtData to its state after the last load or
-                    // successful save.
+                    // successful save, and the calendar is reloaded to match the stored data.
                     m_dtData.RejectChanges();
+                    QueryData();
                     base.WriteMsg(strErrMsg, true);//显示提示消息
                     return false;
                 }
