@@ -80,17 +80,19 @@ namespace MIROVIA.HRMng
             strSQL = "Delete Mng_Page Where OprtNo = '" + HTGlobalInfo.gsOprtNo + "' "
                     + " And WinName = '" + this.Name + "' ";
 
-            // identity numbers the rows 1, 2, 3 and so on into ShowIndex as they are copied.
+            // identity numbers the rows 1, 2, 3 and so on into ShowIndex as they are inserted.
             // ChgPage reads pages by these numbers, so they must follow the order of strSQLTmp.
-            strSQL += "Select '" + HTGlobalInfo.gsOprtNo + "' As OprtNo "
-                    + " , '" + this.Name + "' As WinName "
-                    + " , TabA.SysID "
+            // The empty table is created first; the Insert with strSQLTmp's Order By then assigns
+            // the numbers in that order.
+            strSQL += "Select Top 0 TabA.SysID "
                     + " , identity( int ,1 ,1 ) As ShowIndex "
                     + " Into #Tmp_Page "
                     + " From ( " + strSQLTmp + " ) As TabA ";
 
+            strSQL += "Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
+
             strSQL += "Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) "
-                    + " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page ";
+                    + " Select '" + HTGlobalInfo.gsOprtNo + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page ";
 
             strSQL += "Drop Table #Tmp_Page ";
 

@@ -194,10 +194,13 @@ class Engine : IDisposable
         {
             var name = t[into + 1];
             var rest = t.Take(into).Concat(t.Skip(into + 2)).ToList();
+            string ident = null;
             for (int k = 0; k + 7 < rest.Count; k++)
                 if (rest[k].Is("identity") && rest[k + 1].Is("("))
                 {
                     int close = Parser.Match(rest, k + 1);
+                    int alias = close + 1 < rest.Count && rest[close + 1].Is("as") ? close + 2 : close + 1;
+                    if (alias < rest.Count) ident = rest[alias].T;
                     rest.RemoveRange(k, close - k + 1);
                     rest.InsertRange(k, Lexer.Lex("row_number() over ()"));
                 }
@@ -208,7 +211,8 @@ class Engine : IDisposable
             {
                 c.CommandText = "SELECT * FROM (" + select + ") LIMIT 0"; Bind(c);
                 var names = Run(() => { using var r = c.ExecuteReader(); return Enumerable.Range(0, r.FieldCount).Select(r.GetName).ToList(); });
-                var cols = names.Select((n, k) => new Tok(TK.QId, n) + " " + (k < decl.Length && decl[k] != null ? decl[k].Replace("(max)", "(-1)") : ""));
+                // an identity column keeps numbering the rows inserted later, as SQL Server's does
+                var cols = names.Select((n, k) => new Tok(TK.QId, n) + " " + (string.Equals(n, ident, StringComparison.OrdinalIgnoreCase) ? "INTEGER PRIMARY KEY" : k < decl.Length && decl[k] != null ? decl[k].Replace("(max)", "(-1)") : ""));
                 NonQuery("CREATE " + (name.T.StartsWith('#') ? "TEMP " : "") + "TABLE " + name + " (" + string.Join(", ", cols) + ")", token, 0, false);
             }
             NonQuery("INSERT INTO " + name + " " + select, token, 0xC3, true);
