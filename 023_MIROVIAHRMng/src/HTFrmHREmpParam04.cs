@@ -196,6 +196,7 @@ namespace MIROVIA.HRMng
         private void SaveData()
         {
             WriteMsg("");
+            if (m_dtData == null) return;
             // 保存数据到服务器数据库
             string strCmd = "";
             string strMsg = "";
@@ -281,7 +282,7 @@ namespace MIROVIA.HRMng
         private void ChgEmpType()
         {
             WriteMsg("");
-            if (this.BindingContext[htDataGridView1.DataSource].Count == 0)
+            if (htDataGridView1.DataSource == null || this.BindingContext[htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
