@@ -391,7 +391,8 @@ namespace MIROVIA.HRMng
             //保存
             if (!(HTDataInfo.ExecCmdBySQL(strSQL, ref strMessage, true)))
             {
-                // On failure there is no AcceptChanges and no operation log entry.
+                // On failure the local changes are rejected and no operation log entry is written.
+                m_dtEmpTypeLimit.RejectChanges();
                 WriteMsg(strMessage, true);
                 return;
             }
