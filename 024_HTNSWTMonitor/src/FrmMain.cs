@@ -1540,7 +1540,7 @@ namespace HTNSWTMonitor
         private void ClientHeart()
         {
             // dt starts at midnight, so the first heartbeat goes out on the first pass, then every
-            // 30 s. One failed heartbeat ends this loop for the rest of the run.
+            // 30 s. A failed heartbeat is logged and tried again on the next interval.
             int nTick = 30;
             DateTime dt = DateTime.Now.Date;
             BLLMngClient _BLLMngClient = BLLMngClient.GetInstance();
@@ -1560,9 +1560,9 @@ namespace HTNSWTMonitor
                 {
                     _BLLMngClient.ClientHeart();
                 }
-                catch
+                catch (Exception ex)
                 {
-                    break;
+                    WriteMsg(ex.Message);
                 }
                 dt = DateTime.Now;
             }
@@ -1937,7 +1937,7 @@ namespace HTNSWTMonitor
                 }
 
                 // The stamp is written before the backend call. A read that then fails at the
-                // backend still blocks the same card for the full window.
+                // backend clears the stamp again.
                 fcp.CardSN = nCardSN;
                 fcp.CardTime = DateTime.Now;
 
@@ -1951,7 +1951,14 @@ namespace HTNSWTMonitor
                 }
                 catch (Exception ex)
                 {
-                    WriteLog(ex.Message);
+                    WriteMsg(ex.Message);
+                    fcp.CardTime = DateTime.Now.Date;
+                    if (nDevCard == Convert.ToInt32(DevCardType.EatingCard))
+                    {
+                        ControlTuKa(nSocket);
+                    }
+                    ControlShowErr(nSocket);
+                    ControlBeepErr(nSocket);
                     return;
                 }
 
