@@ -80,11 +80,18 @@ namespace MIROVIA.SLMng
         {
             PelraRiaData.WriteOprtLog("进入窗口 ★商品管理-■分部营业范围", (int)HTLogType.Yes);
 
-            // Without this right only the grant button is disabled; the check boxes and the price
-            // and scope buttons stay usable.
+            // Without this right the grant button, the check boxes and the price and scope buttons
+            // are disabled.
             if(!PelraRiaData.CheckOprtFun("HTFrmSLGoods05_Set", false))
             {
                 htButtonNormalSet.Enabled = false;
+                htCheckBoxIsGoodsActive.Enabled = false;
+                htCheckBoxIsAllGoods.Enabled = false;
+                htRadioButtonSetByGoods.Enabled = false;
+                htRadioButtonSetByGoodsType.Enabled = false;
+                htRadioButtonSellPrice1.Enabled = false;
+                htRadioButtonSellPrice2.Enabled = false;
+                htRadioButtonSellPrice3.Enabled = false;
             }
 
             //查询数据
