@@ -101,9 +101,16 @@ namespace MIROVIA.SLMng
 
             if (!PelraRiaData.CheckOprtFun("HTFrmSLGoods06_Set", false))
             {
-                // Without the set right the button is disabled, and nothing in this class enables
-                // it again.
+                // Without the set right the button and the option controls are disabled, and
+                // nothing in this class enables them again.
                 htButtonNormalSet.Enabled = false;
+                htCheckBoxIsGoodsActive.Enabled = false;
+                htCheckBoxIsAllGoods.Enabled = false;
+                htRadioButtonSetByGoods.Enabled = false;
+                htRadioButtonSetByGoodsType.Enabled = false;
+                htRadioButtonSellPrice1.Enabled = false;
+                htRadioButtonSellPrice2.Enabled = false;
+                htRadioButtonSellPrice3.Enabled = false;
             }
 
             QueryData();
