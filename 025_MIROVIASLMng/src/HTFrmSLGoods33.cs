@@ -360,10 +360,19 @@ namespace MIROVIA.SLMng
         #region 事件设计
         private void HTFrm_Load(object sender, EventArgs e)
         {
-            // InitWin has to run first. OpenWin then calls ChgField, which fills name, type and
-            // value from the current suggestion row whenever the left grid has rows.
-            InitWin();
-            OpenWin();
+            // OpenWin calls ChgField, which fills name, type and value from the current suggestion
+            // row whenever the left grid has rows. In edit mode InitWin runs after it so the
+            // record's own fields are shown; in add mode InitWin runs first.
+            if (m_WinStatus == NorneRixStatus.NorneRixStatusEdit)
+            {
+                OpenWin();
+                InitWin();
+            }
+            else
+            {
+                InitWin();
+                OpenWin();
+            }
         }
         private void htButtonNormalSave_Click(object sender, EventArgs e)
         {
