@@ -385,7 +385,7 @@ namespace MIROVIA.SLMng
 
             if (dtChange != null)
             {
-                DataView dv = m_dtData.DefaultView;
+                DataView dv = new DataView(m_dtData);
 
                 foreach (DataRow dr in dtChange.Rows)
                 {
