@@ -300,7 +300,7 @@ namespace MIROVIA.SLMng
             {
                 // This view of m_dtData is used only to find the mirror row. Its RowFilter is
                 // overwritten on each pass.
-                System.Data.DataView dvTemp = m_dtData.DefaultView;
+                System.Data.DataView dvTemp = new System.Data.DataView(m_dtData);
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {
                     if (dr.RowState == System.Data.DataRowState.Modified)
