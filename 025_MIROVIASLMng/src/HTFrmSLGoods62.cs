@@ -355,7 +355,7 @@ namespace MIROVIA.SLMng
             // and the form closes.
             if (dtChange != null)
             {
-                DataView dvTemp = m_dtData.DefaultView;//把修改更新到TABLE 以免出现重复修改
+                DataView dvTemp = new DataView(m_dtData);//把修改更新到TABLE 以免出现重复修改
 
                 foreach (DataRow dr in dtChange.Rows)
                 {
