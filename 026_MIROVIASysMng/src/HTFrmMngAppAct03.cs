@@ -263,7 +263,7 @@ namespace MIROVIA.SysMng
             #region 准备数据
 
             // With an empty shop list there is no current row, so nothing is saved.
-            if (BindingContext[htDataGridView1.DataSource].Count == 0)
+            if (htDataGridView1.DataSource == null || BindingContext[htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
@@ -313,7 +313,7 @@ namespace MIROVIA.SysMng
 
             #region 检查参数
 
-            if (BindingContext[htDataGridView1.DataSource].Count == 0)
+            if (htDataGridView1.DataSource == null || BindingContext[htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
@@ -419,7 +419,7 @@ namespace MIROVIA.SysMng
         {
             WriteMsg("");
 
-            if (BindingContext[htDataGridView1.DataSource].Count == 0)
+            if (htDataGridView1.DataSource == null || BindingContext[htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
