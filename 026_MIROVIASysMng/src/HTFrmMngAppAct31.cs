@@ -57,7 +57,7 @@ namespace MIROVIA.SysMng
 
 
             // The view is built over a copy, so changing its RowFilter here never touches the
-            // filter on m_dtData.DefaultView, which SaveData uses.
+            // filter on m_dtData.DefaultView, which the caller may use.
             DataView dv = this.m_dtData.Copy().DefaultView;
 
             // 当前门店 所属应用
@@ -338,7 +338,7 @@ namespace MIROVIA.SysMng
             {
                 // Each saved change is mirrored into m_dtData so the caller's table matches the
                 // database.
-                DataView dv = this.m_dtData.DefaultView;
+                DataView dv = new DataView(this.m_dtData);
 
                 foreach (DataRow dr in dtSave.Rows)
                 {
@@ -375,6 +375,7 @@ namespace MIROVIA.SysMng
                         drNew["SysApp"] = Convert.ToString(dr["SysApp"]);
                         drNew["AppName"] = Convert.ToString(dr["AppName"]);
                         drNew["RowStatus"] = Convert.ToInt32(dr["RowStatus"]);
+                        drNew["ShowIndex"] = dr["ShowIndex"];
                         drNew["CreateBy"] = dr["CreateBy"];
                         drNew["CreateDay"] = dr["CreateDay"];
                         drNew["ModifyBy"] = dr["ModifyBy"];
