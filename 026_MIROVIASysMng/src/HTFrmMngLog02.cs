@@ -305,7 +305,7 @@ namespace MIROVIA.SysMng
 
             // With no operator rows there is no current row to read, and the bottom grid's filter
             // is left unchanged.
-            if (this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
+            if (this.htDataGridView1.DataSource == null || this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
@@ -337,7 +337,7 @@ namespace MIROVIA.SysMng
         private void SetLogOprtType(int nLogOprtType)
         {
             WriteMsg("", false);
-            if (this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
+            if (this.htDataGridView1.DataSource == null || this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
@@ -406,7 +406,7 @@ namespace MIROVIA.SysMng
         {
             WriteMsg("", false);
 
-            if (this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
+            if (this.htDataGridView1.DataSource == null || this.BindingContext[this.htDataGridView1.DataSource].Count == 0)
             {
                 return;
             }
