@@ -316,10 +316,10 @@ namespace MIROVIA.SysMng
             }
             else
             {
-                // Super operators and the subordinates setting see every normal operator. Owner
+                // Super operators and the view-all setting see every normal operator. Owner
                 // accounts stay hidden unless the viewer is an owner.
                 if (HTGlobalInfo.gbIsSuperOprt
-                    || (nLogOprtType == Convert.ToInt32(HTLogOprtType.操作员下级)))
+                    || (nLogOprtType == Convert.ToInt32(HTLogOprtType.All)))
                 {
                     strSQLBuffer = "Select SysID ,OprtName + '[' + OprtNo + ']' As OprtNoName "
                         + " From Mng_Oprt "
@@ -333,8 +333,8 @@ namespace MIROVIA.SysMng
                 }
                 else
                 {
-                    // Any other setting lists only the operators mapped to this viewer in
-                    // Mng_LogOprt.
+                    // The subordinates and selected settings list only the operators mapped to
+                    // this viewer in Mng_LogOprt.
                     strSQLBuffer = "Select Mng_Oprt.SysID ,Mng_Oprt.OprtName  + '[' + Mng_Oprt.OprtNo + ']' As OprtNoName "
                         + " From Mng_LogOprt "
                         + " ,Mng_Oprt "
