@@ -153,12 +153,13 @@ namespace MIROVIA.SysMng
                 WriteMsg(sMsg, true);
                 return;
             }
-            // Any stored value other than "N", including an empty one, checks the box. A change of
-            // Checked raises CheckedChanged, which runs ChgData.
+            // Any stored value other than "N", including an empty one, checks the box. CheckedChanged
+            // runs ChgData only when Checked changes, so ChgData is called here for the new views.
             if (sIsAllOprt == "N")
                 this.htCheckBoxAllOprt.Checked = false;
             else 
                 this.htCheckBoxAllOprt.Checked = true;
+            ChgData();
         }
 
         private void FillData1()
