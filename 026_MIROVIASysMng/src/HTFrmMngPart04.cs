@@ -41,10 +41,11 @@ namespace MIROVIA.SysMng
         {
             PelraRiaData.WriteOprtLog("进入窗口 ★公司分店-■分店授权操作员", PelraRiaEnum.ConvertLogTypeToInt(HTLogType.公司分店));
 
-            // Without the HTFrmMngPart04_Set right, the authorise button is disabled.
+            // Without the HTFrmMngPart04_Set right, the authorise button and checkbox are disabled.
             if (PelraRiaData.CheckOprtFun("HTFrmMngPart04_Set", false) == false)
             {
                 htButtonNormalSet.Enabled = false;
+                htCheckBoxAllOprt.Enabled = false;
             }
 
             QueryData();
@@ -90,9 +91,8 @@ namespace MIROVIA.SysMng
             if ( HTGlobalInfo.gnRegType == ( Int32 )HTRegType.正式 )
             {
                 // In 正式 mode, operators are narrowed by the 授权控制/IsAllOprt='N' rows. With none,
-                // every non-super, non-owner operator is listed. With exactly one, only operators
-                // in Mng_PartOprt for this part are listed. With two or more, neither branch of
-                // the Union matches.
+                // every non-super, non-owner operator is listed. With one or more, only operators
+                // in Mng_PartOprt for this part are listed.
                 strSQL = strSQL
                     + " And SysID In ( "
                     + "	Select SysID From Mng_Oprt "
@@ -103,7 +103,7 @@ namespace MIROVIA.SysMng
                     + "	And ParamValue = 'N'  ) "
                     + "	Union  "
                     + "	Select Oprt From Mng_PartOprt  "
-                    + "	Where 1 = (  "
+                    + "	Where 0 < (  "
                     + "	Select Count(*) From Mng_Param "
                     + "	Where RowStatus = " + ( ( Int32 )HTRowStatus.Normal ).ToString()
                     + " And ParamClass = '" + HTParamClass.授权控制.ToString () + "' "
