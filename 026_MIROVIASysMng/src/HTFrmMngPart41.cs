@@ -322,7 +322,7 @@ namespace MIROVIA.SysMng {
             //  分店操作员授权数据
             DataTable dtChanges = m_dtShopOprtCurr.GetChanges();
             if(dtChanges != null) {
-                DataView dvSource = m_dtData.DefaultView;
+                DataView dvSource = new DataView(m_dtData);
 
                 foreach(DataRow dr in dtChanges.Rows) {
                     // Only two row states reach this point. Loaded grants revoked by DelOprt come
@@ -384,6 +384,8 @@ namespace MIROVIA.SysMng {
                         drSrc["SysID"] = strShopOprtSysID;
                         drSrc["Shop"] = Convert.ToString(dr["Shop"]);
                         drSrc["Oprt"] = Convert.ToString(dr["Oprt"]);
+                        drSrc["OprtName"] = dr["OprtName"];
+                        drSrc["ShowIndex"] = dr["ShowIndex"];
                         drSrc["RowStatus"] = Convert.ToInt32(dr["RowStatus"]);
                         drSrc["CreateBy"] = dr["CreateBy"];
                         drSrc["CreateDay"] = dr["CreateDay"];
