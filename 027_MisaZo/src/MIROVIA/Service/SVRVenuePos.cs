@@ -334,7 +334,7 @@ namespace MIROVIA.Service
                     if (modelTicketVoucherDetail != null)
                     {
                         //日期检查
-                        if (!modelTicketVoucherDetail.IsUse && !modelTicketVoucherDetail.IsActive && modelTicketVoucherDetail.EndDay.Value.Date >= DateTime.Now.Date)
+                        if (!modelTicketVoucherDetail.IsUse && modelTicketVoucherDetail.IsActive && modelTicketVoucherDetail.EndDay.Value.Date >= DateTime.Now.Date)
                         {//门票可用
                         }
                         else
