@@ -135,9 +135,10 @@ namespace MisaZo
         /// <returns>成功(数据集)失败(Null)</returns>
         public static DataSet GetDataBySQL(string strSQLConn, string strSQL, string strTable, ref string strMsg)
         {
+            SqlConnection sqlConn = null;
             try
             {
-                SqlConnection sqlConn = new SqlConnection(strSQLConn);
+                sqlConn = new SqlConnection(strSQLConn);
                 SqlDataAdapter sqlAdp = new SqlDataAdapter(strSQL, sqlConn);
 
                 DataSet sqlDS = new DataSet();
@@ -155,6 +156,13 @@ namespace MisaZo
                 // others, which report only the message.
                 strMsg = ex.ToString();
                 return (null);
+            }
+            finally
+            {
+                if (sqlConn != null)
+                {
+                    sqlConn.Close();
+                }
             }
         }
 
