@@ -78,13 +78,15 @@ namespace GarmeTra
             // strMsg.
             try
             {
-                SqlConnection SQLConn = new SqlConnection(strSQLConn);
-                SqlDataAdapter SQLAdapter = new SqlDataAdapter(strSQL, SQLConn);
-                DataSet dsData = new DataSet();
-                SQLConn.Open();
-                SQLAdapter.Fill(dsData, strTable);
-                SQLConn.Close();
-                return dsData;
+                using (SqlConnection SQLConn = new SqlConnection(strSQLConn))
+                {
+                    SqlDataAdapter SQLAdapter = new SqlDataAdapter(strSQL, SQLConn);
+                    DataSet dsData = new DataSet();
+                    SQLConn.Open();
+                    SQLAdapter.Fill(dsData, strTable);
+                    SQLConn.Close();
+                    return dsData;
+                }
             }
             catch (Exception ex)
             {
