@@ -146,6 +146,7 @@ namespace MIROVIA.Win
             {
                 _nPageIndex = _nPageCount;
             }
+            htNumericUpDownPageIndex.Value = _nPageIndex;
 
             // All links are disabled first, then only those valid for the current page are
             // enabled. First and Prev need index > 1, and Next and Last need a later page.
