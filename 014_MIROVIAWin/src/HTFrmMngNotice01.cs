@@ -115,7 +115,7 @@ namespace MIROVIA.Win
             _model.Title= htTextBoxTitle.Text;
             MemoryStream stream = new MemoryStream();
             richTextBoxContents.SaveFile(stream, RichTextBoxStreamType.RichText);
-            byte[] bts = stream.GetBuffer();
+            byte[] bts = stream.ToArray();
             _model.Contents = bts;
 
 
