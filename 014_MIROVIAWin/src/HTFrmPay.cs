@@ -878,7 +878,13 @@ namespace MIROVIA.Win
             decimal decPresentValue = System.Convert.ToDecimal(this.htTextBoxPresentValue.Text.Trim());
             decimal decPayMoney = System.Convert.ToDecimal(this.htTextBoxPayMoney.Text.Trim());
             decimal decCashValue = this.htNumericUpDownPayCash.Value;
-            decimal decChargeValue = System.Convert.ToDecimal(this.htTextBoxPayCharge.Text.Trim());
+            decimal decChargeValue;
+            if (!decimal.TryParse(this.htTextBoxPayCharge.Text.Trim(), out decChargeValue))
+            {
+                strMessage = "找零额不正确，请检查！";
+                WriteMsg(strMessage, true);
+                return false;
+            }
 
             decimal decPayValue = 0;
             foreach (BSBillPayInfo infoBillPay in _listPay)
