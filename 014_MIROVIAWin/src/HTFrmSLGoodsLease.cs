@@ -34,7 +34,7 @@ namespace MIROVIA.Win
         BLLSLLeaseGoods _BLLLeaseGoods = BLLSLLeaseGoods.GetInstance();
 
         private List<SLGoodsTypeInfo> _listGoodsType;
-        private List<SLGoodsInfo> _listGoods;
+        private List<SLGoodsInfo> _listGoods = new List<SLGoodsInfo>();
 
         BLLMngLog _BLLLog = BLLMngLog.GetInstance();
         MIROVIA.Service.SVRLoginOprt _SVROprt = MIROVIA.Service.SVRLoginOprt.GetInstance();
