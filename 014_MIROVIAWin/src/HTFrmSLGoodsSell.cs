@@ -35,7 +35,7 @@ namespace MIROVIA.Win
         private SVRLoginOprt _SVROprt = SVRLoginOprt.GetInstance();                 //服务(登录)
 
         private List<SLGoodsTypeInfo> _listGoodsType = null;        //类型数据集
-        private List<SLGoodsInfo> _listGoods = null;                //商品数据集
+        private List<SLGoodsInfo> _listGoods = new List<SLGoodsInfo>();                //商品数据集
         private HTGoodsSellPriceType _ShopSellPrice = HTGoodsSellPriceType.SellPrice1;  //门店售卖价
 
         private BLLMngParam _BLLParam = BLLMngParam.GetInstance();                  //业务逻辑(参数)
