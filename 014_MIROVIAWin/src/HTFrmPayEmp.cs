@@ -134,9 +134,10 @@ namespace MIROVIA.Win
             // HTUnPay and HTPayModeName must be set before the form is shown, because Load reads
             // them here.
             this.SetFrmImageTitle(_strPayModeName + " 付款", null);
-            htNumericUpDownOutValue.Value = _decUnPay;
             // The upper limit is the unpaid amount, so staff can never deduct more than is owed.
+            // It is set before Value, so an unpaid amount above the designer Maximum is accepted.
             htNumericUpDownOutValue.Maximum = _decUnPay;
+            htNumericUpDownOutValue.Value = _decUnPay;
             htTextBoxRemark.Text = "";
 
             htNumericUpDownOutValue.Focus();
@@ -252,14 +253,22 @@ namespace MIROVIA.Win
                 return;
             }
 
-            // The card ID is kept even if the member lookup that follows fails.
-            _strCardSysID = tCardInfo.SysID.ToString();
             htTextBoxCardInfo.Text = tCardInfo.CardShowNo + " -" + tCardInfo.CardTypeName;            
             // The card's member number is put in the member box so that ChgEmp resolves the member
             // from it.
             htTextBoxEmpInfo.Text = tCardInfo.EmpNo;
         
+            // The card ID is stored only when the member check succeeds; otherwise the earlier
+            // member ID is restored.
+            string strEmpSysID = _strEmpSysID;
+            _strEmpSysID = "";
             ChgEmp();
+            if (_strEmpSysID == "")
+            {
+                _strEmpSysID = strEmpSysID;
+                return;
+            }
+            _strCardSysID = tCardInfo.SysID.ToString();
         }
 
         /// <summary>
