@@ -1,5 +1,8 @@
 using System;
+using System.Data;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MIROVIA.BLL;
 using MIROVIA.Controls;
@@ -142,6 +145,97 @@ namespace MIROVIA.Win.Tests
 
             Assert.Single(BLLInvSupplierType.GetInstance().GetModelAll(), m => m.SupplierTypeName == strName);
             Assert.Single(WinFixture.Get<DataGridView>(win, "htDataGridView1").Rows.Cast<DataGridViewRow>(), r => ((InvSupplierTypeInfo)r.DataBoundItem).SupplierTypeName == strName);
+        }
+
+        [Fact]
+        public void InvStorageInventoryIsSavedWithTheRowsTotal()
+        {
+            // 盘点制单: a storage is browsed and queried, and saved unedited; the sheet's total is the
+            // stock money of its rows.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            InvStorageInfo storage = new InvStorageInfo { SysID = Guid.NewGuid(), StorageName = NewName("G"), RowStatus = 20, Part = part };
+            BLLInvStorage.GetInstance().Add(storage);
+            SLGoodsInfo goods = new SLGoodsInfo { SysID = Guid.NewGuid(), GoodsNo = NewName("N"), GoodsName = "Juice", IsActive = true, CanStore = true, RowStatus = 20 };
+            BLLSLGoods.GetInstance().Add(goods);
+            BLLInvStorageGoods.GetInstance().Add(new InvStorageGoodsInfo { SysID = Guid.NewGuid(), Storage = storage.SysID, Goods = goods.SysID, CurrValue = 4m, CurrPrice = 2.5m, CurrMoney = 10m, RowStatus = 20, Part = part, Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000081");
+            _fx.Run(() =>
+            {
+                WinFixture.Click(win, "htButtonNormalBrowStorage");
+                WinFixture.Click(win, "htButtonNormalQuery");
+                WinFixture.Click(win, "htButtonNormalSave");
+            }, f =>
+            {
+                if (f is HTFrmBrowStorage)
+                {
+                    WinFixture.Select<InvStorageInfo>(WinFixture.Get<DataGridView>(f, "htDataGridView1"), m => m.SysID == storage.SysID);
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+                else if (WinFixture.MessageText(f) != null)
+                {
+                    f.Close();
+                }
+            });
+
+            Assert.Equal(10m, BLLInvStorageInventory.GetInstance().GetModelAll().Single(m => m.Storage == storage.SysID).SumMoney);
+        }
+
+        [Fact]
+        public void SLGoodsBackTakesTypedOpenBill()
+        {
+            // 商品退还: the number of a bill not yet checked out, typed and entered, selects that bill.
+            string strRecordNo = "B" + DateTime.Now.ToString("HHmmssff");
+            BLLBSBillMaster.GetInstance().Add(new BSBillMasterInfo { SysID = Guid.NewGuid(), RecordNo = strRecordNo, BillStatus = (int)HTBillStatus.Initial, BillDay = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000070");
+            WinFixture.Get<TextBox>(win, "htTextBoxRecordNo").Text = strRecordNo;
+            win.GetType().GetMethod("htTextBoxRecordNo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+
+            Assert.Equal(strRecordNo, WinFixture.Get<BSBillMasterInfo>(win, "_modelBillMaster")?.RecordNo);
+        }
+
+        [Fact]
+        public void NavIOExportWritesTheChosenNavigation()
+        {
+            // 导航数据导入导出: the seeded navigation is browsed and exported; its file holds that
+            // navigation and its pages.
+            string strNavigate = "00000000-0000-0000-0010-000000000001";
+            string strDir = Path.Combine(Path.GetTempPath(), NewName("navio"));
+            Directory.CreateDirectory(strDir);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000DB");
+            WinFixture.Get<TextBox>(win, "htTextBoxExportPath").Text = Path.Combine(strDir, "out");
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalBrowNavigate"), f =>
+            {
+                if (f.GetType().Name == "HTFrmBrowNavNavigate")
+                {
+                    WinFixture.Select<NavNavigateInfo>(WinFixture.Get<DataGridView>(f, "htDataGridView1"), m => m.SysID.ToString() == strNavigate);
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+            WinFixture.Click(win, "htButtonNormalExport");
+
+            // The window joins its paths with backslashes, so the files are looked for by name.
+            string[] files = Directory.GetFiles(strDir, "*", SearchOption.AllDirectories).Select(a => a.Replace('\\', '/')).ToArray();
+            DataSet dsNavigate = new DataSet();
+            dsNavigate.ReadXml(files.Single(a => a.EndsWith("/Navigate.xml")), XmlReadMode.ReadSchema);
+            DataSet dsPage = new DataSet();
+            dsPage.ReadXml(files.Single(a => a.EndsWith("/NavigatePage.xml")), XmlReadMode.ReadSchema);
+            Directory.Delete(strDir, true);
+            Assert.Equal(strNavigate, Convert.ToString(dsNavigate.Tables[0].Rows.Cast<DataRow>().Single()["SysID"]));
+            Assert.NotEmpty(dsPage.Tables[0].Rows);
+        }
+
+        [Fact]
+        public void MngMessageBoardStoresOnlyTheWrittenText()
+        {
+            // 店内留言: the saved message holds the rich text as written, with no unused buffer
+            // bytes after it.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000D4");
+            WinFixture.Get<RichTextBox>(win, "richTextBox1").Text = NewName("M");
+            WinFixture.Click(win, "btnSave");
+
+            byte[] bts = BLLMngMessageBoard.GetInstance().GetModelByShop(Guid.Parse(HTGlobalInfo.gsShopSysID)).Contents;
+            Assert.DoesNotContain((byte)0, bts);
         }
     }
 }
