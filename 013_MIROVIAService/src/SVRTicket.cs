@@ -443,10 +443,9 @@ namespace MIROVIA.Service
                         {
                             throw new Exception("票号已使用");
                         }
-                        // EndDay.Value assumes every voucher has an end day, and a voucher without
-                        // one throws here. The comparison is by date only, so a voucher ending
-                        // today is still accepted.
-                        if (modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date)
+                        // A voucher without an end day does not expire. The comparison is by date
+                        // only, so a voucher ending today is still accepted.
+                        if (modelTicketVoucherDetail.EndDay.HasValue && modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date)
                         {
                             throw new Exception("票号已过期");
                         }
@@ -551,7 +550,7 @@ namespace MIROVIA.Service
                         {
                             throw new Exception("票号已使用");
                         }
-                        if (modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date)
+                        if (modelTicketVoucherDetail.EndDay.HasValue && modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date)
                         {
                             throw new Exception("票号已过期");
                         }
@@ -776,9 +775,9 @@ namespace MIROVIA.Service
         /// <param name="modelTicketVoucherDetail"></param>
         public TKTicketBillInfo GroupTicket(TKTicketVoucherDetailInfo modelTicketVoucherDetail)
         {
-            // A voucher is refused if it is used, inactive, or past its end date. EndDay must be
-            // set, because .Value throws on null. A voucher ending today is still accepted.
-            if (modelTicketVoucherDetail.IsUse == true || modelTicketVoucherDetail.IsActive == false || modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date)
+            // A voucher is refused if it is used, inactive, or past its end date; one without an
+            // end day does not expire. A voucher ending today is still accepted.
+            if (modelTicketVoucherDetail.IsUse == true || modelTicketVoucherDetail.IsActive == false || (modelTicketVoucherDetail.EndDay.HasValue && modelTicketVoucherDetail.EndDay.Value.Date < DateTime.Now.Date))
             {
                 throw new Exception("此票已失效");
             }
