@@ -238,6 +238,163 @@ namespace MIROVIA.Win.Tests
             Assert.Equal(typeof(HTFrmSptTicketBillNewBill), opened);
         }
 
+        private SptHandCardInfo AddHandCard(decimal decDeposit)
+        {
+            SptHandCardTypeInfo type = new SptHandCardTypeInfo { SysID = Guid.NewGuid(), CardTypeName = NewName("H"), LeaseDeposit = decDeposit, RowStatus = 20, Part = _part };
+            BLLSptHandCardType.GetInstance().Add(type);
+            string strNo = NewName("C");
+            SptHandCardInfo card = new SptHandCardInfo { SysID = Guid.NewGuid(), CardNo = strNo, CardShowNo = strNo, CardSN = strNo, CardStatus = 10, IsUse = false, CardType = type.SysID, CardTypeName = type.CardTypeName, RowStatus = 20, Part = _part };
+            BLLSptHandCard.GetInstance().Add(card);
+            return card;
+        }
+
+        /// <summary>Types the text into the box and presses Enter, as a scanner does.</summary>
+        private static void Scan(object owner, string strBox, string strText)
+        {
+            Control box = WinFixture.Get<Control>(owner, strBox);
+            box.Text = strText;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void HandCardScannedTwiceIsListedOnceAndItsDepositLeavesWithIt()
+        {
+            // 手牌发放: a card scanned twice is listed and charged once; 删除 takes its deposit off again.
+            SptHandCardInfo card = AddHandCard(50);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000030");
+            Scan(win, "htTextBoxHandCard", card.CardNo);
+            Scan(win, "htTextBoxHandCard", card.CardNo);
+            NumericUpDown deposit = WinFixture.Get<NumericUpDown>(win, "htNumericUpDownDeposit");
+            Assert.Single(WinFixture.Get<List<SptHandCardBillInfo>>(win, "_listModel"));
+            Assert.Equal(50m, deposit.Value);
+
+            WinFixture.Click(win, "htButtonNormalDel");
+
+            Assert.Empty(WinFixture.Get<List<SptHandCardBillInfo>>(win, "_listModel"));
+            Assert.Equal(0m, deposit.Value);
+        }
+
+        [Fact]
+        public void HandCardReturnThatFailedCanBeRetried()
+        {
+            // 店内手牌返还: a return whose save fails (the card was just marked lost) leaves the row open,
+            // so once the card is right again the same return goes through.
+            SptHandCardInfo card = AddHandCard(0);
+            SptHandCardBillInfo bill = new SptHandCardBillInfo { SysID = Guid.NewGuid(), HandCard = card.SysID, CardType = card.CardType, CardTypeName = card.CardTypeName, CardNo = card.CardNo, CardShowNo = card.CardShowNo, BillStatus = 10, StartTime = DateTime.Now, RowStatus = 20, Part = _part, Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) };
+            MIROVIA.Service.SVRHandCard.GetInstance().SendHandCard("", new List<SptHandCardBillInfo> { bill }, 0, new SavePayInfo(), "");
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000002B");
+            Scan(win, "htTextBoxRecordNo", card.CardNo);
+            SptHandCardInfo stored = BLLSptHandCard.GetInstance().GetModel(card.SysID);
+            stored.CardStatus = 20;
+            BLLSptHandCard.GetInstance().Update(stored);
+            WinFixture.Click(win, "htButtonNormalBack");
+            stored.CardStatus = 10;
+            BLLSptHandCard.GetInstance().Update(stored);
+
+            WinFixture.Click(win, "htButtonNormalBack");
+
+            Assert.Equal(20, BLLSptHandCardBill.GetInstance().GetModel(bill.SysID).BillStatus);
+        }
+
+        [Fact]
+        public void HandCardBillQueryListsTheChosenStatus()
+        {
+            // 手牌营业账单查询: picking a status lists the bills in that status.
+            SptHandCardInfo card = AddHandCard(0);
+            string strRemark = NewName("R");
+            SptHandCardBillInfo billOpen = new SptHandCardBillInfo { SysID = Guid.NewGuid(), HandCard = card.SysID, CardType = card.CardType, BillStatus = 10, StartTime = DateTime.Now, Remark = strRemark, RowStatus = 20, Part = _part };
+            SptHandCardBillInfo billBack = new SptHandCardBillInfo { SysID = Guid.NewGuid(), HandCard = card.SysID, CardType = card.CardType, BillStatus = 20, StartTime = DateTime.Now, Remark = strRemark, RowStatus = 20, Part = _part };
+            BLLSptHandCardBill.GetInstance().Add(billOpen);
+            BLLSptHandCardBill.GetInstance().Add(billBack);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000003A");
+            WinFixture.Get<TextBox>(win, "textBoxRemark").Text = strRemark;
+            ComboBox status = WinFixture.Get<ComboBox>(win, "htComboBoxBillStatus");
+            status.SelectedIndex = status.Items.Cast<System.Collections.DictionaryEntry>().ToList().FindIndex(d => Convert.ToInt32(d.Value) == 20);
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            Assert.Equal(billBack.SysID, WinFixture.Get<List<SptHandCardBillInfo>>(win, "_listModel").Single().SysID);
+        }
+
+        [Fact]
+        public void LeaseGoodsDeletedTakesItsDepositOff()
+        {
+            // 商品快捷出租: deleting a scanned item takes its deposit off the total again.
+            GLUnitInfo unit = new GLUnitInfo { SysID = Guid.NewGuid(), UnitName = NewName("U"), DefaultNum = 1, MinNum = 1, RowStatus = 20, Part = _part };
+            BLLGLUnit.GetInstance().Add(unit);
+            SLGoodsTypeInfo goodsType = new SLGoodsTypeInfo { SysID = Guid.NewGuid(), GoodsTypeName = NewName("G"), RowStatus = 20, Part = _part };
+            BLLSLGoodsType.GetInstance().Add(goodsType);
+            string strScan = NewName("S");
+            SLGoodsInfo goods = new SLGoodsInfo { SysID = Guid.NewGuid(), GoodsNo = strScan, GoodsName = strScan, ScanCode = strScan, GoodsType = goodsType.SysID, GoodsUnit = unit.SysID, IsActive = true, CanLease = true, LeaseDeposit = 30, RowStatus = 20 };
+            BLLSLGoods.GetInstance().Add(goods);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000073");
+            Scan(win, "htTextBoxScanCode", strScan);
+            NumericUpDown deposit = WinFixture.Get<NumericUpDown>(win, "htNumericUpDownDeposit");
+            Assert.Equal(30m, deposit.Value);
+
+            WinFixture.Click(win, "htButtonNormalDel");
+
+            Assert.Equal(0m, deposit.Value);
+        }
+
+        [Fact]
+        public void DateBatchCountEndsWhenNoDateCanBeKept()
+        {
+            // 场馆批量预订's batch date picker: counting dates that the filters all refuse (holidays
+            // only, and no holidays) ends with none picked.
+            HTFrmSelectDateBatch frm = new HTFrmSelectDateBatch();
+            frm._listDay = new List<DateTime>();
+            frm.Show();
+            Application.DoEvents();
+            WinFixture.Get<RadioButton>(frm, "htRadioButtonNum").Checked = true;
+            WinFixture.Get<CheckBox>(frm, "htCheckBoxIsAllHoliday").Checked = true;
+            WinFixture.Click(frm, "htButtonNormalSave");
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Empty(frm._listDay);
+        }
+
+        [Fact]
+        public void ShopVenueGrantStaysOffWithoutSaveRight()
+        {
+            // 分店权限: for an operator without 保存, picking a branch that is not granted all venues
+            // leaves 授权 off.
+            MngShopInfo shop = new MngShopInfo { SysID = Guid.NewGuid(), ShopName = NewName("B"), ShowIndex = 999, RowStatus = 20, Part = _part };
+            BLLMngShop.GetInstance().Add(shop);
+            BLLMngParam.GetInstance().SetBoolValue(Convert.ToString(HTParamClass.SptShop), shop.SysID.ToString(), Convert.ToString(HTParamKey.SptShopIsAllVenue), false);
+            MngOprtInfo oprt = new MngOprtInfo { SysID = Guid.NewGuid(), OprtNo = NewName("O"), OprtName = "Clerk", IsActive = true, RowStatus = 20, Part = _part };
+            BLLMngOprt.GetInstance().Add(oprt);
+            string strOprt = HTGlobalInfo.gsOprtSysID;
+            HTGlobalInfo.gsOprtSysID = oprt.SysID.ToString();
+            try
+            {
+                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000032");
+                WinFixture.Select<MngShopInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == shop.SysID);
+
+                Assert.False(WinFixture.Get<Control>(win, "htButtonNormalSet").Enabled);
+            }
+            finally
+            {
+                HTGlobalInfo.gsOprtSysID = strOprt;
+            }
+        }
+
+        [Fact]
+        public void ScannedVoucherWithoutEndDayIsAccepted()
+        {
+            // 扫描票号: an active, unused voucher ticket with no end day is taken.
+            string strTicketNo = NewName("K");
+            BLLTKTicketVoucherDetail.GetInstance().Add(new TKTicketVoucherDetailInfo { SysID = Guid.NewGuid(), TicketNo = strTicketNo, IsActive = true, IsUse = false, RowStatus = 20, Part = _part });
+            HTFrmScanTicketNo frm = new HTFrmScanTicketNo();
+            frm.Show();
+            Application.DoEvents();
+            WinFixture.Get<TextBox>(frm, "htTextBoxTicketNo").Text = strTicketNo;
+            WinFixture.Click(frm, "htButtonNormalSave");
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.Equal(strTicketNo, frm.TicketNo);
+        }
+
         [Fact]
         public void UnBookVenueWithEventLogRemovesTheBooking()
         {
