@@ -192,6 +192,9 @@ namespace MIROVIA.Win {
         /// value differs from the current page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode != Keys.Enter) {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex) {
                 ChgPage(nPageIndex);

@@ -174,6 +174,7 @@ namespace MIROVIA.Win
         //回车
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter) { return; }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex) { ChgPage(nPageIndex); }
         }

@@ -193,7 +193,11 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on any key press in the page box, using the value the box holds at that moment.
+            // Runs on Enter in the page box, using the value the box holds at that moment.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int iPage = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (iPage != _nPageIndex)
             {

@@ -198,8 +198,11 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            // Any key press, not only Enter, loads the page in the box once it differs from the
-            // current one.
+            // Enter loads the page in the box once it differs from the current one.
+            if (e.KeyCode != System.Windows.Forms.Keys.Enter)
+            {
+                return;
+            }
             int nPage = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPage == _nPageIndex)
             {

@@ -209,8 +209,11 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press jumps as soon as the box holds a value different from the current
-            // page.
+            // Enter jumps when the box holds a value different from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nNewPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nNewPageIndex != _nPageIndex)
             {
