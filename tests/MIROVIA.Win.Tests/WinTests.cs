@@ -339,5 +339,126 @@ namespace MIROVIA.Win.Tests
                 Assert.Equal(money.Maximum, money.Value);
             }
         }
+
+        [Fact]
+        public void TKTicketAutoNoTakesTicketPastTenThousandNumbers()
+        {
+            // 门票编号生成: a ticket whose rule has issued 12000 numbers is picked and shows its
+            // counter; after one more number is sold, its prefix is saved and the counter kept.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            TKTicketTypeInfo type = new TKTicketTypeInfo { SysID = Guid.NewGuid(), TicketTypeName = "KT", RowStatus = 20, Part = part };
+            BLLTKTicketType.GetInstance().Add(type);
+            TKTicketInfo ticket = new TKTicketInfo { SysID = Guid.NewGuid(), TicketType = type.SysID, TicketName = "K" + Guid.NewGuid().ToString("N").Substring(0, 8), IsAutoNo = true, IsActive = true, RowStatus = 20, Part = part };
+            BLLTKTicket.GetInstance().Add(ticket);
+            BLLTKTicketAutoNo.GetInstance().Add(new TKTicketAutoNoInfo { SysID = Guid.NewGuid(), Ticket = ticket.SysID, PreFix = "A" + Guid.NewGuid().ToString("N").Substring(0, 6), SufFix = "", NumLen = 8, FilterValue = "", RandNumLen = 0, CurrNum = 12000, RowStatus = 20, Part = part });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000047");
+            WinFixture.Select<TKTicketInfo>(WinFixture.Get<DataGridView>(win, "htDataGridView1"), m => m.SysID == ticket.SysID);
+            Assert.Equal(12000m, WinFixture.Get<NumericUpDown>(win, "htNumericUpDownCurrNum").Value);
+            BLLTKTicketBill.GetInstance().AutoTicketNo(ticket.SysID);
+            WinFixture.Get<TextBox>(win, "htTextBoxPreFix").Text = "PX";
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            TKTicketAutoNoInfo rule = BLLTKTicketAutoNo.GetInstance().GetModelByTicket(ticket.SysID);
+            Assert.Equal("PX", rule.PreFix);
+            Assert.Equal(12001, rule.CurrNum);
+        }
+
+        [Fact]
+        public void SptVenueCheckoutSavesNoRefusedOrClearedMember()
+        {
+            // 结账 of slots not yet on a bill: a member the status check refuses, and a member
+            // chosen and then cleared, are not saved on the slot.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            HREmpTypeInfo empType = new HREmpTypeInfo { SysID = Guid.NewGuid(), EmpTypeName = "E" + Guid.NewGuid().ToString("N").Substring(0, 8), RowStatus = 20, Part = part };
+            BLLHREmpType.GetInstance().Add(empType);
+            Func<HTEmpStatus, string> member = status =>
+            {
+                HREmpInfo emp = new HREmpInfo { SysID = Guid.NewGuid(), EmpType = empType.SysID, EmpNo = "V" + Guid.NewGuid().ToString("N").Substring(0, 8), EmpName = "Member", EmpStatus = (int)status, StartDay = DateTime.Today, EndDay = DateTime.Today.AddYears(1), RowStatus = 20 };
+                BLLHREmp.GetInstance().Add(emp);
+                return emp.EmpNo;
+            };
+            string strStopped = member(HTEmpStatus.Stop);
+            string strNormal = member(HTEmpStatus.Normal);
+            SptVenueTypeInfo type = new SptVenueTypeInfo { SysID = Guid.NewGuid(), VenueTypeName = "VT", RowStatus = 20, Part = part };
+            BLLSptVenueType.GetInstance().Add(type);
+            SptVenueInfo venue = new SptVenueInfo { SysID = Guid.NewGuid(), VenueType = type.SysID, VenueName = "Court", IsActive = true, RowStatus = 20, Part = part };
+            BLLSptVenue.GetInstance().Add(venue);
+            Action<Form, string> lookUp = (f, strEmpNo) =>
+            {
+                WinFixture.Get<TextBox>(f, "htTextBoxEmpInfo").Text = strEmpNo;
+                f.GetType().GetMethod("htTextBoxEmpInfo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(f, new object[] { null, new KeyEventArgs(Keys.Return) });
+            };
+            int nHour = 8;
+            foreach (Action<Form> choose in new Action<Form>[]
+            {
+                f => lookUp(f, strStopped),
+                f => { lookUp(f, strNormal); WinFixture.Click(f, "htButtonNormalClearEmp"); },
+            })
+            {
+                HTVenueBillItem item = new HTVenueBillItem
+                {
+                    HTVenueSysID = venue.SysID.ToString(), HTVenueName = venue.VenueName, HTVenueTypeSysID = type.SysID.ToString(), HTVenueTypeName = type.VenueTypeName,
+                    HTStartTime = nHour * 60, HTEndTime = nHour * 60 + 60,
+                };
+                using (HTFrmSptVenueBill282 frm = new HTFrmSptVenueBill282 { _listItem = new List<HTVenueBillItem> { item }, _BillDay = DateTime.Today })
+                {
+                    frm.Show();
+                    choose(frm);
+                    _fx.Run(() => WinFixture.Click(frm, "htButtonNormalSave"), f =>
+                    {
+                        if (WinFixture.MessageText(f) != null)
+                        {
+                            f.Close();
+                        }
+                    });
+                }
+                nHour++;
+            }
+
+            List<SptVenueBillInfo> listBill = BLLSptVenueBill.GetInstance().GetModelAll().Where(m => m.Venue == venue.SysID).ToList();
+            Assert.Equal(2, listBill.Count);
+            Assert.All(listBill, m => Assert.Null(m.Emp));
+        }
+
+        [Fact]
+        public void SptVenueCheckoutOfPaidBillTakesTypedAmount()
+        {
+            // 结账 of a bill whose slots are all paid: an amount typed in manual mode is taken.
+            string strRecordNo = "P" + DateTime.Now.ToString("HHmmssff");
+            BLLBSBillMaster.GetInstance().Add(new BSBillMasterInfo { SysID = Guid.NewGuid(), RecordNo = strRecordNo, BillStatus = (int)HTBillStatus.Initial, BillDay = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
+            using (HTFrmSptVenueBill283 frm = new HTFrmSptVenueBill283 { _BillRecordNo = strRecordNo })
+            {
+                frm.Show();
+                WinFixture.Get<CheckBox>(frm, "htCheckBoxInputMoney").Checked = true;
+                NumericUpDown money = WinFixture.Get<NumericUpDown>(frm, "htNumericUpDownBillMoney");
+                money.Value = 10m;
+
+                Assert.Equal(10m, money.Value);
+            }
+        }
+
+        [Fact]
+        public void SptVenueMaintainQueryFindsModifierWithinEndDay()
+        {
+            // 场馆维护: the start-time filter at its default range (today to today) and an operator
+            // name find today's record that operator modified, and not tomorrow's.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            SptVenueTypeInfo type = new SptVenueTypeInfo { SysID = Guid.NewGuid(), VenueTypeName = "VT", RowStatus = 20, Part = part };
+            BLLSptVenueType.GetInstance().Add(type);
+            SptVenueInfo venue = new SptVenueInfo { SysID = Guid.NewGuid(), VenueType = type.SysID, VenueName = "Court", IsActive = true, RowStatus = 20, Part = part };
+            BLLSptVenue.GetInstance().Add(venue);
+            string strOprt = "O" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            foreach (DateTime dt in new[] { DateTime.Today.AddHours(20), DateTime.Today.AddDays(1).AddHours(10) })
+            {
+                BLLSptVenueMainTain.GetInstance().Add(new SptVenueMainTainInfo { SysID = Guid.NewGuid(), Venue = venue.SysID, ShowTitle = "M", StartTime = dt, EndTime = dt.AddHours(1), CreateBy = "Admin", ModifyBy = strOprt, RowStatus = 20, Part = part });
+            }
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000037");
+            WinFixture.Get<CheckBox>(win, "htCheckBoxStartTime").Checked = true;
+            WinFixture.Get<TextBox>(win, "htTextBoxOprt").Text = strOprt;
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            Assert.Equal(new[] { DateTime.Today.AddHours(20) }, WinFixture.Get<List<SptVenueMainTainInfo>>(win, "_listModel").Select(m => m.StartTime.Value));
+        }
     }
 }
