@@ -196,8 +196,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press in the selector jumps as soon as the value differs from the current
+            // Only Enter in the selector jumps, and only when the value differs from the current
             // page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

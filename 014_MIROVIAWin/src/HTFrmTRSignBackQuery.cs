@@ -188,11 +188,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// Fires on every key press, not only Enter. The same differs-from-current check keeps
-        /// repeated keys from reloading the page already shown.
+        /// Acts only on Enter. The same differs-from-current check keeps repeated presses from
+        /// reloading the page already shown.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             Int32 nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

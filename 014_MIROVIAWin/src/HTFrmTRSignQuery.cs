@@ -971,9 +971,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            // Acts only on Enter. It reloads only when Value differs from the page shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int n = Convert.ToInt32(htNumericUpDownPageIndex.Value);
-            // Runs on every key press, not only Enter. It reloads only when Value differs from the
-            // page shown.
             if (n != _nPageIndex)
             {
                 ChgPage(n);

@@ -224,7 +224,11 @@ namespace MIROVIA.Win
         /// </summary>
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key pressed in the box runs this check, not only Enter.
+            // Only Enter pressed in the box runs this check.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nIndex != _nPageIndex)
             {

@@ -219,11 +219,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// This runs on every key press in the spinner, and reloads only when its value differs
-        /// from the current page.
+        /// This runs on Enter in the spinner, and reloads only when its value differs from the
+        /// current page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -268,8 +268,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, not only Enter. Any press that finds the box value
-            // differing from the current page jumps there.
+            // This runs only on Enter. A press that finds the box value differing from the current
+            // page jumps there.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = (int)htNumericUpDownPageIndex.Value;
             if (nPageIndex != _nPageIndex)
             {
