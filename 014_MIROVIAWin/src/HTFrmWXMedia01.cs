@@ -301,7 +301,14 @@ namespace MIROVIA.Win
             // The timer is stopped first because GetMediaData pumps messages through
             // Application.DoEvents; a running timer could raise Tick again and start a second,
             // nested download.
-            GetMediaData();
+            try
+            {
+                GetMediaData();
+            }
+            catch (Exception ex)
+            {
+                WriteMsg(ex.Message);
+            }
         }
         #endregion
 
