@@ -378,9 +378,7 @@ namespace MIROVIA.SLMng
             // reports success.
             if (dtChanges != null)
             {
-                // The RowFilter set below stays on m_dtData's default view after this method
-                // returns.
-                DataView dv = m_dtData.DefaultView;
+                DataView dv = new DataView(m_dtData);
                 foreach (DataRow drTmp in dtChanges.Rows)
                 {
                     if (drTmp.RowState == DataRowState.Modified)
