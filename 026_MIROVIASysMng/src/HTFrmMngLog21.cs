@@ -342,9 +342,7 @@ namespace MIROVIA.SysMng
             // success and returns true.
             if (dtChange != null)
             {
-                // This reassigns the RowFilter of m_dtData's default view, and that filter stays
-                // set after the method returns.
-                DataView dv = m_dtData.DefaultView;
+                DataView dv = new DataView(m_dtData);
                 foreach (DataRow tRow in dtChange.Rows)
                 {
                     //修改
@@ -408,6 +406,7 @@ namespace MIROVIA.SysMng
                         drNew["LogOprt"] = Convert.ToString(tRow["LogOprt"]);
                         drNew["OprtNoName"] = Convert.ToString(tRow["OprtNoName"]);
                         drNew["RowStatus"] = Convert.ToInt32(tRow["RowStatus"]);
+                        drNew["ShowIndex"] = tRow["ShowIndex"];
                         drNew["CreateBy"] = tRow["CreateBy"];
                         drNew["CreateDay"] = tRow["CreateDay"];
                         drNew["ModifyBy"] = tRow["ModifyBy"];
