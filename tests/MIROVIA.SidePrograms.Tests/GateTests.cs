@@ -92,5 +92,31 @@ namespace MIROVIA.SidePrograms.Tests
             }
             Assert.Contains(strOpen, File.ReadAllText(strLog));
         }
+
+        [Fact]
+        public void ActiveUnusedVoucherTicketPassesVenueWithItsTicketRule()
+        {
+            // An entry (swipe reader 1 of a new controller) whose venue type admits ticket T, and an
+            // active, unused voucher ticket of T that ends today: the venue service lets it in and
+            // marks it used.
+            string strDevIP = "10." + new Random().Next(1, 255) + "." + new Random().Next(1, 255) + ".125";
+            string strTicketNo = new Random().Next(100000000, 999999999).ToString("0000000000");
+            Guid type = Guid.NewGuid(), venue = Guid.NewGuid(), ticketType = Guid.NewGuid(), ticket = Guid.NewGuid(), voucher = Guid.NewGuid();
+            Exec("Insert Into Spt_VenueType (SysID ,VenueTypeName ,RowStatus) Values (@p0 ,@p1 ,20)", type, "球场");
+            Exec("Insert Into Spt_Venue (SysID ,VenueName ,VenueType ,IsActive ,RowStatus) Values (@p0 ,@p1 ,@p2 ,'Y' ,20)", venue, "球场" + strDevIP, type);
+            Exec("Insert Into Spt_VenueEntry (SysID ,EntryName ,Venue ,DevIPAddr ,DevPort ,InOutType ,UseType ,Part ,RowStatus) Values (@p0 ,@p1 ,@p2 ,@p3 ,1 ,10 ,10 ,@p4 ,20)",
+                Guid.NewGuid(), "入口", venue, strDevIP, Part);
+            Exec("Insert Into TK_TicketType (SysID ,TicketTypeName ,RowStatus) Values (@p0 ,@p1 ,20)", ticketType, "球场票");
+            Exec("Insert Into TK_Ticket (SysID ,TicketType ,TicketName ,IsActive ,SellPrice ,RowStatus) Values (@p0 ,@p1 ,@p2 ,'Y' ,30 ,20)", ticket, ticketType, "球场票");
+            Exec("Insert Into Spt_VenuePos (SysID ,VenueType ,InOutType ,PosValue ,PosLimit ,ItemType ,ItemValue ,UseType ,ShowIndex ,RowStatus) Values (@p0 ,@p1 ,10 ,0 ,1 ,20 ,@p2 ,10 ,1 ,20)",
+                Guid.NewGuid(), type, ticket);
+            Exec("Insert Into TK_TicketVoucherDetail (SysID ,IsUse ,Ticket ,TicketType ,TicketNo ,StartDay ,EndDay ,IsActive ,Part ,RowStatus) Values (@p0 ,'N' ,@p1 ,@p2 ,@p3 ,@p4 ,@p4 ,'Y' ,@p5 ,20)",
+                voucher, ticket, ticketType, strTicketNo, DateTime.Now.Date, Part);
+
+            MIROVIA.Service.VenuePosInfo result = MIROVIA.Service.SVRVenuePos.GetInstance().VenuePos(strDevIP, 1, strTicketNo);
+
+            Assert.Equal((int)MIROVIA.Service.VenuePosStatus.OK_Ticket, result.Status);
+            Assert.True(MIROVIA.BLL.BLLTKTicketVoucherDetail.GetInstance().GetModelByTicketNo(strTicketNo).IsUse);
+        }
     }
 }
