@@ -13,7 +13,8 @@ namespace MIROVIA.SidePrograms.Tests
     /// <summary>
     /// The gate monitor from its start, with the gate controller stand-in (FCPSDK) fed a card read
     /// through MIROVIA_GATE_FILE: the window checks the card at its venue and opens the gate, and
-    /// the stand-in writes the command down in MIROVIA_GATE_LOG.
+    /// the stand-in writes the command down in MIROVIA_GATE_LOG. Also the venue service the gate
+    /// programs ask, and the data access of MisaZo and GarmeTra.
     /// </summary>
     public class GateTests
     {
@@ -117,6 +118,21 @@ namespace MIROVIA.SidePrograms.Tests
 
             Assert.Equal((int)MIROVIA.Service.VenuePosStatus.OK_Ticket, result.Status);
             Assert.True(MIROVIA.BLL.BLLTKTicketVoucherDetail.GetInstance().GetModelByTicketNo(strTicketNo).IsUse);
+        }
+
+        [Fact]
+        public void MisaZoAndGarmeTraQueryAgainAfterAFailedQueryOnAOneConnectionPool()
+        {
+            // A query that fails once the connection is open gives its connection back, so the next
+            // query on a pool of one connection is answered.
+            string strMsg = "";
+            string strConn = MisaZo.DataInfo.GetSQLConnStr(Server, "sa", "", "MIROVIA", 3) + ";Max Pool Size=1;Application Name=" + Guid.NewGuid().ToString("N");
+            Assert.Null(MisaZo.DataInfo.GetDataBySQL(strConn, "Select * From NoSuchTable", "T", ref strMsg));
+            Assert.NotNull(MisaZo.DataInfo.GetDataBySQL(strConn, "Select 1 As N", "T", ref strMsg));
+
+            strConn = GarmeTra.DataInfo.GetSQLConnStr(Server, "sa", "", "MIROVIA", 3) + ";Max Pool Size=1;Application Name=" + Guid.NewGuid().ToString("N");
+            Assert.Null(GarmeTra.DataInfo.GetDataBySQL(strConn, "Select * From NoSuchTable", "T", ref strMsg));
+            Assert.NotNull(GarmeTra.DataInfo.GetDataBySQL(strConn, "Select 1 As N", "T", ref strMsg));
         }
     }
 }
