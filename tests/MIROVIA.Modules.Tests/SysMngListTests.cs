@@ -14,7 +14,8 @@ namespace MIROVIA.Modules.Tests
     /// <summary>
     /// The list windows of record-number rules (GLMng), applications, application actions, roles and
     /// operators (SysMng), each opened from its Nav_Win row and driven through its own dialogs, and
-    /// the layout of the project's list windows in those two modules.
+    /// the layout of the project's list windows in those two modules, and whose logs the operator
+    /// log window offers.
     /// </summary>
     public class SysMngListTests : IClassFixture<WinFixture>
     {
@@ -145,6 +146,54 @@ namespace MIROVIA.Modules.Tests
 
             Assert.Null(BLLMngRole.GetInstance().GetModel(role.SysID));
             Assert.DoesNotContain(Rows(win), r => Convert.ToString(r.Cells["RoleName"].Value) == role.RoleName);
+        }
+
+        private static MngOprtInfo AddOprt(HTLogOprtType logOprtType)
+        {
+            MngOprtInfo oprt = new MngOprtInfo { SysID = Guid.NewGuid(), OprtNo = NewName("l"), OprtName = "Log", IsOwner = false, IsSuper = false, IsActive = true,
+                StartDay = DateTime.Today.AddDays(-1), EndDay = DateTime.Today.AddYears(1), LogOprtType = (int)logOprtType, ShowIndex = 99, RowStatus = 20,
+                Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLMngOprt.GetInstance().Add(oprt);
+            return oprt;
+        }
+
+        private string[] LogWindowOprts(MngOprtInfo viewer)
+        {
+            // 操作日志-操作员日志 as the non-super operator viewer opens it: the SysIDs in its operator list.
+            string strOprtSysID = HTGlobalInfo.gsOprtSysID;
+            bool bIsSuper = HTGlobalInfo.gbIsSuperOprt, bIsOwner = HTGlobalInfo.gbIsOwnerOprt;
+            try
+            {
+                HTGlobalInfo.gsOprtSysID = viewer.SysID.ToString();
+                HTGlobalInfo.gbIsSuperOprt = false;
+                HTGlobalInfo.gbIsOwnerOprt = false;
+                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000CA");
+                return ((System.Collections.Generic.List<System.Collections.DictionaryEntry>)WinFixture.Get<ComboBox>(win, "htComboBoxOprt").DataSource)
+                    .Select(e => Convert.ToString(e.Value).ToUpper()).ToArray();
+            }
+            finally
+            {
+                HTGlobalInfo.gsOprtSysID = strOprtSysID;
+                HTGlobalInfo.gbIsSuperOprt = bIsSuper;
+                HTGlobalInfo.gbIsOwnerOprt = bIsOwner;
+            }
+        }
+
+        [Fact]
+        public void SysMngLogWindowListsEveryOperatorForViewAllAndOnlyGrantedOnesForSelected()
+        {
+            // An operator set to 全部 sees every operator's logs; one set to 选择的操作员 sees only the
+            // operators granted to him (Mng_LogOprt).
+            MngOprtInfo granted = AddOprt(HTLogOprtType.Owner), other = AddOprt(HTLogOprtType.Owner);
+            MngOprtInfo viewerAll = AddOprt(HTLogOprtType.All), viewerSel = AddOprt(HTLogOprtType.Sel);
+            BLLMngLogOprt.GetInstance().Add(new MngLogOprtInfo { SysID = Guid.NewGuid(), Oprt = viewerSel.SysID, LogOprt = granted.SysID, RowStatus = 20 });
+
+            string[] all = LogWindowOprts(viewerAll), sel = LogWindowOprts(viewerSel);
+
+            Assert.Contains(granted.SysID.ToString().ToUpper(), all);
+            Assert.Contains(other.SysID.ToString().ToUpper(), all);
+            Assert.Contains(granted.SysID.ToString().ToUpper(), sel);
+            Assert.DoesNotContain(other.SysID.ToString().ToUpper(), sel);
         }
 
         [Theory]
