@@ -157,19 +157,17 @@ namespace MIROVIA.Modules.Tests
             return oprt;
         }
 
-        private string[] LogWindowOprts(MngOprtInfo viewer)
+        private HTBaseWin03 OpenAs(MngOprtInfo oprt, string strNavWinSysID)
         {
-            // 操作日志-操作员日志 as the non-super operator viewer opens it: the SysIDs in its operator list.
+            // The window as the non-super operator oprt opens it.
             string strOprtSysID = HTGlobalInfo.gsOprtSysID;
             bool bIsSuper = HTGlobalInfo.gbIsSuperOprt, bIsOwner = HTGlobalInfo.gbIsOwnerOprt;
             try
             {
-                HTGlobalInfo.gsOprtSysID = viewer.SysID.ToString();
+                HTGlobalInfo.gsOprtSysID = oprt.SysID.ToString();
                 HTGlobalInfo.gbIsSuperOprt = false;
                 HTGlobalInfo.gbIsOwnerOprt = false;
-                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000CA");
-                return ((System.Collections.Generic.List<System.Collections.DictionaryEntry>)WinFixture.Get<ComboBox>(win, "htComboBoxOprt").DataSource)
-                    .Select(e => Convert.ToString(e.Value).ToUpper()).ToArray();
+                return _fx.Open(strNavWinSysID);
             }
             finally
             {
@@ -177,6 +175,14 @@ namespace MIROVIA.Modules.Tests
                 HTGlobalInfo.gbIsSuperOprt = bIsSuper;
                 HTGlobalInfo.gbIsOwnerOprt = bIsOwner;
             }
+        }
+
+        private string[] LogWindowOprts(MngOprtInfo viewer)
+        {
+            // 操作日志-操作员日志: the SysIDs in its operator list.
+            HTBaseWin03 win = OpenAs(viewer, "00000000-0000-0000-0015-0000000000CA");
+            return ((System.Collections.Generic.List<System.Collections.DictionaryEntry>)WinFixture.Get<ComboBox>(win, "htComboBoxOprt").DataSource)
+                .Select(e => Convert.ToString(e.Value).ToUpper()).ToArray();
         }
 
         [Fact]
@@ -194,6 +200,17 @@ namespace MIROVIA.Modules.Tests
             Assert.Contains(other.SysID.ToString().ToUpper(), all);
             Assert.Contains(granted.SysID.ToString().ToUpper(), sel);
             Assert.DoesNotContain(other.SysID.ToString().ToUpper(), sel);
+        }
+
+        [Fact]
+        public void SysMngShopOperatorFlagIsClosedWithoutTheSetRight()
+        {
+            // 分店授权操作员 opened by an operator without HTFrmMngPart04_Set: neither the authorise
+            // button nor the all-operators box, whose click saves the shop's flag, can be used.
+            HTBaseWin03 win = OpenAs(AddOprt(HTLogOprtType.Owner), "00000000-0000-0000-0015-0000000000CE");
+
+            Assert.False(WinFixture.Get<Control>(win, "htButtonNormalSet").Enabled);
+            Assert.False(WinFixture.Get<Control>(win, "htCheckBoxAllOprt").Enabled);
         }
 
         [Theory]
