@@ -234,8 +234,10 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press in the box and reloads only when the value differs from the
+            // Acts only on Enter in the box and reloads only when the value differs from the
             // page shown.
+            if (e.KeyCode != Keys.Enter)
+                return;
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
                 ChgPage(nPageIndex);

@@ -188,8 +188,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press in the spinner, but a reload happens only when the
+            // This acts only on Enter in the spinner, and a reload happens only when the
             // spinner's value differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -253,6 +253,10 @@ namespace MIROVIA.Win
         }
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPagePart = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPagePart != _nPageIndex)
             {

@@ -220,8 +220,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Fires on every key press in the page box and reads its current Value. It reloads
+            // Acts only on Enter in the page box and reads its current Value. It reloads
             // only when that differs from the shown page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int tmpPage = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (tmpPage != this._nPageIndex)
             {

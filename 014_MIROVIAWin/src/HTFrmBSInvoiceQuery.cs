@@ -242,9 +242,13 @@ namespace MIROVIA.Win
         /// <param name="e"></param>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             // 跳页
             int n = Convert.ToInt32(htNumericUpDownPageIndex.Value);
-            // This runs on every key, not only Enter. The unchanged-page check keeps repeated keys
+            // Only Enter gets here. The unchanged-page check keeps a repeated Enter
             // from reloading the page.
             if (n != _nPageIndex)
             {

@@ -195,8 +195,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key down, not only Enter, and reads the value as it stands when the
+            // Acts only on Enter, and reads the value as it stands when the
             // key goes down.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPage = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             //--
             if (nPage != _nPageIndex)

@@ -224,8 +224,11 @@ namespace MIROVIA.Win {
 		/// 输入值改变后转入
 		/// </summary>
 		private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e) {
-			// This fires on every key press in the box, and it reloads only when the number
+			// This acts only on Enter in the box, and it reloads only when the number
 			// differs from the current page.
+			if (e.KeyCode != Keys.Enter) {
+				return;
+			}
 			int n = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
 			if (n != _nPageIndex) {
 				ChgPage(n);

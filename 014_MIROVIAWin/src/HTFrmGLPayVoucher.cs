@@ -203,7 +203,11 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key in the page box, not only Enter, triggers the jump.
+            // Only Enter in the page box triggers the jump.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -199,8 +199,12 @@ namespace MIROVIA.Win
         //回车事件
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key, not only Enter, runs this check. A reload happens only when the control's
+            // Only Enter runs this check. A reload happens only when the control's
             // Value differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndexNew = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndexNew != _nPageIndex)
             {

@@ -171,11 +171,12 @@ namespace MIROVIA.Win
             if (nPageIndex != _nPageIndex) ChgPage(nPageIndex);
         }
         /// <summary>
-        /// Any key press, not only Enter, jumps to the page in the box when it differs from the
+        /// Only Enter jumps to the page in the box, when it differs from the
         /// current one.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter) return;
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex) ChgPage(nPageIndex);
         }

@@ -197,8 +197,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, but it reloads only when the value differs from the
+            // This acts only on Enter, and it reloads only when the value differs from the
             // current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = (int)(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

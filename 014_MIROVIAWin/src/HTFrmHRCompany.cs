@@ -181,11 +181,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// This runs on every key press in the page box and reloads whenever the box value differs
+        /// This acts only on Enter in the page box and reloads whenever the box value differs
         /// from the current page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nTempPageIndex;
             nTempPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nTempPageIndex != _nPageIndex)

@@ -209,8 +209,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, not only Enter, and reloads only when Value differs
+            // This acts only on Enter, and reloads only when Value differs
             // from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndexInput = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndexInput != _nPageIndex)
             {

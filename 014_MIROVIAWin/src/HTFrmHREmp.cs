@@ -212,11 +212,15 @@ namespace MIROVIA.Win
 		}
 
 		/// <summary>
-		/// Fires on every key press. The same-page check keeps it from querying again for keys that
-		/// don't change the value.
+		/// Acts only on Enter. The same-page check keeps it from querying again when the value
+		/// equals the current page.
 		/// </summary>
 		private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
 		{
+			if (e.KeyCode != Keys.Enter)
+			{
+				return;
+			}
 			int nPage = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
 			if (nPage != _nPageIndex)
 			{

@@ -266,8 +266,10 @@ namespace MIROVIA.Win
         /// <param name="e"></param>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press, not only Enter. Like the Goto link, it reloads only when
+            // Acts only on Enter. Like the Goto link, it reloads only when
             // the entered value differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+                return;
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != this._nPageIndex)
                 this.ChgPage(nPageIndex);

@@ -233,11 +233,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// Fires on every key press, not only Enter. It reloads whenever the control's Value
+        /// Acts only on Enter. It reloads whenever the control's Value
         /// differs from the shown page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

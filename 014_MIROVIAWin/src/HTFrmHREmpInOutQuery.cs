@@ -216,7 +216,11 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press and uses whatever Value the box holds at that moment.
+            // This acts only on Enter and uses whatever Value the box holds at that moment.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != this._nPageIndex)
             {

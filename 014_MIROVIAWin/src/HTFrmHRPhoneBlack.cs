@@ -169,10 +169,13 @@ namespace MIROVIA.Win {
         }
 
         /// <summary>
-        /// This fires on any key press. The page reloads only when the spinner value differs from
+        /// This acts only on Enter. The page reloads only when the spinner value differs from
         /// the page already shown.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e) {
+            if (e.KeyCode != Keys.Enter) {
+                return;
+            }
             int n = System.Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (n != this._nPageIndex) {
                 this.ChgPage(n);

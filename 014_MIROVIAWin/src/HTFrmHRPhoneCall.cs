@@ -164,8 +164,12 @@ namespace MIROVIA.Win
         //指定页面编号
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, not only Enter. The equality check keeps repeated keys
+            // This acts only on Enter. The equality check keeps a repeated Enter
             // on the same value from reloading.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != this._nPageIndex)
             {

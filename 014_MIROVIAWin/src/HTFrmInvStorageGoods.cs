@@ -234,8 +234,12 @@ namespace MIROVIA.Win
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on any key, but the page reloads only when the box's value differs from
+            // This acts only on Enter, and the page reloads only when the box's value differs from
             // the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nIndex != this._nPageIndex)
             {

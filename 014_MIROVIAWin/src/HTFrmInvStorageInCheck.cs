@@ -201,8 +201,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press reads the spinner's Value again. Nothing reloads unless it differs
+            // Only Enter reads the spinner's Value again. Nothing reloads unless it differs
             // from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -165,8 +165,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on any key pressed in the spinner and changes page whenever its value
+            // This acts only on Enter pressed in the spinner and changes page whenever its value
             // differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nValue = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nValue != _nPageIndex)
             {

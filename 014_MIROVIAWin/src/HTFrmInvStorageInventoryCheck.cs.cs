@@ -300,11 +300,12 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// This runs for every key pressed in the box. The comparison keeps keys that leave the
-        /// value unchanged from refetching the page.
+        /// This acts only on Enter pressed in the box. The comparison keeps an unchanged value
+        /// from refetching the page.
         /// </summary>
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter) { return; }
             //当前页码
 
             int nPage = System.Convert.ToInt32(htNumericUpDownPageIndex.Value); if (nPage != _nPageIndex) { ChgPage(nPage); }

@@ -196,8 +196,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press; the same-page check avoids refetching when the value has
+            // Acts only on Enter; the same-page check avoids refetching when the value has
             // not changed.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

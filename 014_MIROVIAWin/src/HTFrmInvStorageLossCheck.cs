@@ -223,8 +223,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press in the page box. The same unchanged-page check avoids a
-            // re-query for keys that do not change the value.
+            // Acts only on Enter in the page box. The same unchanged-page check avoids a
+            // re-query when the value equals the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int n = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (n != _nPageIndex)
             {

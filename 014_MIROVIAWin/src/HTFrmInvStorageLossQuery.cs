@@ -189,8 +189,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press and reads the box's Value as it stands at that moment. A
+            // Acts only on Enter and reads the box's Value as it stands at that moment. A
             // page is fetched only when it differs from the one shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

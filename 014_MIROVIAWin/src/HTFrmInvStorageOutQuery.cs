@@ -175,11 +175,15 @@ namespace MIROVIA.Win
             }
         }
         /// <summary>
-        /// This fires on every key press in the box, not only Enter. Each change of the value
-        /// reloads the grid.
+        /// This acts only on Enter in the box, and reloads the grid when the value differs
+        /// from the current page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -212,8 +212,12 @@ namespace MIROVIA.Win
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press re-reads Value and loads that page, but only if it differs from the
+            // Only Enter re-reads Value and loads that page, but only if it differs from the
             // current one.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

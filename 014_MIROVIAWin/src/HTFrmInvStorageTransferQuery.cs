@@ -204,7 +204,8 @@ namespace MIROVIA.Win
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key pressed in the box, not only Enter, jumps to the page it shows.
+            // Only Enter pressed in the box jumps to the page it shows.
+            if (e.KeyCode != Keys.Enter) return;
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex) ChgPage(nPageIndex);
         }

@@ -219,8 +219,12 @@ namespace MIROVIA.Win
         //分页-跳转
         private void htNumericUpDownPageIndex_KeyDown(Object sender, KeyEventArgs e)
         {
-            // Any key press runs this check. It reloads only when the box value differs from the
+            // Only Enter runs this check. It reloads only when the box value differs from the
             // page shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -209,11 +209,15 @@ namespace MIROVIA.Win
             }
         }
         /// <summary>
-        /// This runs on every key press. It queries only when the box value differs from the page
+        /// This acts only on Enter. It queries only when the box value differs from the page
         /// on screen.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

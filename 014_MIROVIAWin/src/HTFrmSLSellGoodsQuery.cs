@@ -146,8 +146,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int num = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
-            // Runs on every key press in the box, but still queries only when the value differs
+            // Only Enter gets here, and it still queries only when the value differs
             // from the current page.
             if (num != this._nPageIndex)
             {

@@ -191,8 +191,12 @@ namespace MIROVIA.Win
         //按键跳转
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, so it uses the same guard against reloading the
+            // This acts only on Enter, and it uses the same guard against reloading the
             // current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -222,8 +222,12 @@ namespace MIROVIA.Win
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press and reads the spinner's current Value. The same check
+            // Acts only on Enter and reads the spinner's current Value. The same check
             // prevents a reload when the value has not changed.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

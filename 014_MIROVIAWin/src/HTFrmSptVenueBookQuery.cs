@@ -177,11 +177,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// This is raised for every key, including keys that leave the value unchanged. The
-        /// comparison below avoids a reload for those.
+        /// This acts only on Enter. The comparison below avoids a reload when the value is
+        /// unchanged.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -166,8 +166,9 @@ namespace MIROVIA.Win
         //页码直接输入 回车
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key pressed in the box, not just Enter. The comparison below
+            // This acts only on Enter pressed in the box. The comparison below
             // stops a reload while the value is unchanged.
+            if (e.KeyCode != Keys.Enter) { return; }
             int nPageTemp = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageTemp != this._nPageIndex) { this.ChgPage(nPageTemp); }            
         }

@@ -197,10 +197,14 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// Any key pressed in the page box reloads when its value differs from the current page.
+        /// Only Enter pressed in the page box reloads, when its value differs from the current page.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nIndex != _nPageIndex)
             {

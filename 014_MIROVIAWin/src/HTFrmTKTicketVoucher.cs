@@ -181,9 +181,13 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
 
-            // KeyDown fires for any key, not only Enter. The page is reloaded only when the value
+            // Only Enter gets here. The page is reloaded only when the value
             // differs from the page on screen.
             if (nIndex != _nPageIndex)
             {

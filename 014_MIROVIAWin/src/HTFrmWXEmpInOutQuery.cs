@@ -183,8 +183,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press in the spinner. It reloads only when the spinner's current
+            // Acts only on Enter in the spinner. It reloads only when the spinner's current
             // value differs from the page shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = System.Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

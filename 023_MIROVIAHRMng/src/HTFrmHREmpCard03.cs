@@ -223,8 +223,12 @@ namespace MIROVIA.HRMng
         }
         void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This handler runs on every key press, and it reloads only when the value has
+            // This handler acts only on Enter, and it reloads only when the value has
             // changed.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nTmp = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nTmp != m_nPageIndex)
             {

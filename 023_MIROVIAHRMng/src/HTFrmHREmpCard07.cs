@@ -221,7 +221,11 @@ namespace MIROVIA.HRMng
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {          
-                // Runs on every key press and reads the spin box value at that moment.
+                // Acts only on Enter and reads the spin box value at that moment.
+                if (e.KeyCode != Keys.Enter)
+                {
+                    return;
+                }
                 int nNewIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);            
                 if (nNewIndex != m_nPageIndex)
                 {

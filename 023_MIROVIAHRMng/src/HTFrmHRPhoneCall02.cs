@@ -277,8 +277,12 @@ namespace MIROVIA.HRMng
         /// <param name="e"></param>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Fires on every key press and uses the control's current Value, so it jumps only when
+            // Acts only on Enter and uses the control's current Value, so it jumps only when
             // that value differs from the shown page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndexTmp = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndexTmp != this.m_nPageIndex)
             {
