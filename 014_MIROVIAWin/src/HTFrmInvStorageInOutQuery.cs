@@ -228,8 +228,12 @@ namespace MIROVIA.Win
       //文本框回车跳转页
       private void htNumericUpDownPageIndex_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
       {
-         // Runs on every key press, not only Enter. The reload is skipped while the control's
-         // value still equals the current page.
+         // Acts only on Enter. The reload is skipped while the control's value still equals
+         // the current page.
+         if (e.KeyCode != System.Windows.Forms.Keys.Enter)
+         {
+            return;
+         }
          int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
          if (nPageIndex == _nPageIndex)
          {

@@ -178,8 +178,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press and reads Value as it stands. It reloads only when
+            // This acts only on Enter and reads Value as it stands. It reloads only when
             // Value differs from the page shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int index = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (index != _nPageIndex)
             {

@@ -176,8 +176,11 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press in the box. It reloads only when the value differs from the
-            // shown page.
+            // Acts only on Enter. It reloads only when the value differs from the shown page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int _nTemp = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (_nTemp != _nPageIndex)
             {

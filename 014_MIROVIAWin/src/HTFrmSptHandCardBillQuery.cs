@@ -160,8 +160,12 @@ namespace MIROVIA.Win
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Runs on every key press. The check stops a press that leaves the value unchanged
+            // Acts only on Enter. The check stops an Enter that leaves the value unchanged
             // from reloading the page already shown.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -190,8 +190,11 @@ namespace MIROVIA.Win
         //页，跳转，键盘事件
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, including arrow keys, and uses whatever value the
-            // control holds at that moment.
+            // This acts only on Enter, and uses whatever value the control holds at that moment.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(this.htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -229,7 +229,11 @@ namespace MIROVIA.SysMng
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press jumps to the number shown if it differs from the current page.
+            // Enter jumps to the number shown if it differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nValue = Convert.ToInt32(htNumericUpDownPageIndex.Value);
 
             if (nValue != m_nPageIndex)
