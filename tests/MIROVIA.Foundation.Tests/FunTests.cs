@@ -130,6 +130,36 @@ namespace MIROVIA.Foundation.Tests
         }
 
         [Fact]
+        public void VenueMoneyBillsASpanOfManyDays()
+        {
+            // 2024-01-01 10:00 to 2024-07-01 10:00 on working days only: 182 days of 48 steps at 10,
+            // on a thread with the 1 MB stack a Windows program's main thread has.
+            PelraRiaCalcVenueMoney calc = MakeVenueMoney("2024-05-01");
+            calc.HTIsHolidaySaturday = false;
+            calc.HTIsHolidaySunday = false;
+            calc.HTHoliday.Rows.Clear();
+            bool bResult = false;
+            Exception error = null;
+            System.Threading.Thread thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    bResult = calc.CalcMoney("A", "", new DateTime(2024, 1, 1, 10, 0, 0), new DateTime(2024, 7, 1, 10, 0, 0));
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            }, 1024 * 1024);
+            thread.Start();
+            thread.Join();
+
+            Assert.Null(error);
+            Assert.True(bResult);
+            Assert.Equal(182 * 48 * 10m, calc.HTMoney);
+        }
+
+        [Fact]
         public void VenueMoneyFailsForAVenueTypeWithoutPrice()
         {
             PelraRiaCalcVenueMoney calc = MakeVenueMoney("2024-05-01");
