@@ -156,6 +156,25 @@ namespace MIROVIA.App.Tests
         }
 
         [Fact]
+        public void LoginRefusesOperatorWithoutEndDay()
+        {
+            Assert.True(_db.Loaded);
+            // An operator row without validity dates: the empty end day refuses the sign-in.
+            string strOprtNo = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string strPWD = HTSecurityInfo.Encryptor("1234", HTGlobalInfo.gsSecurityKey);
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(
+                "Insert Into Mng_Oprt (SysID ,OprtNo ,OprtName ,OprtPWD ,IsOwner ,IsSuper ,IsActive ,RowStatus) Values (@SysID ,@OprtNo ,@OprtNo ,@OprtPWD ,'N' ,'N' ,'Y' ,20)");
+            cmd.Parameters.AddWithValue("@SysID", Guid.NewGuid());
+            cmd.Parameters.AddWithValue("@OprtNo", strOprtNo);
+            cmd.Parameters.AddWithValue("@OprtPWD", strPWD);
+            string strMessage = "";
+            Assert.True(HTDataInfo.ExecCmdByCmd(cmd, ref strMessage), strMessage);
+
+            Assert.Equal(0, PelraRiaData.CheckLogin(strOprtNo, strPWD, ref strMessage));
+            Assert.Equal("此用户已失效！", strMessage);
+        }
+
+        [Fact]
         public void MoudleCreatesWindowNamedByNavigationRow()
         {
             Assert.True(_db.Loaded);
