@@ -49,6 +49,58 @@ namespace MIROVIA.Modules.Tests
             Assert.Contains(BLLGLHoliday.GetInstance().GetModelAll(), m => m.Holiday == dtDay && m.IsHoliday);
         }
 
+        private static object Scalar(string strSQL, params object[] values)
+        {
+            using (SqlConnection conn = new SqlConnection("Data Source=" + HTGlobalInfo.gsDBServer + ";Initial Catalog=" + HTGlobalInfo.gsDBName + ";User ID=sa;Password=;"))
+            using (SqlCommand cmd = new SqlCommand(strSQL, conn))
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, values[i]);
+                }
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        [Theory]
+        [InlineData("00000000-0000-0000-0015-000000000002", false)]
+        [InlineData("00000000-0000-0000-0015-000000000004", true)]
+        public void GLMngHolidayKeepsADayMarkedAgainAndAChangedFlag(string strNavWin, bool bShop)
+        {
+            // 节假日设置 / 分店节假日: a stored holiday unmarked and marked again stays a holiday, and a
+            // stored working-day exception on a Wednesday, marked a holiday, is stored as a holiday.
+            object shop = bShop ? (object)Guid.Parse(HTGlobalInfo.gsShopSysID) : DBNull.Value;
+            DateTime dtAgain = DateTime.Today.AddDays(14);
+            while (dtAgain.DayOfWeek != DayOfWeek.Wednesday)
+            {
+                dtAgain = dtAgain.AddDays(1);
+            }
+            while (Convert.ToInt32(Scalar("Select Count(*) From GL_Holiday Where Holiday In (@p0 ,@p1)", dtAgain, dtAgain.AddDays(7))) > 0)
+            {
+                dtAgain = dtAgain.AddDays(7);
+            }
+            DateTime dtFlag = dtAgain.AddDays(7);
+            Guid again = Guid.NewGuid(), flag = Guid.NewGuid();
+            string strInsert = "Insert Into GL_Holiday (SysID ,Shop ,Holiday ,IsHoliday ,Part ,RowStatus) Values (@p0 ,@p1 ,@p2 ,@p3 ,@p4 ,20)";
+            Scalar(strInsert, again, shop, dtAgain, "Y", Guid.Parse(HTGlobalInfo.gsPartSysID));
+            Scalar(strInsert, flag, shop, dtFlag, "N", Guid.Parse(HTGlobalInfo.gsPartSysID));
+
+            HTBaseWin03 win = _fx.Open(strNavWin);
+            MonthCalendar calendar = WinFixture.Get<MonthCalendar>(win, "htMonthCalendar1");
+            calendar.SetSelectionRange(dtAgain, dtAgain);
+            WinFixture.Click(win, "htButtonNormalNotHoliday");
+            WinFixture.Click(win, "htButtonNormalHoliday");
+            calendar.SetSelectionRange(dtFlag, dtFlag);
+            WinFixture.Click(win, "htButtonNormalHoliday");
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            foreach (Guid sysID in new[] { again, flag })
+            {
+                Assert.Equal("20 Y", Convert.ToString(Scalar("Select Convert(varchar(10) ,RowStatus) + ' ' + IsHoliday From GL_Holiday Where SysID = @p0", sysID)));
+            }
+        }
+
         [Fact]
         public void SysMngPartInfoIsSaved()
         {
