@@ -2,6 +2,7 @@ extern alias kiosk;
 
 using System;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using MIROVIA.BLL;
 using MIROVIA.Global;
@@ -63,6 +64,71 @@ namespace MIROVIA.Win.Tests
             Assert.Equal("请输入手机号", strMsg);
             Assert.True(new Rectangle(0, 0, 1366, 768).Contains(rectMsg), rectMsg.ToString());
             Assert.Equal(emp.SysID, BLLTKTicketBill.GetInstance().GetModelByTicketNo(strTicketNo).OwnerValue);
+        }
+
+        [Fact]
+        public void GroupTicketScannedOnTheKeypadIsIssued()
+        {
+            // 团体取票: a scanner typing the voucher's number on the keypad, then Enter, issues the
+            // ticket (the keys as the window gets them: each key down, then its character).
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            TKTicketTypeInfo type = new TKTicketTypeInfo { SysID = Guid.NewGuid(), TicketTypeName = "GT", RowStatus = 20, Part = part };
+            BLLTKTicketType.GetInstance().Add(type);
+            TKTicketInfo ticket = new TKTicketInfo { SysID = Guid.NewGuid(), TicketType = type.SysID, TicketName = "G", IsActive = true, RowStatus = 20, Part = part };
+            BLLTKTicket.GetInstance().Add(ticket);
+            string strTicketNo = DateTime.Now.ToString("1MMddHHmmssfff");
+            BLLTKTicketVoucherDetail.GetInstance().Add(new TKTicketVoucherDetailInfo { SysID = Guid.NewGuid(), Ticket = ticket.SysID, TicketType = type.SysID, TicketNo = strTicketNo,
+                StartDay = DateTime.Today, EndDay = DateTime.Today.AddDays(1), IsActive = true, RowStatus = 20, Part = part });
+            MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic);
+            MethodInfo keyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic);
+            string strShown = null;
+            using (HTFrmGroupTicket frm = new HTFrmGroupTicket())
+            {
+                _fx.Run(() => frm.ShowDialog(), f =>
+                {
+                    if (f != frm || strShown != null) return;
+                    foreach (char c in strTicketNo)
+                    {
+                        keyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.NumPad0 + (c - '0')) });
+                        keyPress.Invoke(f, new object[] { new KeyPressEventArgs(c) });
+                    }
+                    keyDown.Invoke(f, new object[] { new KeyEventArgs(Keys.Enter) });
+                    keyPress.Invoke(f, new object[] { new KeyPressEventArgs('\r') });
+                    HTUCGroupTicketFinish finish = WinFixture.Get<HTUCGroupTicketFinish>(f, "_ucPayFinish");
+                    strShown = finish == null ? "" : finish.htLabelTicketNo.Text;
+                    f.Close();
+                });
+            }
+
+            Assert.Equal(strTicketNo, strShown);
+            Assert.True(BLLTKTicketVoucherDetail.GetInstance().GetModelByTicketNo(strTicketNo).IsUse);
+        }
+
+        [Fact]
+        public void TwoOpenScreensEachWaitTheirWholeTimeOut()
+        {
+            // Two screens that close after 4 s without mouse input are both open after 3 s, and
+            // closed after 5 s.
+            using (HTFrmBaseDetail frm1 = new HTFrmBaseDetail { TimeOutCount = 4 })
+            using (HTFrmBaseDetail frm2 = new HTFrmBaseDetail { TimeOutCount = 4 })
+            {
+                frm1.Show();
+                frm2.Show();
+                DateTime dtStart = DateTime.Now;
+                bool bOpenAt3 = false;
+                while (DateTime.Now < dtStart.AddSeconds(5))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                    if (DateTime.Now < dtStart.AddSeconds(3))
+                    {
+                        bOpenAt3 = frm1.Visible && frm2.Visible;
+                    }
+                }
+
+                Assert.True(bOpenAt3);
+                Assert.False(frm1.Visible || frm2.Visible);
+            }
         }
 
         [Fact]
