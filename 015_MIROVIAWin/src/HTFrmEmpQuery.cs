@@ -44,6 +44,7 @@ namespace MIROVIA.Win
             // Card swipes arrive as keystrokes ending in Enter. KeyPreview is on in the designer,
             // so the form sees every key even when a button has focus.
             this.KeyDown += new KeyEventHandler(HTFrmEmpQuery_KeyDown);
+            this.KeyPress += new KeyPressEventHandler(HTFrmEmpQuery_KeyPress);
         }
 
         #region 私有方法
@@ -132,10 +133,17 @@ namespace MIROVIA.Win
             {
                 _strOrderCode = "";
             }
-            // KeyValue is the key code cast to a char. Digit and letter keys map to their own
-            // characters.
-            _strOrderCode += ((char)e.KeyValue).ToString();
+            // The typed character itself is appended in HTFrmEmpQuery_KeyPress.
             _dtInPutTime = DateTime.Now;
+        }
+
+        private void HTFrmEmpQuery_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (char.IsControl(e.KeyChar))
+            {
+                return;
+            }
+            _strOrderCode += e.KeyChar.ToString();
         }
         #endregion
     }
