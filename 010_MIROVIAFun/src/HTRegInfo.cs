@@ -96,11 +96,18 @@ namespace MIROVIA.Fun
         /// <param name="strValue">键值</param>  
         public static void SetConfigValue(string strKey, string strValue)
         {
-            // Writes the executable's .config file. The key must already exist there, otherwise
-            // Settings[strKey] is null and this throws. ConfigurationManager.AppSettings in this
-            // process keeps the cached value until the section is refreshed.
+            // Writes the executable's .config file; a key not there yet is added.
+            // ConfigurationManager.AppSettings in this process keeps the cached value until the
+            // section is refreshed.
             Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            config.AppSettings.Settings[strKey].Value = strValue;
+            if (config.AppSettings.Settings[strKey] == null)
+            {
+                config.AppSettings.Settings.Add(strKey, strValue);
+            }
+            else
+            {
+                config.AppSettings.Settings[strKey].Value = strValue;
+            }
             config.Save(ConfigurationSaveMode.Modified);
         }
 
