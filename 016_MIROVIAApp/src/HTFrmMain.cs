@@ -294,8 +294,7 @@ namespace MIROVIA.App
                 }
                 catch
                 {
-                    // A failed heartbeat ends this thread for good, and it does not retry.
-                    break;
+                    // A failed heartbeat is tried again on the next interval.
                 }
 
                 dtExecute = DateTime.Now;
