@@ -1284,9 +1284,9 @@ namespace MisaZo
                     {
                         _BLLMngClient.ClientHeart();
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        break;
+                        WriteMsg(ex.Message);
                     }
                     dtPre = DateTime.Now;
                 }
@@ -1521,7 +1521,14 @@ namespace MisaZo
             }
             catch (Exception er)
             {
-                WriteLog(er.Message);
+                WriteMsg(er.Message);
+                _fcpInfo.CardTime = DateTime.Now.Date;
+                if (nDevCard == Convert.ToInt32(DevCardType.EatingCard))
+                {
+                    ControlTuKa(nSocket);
+                }
+                ControlShowErr(nSocket);
+                ControlBeepErr(nSocket);
                 return;
             }
 
