@@ -127,6 +127,40 @@ namespace MIROVIA.SidePrograms.Tests
         }
 
         [Fact]
+        public void MonitorLogsAFailedVenueLookupAndTakesTheCardAgain()
+        {
+            Guid venue = AddVenueEntry(NetPrefix + "25");
+            Exec("Insert Into Spt_VenueGrant (SysID ,Venue ,ItemNo ,StartTime ,EndTime ,IsActive ,AllowInNum ,VenueInType ,UseInNum ,AllowOutNum ,VenueOutType ,UseOutNum ,Part ,RowStatus)"
+                + " Values (@p0 ,@p1 ,@p2 ,@p3 ,@p4 ,'Y' ,1 ,10 ,0 ,1 ,10 ,0 ,@p5 ,20)",
+                Guid.NewGuid(), venue, "0000025001", DateTime.Now.AddHours(-1), DateTime.Now.AddHours(1), Part);
+
+            using (HTNSWTMonitor.FrmMain frm = new HTNSWTMonitor.FrmMain())
+            {
+                frm.Show();
+                Connect(frm, NetPrefix + "25", 9);
+                RichTextBox log = (RichTextBox)Field(frm, "richTextBoxLog");
+                string strBefore = log.Text;
+                // The database can't be reached for the first read (debug mode off): the error is
+                // logged; the same card read again once it is back is admitted.
+                DataAccess.SetSQLServerParam("127.0.0.1,1", "sa", "", "MIROVIA", 2);
+                try
+                {
+                    CardRead(frm, 9, 0, 1, 25001u);
+                }
+                finally
+                {
+                    DataAccess.SetSQLServerParam(Server, "sa", "", "MIROVIA", 30);
+                }
+                Pump(() => log.Text != strBefore);
+                Assert.NotEqual(strBefore, log.Text);
+                CardRead(frm, 9, 0, 1, 25001u);
+                Pump(() => log.Text.Contains("临时准入 25001"));
+                Assert.Contains("临时准入 25001", log.Text);
+                frm.Close();
+            }
+        }
+
+        [Fact]
         public void MisaZoRefusesCardThatIsNoKnownCard()
         {
             AddVenueEntry(NetPrefix + "27");
