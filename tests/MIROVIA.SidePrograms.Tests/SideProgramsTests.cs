@@ -139,6 +139,7 @@ namespace MIROVIA.SidePrograms.Tests
                 frm.Show();
                 Connect(frm, NetPrefix + "25", 9);
                 RichTextBox log = (RichTextBox)Field(frm, "richTextBoxLog");
+                Pump(() => log.Text.Contains("开始监听"));
                 string strBefore = log.Text;
                 // The database can't be reached for the first read (debug mode off): the error is
                 // logged; the same card read again once it is back is admitted.
