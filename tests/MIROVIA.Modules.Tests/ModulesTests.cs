@@ -137,6 +137,29 @@ namespace MIROVIA.Modules.Tests
         }
 
         [Fact]
+        public void HRMngEmpTypeParamsRefreshWhileTheDatabaseIsDown()
+        {
+            // 会员类型参数 opened while the database can't be reached (its load fails), then the
+            // page's refresh, still without the database, only shows the failure again.
+            string strServer = HTDataInfo.DBServer;
+            int nTimeOut = HTDataInfo.DBTimeOut;
+            HTDataInfo.DBServer = "127.0.0.1,1";
+            HTDataInfo.DBTimeOut = 2;
+            try
+            {
+                using (MIROVIA.HRMng.HTFrmHREmpParam04 win = new MIROVIA.HRMng.HTFrmHREmpParam04())
+                {
+                    win.RefreshWin();
+                }
+            }
+            finally
+            {
+                HTDataInfo.DBServer = strServer;
+                HTDataInfo.DBTimeOut = nTimeOut;
+            }
+        }
+
+        [Fact]
         public void ComDevDevicesAreListed()
         {
             // 设备管理: the devices on file are listed (the module keeps Com_Dev through HTDataInfo).
