@@ -141,6 +141,11 @@ namespace MIROVIA.SidePrograms.Tests
                 RichTextBox log = (RichTextBox)Field(frm, "richTextBoxLog");
                 Pump(() => log.Text.Contains("开始监听"));
                 string strBefore = log.Text;
+                // The heartbeat and clock-check loops are stopped first (the clock check ends the
+                // process when it can't reach the database).
+                frm.GetType().GetMethod("StopRunning", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, null);
+                DateTime dtStopped = DateTime.Now.AddMilliseconds(500);
+                Pump(() => DateTime.Now > dtStopped);
                 // The database can't be reached for the first read (debug mode off): the error is
                 // logged; the same card read again once it is back is admitted.
                 DataAccess.SetSQLServerParam("127.0.0.1,1", "sa", "", "MIROVIA", 2);
