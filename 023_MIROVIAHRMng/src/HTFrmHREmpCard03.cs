@@ -80,19 +80,17 @@ namespace MIROVIA.HRMng
             strSQL = "Delete Mng_Page Where OprtNo = '" + HTGlobalInfo.gsOprtNo + "' "
                    + " And WinName = '" + this.Name + "' "
                    ;
-            // The identity column numbers the rows 1, 2, 3… in the order the inner query returns
-            // them, and ShowIndex is what ChgPage pages on. The inner query therefore needs its
-            // own Order By, and the Top in QueryData is what allows that Order By inside this
-            // derived table.
-            strSQL += "Select '" + HTGlobalInfo.gsOprtNo + "' As OprtNo "
-                    + "  , '" + this.Name + "' As WinName "
-                    + "  , TabA.SysID "
+            // The identity column numbers the rows 1, 2, 3… in the order of strSQLTmp's own
+            // Order By, and ShowIndex is what ChgPage pages on: the empty table is created first,
+            // and the Insert with that Order By then assigns the numbers.
+            strSQL += "Select Top 0 TabA.SysID "
                     + "  , identity( int ,1 ,1 ) As ShowIndex "
                     + " Into #Tmp_Page "
                     + " From ( " + strSQLTmp + " ) As TabA "
                     ;
+            strSQL += "Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
             strSQL += "Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) "
-                    + " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page "
+                    + " Select '" + HTGlobalInfo.gsOprtNo + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page "
                     ;
             // The temporary table is dropped in the same batch so the next run can create
             // #Tmp_Page again on this connection.

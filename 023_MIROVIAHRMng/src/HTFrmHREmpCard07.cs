@@ -78,20 +78,20 @@ namespace MIROVIA.HRMng
                    + " And WinName = '" + this.Name + "' ";
             
             //取指定条件数据
-            strSQL += "Select '" + HTGlobalInfo.gsOprtNo + "' As OprtNo ";
-            strSQL += "  , '" + this.Name + "' As WinName ";
-            strSQL += "  , TabA.SysID ";
+            strSQL += "Select Top 0 TabA.SysID ";
             // The identity column gives each matched SysID a running number from 1, in the order
-            // of the inner query's Order By. ChgPage pages on this ShowIndex.
+            // of strSQLTmp's Order By: the empty table is created first, and the Insert with that
+            // Order By then assigns the numbers. ChgPage pages on this ShowIndex.
             strSQL += "  , identity( int ,1 ,1 ) As ShowIndex ";
             strSQL += "  Into #Tmp_Page ";
-            // strSQLTmp must return a SysID column. Its Order By only works inside a derived table
-            // because the caller adds Top.
+            // strSQLTmp must return a SysID column only. Its Order By only works inside a derived
+            // table because the caller adds Top.
             strSQL += " From ( " + strSQLTmp + " ) As TabA ";
+            strSQL += " Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
 
             //插入分页临时表
             strSQL += " Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) ";
-            strSQL += " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page ";
+            strSQL += " Select '" + HTGlobalInfo.gsOprtNo + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page ";
             strSQL += " Drop Table #Tmp_Page ";
 
             //返回数据

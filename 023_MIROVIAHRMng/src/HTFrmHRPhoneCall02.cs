@@ -105,15 +105,15 @@ namespace MIROVIA.HRMng
                 " And WinName = '" + this.Name + "' ";
             // Row numbers come from an identity column in a temp table, so ShowIndex is 1..N for
             // this operator and window. ChgPage pages by comparing ShowIndex, not by re-running
-            // the filter.
-            strSQL1 += " Select '" + SqlValue(HTGlobalInfo.gsOprtNo) + "' As OprtNo " +
-                " , '" + this.Name + "' As WinName " +
-                " , TabA.SysID  " +
+            // the filter. The empty table is created first; the Insert with strSQLTmp's Order By
+            // then assigns the numbers in that order.
+            strSQL1 += " Select Top 0 TabA.SysID  " +
                 " , identity( int ,1 ,1 ) As ShowIndex " +
                 " Into #Tmp_Page  " +
                 " From ( " + strSQLTmp + " ) As TabA ";
+            strSQL1 += " Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
             strSQL1 += " Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) " +
-                " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page ";
+                " Select '" + SqlValue(HTGlobalInfo.gsOprtNo) + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page ";
             strSQL1 += " Drop Table #Tmp_Page ";
             strSQL1 += " Select Count(*) As RecordCount From Mng_Page Where OprtNo = '" + SqlValue(HTGlobalInfo.gsOprtNo) + "' " +
                 " And WinName = '" + this.Name + "' ";

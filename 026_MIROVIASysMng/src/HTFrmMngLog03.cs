@@ -82,19 +82,19 @@ namespace MIROVIA.SysMng
                 " And WinName = '" + this.Name + "' ";
             //--插入分页条件
             strSQLBuffer +=
-                "Select " +
-                "'" + HTGlobalInfo.gsOprtNo + "' As OprtNo " +
-                "  , '" + this.Name + "' As WinName " +
-                "  , TabA.SysID " +
+                "Select Top 0 TabA.SysID " +
                 "  , identity( int ,1 ,1 ) As ShowIndex " +
                 "  Into #Tmp_Page " +
                 "  From ( " + strSQLTmp + " ) As TabA ";
-            // The identity column numbers the result rows 1, 2, 3 and so on into #Tmp_Page. Those
-            // rows are then copied into Mng_Page under this operator and window. ChgPage pages by
-            // that ShowIndex, not by re-running the filter.
+            strSQLBuffer +=
+                "Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
+            // The identity column numbers the result rows 1, 2, 3 and so on into #Tmp_Page, in the
+            // order of strSQLTmp's Order By, as the Insert assigns them. Those rows are then copied
+            // into Mng_Page under this operator and window. ChgPage pages by that ShowIndex, not by
+            // re-running the filter.
             strSQLBuffer +=
                 "Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) " +
-                " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page ";
+                " Select '" + HTGlobalInfo.gsOprtNo + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page ";
             strSQLBuffer +=
                 "Drop Table #Tmp_Page ";
             //--获取数据
