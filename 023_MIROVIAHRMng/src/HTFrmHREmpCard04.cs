@@ -212,11 +212,15 @@ namespace MIROVIA.HRMng
         }
 
         /// <summary>
-        /// Runs on every key press in the box, not only Enter. The equality check keeps unchanged
-        /// values from running the query again.
+        /// Acts only on Enter in the box. The equality check keeps unchanged values from running
+        /// the query again.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != m_nPageIndex)
             {
