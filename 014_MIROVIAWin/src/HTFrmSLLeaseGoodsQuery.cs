@@ -146,6 +146,7 @@ namespace MIROVIA.Win
             {
                 _nPageIndex = _nPageCount;
             }
+            htNumericUpDownPageIndex.Value = _nPageIndex;
 
             // All links are disabled first, then only those valid for the current page are
             // enabled. First and Prev need index > 1, and Next and Last need a later page.
@@ -208,11 +209,15 @@ namespace MIROVIA.Win
             }
         }
         /// <summary>
-        /// This runs on every key press. It queries only when the box value differs from the page
+        /// This acts only on Enter. It queries only when the box value differs from the page
         /// on screen.
         /// </summary>
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = Convert.ToInt32(htNumericUpDownPageIndex.Value);
             if (nPageIndex != _nPageIndex)
             {

@@ -268,8 +268,12 @@ namespace MIROVIA.Win
 
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // This runs on every key press, not only Enter. Any press that finds the box value
-            // differing from the current page jumps there.
+            // This runs only on Enter. A press that finds the box value differing from the current
+            // page jumps there.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nPageIndex = (int)htNumericUpDownPageIndex.Value;
             if (nPageIndex != _nPageIndex)
             {
@@ -740,6 +744,8 @@ namespace MIROVIA.Win
             // 获取微会员实时信息
             //------------------------------------------------
 
+            try
+            {
             var user = CommonApi.GetUserInfo(HTGlobalInfo.gsWeiXinAppID, mInfo.OpenID);
 
             // A member who no longer follows is turned away before any field is changed, so the
@@ -767,8 +773,6 @@ namespace MIROVIA.Win
             // Only 1 maps to true; any other value, such as 2 or 0, is stored as false.
             mInfo.EmpSex = (user.sex == 1) ? true : false;
 
-            try
-            {
 
                 _BLLWXEmp.Update(mInfo);
 

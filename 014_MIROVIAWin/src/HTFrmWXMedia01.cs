@@ -190,6 +190,7 @@ namespace MIROVIA.Win
                             dtUploadTime = GetUploadTime(image_item.update_time);
                             Title = image_item.name;
                             strURL = image_item.url;
+                            strDescription = "";
 
                             WXMediaInfo pInfo = new WXMediaInfo();
                             pInfo.MediaType = nType;
@@ -300,7 +301,14 @@ namespace MIROVIA.Win
             // The timer is stopped first because GetMediaData pumps messages through
             // Application.DoEvents; a running timer could raise Tick again and start a second,
             // nested download.
-            GetMediaData();
+            try
+            {
+                GetMediaData();
+            }
+            catch (Exception ex)
+            {
+                WriteMsg(ex.Message);
+            }
         }
         #endregion
 

@@ -82,19 +82,19 @@ namespace MIROVIA.SysMng
                 " And WinName = '" + this.Name + "' ";
             //--插入分页条件
             strSQLBuffer +=
-                "Select " +
-                "'" + HTGlobalInfo.gsOprtNo + "' As OprtNo " +
-                "  , '" + this.Name + "' As WinName " +
-                "  , TabA.SysID " +
+                "Select Top 0 TabA.SysID " +
                 "  , identity( int ,1 ,1 ) As ShowIndex " +
                 "  Into #Tmp_Page " +
                 "  From ( " + strSQLTmp + " ) As TabA ";
-            // The identity column numbers the result rows 1, 2, 3 and so on into #Tmp_Page. Those
-            // rows are then copied into Mng_Page under this operator and window. ChgPage pages by
-            // that ShowIndex, not by re-running the filter.
+            strSQLBuffer +=
+                "Insert Into #Tmp_Page(SysID) " + strSQLTmp + " ";
+            // The identity column numbers the result rows 1, 2, 3 and so on into #Tmp_Page, in the
+            // order of strSQLTmp's Order By, as the Insert assigns them. Those rows are then copied
+            // into Mng_Page under this operator and window. ChgPage pages by that ShowIndex, not by
+            // re-running the filter.
             strSQLBuffer +=
                 "Insert Into Mng_Page(OprtNo ,WinName ,SysID ,ShowIndex) " +
-                " Select OprtNo ,WinName ,SysID ,ShowIndex From #Tmp_Page ";
+                " Select '" + HTGlobalInfo.gsOprtNo + "' ,'" + this.Name + "' ,SysID ,ShowIndex From #Tmp_Page ";
             strSQLBuffer +=
                 "Drop Table #Tmp_Page ";
             //--获取数据
@@ -229,7 +229,11 @@ namespace MIROVIA.SysMng
         }
         private void htNumericUpDownPageIndex_KeyDown(object sender, KeyEventArgs e)
         {
-            // Any key press jumps to the number shown if it differs from the current page.
+            // Enter jumps to the number shown if it differs from the current page.
+            if (e.KeyCode != Keys.Enter)
+            {
+                return;
+            }
             int nValue = Convert.ToInt32(htNumericUpDownPageIndex.Value);
 
             if (nValue != m_nPageIndex)
@@ -316,10 +320,10 @@ namespace MIROVIA.SysMng
             }
             else
             {
-                // Super operators and the subordinates setting see every normal operator. Owner
+                // Super operators and the view-all setting see every normal operator. Owner
                 // accounts stay hidden unless the viewer is an owner.
                 if (HTGlobalInfo.gbIsSuperOprt
-                    || (nLogOprtType == Convert.ToInt32(HTLogOprtType.操作员下级)))
+                    || (nLogOprtType == Convert.ToInt32(HTLogOprtType.All)))
                 {
                     strSQLBuffer = "Select SysID ,OprtName + '[' + OprtNo + ']' As OprtNoName "
                         + " From Mng_Oprt "
@@ -333,8 +337,8 @@ namespace MIROVIA.SysMng
                 }
                 else
                 {
-                    // Any other setting lists only the operators mapped to this viewer in
-                    // Mng_LogOprt.
+                    // The subordinates and selected settings list only the operators mapped to
+                    // this viewer in Mng_LogOprt.
                     strSQLBuffer = "Select Mng_Oprt.SysID ,Mng_Oprt.OprtName  + '[' + Mng_Oprt.OprtNo + ']' As OprtNoName "
                         + " From Mng_LogOprt "
                         + " ,Mng_Oprt "
