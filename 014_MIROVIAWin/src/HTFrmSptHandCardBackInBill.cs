@@ -22,7 +22,6 @@ namespace MIROVIA.Win
         private SVRHandCard _SVRHandCard = SVRHandCard.GetInstance();
 
         private BLLSptHandCardBill _BLLHandCardBill = BLLSptHandCardBill.GetInstance();
-        private Action _RestoreBillStatus;
         /// <summary>
         /// Both fields must be set before the form loads, since Load reads them.
         /// </summary>
@@ -95,10 +94,7 @@ namespace MIROVIA.Win
                 WriteMsg(strError, true);
                 return;
             }
-            var iOldStatus = model.BillStatus;
-            _RestoreBillStatus = () => model.BillStatus = iOldStatus;
-            model.BillStatus = Convert.ToInt32(HTHandCardBillStatus.GoOut);
-            BackHandCard(model);
+            BackHandCard(model, Convert.ToInt32(HTHandCardBillStatus.GoOut));
         }
 
         private void LoseHandCard(string strSysID)
@@ -124,19 +120,19 @@ namespace MIROVIA.Win
                 WriteMsg(strError, true);
                 return;
             }
-            var iOldStatus = model.BillStatus;
-            _RestoreBillStatus = () => model.BillStatus = iOldStatus;
-            model.BillStatus = Convert.ToInt32(HTHandCardBillStatus.Lose);
-            BackHandCard(model);
+            BackHandCard(model, Convert.ToInt32(HTHandCardBillStatus.Lose));
         }
 
         /// <summary>
-        /// Shared by return and loss; the caller sets BillStatus first. The fee runs from StartTime
-        /// to now, and StartTime must have a value or .Value throws.
+        /// Shared by return and loss; the caller passes the new BillStatus, which is put back if the
+        /// save fails. The fee runs from StartTime to now, and StartTime must have a value or .Value
+        /// throws.
         /// </summary>
-        private void BackHandCard(SptHandCardBillInfo model)
+        private void BackHandCard(SptHandCardBillInfo model, int nBillStatus)
         {
             string strError = "";
+            int nOldBillStatus = model.BillStatus;
+            model.BillStatus = nBillStatus;
             model.EndTime = DateTime.Now;
             decimal dec = _SVRHandCard.CalcHandCardLeasePrice(model.CardType, model.StartTime.Value, model.EndTime.Value);
             model.BillValue = dec;
@@ -151,7 +147,7 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
-                if (_RestoreBillStatus != null) _RestoreBillStatus();
+                model.BillStatus = nOldBillStatus;
                 strError = ex.Message;
                 WriteMsg(strError, true);
                 return;
