@@ -1104,7 +1104,7 @@ Insert Into Nav_Fun (SysID ,Win ,FunNo ,FunName ,IsActive ,ShowIndex ,RowStatus)
     ,('00000000-0000-0000-0017-00000000041A' ,'00000000-0000-0000-0015-000000000165' ,'HTFrmSptHandCardType_Modify' ,N'修改' ,'Y' ,3 ,20)
     ,('00000000-0000-0000-0017-00000000041B' ,'00000000-0000-0000-0015-000000000165' ,'HTFrmSptHandCardType_Delete' ,N'删除' ,'Y' ,4 ,20)
     ,('00000000-0000-0000-0017-00000000041C' ,'00000000-0000-0000-0015-000000000165' ,'HTFrmSptHandCardType_Sort' ,N'排序' ,'Y' ,5 ,20)
--- Settings, members and WeChat list windows (issue 19): pay modes, prices, price plans with their details,
+-- Settings, members and WeChat list windows: pay modes, prices, price plans with their details,
 -- time sections, SMS providers and fields under 基础设置; member and card types under 会员管理; WeChat
 -- accounts and replies under 微信服务.
 Insert Into Nav_Win (SysID ,WinNo ,WinName ,IsActive ,Ver10Active ,Ver20Active ,Ver31Active ,Ver32Active ,WinDLL ,WinClass ,WinParam ,ShowIndex ,RowStatus) Values
@@ -1186,7 +1186,7 @@ Insert Into Nav_Fun (SysID ,Win ,FunNo ,FunName ,IsActive ,ShowIndex ,RowStatus)
     ,('00000000-0000-0000-0017-000000000233' ,'00000000-0000-0000-0015-000000000109' ,'HTFrmWXResponse_Modify' ,N'修改' ,'Y' ,3 ,20)
     ,('00000000-0000-0000-0017-000000000234' ,'00000000-0000-0000-0015-000000000109' ,'HTFrmWXResponse_Delete' ,N'删除' ,'Y' ,4 ,20)
     ,('00000000-0000-0000-0017-000000000235' ,'00000000-0000-0000-0015-000000000109' ,'HTFrmWXResponse_Sort' ,N'排序' ,'Y' ,5 ,20)
--- Navigation set-up and print templates (issue 21): the list windows of navigations, pages, page modules,
+-- Navigation set-up and print templates: the list windows of navigations, pages, page modules,
 -- modules, windows and functions under 导航设置, those of print records, sections, fields, designs, design
 -- controls and templates under 报表打印, with the function numbers they check.
 Insert Into Nav_Win (SysID ,WinNo ,WinName ,IsActive ,Ver10Active ,Ver20Active ,Ver31Active ,Ver32Active ,WinDLL ,WinClass ,WinParam ,ShowIndex ,RowStatus) Values

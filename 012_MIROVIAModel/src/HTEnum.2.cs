@@ -4,7 +4,7 @@ namespace MIROVIA.Model
     /// 窗口状态
     /// </summary>
     [EnumDescription("窗口状态")]	
-    public enum NorneRixStatus
+    public enum WinStatus
     {
         /// <summary>
         /// 新增
@@ -60,14 +60,6 @@ namespace MIROVIA.Model
         [EnumDescription("修改")]
         NormalEdit = Modify,
         [EnumDescription("新增")]
-        NorneRixAdd = New,
-        [EnumDescription("新增")]
-        NorneRixStatusAdd = New,
-        [EnumDescription("修改")]
-        NorneRixStatusEdit = Modify,
-        [EnumDescription("修改")]
-        NorneRixUpdate = Modify,
-        [EnumDescription("新增")]
         State_Add = New,
         [EnumDescription("修改")]
         State_Upd = Modify,
@@ -85,6 +77,8 @@ namespace MIROVIA.Model
         WinModi = Modify,
         [EnumDescription("修改")]
         WinModify = Modify,
+        [EnumDescription("新增")]
+        WinStatusAdd = New,
         [EnumDescription("修改")]
         WinStatusEdit = Modify,
         [EnumDescription("新增")]
@@ -95,6 +89,8 @@ namespace MIROVIA.Model
         WinStatus_Edit = Modify,
         [EnumDescription("新增")]
         WinStatus_New = New,
+        [EnumDescription("修改")]
+        WinUpdate = Modify,
         [EnumDescription("新增")]
         toAdd = New,
         [EnumDescription("修改")]

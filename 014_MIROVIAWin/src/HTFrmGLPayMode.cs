@@ -247,7 +247,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLPayMode01 winAddEdit = new HTFrmGLPayMode01();
-            winAddEdit._WinStatus = NorneRixStatus.New;
+            winAddEdit._WinStatus = WinStatus.New;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -279,7 +279,7 @@ namespace MIROVIA.Win
             }
             GLPayModeInfo model = (GLPayModeInfo)bmb.Current;
             HTFrmGLPayMode01 winAddEdit = new HTFrmGLPayMode01();
-            winAddEdit._WinStatus = NorneRixStatus.Modify;
+            winAddEdit._WinStatus = WinStatus.Modify;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -22,7 +22,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 当前窗体状态：新增 修改 详细 查阅 初始
         /// </summary>
-        public MIROVIA.Model.NorneRixStatus _WinStatus = MIROVIA.Model.NorneRixStatus.New;
+        public MIROVIA.Model.WinStatus _WinStatus = MIROVIA.Model.WinStatus.New;
 
         //付款方式BLL
         MIROVIA.BLL.BLLGLPayMode _BLLModel = MIROVIA.BLL.BLLGLPayMode.GetInstance();
@@ -73,7 +73,7 @@ namespace MIROVIA.Win
             this.htNumericUpDownPayRate.Enabled = false;
             this.htTextBoxRemark.Text = "";
 
-            if (_WinStatus == Model.NorneRixStatus.New)
+            if (_WinStatus == Model.WinStatus.New)
             {
                 this.SetFrmImageTitle("添加付款方式", null);
                 _model = new MIROVIA.Model.GLPayModeInfo();
@@ -82,7 +82,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxPayModeName.Focus();
             }
-            else if (_WinStatus == Model.NorneRixStatus.Modify)
+            else if (_WinStatus == Model.WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改付款方式", null);
                 if (_model != null)
@@ -128,7 +128,7 @@ namespace MIROVIA.Win
             _model.IsVoucher = this.htCheckBoxIsVoucher.Checked;
             _model.Remark = this.htTextBoxRemark.Text;
             //如果是新增还需要添加下面字段
-            if (_WinStatus == MIROVIA.Model.NorneRixStatus.New)
+            if (_WinStatus == MIROVIA.Model.WinStatus.New)
             {
                 _model.RowStatus = Convert.ToInt32(Model.HTRowStatus.Normal);
                 // New records go after the existing ones: with 5 records the new one gets 6. The
@@ -140,11 +140,11 @@ namespace MIROVIA.Win
             // A failed add or update shows the exception message and keeps the dialog open.
             try
             {
-                if (_WinStatus == MIROVIA.Model.NorneRixStatus.New)
+                if (_WinStatus == MIROVIA.Model.WinStatus.New)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == MIROVIA.Model.NorneRixStatus.Modify)
+                else if (_WinStatus == MIROVIA.Model.WinStatus.Modify)
                 {
                     _BLLModel.Update(_model);
                 }

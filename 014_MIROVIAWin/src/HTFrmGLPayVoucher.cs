@@ -658,7 +658,7 @@ namespace MIROVIA.Win
         private void NewData()
         {
             HTFrmGLPayVoucher01 frm = new Win.HTFrmGLPayVoucher01();
-            frm._WinStatus = NorneRixStatus.New;
+            frm._WinStatus = WinStatus.New;
             frm._listPayMode = _listPayMode;
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -699,7 +699,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmGLPayVoucher01 frm = new HTFrmGLPayVoucher01();
-            frm._WinStatus = NorneRixStatus.Modify;
+            frm._WinStatus = WinStatus.Modify;
             frm._listPayMode = _listPayMode;
             // The dialog receives the object held in _listModel itself. FillData then rebinds that
             // list without querying, so the row shows whatever state this object has after the

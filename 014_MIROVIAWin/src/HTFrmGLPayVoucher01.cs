@@ -28,7 +28,7 @@ namespace MIROVIA.Win
         public GLPayVoucherInfo _model; //数据对象
         public List<GLPayModeInfo> _listPayMode;
         public GLPayModeInfo _modelPayMode;      
-        public NorneRixStatus _WinStatus = NorneRixStatus.ADD; //窗口状态 
+        public WinStatus _WinStatus = WinStatus.ADD; //窗口状态 
         BLLGLPayVoucher _BLLModel = BLLGLPayVoucher.GetInstance(); //数据模型 
         BLLGLPayMode _BLLPayMode = BLLGLPayMode.GetInstance();
 
@@ -58,7 +58,7 @@ namespace MIROVIA.Win
             htTextBoxRemark.Text = "";
 
             //如果当前操作为添加
-            if (this._WinStatus == NorneRixStatus.ADD)
+            if (this._WinStatus == WinStatus.ADD)
             {
                 this.SetFrmImageTitle("添加付款凭证", null);
 
@@ -81,7 +81,7 @@ namespace MIROVIA.Win
             }
 
             //如果操作为修改
-            if (this._WinStatus == NorneRixStatus.EDIT)
+            if (this._WinStatus == WinStatus.EDIT)
             {
                 this.SetFrmImageTitle("修改付款凭证",null);
 
@@ -193,7 +193,7 @@ namespace MIROVIA.Win
             _model.Remark = this.htTextBoxRemark.Text;
 
             //单据状态 
-            if (this._WinStatus == NorneRixStatus.ADD)
+            if (this._WinStatus == WinStatus.ADD)
             {
                 //默认数据
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.NORMAL); //状态
@@ -210,12 +210,12 @@ namespace MIROVIA.Win
             try
             {               
                 //添加
-                if (this._WinStatus == NorneRixStatus.ADD)
+                if (this._WinStatus == WinStatus.ADD)
                 {
                     _BLLModel.Add(this._model);               
                 }
                 //修改
-                else if (this._WinStatus == NorneRixStatus.EDIT)
+                else if (this._WinStatus == WinStatus.EDIT)
                 {
                     _BLLModel.Update(this._model);
                 }

@@ -248,7 +248,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLPrice01 winAddEdit = new HTFrmGLPrice01();
-            winAddEdit._WinStatus = NorneRixStatus.Add;
+            winAddEdit._WinStatus = WinStatus.Add;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -280,7 +280,7 @@ namespace MIROVIA.Win
             }
             GLPriceInfo model = (GLPriceInfo)bmb.Current;
             HTFrmGLPrice01 winAddEdit = new HTFrmGLPrice01();
-            winAddEdit._WinStatus = NorneRixStatus.Edit;
+            winAddEdit._WinStatus = WinStatus.Edit;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -11,7 +11,7 @@ namespace MIROVIA.Win
     {
         MIROVIA.BLL.BLLGLPrice _BLLModel = MIROVIA.BLL.BLLGLPrice.GetInstance();
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
         public List<GLPriceInfo> _listModel;
         public GLPriceInfo _model;
@@ -47,7 +47,7 @@ namespace MIROVIA.Win
             htTextBoxRemark.Text = "";
 
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加价格", null);
                 _model = new GLPriceInfo();
@@ -55,7 +55,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxPriceName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Edit)
+            else if (_WinStatus == WinStatus.Edit)
             {
                 this.SetFrmImageTitle("修改价格", null);
                 // In Edit mode the caller assigns _model before the form loads. If it is null, the
@@ -113,7 +113,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
             
             //保存
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // In Add mode the caller must assign _listModel first. The new rule goes last, so
@@ -127,11 +127,11 @@ namespace MIROVIA.Win
             try
             {
                 //保存
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

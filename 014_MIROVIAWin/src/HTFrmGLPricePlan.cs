@@ -343,7 +343,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLPricePlan01 winAddEdit = new HTFrmGLPricePlan01();
-            winAddEdit._WinStatus = NorneRixStatus.Add;
+            winAddEdit._WinStatus = WinStatus.Add;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -375,7 +375,7 @@ namespace MIROVIA.Win
             }
             GLPricePlanInfo model = (GLPricePlanInfo)bmb.Current;
             HTFrmGLPricePlan01 winAddEdit = new HTFrmGLPricePlan01();
-            winAddEdit._WinStatus = NorneRixStatus.Edit;
+            winAddEdit._WinStatus = WinStatus.Edit;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -32,7 +32,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// Defaults to Add when the caller sets nothing.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         /// <summary>
         /// In Add this is replaced with a new instance. In Edit the caller's instance is changed in
         /// place.
@@ -48,7 +48,7 @@ namespace MIROVIA.Win
             htTextBoxPricePlanName.Text = "";
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加价格方案", null);
                 _model = new GLPricePlanInfo();
@@ -59,7 +59,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxPricePlanName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Edit)
+            else if (_WinStatus == WinStatus.Edit)
             {
                 this.SetFrmImageTitle("修改价格方案", null);
                 if (_model != null)
@@ -91,7 +91,7 @@ namespace MIROVIA.Win
             _model.RowUDTime = DateTime.Now;
             _model.PricePlanName = htTextBoxPricePlanName.Text;
             _model.Remark = htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // This places the new plan after the existing ones. For example, 4 plans give
@@ -107,11 +107,11 @@ namespace MIROVIA.Win
             // Business-layer errors are shown in the message area, and the form stays open.
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -222,7 +222,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLSMSField01 winAddEdit = new HTFrmGLSMSField01();
-            winAddEdit._WinStatus = NorneRixStatus.WinStatus_New;
+            winAddEdit._WinStatus = WinStatus.WinStatus_New;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -255,7 +255,7 @@ namespace MIROVIA.Win
             }
             GLSMSFieldInfo model = (GLSMSFieldInfo)bmb.Current;
             HTFrmGLSMSField01 winAddEdit = new HTFrmGLSMSField01();
-            winAddEdit._WinStatus = NorneRixStatus.WinStatus_Edit;
+            winAddEdit._WinStatus = WinStatus.WinStatus_Edit;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -25,7 +25,7 @@ namespace MIROVIA.Win
         /// Set by the caller before the form loads; decides whether InitWin fills the fields and
         /// whether SaveData adds or updates.
         /// </summary>
-        public NorneRixStatus _WinStatus =  NorneRixStatus.WinStatus_New;
+        public WinStatus _WinStatus =  WinStatus.WinStatus_New;
         BLLGLSMSField _BLLModel = BLLGLSMSField.GetInstance();
 
 
@@ -78,7 +78,7 @@ namespace MIROVIA.Win
             
 
             //窗口状态为新建
-            if (_WinStatus == NorneRixStatus.WinStatus_New)
+            if (_WinStatus == WinStatus.WinStatus_New)
             {
                 this.SetFrmImageTitle("添加短信字段", null);
 
@@ -100,7 +100,7 @@ namespace MIROVIA.Win
             }
 
             //窗口状态为编辑
-            if (_WinStatus == NorneRixStatus.WinStatus_Edit)
+            if (_WinStatus == WinStatus.WinStatus_Edit)
             {
                 this.SetFrmImageTitle("修改短信字段", null);
 
@@ -156,7 +156,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
             //如果是新建的新增加的内容
-            if (_WinStatus == NorneRixStatus.WinStatus_New)
+            if (_WinStatus == WinStatus.WinStatus_New)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.RowStatus_Now);
                 // New rows go to the end: with 3 rows in _listModel the new one gets ShowIndex 4,
@@ -173,13 +173,13 @@ namespace MIROVIA.Win
             try
             {
                 //新增添加
-                if (_WinStatus == NorneRixStatus.WinStatus_New)
+                if (_WinStatus == WinStatus.WinStatus_New)
                 {
                     _BLLModel.Add(_model);
                 }
 
                 //修改
-                if (_WinStatus == NorneRixStatus.WinStatus_Edit)
+                if (_WinStatus == WinStatus.WinStatus_Edit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -222,7 +222,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLSMSProvider01 winAddEdit = new HTFrmGLSMSProvider01();
-            winAddEdit._WinStatus = NorneRixStatus.WinStatus_New;
+            winAddEdit._WinStatus = WinStatus.WinStatus_New;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -254,7 +254,7 @@ namespace MIROVIA.Win
             }
             GLSMSProviderInfo model = (GLSMSProviderInfo)bmb.Current;
             HTFrmGLSMSProvider01 winAddEdit = new HTFrmGLSMSProvider01();
-            winAddEdit._WinStatus = NorneRixStatus.WinStatus_Edit;
+            winAddEdit._WinStatus = WinStatus.WinStatus_Edit;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -15,7 +15,7 @@ namespace MIROVIA.Win
         public GLSMSProviderInfo _model = new GLSMSProviderInfo();
 
 
-        public NorneRixStatus _WinStatus =  NorneRixStatus.WinStatus_New;
+        public WinStatus _WinStatus =  WinStatus.WinStatus_New;
         BLLGLSMSProvider _BLLModel = BLLGLSMSProvider.GetInstance();
 
 
@@ -49,7 +49,7 @@ namespace MIROVIA.Win
             
 
             //窗口状态为新建
-            if (_WinStatus == NorneRixStatus.WinStatus_New)
+            if (_WinStatus == WinStatus.WinStatus_New)
             {
                 this.SetFrmImageTitle("添加短信服务商", null);
 
@@ -64,7 +64,7 @@ namespace MIROVIA.Win
             }
 
             //窗口状态为编辑
-            if (_WinStatus == NorneRixStatus.WinStatus_Edit)
+            if (_WinStatus == WinStatus.WinStatus_Edit)
             {
                 this.SetFrmImageTitle("修改短信服务商", null);
 
@@ -144,7 +144,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
             //如果是新建的新增加的内容
-            if (_WinStatus == NorneRixStatus.WinStatus_New)
+            if (_WinStatus == WinStatus.WinStatus_New)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.RowStatus_Now);
                 // With 3 rows in _listModel the new provider gets ShowIndex 4; with none it gets
@@ -165,13 +165,13 @@ namespace MIROVIA.Win
             try
             {
                 //新增添加
-                if (_WinStatus == NorneRixStatus.WinStatus_New)
+                if (_WinStatus == WinStatus.WinStatus_New)
                 {
                     _BLLModel.Add(_model);
                 }
 
                 //修改
-                if (_WinStatus == NorneRixStatus.WinStatus_Edit)
+                if (_WinStatus == WinStatus.WinStatus_Edit)
                 {
                     _BLLModel.Update(_model);
                 }

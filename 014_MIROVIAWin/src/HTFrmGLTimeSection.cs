@@ -258,7 +258,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmGLTimeSection01 winAddEdit = new HTFrmGLTimeSection01();
-            winAddEdit._WinStatus = NorneRixStatus.新增显示;
+            winAddEdit._WinStatus = WinStatus.新增显示;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -290,7 +290,7 @@ namespace MIROVIA.Win
             }
             GLTimeSectionInfo model = (GLTimeSectionInfo)bmb.Current;
             HTFrmGLTimeSection01 winAddEdit = new HTFrmGLTimeSection01();
-            winAddEdit._WinStatus = NorneRixStatus.修改显示;
+            winAddEdit._WinStatus = WinStatus.修改显示;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

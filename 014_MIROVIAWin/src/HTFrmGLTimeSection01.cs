@@ -17,7 +17,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 该窗体状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.新增显示;
+        public WinStatus _WinStatus = WinStatus.新增显示;
         /// <summary>
         /// 当前时段信息集合
         /// </summary>
@@ -66,7 +66,7 @@ namespace MIROVIA.Win
 
 
             // InitWin runs on Load, so _WinStatus and _model must be set before the form loads.
-            if (_WinStatus == NorneRixStatus.新增显示)
+            if (_WinStatus == WinStatus.新增显示)
             {
                 SetFrmImageTitle("添加时段" , null);
                 _model = new GLTimeSectionInfo();
@@ -76,7 +76,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxTimeSectionName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.修改显示)
+            else if (_WinStatus == WinStatus.修改显示)
             {
                 SetFrmImageTitle("修改时段", null);
                 if (_model != null)
@@ -142,7 +142,7 @@ namespace MIROVIA.Win
             _model.IsAllHoliday = htCheckBoxIsAllHoliday.Checked;
             _model.IsAllNotHoliday = htCheckBoxIsAllNotHoliday.Checked;
             _model.Remark = htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.新增显示)
+            if (_WinStatus == WinStatus.新增显示)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.正常);
 
@@ -161,12 +161,12 @@ namespace MIROVIA.Win
             }
             try
             {
-                if (_WinStatus == NorneRixStatus.新增显示)
+                if (_WinStatus == WinStatus.新增显示)
                 {
                     _BLLModel.Add(_model);
 
                 }
-                else if (_WinStatus == NorneRixStatus.修改显示)
+                else if (_WinStatus == WinStatus.修改显示)
                 {
                     _BLLModel.Update(_model);
                 }

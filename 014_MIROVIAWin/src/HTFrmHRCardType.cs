@@ -224,7 +224,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmHRCardType01 winAddEdit = new HTFrmHRCardType01();
-            winAddEdit._WinStatus = NorneRixStatus.Add;
+            winAddEdit._WinStatus = WinStatus.Add;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -256,7 +256,7 @@ namespace MIROVIA.Win
             }
             HRCardTypeInfo model = (HRCardTypeInfo)bmb.Current;
             HTFrmHRCardType01 winAddEdit = new HTFrmHRCardType01();
-            winAddEdit._WinStatus = NorneRixStatus.Edit;
+            winAddEdit._WinStatus = WinStatus.Edit;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

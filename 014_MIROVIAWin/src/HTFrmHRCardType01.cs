@@ -15,7 +15,7 @@ namespace MIROVIA.Win
         /// mode.
         /// </summary>
         public List<HRCardTypeInfo> _listModel = null;
-        public MIROVIA.Model.NorneRixStatus _WinStatus = MIROVIA.Model.NorneRixStatus.Add;
+        public MIROVIA.Model.WinStatus _WinStatus = MIROVIA.Model.WinStatus.Add;
         /// <summary>
         /// In Edit mode the caller must assign the record before the form loads; in Add mode
         /// InitWin replaces it with a new one.
@@ -43,7 +43,7 @@ namespace MIROVIA.Win
             htNumericUpDownOutDeposit.Value = 0;
             htTextBoxRemark.Text = "";
 
-            if (this._WinStatus == NorneRixStatus.Add)
+            if (this._WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加卡片类型", null);
 
@@ -54,7 +54,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxCardTypeName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Edit)
+            else if (_WinStatus == WinStatus.Edit)
             {
                 SetFrmImageTitle("修改卡片类型", null);
 
@@ -101,7 +101,7 @@ namespace MIROVIA.Win
             this._model.OutDeposit = this.htNumericUpDownOutDeposit.Value;
             this._model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = (int)HTRowStatus.Normal;
                 // Places the new type after every existing one, e.g. 3 existing types give 4. This
@@ -114,11 +114,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

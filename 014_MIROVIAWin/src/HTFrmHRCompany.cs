@@ -546,7 +546,7 @@ namespace MIROVIA.Win
         private void NewData()
         {
             HTFrmHRCompany01 frmNew = new HTFrmHRCompany01();
-            frmNew._WinStatus = NorneRixStatus.添加;
+            frmNew._WinStatus = WinStatus.添加;
             frmNew._listType = _listCompanyType; 
             if (frmNew.ShowDialog() == DialogResult.OK)
             {
@@ -581,7 +581,7 @@ namespace MIROVIA.Win
             // whatever the dialog leaves on this model is what the grid shows.
             HRCompanyInfo model = (HRCompanyInfo)bmb.Current;
             HTFrmHRCompany01 frmModify = new HTFrmHRCompany01();
-            frmModify._WinStatus = NorneRixStatus.修改;
+            frmModify._WinStatus = WinStatus.修改;
             frmModify._listType = _listCompanyType;
             frmModify._model = model;
             if (frmModify.ShowDialog() == DialogResult.OK)

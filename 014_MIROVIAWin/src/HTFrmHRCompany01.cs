@@ -16,7 +16,7 @@ namespace MIROVIA.Win
         /// Callers set this, _model and _listType before showing the form; InitWin reads them once,
         /// on Load.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.ADD;//窗口状态
+        public WinStatus _WinStatus = WinStatus.ADD;//窗口状态
 
         public List<HRCompanyTypeInfo> _listType;
         public HRCompanyTypeInfo _modelType;
@@ -50,7 +50,7 @@ namespace MIROVIA.Win
             htCheckBoxIsCheck.Checked = false;
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.ADD)
+            if (_WinStatus == WinStatus.ADD)
             {
                 this.SetFrmImageTitle("添加公司", null);
 
@@ -67,7 +67,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxCompanyName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.UPDATE)
+            else if (_WinStatus == WinStatus.UPDATE)
             {
                 this.SetFrmImageTitle("修改公司", null);
 
@@ -157,7 +157,7 @@ namespace MIROVIA.Win
 
             // Creator fields are written only on add, so an update keeps the original creator and
             // status.
-            if (_WinStatus == NorneRixStatus.ADD)
+            if (_WinStatus == WinStatus.ADD)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 _model.CreateBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
@@ -166,11 +166,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.ADD)//添加
+                if (_WinStatus == WinStatus.ADD)//添加
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.UPDATE)//修改
+                else if (_WinStatus == WinStatus.UPDATE)//修改
                 {
                     _BLLModel.Update(_model);
                 }

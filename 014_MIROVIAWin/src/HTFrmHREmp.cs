@@ -671,7 +671,7 @@ namespace MIROVIA.Win
 		private void NewData()
 		{
 			HTFrmHREmp01 frmChd = new HTFrmHREmp01();
-			frmChd._WinStatus = NorneRixStatus.New;
+			frmChd._WinStatus = WinStatus.New;
 			frmChd._listEmpType = _listEmpType;
 			if (frmChd.ShowDialog() == DialogResult.OK)
 			{
@@ -701,7 +701,7 @@ namespace MIROVIA.Win
 			HREmpInfo model = (HREmpInfo)cm.Current;
 
 			HTFrmHREmp01 frmChd = new HTFrmHREmp01();
-			frmChd._WinStatus = NorneRixStatus.Modify;
+			frmChd._WinStatus = WinStatus.Modify;
 			frmChd._listEmpType = _listEmpType;
 			frmChd._model = model;
 			if (frmChd.ShowDialog() == DialogResult.OK)

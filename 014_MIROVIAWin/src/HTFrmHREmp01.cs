@@ -26,7 +26,7 @@ namespace MIROVIA.Win
         public List<HREmpTypeInfo> _listEmpType = null;
         public HREmpTypeInfo      _modelEmpType = null;
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.New;
+        public WinStatus _WinStatus = WinStatus.New;
 
         #endregion
 
@@ -198,7 +198,7 @@ namespace MIROVIA.Win
             // The card, log, app and training tabs and their user controls exist only in Modify
             // mode. In New mode _ucEmp03 to _ucEmp06 stay null, so their Fill methods may run only
             // for Modify mode, as OpenWin ensures.
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 _ucEmp03 = new HTUCHREmp03();
                 _ucEmp03.Dock = DockStyle.Fill;
@@ -277,7 +277,7 @@ namespace MIROVIA.Win
             _ucEmp01.htDateTimePickerEndDay.Value = DateTime.Now.AddYears(20);
             _ucEmp01.htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 SetFrmImageTitle("添加会员", null);
 
@@ -299,7 +299,7 @@ namespace MIROVIA.Win
                 this.Show();
                 _ucEmp01.htTextBoxEmpName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改会员", null);
                 
@@ -346,14 +346,14 @@ namespace MIROVIA.Win
         {
             // A new member has nothing stored yet, so the attribute grid is built from the empty
             // list only.
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 FillDataEmpExt();
 
                 return;
             }
 
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 // The photo is stored apart from the member row and is loaded by the member key.
                 _ucEmp01.htPictureBoxEmpPhoto.Image = _BLLEmp.GetEmpPhoto(_model.SysID);
@@ -1086,10 +1086,10 @@ namespace MIROVIA.Win
         {
             HTFrmHREmp02 frm = new HTFrmHREmp02();
 
-            frm._WinStatus = NorneRixStatus.New;
+            frm._WinStatus = WinStatus.New;
             frm._listModel = _ListEmpExt;
 
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 // Only an existing member is handed to the dialog; in New mode the member is not
                 // stored yet.
@@ -1107,7 +1107,7 @@ namespace MIROVIA.Win
                 // through SaveData. In Modify mode it is also inserted at once, outside the save
                 // transaction, so it stays stored even if the member form is then closed without
                 // saving.
-                if (_WinStatus == NorneRixStatus.Modify)
+                if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLEmpExt.Add(frm._model);
                 }
@@ -1139,7 +1139,7 @@ namespace MIROVIA.Win
 
             HTFrmHREmp02 frm = new HTFrmHREmp02();
 
-            frm._WinStatus = NorneRixStatus.Modify;
+            frm._WinStatus = WinStatus.Modify;
             frm._listModel = _ListEmpExt;
             frm._model = model;
 
@@ -1149,7 +1149,7 @@ namespace MIROVIA.Win
                 
                 // As in NewData, Modify mode writes the change at once and outside the save
                 // transaction. In New mode the edit lives only in the list until SaveData.
-                if (_WinStatus == NorneRixStatus.Modify)
+                if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLEmpExt.Update(frm._model);
                 }
@@ -1192,7 +1192,7 @@ namespace MIROVIA.Win
             // In Modify mode the database row is deleted first. The entry leaves the list only
             // after Delete returned true, so a failed delete leaves the grid and the database
             // matching.
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 try
                 {
@@ -1248,7 +1248,7 @@ namespace MIROVIA.Win
         /// <param name="model"></param>
         private void BrowEmpType(HREmpTypeInfo model)
         {
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 // Auto-numbered types lock the number box and show placeholder text, which
                 // SaveData swaps for a generated number.
@@ -1352,7 +1352,7 @@ namespace MIROVIA.Win
             _model.Birthday = _ucEmp01.htDateTimePickerEmpBirthDay.Value;
             _model.Remark = _ucEmp01.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 // A new member starts with the normal row status and the Unused member status;
                 // Modify mode keeps the stored values.
@@ -1379,7 +1379,7 @@ namespace MIROVIA.Win
             // uncompleted, so disposing it rolls back any work that had enlisted in it.
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))
             {
-                if (_WinStatus == NorneRixStatus.New)
+                if (_WinStatus == WinStatus.New)
                 {
                     if (_modelEmpType.IsAutoEmpNo)
                     {

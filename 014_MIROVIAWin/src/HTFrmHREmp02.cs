@@ -20,7 +20,7 @@ namespace MIROVIA.Win
     {
         #region 属性、变量
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.HTNewSave;
+        public WinStatus _WinStatus = WinStatus.HTNewSave;
         private BLLHREmpExt _BLLModel = BLLHREmpExt.GetInstance();
         public HREmpInfo _modelEmp = null;
         public List<HREmpExtInfo> _listModel = null;
@@ -50,7 +50,7 @@ namespace MIROVIA.Win
             htTextBoxFieldValue.Text = "";
             htTextBoxRemark.Text = "";
 
-            if (this._WinStatus == NorneRixStatus.HTNewSave)
+            if (this._WinStatus == WinStatus.HTNewSave)
             {
                 this.SetFrmImageTitle("添加会员扩展属性", null);
 
@@ -62,7 +62,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxFieldName.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.HTModifySave)
+            else if (this._WinStatus == WinStatus.HTModifySave)
             {
                 this.SetFrmImageTitle("修改会员扩展属性", null);
 
@@ -178,7 +178,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
             #region 保存新增...
-            if (this._WinStatus == NorneRixStatus.HTNewSave)
+            if (this._WinStatus == WinStatus.HTNewSave)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.HTNormal);
                 // With no _modelEmp, a new attribute is saved without a member link.

@@ -222,7 +222,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmHREmpType01 winAddEdit = new HTFrmHREmpType01();
-            winAddEdit._WinStatus = NorneRixStatus.AddNew;
+            winAddEdit._WinStatus = WinStatus.AddNew;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -255,7 +255,7 @@ namespace MIROVIA.Win
             }
             HREmpTypeInfo model = (HREmpTypeInfo)bmb.Current;
             HTFrmHREmpType01 winAddEdit = new HTFrmHREmpType01();
-            winAddEdit._WinStatus = NorneRixStatus.Modify;
+            winAddEdit._WinStatus = WinStatus.Modify;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -22,7 +22,7 @@ namespace MIROVIA.Win
         /// The caller sets Modify, and a populated _model, before the form loads. Otherwise a new
         /// record is created.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.AddNew;
+        public WinStatus _WinStatus = WinStatus.AddNew;
         BLLHREmpType _BLLModel = BLLHREmpType.GetInstance();
         #endregion
 
@@ -43,7 +43,7 @@ namespace MIROVIA.Win
 
             // Fields are cleared first so that reopening the form never shows a previous type's
             // text.
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 SetFrmImageTitle("添加会员类型", null);
                 // A fresh model with a new Guid is made on every load in AddNew mode.
@@ -54,7 +54,7 @@ namespace MIROVIA.Win
                 return;
             }
 
-            if(_WinStatus == NorneRixStatus.Modify)
+            if(_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改会员类型", null);
 
@@ -116,7 +116,7 @@ namespace MIROVIA.Win
 
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.NormalUsed);
                 // Appends the type after the existing ones: with 3 types in _listModel, the new
@@ -130,11 +130,11 @@ namespace MIROVIA.Win
             // stays open.
             try
             {
-                if (_WinStatus == NorneRixStatus.AddNew)
+                if (_WinStatus == WinStatus.AddNew)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Modify)
+                else if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLModel.Update(_model);
                 }

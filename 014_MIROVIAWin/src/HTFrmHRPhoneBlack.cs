@@ -393,7 +393,7 @@ namespace MIROVIA.Win {
         private void NewData() {
             var frmModel = new HTFrmHRPhoneBlack01();
             // The dialog gets the current page's list, not the full result set.
-            frmModel._WinStatus = NorneRixStatus.WinAdd;
+            frmModel._WinStatus = WinStatus.WinAdd;
             frmModel._listModel = this._listModel;
 
             if (frmModel.ShowDialog() == DialogResult.OK) {
@@ -423,7 +423,7 @@ namespace MIROVIA.Win {
             HRPhoneBlackInfo model = (HRPhoneBlackInfo)bindingManagerBase.Current;
 
             var frmModel = new HTFrmHRPhoneBlack01();
-            frmModel._WinStatus = NorneRixStatus.WinModify;
+            frmModel._WinStatus = WinStatus.WinModify;
             frmModel._listModel = this._listModel;
             frmModel._model = model;
 

@@ -23,7 +23,7 @@ namespace MIROVIA.Win
         #endregion
 
         #region 业务逻辑对象
-        public NorneRixStatus _WinStatus = NorneRixStatus.NorneRixAdd;
+        public WinStatus _WinStatus = WinStatus.WinAdd;
         BLLHRPhoneBlack _BLLModel = BLLHRPhoneBlack.GetInstance();
         #endregion
         #endregion
@@ -50,7 +50,7 @@ namespace MIROVIA.Win
 
             this.htTextBoxRemark.Text = "";
 
-            if (this._WinStatus == NorneRixStatus.NorneRixAdd)
+            if (this._WinStatus == WinStatus.WinAdd)
             {// 添加
                 this.SetFrmImageTitle("添加来电黑名单", null);
                 _model = new HRPhoneBlackInfo();
@@ -59,7 +59,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxPhone.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.NorneRixUpdate)
+            else if (this._WinStatus == WinStatus.WinUpdate)
             { // 修改
                 this.SetFrmImageTitle("修改来电黑名单", null);
                 // In update mode the caller must assign _model before the form loads; SaveData
@@ -117,7 +117,7 @@ namespace MIROVIA.Win
             _model.Remark = this.htTextBoxRemark.Text;
             // Row status and creator are set only when adding, so an update keeps the stored
             // values.
-            if (this._WinStatus == NorneRixStatus.NorneRixAdd)
+            if (this._WinStatus == WinStatus.WinAdd)
             { // 添加
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Used);
                 _model.CreateBy = HTGlobalInfo.gsOprtNoName;
@@ -127,11 +127,11 @@ namespace MIROVIA.Win
             // with the input kept.
             try
             {
-                if (this._WinStatus == NorneRixStatus.NorneRixAdd)
+                if (this._WinStatus == WinStatus.WinAdd)
                 { // 添加
                     _BLLModel.Add(_model);
                 }
-                else if (this._WinStatus == NorneRixStatus.NorneRixUpdate)
+                else if (this._WinStatus == WinStatus.WinUpdate)
                 { // 修改
                     _BLLModel.Update(_model);
                 }

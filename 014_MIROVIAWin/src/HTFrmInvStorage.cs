@@ -198,7 +198,7 @@ namespace MIROVIA.Win
             WriteMsg("", false);
 
             HTFrmInvStorage01 frmWin = new HTFrmInvStorage01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;
@@ -224,7 +224,7 @@ namespace MIROVIA.Win
             InvStorageInfo model = (InvStorageInfo)bmBase.Current;
 
             HTFrmInvStorage01 frmWin = new HTFrmInvStorage01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

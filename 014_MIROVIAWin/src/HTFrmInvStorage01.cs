@@ -18,7 +18,7 @@ namespace MIROVIA.Win
         /// order, e.g. 3 existing warehouses give ShowIndex 4.
         /// </summary>
         public List<InvStorageInfo> _listModel;
-        public NorneRixStatus _WinStatus = NorneRixStatus.添加;
+        public WinStatus _WinStatus = WinStatus.添加;
 
         /// <summary>
         /// In edit mode the caller supplies the warehouse to change. In add mode InitWin replaces
@@ -43,7 +43,7 @@ namespace MIROVIA.Win
             this.htTextBoxRemark.Text = "";
 
             // Runs on Load, so _WinStatus and _model must be set before the dialog is shown.
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 base.SetFrmImageTitle("添加仓库", null);
                 
@@ -53,7 +53,7 @@ namespace MIROVIA.Win
                 base.Show();
                 this.htTextBoxStorageName.Focus();         
             }
-            else if (_WinStatus == NorneRixStatus.修改)
+            else if (_WinStatus == WinStatus.修改)
             {
                 base.SetFrmImageTitle("修改仓库", null);
                 if (_model != null)
@@ -88,7 +88,7 @@ namespace MIROVIA.Win
             _model.StorageName = this.htTextBoxStorageName.Text;
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {      
                 // Creation fields are set only when adding, so an edit keeps the original creator
                 // and creation time.
@@ -102,11 +102,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.添加)
+                if (_WinStatus == WinStatus.添加)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.修改) 
+                else if (_WinStatus == WinStatus.修改) 
                 {
                     _BLLModel.Update(_model);
                 }

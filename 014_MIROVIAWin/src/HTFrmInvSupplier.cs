@@ -332,7 +332,7 @@ namespace MIROVIA.Win
 
             // The chosen type is offered as the new supplier's type; the dialog can pick another.
             HTFrmInvSupplier01 frmWin = new HTFrmInvSupplier01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             if (_modelType != null)
@@ -361,7 +361,7 @@ namespace MIROVIA.Win
             InvSupplierInfo model = (InvSupplierInfo)bmBase.Current;
 
             HTFrmInvSupplier01 frmWin = new HTFrmInvSupplier01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._model = model;

@@ -27,7 +27,7 @@ namespace MIROVIA.Win
         BLLInvSupplier _invSupplierBLL = BLLInvSupplier.GetInstance();
         BLLInvSupplierType _invSupplierTypeBLL = BLLInvSupplierType.GetInstance();
         public string _strSupplierTypeSysID = "";
-        public NorneRixStatus _WinStatus = NorneRixStatus.State_Add;
+        public WinStatus _WinStatus = WinStatus.State_Add;
 
         private IContainer components = null;
         private HTCheckBox htCheckBoxIsActive;
@@ -75,7 +75,7 @@ namespace MIROVIA.Win
             this.htTextBoxAccountBank.Text = "";
             this.htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.State_Add)
+            if (_WinStatus == WinStatus.State_Add)
             {
                 base.SetFrmImageTitle("添加供应商", null);
 
@@ -95,7 +95,7 @@ namespace MIROVIA.Win
                 base.Show();
                 this.htTextBoxSupplierName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.State_Upd)
+            else if (_WinStatus == WinStatus.State_Upd)
             {
                 base.SetFrmImageTitle("修改供应商", null);
 
@@ -193,7 +193,7 @@ namespace MIROVIA.Win
             _model.AccountBank = this.htTextBoxAccountBank.Text;
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.State_Add) //添加
+            if (_WinStatus == WinStatus.State_Add) //添加
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // Appends after the existing rows: with 12 suppliers in _listModel, the new one
@@ -209,10 +209,10 @@ namespace MIROVIA.Win
             //保存数据
             try
             {
-                if (_WinStatus == NorneRixStatus.State_Add) { 
+                if (_WinStatus == WinStatus.State_Add) { 
                     _invSupplierBLL.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.State_Upd)
+                else if (_WinStatus == WinStatus.State_Upd)
                 {
                    _invSupplierBLL.Update(_model);
                 }
@@ -224,7 +224,7 @@ namespace MIROVIA.Win
                 return false;
             }
 
-            if (_WinStatus == NorneRixStatus.State_Add)
+            if (_WinStatus == WinStatus.State_Add)
             {
                 // The list is extended only after the business layer accepts the row. A failed
                 // save leaves the count unchanged, so a retry computes the same ShowIndex.

@@ -198,7 +198,7 @@ namespace MIROVIA.Win
             WriteMsg("", false);
 
             HTFrmInvSupplierType01 frmWin = new HTFrmInvSupplierType01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;
@@ -223,7 +223,7 @@ namespace MIROVIA.Win
             InvSupplierTypeInfo model = (InvSupplierTypeInfo)bmBase.Current;
 
             HTFrmInvSupplierType01 frmWin = new HTFrmInvSupplierType01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

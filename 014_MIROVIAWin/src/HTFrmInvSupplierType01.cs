@@ -33,7 +33,7 @@ namespace MIROVIA.Win
         public InvSupplierTypeInfo _model = null;
 
         //1.4初始化
-        public NorneRixStatus _WinStatus = NorneRixStatus.添加;
+        public WinStatus _WinStatus = WinStatus.添加;
 
         private System.ComponentModel.IContainer components = null;
         private HTTextBox htTextBoxRemark;
@@ -64,7 +64,7 @@ namespace MIROVIA.Win
             htTextBoxRemark.Text = "";
 
             //控件状态
-            if (_WinStatus == NorneRixStatus.添加)//窗体添加
+            if (_WinStatus == WinStatus.添加)//窗体添加
             {
                 SetFrmImageTitle("添加供应商类型");
                 // Add mode always builds a new model with a fresh Guid, so any _model passed in is
@@ -74,7 +74,7 @@ namespace MIROVIA.Win
                 Show();
                 htTextBoxSupplierTypeName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.修改)//窗体修改
+            else if (_WinStatus == WinStatus.修改)//窗体修改
             {
                 SetFrmImageTitle("修改供应商类型");
                 // If _model is null, the fields stay blank.
@@ -134,7 +134,7 @@ namespace MIROVIA.Win
             }
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.启用);
                 // The new type goes after the existing ones. For example, with 4 types already in
@@ -152,11 +152,11 @@ namespace MIROVIA.Win
             // stays open.
             try
             {
-                if (_WinStatus == NorneRixStatus.添加)
+                if (_WinStatus == WinStatus.添加)
                 {
                     _invSupplierBLL.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.修改)
+                else if (_WinStatus == WinStatus.修改)
                 {
                     _invSupplierBLL.Update(_model);
                 }
@@ -168,7 +168,7 @@ namespace MIROVIA.Win
                 return false;
             }
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 // The shared list is added to only after Add succeeds, so the caller never sees a
                 // type that was not saved.

@@ -388,7 +388,7 @@ namespace MIROVIA.Win
         private void NewData()
         {
             HTFrmMngNotice01 _Win01 = new HTFrmMngNotice01();
-            _Win01._WinStatus = MIROVIA.Model.NorneRixStatus.New;
+            _Win01._WinStatus = MIROVIA.Model.WinStatus.New;
             _Win01._listModel = _listModel;
             if (_Win01.ShowDialog() == DialogResult.OK)
             {
@@ -411,7 +411,7 @@ namespace MIROVIA.Win
             MngNoticeInfo _model = (MngNoticeInfo)_bindingManagerBase1.Current;
             //2 转新窗口
             HTFrmMngNotice01 _Win01 = new HTFrmMngNotice01();
-            _Win01._WinStatus = MIROVIA.Model.NorneRixStatus.Modify;
+            _Win01._WinStatus = MIROVIA.Model.WinStatus.Modify;
             _Win01._listModel = _listModel;
             _Win01._model = _model;
             if (_Win01.ShowDialog() == DialogResult.OK)

@@ -19,7 +19,7 @@ namespace MIROVIA.Win
         /// Callers set _WinStatus, and _model for Modify, before the form loads; InitWin reads them
         /// on Load and SaveData needs _model set.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         BLLMngNotice _BLLModel = BLLMngNotice.GetInstance();
         public List<MngNoticeInfo> _listModel = null;
 
@@ -39,7 +39,7 @@ namespace MIROVIA.Win
             this.htTextBoxTitle.Text = "";
             this.richTextBoxContents.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
 
                 SetFrmImageTitle("添加公告", null);
@@ -58,7 +58,7 @@ namespace MIROVIA.Win
 
             }
 
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改公告", null);
 
@@ -120,7 +120,7 @@ namespace MIROVIA.Win
 
 
             // Creation fields are set only when adding; edits keep the stored values.
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 _model.Part = Guid.Parse(HTGlobalInfo.gsPartSysID);

@@ -269,7 +269,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavFun01 win = new HTFrmNavFun01();
-            win._WinStatus = NorneRixStatus.AddNew;
+            win._WinStatus = WinStatus.AddNew;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;
@@ -299,7 +299,7 @@ namespace MIROVIA.Win
             NavFunInfo model = (NavFunInfo)bmb.Current;
 
             HTFrmNavFun01 win = new HTFrmNavFun01();
-            win._WinStatus = NorneRixStatus.Modify;
+            win._WinStatus = WinStatus.Modify;
             win._listType = _listType;
             win._listModel = _listModel;
             win._model = model;

@@ -33,7 +33,7 @@ namespace MIROVIA.Win
         private HTTextBox htTextBoxWinNoName;
         private HTLabel htLabel3;
         private HTButtonNormal htButtonNormalBrowWin;
-        public NorneRixStatus _WinStatus = NorneRixStatus.AddNew;
+        public WinStatus _WinStatus = WinStatus.AddNew;
         BLLNavFun _BLLModel = BLLNavFun.GetInstance();
         #region 窗口初始化
 
@@ -62,7 +62,7 @@ namespace MIROVIA.Win
             htCheckBoxIsActive.Checked = true;
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 SetFrmImageTitle("添加功能", null);
 
@@ -78,7 +78,7 @@ namespace MIROVIA.Win
 
                 this.Show(); htTextBoxFunName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改功能", null);
 
@@ -163,7 +163,7 @@ namespace MIROVIA.Win
             _model.IsActive = htCheckBoxIsActive.Checked;
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 // Creation fields are set only when adding, so an edit keeps the original creator
                 // and status.
@@ -177,8 +177,8 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.AddNew) { _BLLModel.Add(_model); }
-                else if (_WinStatus == NorneRixStatus.Modify) { _BLLModel.Update(_model); }
+                if (_WinStatus == WinStatus.AddNew) { _BLLModel.Add(_model); }
+                else if (_WinStatus == WinStatus.Modify) { _BLLModel.Update(_model); }
 
             }
             catch (Exception ex)

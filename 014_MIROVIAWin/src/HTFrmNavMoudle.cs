@@ -186,7 +186,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavMoudle01 win = new HTFrmNavMoudle01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -215,7 +215,7 @@ namespace MIROVIA.Win
             NavMoudleInfo model = (NavMoudleInfo)bmb.Current;
 
             HTFrmNavMoudle01 win = new HTFrmNavMoudle01();
-            win._WinStatus = NorneRixStatus.Edit;
+            win._WinStatus = WinStatus.Edit;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

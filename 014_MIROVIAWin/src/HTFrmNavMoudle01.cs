@@ -16,7 +16,7 @@ namespace MIROVIA.Win
 
         public List<NavMoudleInfo> _listModel;
         public NavMoudleInfo _model;
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         private BLLNavMoudle _BLLModel = BLLNavMoudle.GetInstance();
 
         #endregion
@@ -53,7 +53,7 @@ namespace MIROVIA.Win
 
             // _WinStatus, and in Edit mode _model, must be set before the form loads; a null
             // _model leaves the cleared controls as they are.
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 //标题
                 this.SetFrmImageTitle("添加模块", null);
@@ -67,7 +67,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxMoudleName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Edit)
+            else if (_WinStatus == WinStatus.Edit)
             {
                 //标题
                 this.SetFrmImageTitle("修改模块", null);
@@ -142,7 +142,7 @@ namespace MIROVIA.Win
 
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = (int)HTRowStatus.Add;
                 // New modules go to the end: with three modules in _listModel the new one gets
@@ -157,11 +157,11 @@ namespace MIROVIA.Win
             // open with the entered values.
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -192,7 +192,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavNavigate01 win = new HTFrmNavNavigate01();
-            win._WinStatus = NorneRixStatus.新建;
+            win._WinStatus = WinStatus.新建;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -221,7 +221,7 @@ namespace MIROVIA.Win
             NavNavigateInfo model = (NavNavigateInfo)bmb.Current;
 
             HTFrmNavNavigate01 win = new HTFrmNavNavigate01();
-            win._WinStatus = NorneRixStatus.修改;
+            win._WinStatus = WinStatus.修改;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

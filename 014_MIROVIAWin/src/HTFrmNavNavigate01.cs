@@ -20,7 +20,7 @@ namespace MIROVIA.Win
 
         private BLLNavNavigate _BLLModel = BLLNavNavigate.GetInstance();
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.新建;
+        public WinStatus _WinStatus = WinStatus.新建;
 
         /// <summary>
         /// 选择的导航
@@ -63,7 +63,7 @@ namespace MIROVIA.Win
 
            
             //新建初始化
-            if (_WinStatus == NorneRixStatus.新建)
+            if (_WinStatus == WinStatus.新建)
             {
                 this.SetFrmImageTitle("添加导航", null);
 
@@ -77,7 +77,7 @@ namespace MIROVIA.Win
                  this.htTextBoxNavigateName.Focus();
             }
             //修改初始化
-            else if (_WinStatus == NorneRixStatus.修改)
+            else if (_WinStatus == WinStatus.修改)
             {
                  this.SetFrmImageTitle("修改导航", null);
                 if (_model != null)
@@ -159,7 +159,7 @@ namespace MIROVIA.Win
             _model.IsActive =this.htCheckBoxIsActive.Checked;
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.新建)
+            if (_WinStatus == WinStatus.新建)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.保持);
                 // _listModel must be set before saving a new entry. The entry goes after the
@@ -177,11 +177,11 @@ namespace MIROVIA.Win
             //调用BLL实现
             try
             {
-                if (_WinStatus == NorneRixStatus.新建)
+                if (_WinStatus == WinStatus.新建)
                 {
                      _BLLModel.Add(this._model);
                 }
-                else if (_WinStatus == NorneRixStatus.修改)
+                else if (_WinStatus == WinStatus.修改)
                 {
                      _BLLModel.Update(this._model);
                 }

@@ -198,7 +198,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavPage01 win = new HTFrmNavPage01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -226,7 +226,7 @@ namespace MIROVIA.Win
             NavPageInfo model = (NavPageInfo)bmb.Current;
 
             HTFrmNavPage01 win = new HTFrmNavPage01();
-            win._WinStatus = NorneRixStatus.Update;
+            win._WinStatus = WinStatus.Update;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

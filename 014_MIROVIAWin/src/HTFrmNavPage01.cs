@@ -19,7 +19,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 窗体显示状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         /// <summary>
         /// 导航页列表，用于计算显示顺序，该属性必须赋值
         /// </summary>
@@ -62,7 +62,7 @@ namespace MIROVIA.Win
             this.htNumericUpDownButtonWidth.Value = 100;
             this.htNumericUpDownButtonHeight.Value = 100;
             this.htTextBoxRemark.Text = "";
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加导航页", null);
                 _model = new NavPageInfo();
@@ -72,7 +72,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxPageName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 SetFrmImageTitle("修改导航页", null);
                 if (_model != null)
@@ -137,7 +137,7 @@ namespace MIROVIA.Win
             _model.ButtonWidth =Convert.ToInt32(this.htNumericUpDownButtonWidth.Value);
             _model.ButtonHeight = Convert.ToInt32(this.htNumericUpDownButtonHeight.Value);
             _model.Remark = this.htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Add);
                 // Places the new page after the listed ones: with 3 pages listed it gets ShowIndex
@@ -148,11 +148,11 @@ namespace MIROVIA.Win
             }
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

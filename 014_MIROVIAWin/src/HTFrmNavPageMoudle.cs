@@ -276,7 +276,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavPageMoudle01 win = new HTFrmNavPageMoudle01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listPage = _listType;
             win._modelPage = _modelType;
             win._listMoudle = _listMoudle;
@@ -307,7 +307,7 @@ namespace MIROVIA.Win
             NavPageMoudleInfo model = (NavPageMoudleInfo)bmb.Current;
 
             HTFrmNavPageMoudle01 win = new HTFrmNavPageMoudle01();
-            win._WinStatus = NorneRixStatus.Modify;
+            win._WinStatus = WinStatus.Modify;
             win._listPage = _listType;
             win._listMoudle = _listMoudle;
             win._listModel = _listModel;

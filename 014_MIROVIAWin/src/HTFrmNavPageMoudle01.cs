@@ -15,7 +15,7 @@ namespace MIROVIA.Win
         /// The caller sets this before showing the form. Any status other than Add or Modify leaves
         /// the title unset, and SaveData returns true without writing anything.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;                        //窗体状态
+        public WinStatus _WinStatus = WinStatus.Add;                        //窗体状态
 
         //查询条件定义
         public List<NavPageInfo> _listPage = new List<NavPageInfo>();          //待选择导航页集合
@@ -55,7 +55,7 @@ namespace MIROVIA.Win
             htTextBoxMoudleName.Text = "";
             htNumericUpDownRowIndex.Value = 0;
             htNumericUpDownShowIndex.Value = 0;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {//添加
 
                 this.SetFrmImageTitle("添加导航页模块关联", null);
@@ -74,7 +74,7 @@ namespace MIROVIA.Win
 
                 htTextBoxMoudleName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {//修改
 
                 this.SetFrmImageTitle("修改导航页模块关联", null);
@@ -182,7 +182,7 @@ namespace MIROVIA.Win
 
             // Row status and creator are set only on Add. Modify keeps the values the record
             // already had.
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.InsUse);
                 _model.CreateBy = HTGlobalInfo.gsOprtNoName;
@@ -192,11 +192,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Modify)
+                else if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -210,7 +210,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmNavWin01 win = new HTFrmNavWin01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -238,7 +238,7 @@ namespace MIROVIA.Win
             NavWinInfo model = (NavWinInfo)bmb.Current;
 
             HTFrmNavWin01 win = new HTFrmNavWin01();
-            win._WinStatus = NorneRixStatus.Edit;
+            win._WinStatus = WinStatus.Edit;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

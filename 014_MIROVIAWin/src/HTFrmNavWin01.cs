@@ -27,7 +27,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 当前窗口状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
         // 需要引用的对象
         // =============================================
@@ -64,7 +64,7 @@ namespace MIROVIA.Win
             htCheckBoxVer31Active.Checked = true;
             htCheckBoxVer32Active.Checked = true;
             htTextBoxRemark.Text = "";
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加窗口", null);
                 _model = new NavWinInfo();
@@ -75,7 +75,7 @@ namespace MIROVIA.Win
                 htTextBoxWinName.Focus();
                 return;
             }
-            if (_WinStatus == NorneRixStatus.Edit)
+            if (_WinStatus == WinStatus.Edit)
             {
                 SetFrmImageTitle("修改窗口", null);
                 if (_model != null)
@@ -145,7 +145,7 @@ namespace MIROVIA.Win
             _model.Ver32Active = htCheckBoxVer32Active.Checked;
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 // Creation fields and row status are set only for a new entry, so an edit keeps
                 // the stored creator and position.
@@ -159,11 +159,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }                
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -276,7 +276,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPDesign01 win = new HTFrmRPDesign01();
-            win._WinStatus = NorneRixStatus.New;
+            win._WinStatus = WinStatus.New;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;
@@ -307,7 +307,7 @@ namespace MIROVIA.Win
             RPDesignInfo model = (RPDesignInfo)bmb.Current;
 
             HTFrmRPDesign01 win = new HTFrmRPDesign01();
-            win._WinStatus = NorneRixStatus.Modify;
+            win._WinStatus = WinStatus.Modify;
             win._listType = _listType;
             win._listModel = _listModel;
             win._model = model;

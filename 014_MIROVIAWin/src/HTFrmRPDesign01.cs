@@ -23,7 +23,7 @@ namespace MIROVIA.Win
         public List<RPSectionInfo> _listType = null;
         public RPSectionInfo _modelType = null;
         //窗体操作状态
-        public NorneRixStatus _WinStatus = NorneRixStatus.New;
+        public WinStatus _WinStatus = WinStatus.New;
         BLLRPDesign _BLLModel = BLLRPDesign.GetInstance();
 
         #endregion 变量
@@ -56,7 +56,7 @@ namespace MIROVIA.Win
             this.htTextBoxDesignName.Text = "";
             this.htCheckBoxIsActive.Checked = true;
             this.htTextBoxRemark.Text = "";
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 this.SetFrmImageTitle("添加设计");
                 _model = new RPDesignInfo();
@@ -78,7 +78,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxDesignName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改设计");
 
@@ -155,7 +155,7 @@ namespace MIROVIA.Win
             _model.IsActive = this.htCheckBoxIsActive.Checked;
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // A new design goes after the existing ones: with 3 designs in _listModel it gets
@@ -167,11 +167,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.New)
+                if (_WinStatus == WinStatus.New)
                 {
                     _BLLModel.Add(_model);
                 }
-                if (_WinStatus == NorneRixStatus.Modify)
+                if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLModel.Update(_model);
                 }

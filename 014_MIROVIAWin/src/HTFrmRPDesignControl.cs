@@ -318,7 +318,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPDesignControl01 win = new HTFrmRPDesignControl01();
-            win._WinStatus = NorneRixStatus.New;
+            win._WinStatus = WinStatus.New;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;
@@ -348,7 +348,7 @@ namespace MIROVIA.Win
             RPDesignControlInfo model = (RPDesignControlInfo)bmb.Current;
 
             HTFrmRPDesignControl01 win = new HTFrmRPDesignControl01();
-            win._WinStatus = NorneRixStatus.Edit;
+            win._WinStatus = WinStatus.Edit;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;

@@ -19,7 +19,7 @@ namespace MIROVIA.Win
     /// </summary>
     public class HTFrmRPDesignControl01 : HTBaseWinShow01
     {
-        public NorneRixStatus _WinStatus = NorneRixStatus.New;
+        public WinStatus _WinStatus = WinStatus.New;
 
         public List<RPDesignControlInfo> _listModel;
         public RPDesignControlInfo _model;
@@ -143,7 +143,7 @@ namespace MIROVIA.Win
             SetFontInfo(_FontSelect, _FontColorSelect);
 
             #region 状态新建
-            if (_WinStatus == NorneRixStatus.New)
+            if (_WinStatus == WinStatus.New)
             {
                 base.SetFrmImageTitle("添加控件", null);
                 _model = new RPDesignControlInfo();
@@ -159,7 +159,7 @@ namespace MIROVIA.Win
             }
             #endregion
             #region 状态修改
-            else if (_WinStatus == NorneRixStatus.Edit)
+            else if (_WinStatus == WinStatus.Edit)
             {
                 base.SetFrmImageTitle("修改控件", null);
 
@@ -399,7 +399,7 @@ namespace MIROVIA.Win
             switch (_WinStatus)
             {
                 #region 新建
-                case NorneRixStatus.New:
+                case WinStatus.New:
                     _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                     // Appends after the existing elements. With 3 elements in _listModel the new
                     // one gets ShowIndex 4.
@@ -414,14 +414,14 @@ namespace MIROVIA.Win
             try
             {
                 #region 新建
-                if (_WinStatus == NorneRixStatus.New)
+                if (_WinStatus == WinStatus.New)
                 {
                     _BLLModel.Add(_model);
                 }
                 #endregion
 
                 #region 修改
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

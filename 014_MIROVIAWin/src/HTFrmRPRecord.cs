@@ -186,7 +186,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPRecord01 win = new HTFrmRPRecord01();
-            win._WinStatus = NorneRixStatus.NormalAdd;
+            win._WinStatus = WinStatus.NormalAdd;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -215,7 +215,7 @@ namespace MIROVIA.Win
             RPRecordInfo model = (RPRecordInfo)bmb.Current;
 
             HTFrmRPRecord01 win = new HTFrmRPRecord01();
-            win._WinStatus = NorneRixStatus.NormalEdit;
+            win._WinStatus = WinStatus.NormalEdit;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

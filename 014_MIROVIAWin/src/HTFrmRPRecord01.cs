@@ -22,7 +22,7 @@ namespace MIROVIA.Win
         public List<RPRecordInfo> _listModel = null;
         public RPRecordInfo _model = null;
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.NormalAdd;
+        public WinStatus _WinStatus = WinStatus.NormalAdd;
 
         BLLRPRecord _BLLModel = BLLRPRecord.GetInstance();
 
@@ -41,7 +41,7 @@ namespace MIROVIA.Win
             htTextBoxRecordName.Text = "";
             htTextBoxRemark.Text = "";
             
-            if (_WinStatus == NorneRixStatus.NormalAdd)
+            if (_WinStatus == WinStatus.NormalAdd)
             {
                 this.SetFrmImageTitle("添加单据", null);
 
@@ -55,7 +55,7 @@ namespace MIROVIA.Win
 
                 htTextBoxRecordNo.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.NormalEdit)
+            else if (_WinStatus == WinStatus.NormalEdit)
             {
                 this.SetFrmImageTitle("修改单据", null);
 
@@ -100,7 +100,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
             //如果是添加
-            if (_WinStatus == NorneRixStatus.NormalAdd)
+            if (_WinStatus == WinStatus.NormalAdd)
             {
                 //添加基本信息
                 _model.RowStatus = (int)HTRowStatus.格式生成; 
@@ -112,11 +112,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.NormalAdd)
+                if (_WinStatus == WinStatus.NormalAdd)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.NormalEdit)
+                else if (_WinStatus == WinStatus.NormalEdit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -192,7 +192,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPSection01 win = new HTFrmRPSection01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listModel = _listModel;
             if (win.ShowDialog() == DialogResult.OK)
             {
@@ -221,7 +221,7 @@ namespace MIROVIA.Win
             RPSectionInfo model = (RPSectionInfo)bmb.Current;
 
             HTFrmRPSection01 win = new HTFrmRPSection01();
-            win._WinStatus = NorneRixStatus.Update;
+            win._WinStatus = WinStatus.Update;
             win._listModel = _listModel;
             win._model = model;
             if (win.ShowDialog() == DialogResult.OK)

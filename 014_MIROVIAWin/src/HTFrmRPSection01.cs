@@ -29,7 +29,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 界面状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace MIROVIA.Win
             htTextBoxSQL.Text = "";
             htTextBoxSQLExt.Text = "";
             htTextBoxRemark.Text = "";
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加段");
                 // In Add mode a fresh model with a new SysID is created here, and SaveData writes
@@ -75,7 +75,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxSectionName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle("修改段");
                 if (_model != null)
@@ -139,7 +139,7 @@ namespace MIROVIA.Win
             _model.ExecSQL = htTextBoxSQL.Text;
             _model.ExecSQLExt = htTextBoxSQLExt.Text;
             _model.Remark = htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // Places a new section after the existing ones, e.g. 3 listed sections give
@@ -150,11 +150,11 @@ namespace MIROVIA.Win
             }
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

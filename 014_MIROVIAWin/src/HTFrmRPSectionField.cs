@@ -270,7 +270,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPSectionField01 win = new HTFrmRPSectionField01();
-            win._WinStatus = NorneRixStatus.Creat;
+            win._WinStatus = WinStatus.Creat;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;
@@ -300,7 +300,7 @@ namespace MIROVIA.Win
             RPSectionFieldInfo model = (RPSectionFieldInfo)bmb.Current;
 
             HTFrmRPSectionField01 win = new HTFrmRPSectionField01();
-            win._WinStatus = NorneRixStatus.Modify;
+            win._WinStatus = WinStatus.Modify;
             win._listType = _listType;
             win._listModel = _listModel;
             win._model = model;

@@ -18,7 +18,7 @@ namespace MIROVIA.Win
         public List<RPSectionInfo> _listType;
         public RPSectionInfo _modelType;
 
-        public NorneRixStatus _WinStatus = NorneRixStatus.Creat;
+        public WinStatus _WinStatus = WinStatus.Creat;
         private BLLRPSectionField _BLLModel = BLLRPSectionField.GetInstance();
 
         public HTFrmRPSectionField01()
@@ -45,7 +45,7 @@ namespace MIROVIA.Win
             htRadioButtonFieldType40.Checked = false;
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Creat)
+            if (_WinStatus == WinStatus.Creat)
             {
                 this.SetFrmImageTitle("添加字段", null);
                 _model = new RPSectionFieldInfo();
@@ -64,7 +64,7 @@ namespace MIROVIA.Win
                 htTextBoxFieldName.Focus();
 
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改字段", null);
                 if (_model != null)
@@ -186,7 +186,7 @@ namespace MIROVIA.Win
 
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Creat)
+            if (_WinStatus == WinStatus.Creat)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // The new field goes after the existing ones: with 3 fields in _listModel it gets
@@ -200,11 +200,11 @@ namespace MIROVIA.Win
             // stays open with the entries kept.
             try
             {
-                if (_WinStatus == NorneRixStatus.Creat)
+                if (_WinStatus == WinStatus.Creat)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Modify)
+                else if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -289,7 +289,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmRPTemplate01 win = new HTFrmRPTemplate01();
-            win._WinStatus = NorneRixStatus.Add;
+            win._WinStatus = WinStatus.Add;
             win._listType = _listType;
             win._modelType = _modelType;
             win._listModel = _listModel;
@@ -320,7 +320,7 @@ namespace MIROVIA.Win
             RPTemplateInfo model = (RPTemplateInfo)bmb.Current;
 
             HTFrmRPTemplate01 win = new HTFrmRPTemplate01();
-            win._WinStatus = NorneRixStatus.Update;
+            win._WinStatus = WinStatus.Update;
             win._listType = _listType;
             win._listModel = _listModel;
             win._model = model;

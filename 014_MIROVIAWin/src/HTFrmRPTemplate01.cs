@@ -20,7 +20,7 @@ namespace MIROVIA.Win
         /// The caller sets these fields before the form loads, because InitWin reads them from the
         /// Load handler.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         public List<RPTemplateInfo> _listModel;
         public RPTemplateInfo _model;
         //bll
@@ -53,7 +53,7 @@ namespace MIROVIA.Win
             htNumericUpDownPrintNum.Value = 0;
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加模板", null);
                 // Each new template gets a fresh key here, before any field is filled in.
@@ -71,7 +71,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxTemplateName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 SetFrmImageTitle("修改模板", null);
                 if (_model != null)
@@ -152,7 +152,7 @@ namespace MIROVIA.Win
 
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);           
                 // The new template is placed after the existing ones. For example, with 3
@@ -172,11 +172,11 @@ namespace MIROVIA.Win
 
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

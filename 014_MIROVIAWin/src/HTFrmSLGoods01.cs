@@ -24,7 +24,7 @@ namespace MIROVIA.Win
         /// Browse means a new item is being added. Modify means the _model passed in is being
         /// edited.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Browse;
+        public WinStatus _WinStatus = WinStatus.Browse;
         private BLLSLGoods _BLLGoods = BLLSLGoods.GetInstance();
         public SLGoodsInfo _model = null;
         /// <summary>
@@ -286,7 +286,7 @@ namespace MIROVIA.Win
                 WriteMsg(mE.Message, true);
                 return;
             }
-            if (_WinStatus == NorneRixStatus.Browse)
+            if (_WinStatus == WinStatus.Browse)
             {
                 // Browse is the add mode.
                 SetFrmImageTitle("添加商品", null);
@@ -306,7 +306,7 @@ namespace MIROVIA.Win
                 this.Show();
                 _ucGoods01.htTextBoxGoodsName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改商品", null);
                 if (_model != null)
@@ -467,11 +467,11 @@ namespace MIROVIA.Win
         private void NewData()
         {
             HTFrmSLGoods03 mFrm = new HTFrmSLGoods03();
-            mFrm._WinStatus = NorneRixStatus.Browse;
+            mFrm._WinStatus = WinStatus.Browse;
             mFrm._listModel = _ListGoodsExt;
             // The goods item is passed to the attribute dialog only when editing. A new item does
             // not exist in the store yet.
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 mFrm._modelGoods = _model;
             }
@@ -482,7 +482,7 @@ namespace MIROVIA.Win
                 // When editing, the row is added to the store at once, outside the SaveData
                 // transaction. Closing this form without saving does not undo it. When adding,
                 // SaveData writes the row later.
-                if (_WinStatus == NorneRixStatus.Modify)
+                if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLGoodsExt.Add(mFrm._model);
                 }
@@ -509,7 +509,7 @@ namespace MIROVIA.Win
             SLGoodsExtInfo model = (SLGoodsExtInfo)bindingManagerBase1.Current;
 
             var mFrm = new HTFrmSLGoods03();
-            mFrm._WinStatus = NorneRixStatus.Modify;
+            mFrm._WinStatus = WinStatus.Modify;
             mFrm._listModel = _ListGoodsExt;
             mFrm._model = model;
             if (mFrm.ShowDialog() == DialogResult.OK)
@@ -517,7 +517,7 @@ namespace MIROVIA.Win
                 FillDataGoodsExt();
                 // When editing, the change is written immediately through Update. When adding, it
                 // stays in memory.
-                if (_WinStatus == NorneRixStatus.Modify)
+                if (_WinStatus == WinStatus.Modify)
                 {
                     _BLLGoodsExt.Update(mFrm._model);
                 }
@@ -552,7 +552,7 @@ namespace MIROVIA.Win
 
             // When editing, the row is deleted from the store before the local list changes. If
             // the store delete fails or throws, the list and grid stay as they were.
-            if (_WinStatus == NorneRixStatus.Modify)
+            if (_WinStatus == WinStatus.Modify)
             {
                 try
                 {
@@ -695,7 +695,7 @@ namespace MIROVIA.Win
 
 
             // Creation fields and the Normal row status are set only for a new item.
-            if (_WinStatus == NorneRixStatus.Browse)
+            if (_WinStatus == WinStatus.Browse)
             {
 
 
@@ -717,7 +717,7 @@ namespace MIROVIA.Win
             // committing.
             using (var transaction = new TransactionScope(TransactionScopeOption.Required))
             {
-                if (_WinStatus == NorneRixStatus.Browse)
+                if (_WinStatus == WinStatus.Browse)
                 {
                     // Goods numbers are checked for duplicates only when adding.
                     if (_BLLGoods.GetModelByGoodsNo(_model.GoodsNo) != null)

@@ -15,7 +15,7 @@ namespace MIROVIA.Win
     public partial class HTFrmSLGoods03 : HTBaseWinShow01
     {
         public SLGoodsInfo _modelGoods;
-        public NorneRixStatus _WinStatus = NorneRixStatus.Append;
+        public WinStatus _WinStatus = WinStatus.Append;
         public List<SLGoodsExtInfo> _listModel;
         public SLGoodsExtInfo _model;
         private BLLSLGoodsExt _BLLModel = BLLSLGoodsExt.GetInstance();
@@ -52,7 +52,7 @@ namespace MIROVIA.Win
             FillDataLeft();
             ChgField();
             #region
-            if (_WinStatus == NorneRixStatus.Append)
+            if (_WinStatus == WinStatus.Append)
             {
                 this.SetFrmImageTitle("添加商品扩展属性", null);
                 // A new attribute gets its key here, so it is fixed before SaveData fills in the
@@ -62,7 +62,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxFieldName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改商品扩展属性", null);
                 if (_model != null)
@@ -328,7 +328,7 @@ namespace MIROVIA.Win
             _model.FieldType = iFieldType;
             _model.FieldValue = this.htTextBoxFieldValue.Text;
             _model.Remark = this.htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Append)
+            if (_WinStatus == WinStatus.Append)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // Without a parent goods record the Goods link is left unset.

@@ -221,7 +221,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("", false);
             HTFrmSptHandCardType01 frmWin = new HTFrmSptHandCardType01();
-            frmWin._WinStatus = NorneRixStatus.AddNew;
+            frmWin._WinStatus = WinStatus.AddNew;
             frmWin._listModel = _listModel;
             frmWin._listPricePlan = _listPricePlan;
             if (frmWin.ShowDialog() != DialogResult.OK)
@@ -243,7 +243,7 @@ namespace MIROVIA.Win
                 return;
 
             HTFrmSptHandCardType01 frmWin = new HTFrmSptHandCardType01();
-            frmWin._WinStatus = NorneRixStatus.Modify;
+            frmWin._WinStatus = WinStatus.Modify;
             frmWin._listPricePlan = _listPricePlan;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

@@ -37,7 +37,7 @@ namespace MIROVIA.Win
         private HTNumericUpDown htNumericUpDownMinDeposit;
         private HTLabel htLabel2;
         private HTButtonNormal htButtonNormalBrowPricePlan;
-        public NorneRixStatus _WinStatus = NorneRixStatus.AddNew;
+        public WinStatus _WinStatus = WinStatus.AddNew;
         private BLLSptHandCardType _BLLModel = BLLSptHandCardType.GetInstance();
 
         public HTFrmSptHandCardType01()
@@ -58,7 +58,7 @@ namespace MIROVIA.Win
             this.htNumericUpDownLeasePrice.Value = 0M;
             this.htCheckBoxIsPricePlan.Checked = false;
             this.htTextBoxLeasePricePlan.Text = "";
-            if (this._WinStatus == NorneRixStatus.AddNew)
+            if (this._WinStatus == WinStatus.AddNew)
             {
                 base.SetFrmImageTitle("添加手牌类型", null);
                 // In AddNew mode any _model passed in is replaced by a fresh one with a new SysID.
@@ -67,7 +67,7 @@ namespace MIROVIA.Win
                 base.Show();
                 this.htTextBoxCardTypeName.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.Modify)
+            else if (this._WinStatus == WinStatus.Modify)
             {
                 base.SetFrmImageTitle("修改手牌类型", null);
                 if (this._model != null)
@@ -149,7 +149,7 @@ namespace MIROVIA.Win
                 this._model.LeasePricePlan = null;
                 this._model.PricePlanName = "";
             }
-            if (this._WinStatus == NorneRixStatus.AddNew)
+            if (this._WinStatus == WinStatus.AddNew)
             {
                 this._model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // The new type is appended after the existing ones: with 5 entries in _listModel
@@ -163,11 +163,11 @@ namespace MIROVIA.Win
             // leaves them on the caller's object.
             try
             {
-                if (this._WinStatus==NorneRixStatus.AddNew)
+                if (this._WinStatus==WinStatus.AddNew)
                 {
                     this._BLLModel.Add(this._model);
                 }
-                else if (this._WinStatus == NorneRixStatus.Modify)
+                else if (this._WinStatus == WinStatus.Modify)
                 {
                     this._BLLModel.Update(this._model);
                 }

@@ -287,7 +287,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("", false);
             HTFrmSptVenue01 frmWin = new HTFrmSptVenue01();
-            frmWin._WinStatus = NorneRixStatus.Create;
+            frmWin._WinStatus = WinStatus.Create;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._modelType = _modelType;
@@ -311,7 +311,7 @@ namespace MIROVIA.Win
                 return;
 
             HTFrmSptVenue01 frmWin = new HTFrmSptVenue01();
-            frmWin._WinStatus = NorneRixStatus.Modify;
+            frmWin._WinStatus = WinStatus.Modify;
             frmWin._listType = _listType;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

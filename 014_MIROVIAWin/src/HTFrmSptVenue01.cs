@@ -27,7 +27,7 @@ namespace MIROVIA.Win
         public SptVenueTypeInfo _modelType;
 
         //窗体上控件状态，初始化为新增
-        public NorneRixStatus _WinStatus = NorneRixStatus.Create;
+        public WinStatus _WinStatus = WinStatus.Create;
         BLLSptVenue _BLLModel = BLLSptVenue.GetInstance();
         #endregion
 
@@ -52,7 +52,7 @@ namespace MIROVIA.Win
 
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Create)
+            if (_WinStatus == WinStatus.Create)
             {
                 SetFrmImageTitle("添加场馆", null);
                 // A new venue gets its SysID when the form opens, not when it is saved, so the
@@ -70,7 +70,7 @@ namespace MIROVIA.Win
                 Show();
                 htTextBoxVenueName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改场馆", null);
                 if (_model != null)
@@ -142,7 +142,7 @@ namespace MIROVIA.Win
 
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.Create)
+            if (_WinStatus == WinStatus.Create)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Show);
                 // The new venue goes to the end of the list. For example, 3 venues in _listModel
@@ -158,11 +158,11 @@ namespace MIROVIA.Win
             {
                 // With any status other than Create or Modify, neither call runs and the method
                 // still returns true.
-                if (_WinStatus == NorneRixStatus.Create)//添加模式
+                if (_WinStatus == WinStatus.Create)//添加模式
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus ==NorneRixStatus.Modify)//修改
+                else if (_WinStatus ==WinStatus.Modify)//修改
                 {
                     _BLLModel.Update(_model);
                 }

@@ -315,7 +315,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("", false);
             HTFrmSptVenueEntry01 frmWin = new HTFrmSptVenueEntry01();
-            frmWin._WinStatus = NorneRixStatus.Add;
+            frmWin._WinStatus = WinStatus.Add;
             frmWin._listModel = _listModel;
             frmWin._listType = _listVenue;
             frmWin._modelType = _modelVenue;
@@ -338,7 +338,7 @@ namespace MIROVIA.Win
                 return;
 
             HTFrmSptVenueEntry01 frmWin = new HTFrmSptVenueEntry01();
-            frmWin._WinStatus = NorneRixStatus.Mod;
+            frmWin._WinStatus = WinStatus.Mod;
             frmWin._model = model;
             frmWin._listType = _listVenue;
             if (frmWin.ShowDialog() != DialogResult.OK)

@@ -19,7 +19,7 @@ namespace MIROVIA.Win
         public List<SptVenueInfo> _listType;
         public SptVenueInfo _modelType;
         //本窗体属性
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         private BLLSptVenueEntry _BLLModel = BLLSptVenueEntry.GetInstance();
 
         public HTFrmSptVenueEntry01()
@@ -49,7 +49,7 @@ namespace MIROVIA.Win
   
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加场馆通道", null);
                 // Add mode always replaces any _model passed in with a new record and a fresh
@@ -65,7 +65,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxEntryName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Mod)
+            else if (_WinStatus == WinStatus.Mod)
             {
                 SetFrmImageTitle("修改场馆通道", null);
 
@@ -196,7 +196,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.待增);
                 // New rows go after the existing ones: with 4 rows in _listModel this gives 5.
@@ -212,11 +212,11 @@ namespace MIROVIA.Win
             //保存到数据库
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Mod)
+                else if (_WinStatus == WinStatus.Mod)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -34,7 +34,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 当前窗体状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.添加;
+        public WinStatus _WinStatus = WinStatus.添加;
         private BLLSptVenueMainTain _BLLModel = BLLSptVenueMainTain.GetInstance();
 
         #region 初始化
@@ -64,7 +64,7 @@ namespace MIROVIA.Win
             htDateTimePickerEndTime.Value = DateTime.Now.Date.AddDays(1);
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 SetFrmImageTitle("添加场馆维护");
 
@@ -81,7 +81,7 @@ namespace MIROVIA.Win
                 htTextBoxVenue.Focus();
             }
 
-            if (_WinStatus == NorneRixStatus.编辑)
+            if (_WinStatus == WinStatus.编辑)
             {
                 SetFrmImageTitle("修改场馆维护");
 
@@ -175,7 +175,7 @@ namespace MIROVIA.Win
             _model.EndTime = htDateTimePickerEndTime.Value;
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.正常);
                 _model.Part = Guid.Parse(HTGlobalInfo.gsPartSysID);
@@ -187,11 +187,11 @@ namespace MIROVIA.Win
             // open with no DialogResult.
             try
             {
-                if (_WinStatus == NorneRixStatus.添加)
+                if (_WinStatus == WinStatus.添加)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.编辑)
+                else if (_WinStatus == WinStatus.编辑)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -28,7 +28,7 @@ namespace MIROVIA.Win
         private void NewData()
         {
 			HTFrmSptVenueMaintain01 frm = new HTFrmSptVenueMaintain01();
-            frm._WinStatus = NorneRixStatus.New;
+            frm._WinStatus = WinStatus.New;
 			frm._listType = _listType;
 			frm._listModel = _listModel;
 			if (frm.ShowDialog() == DialogResult.OK)
@@ -63,7 +63,7 @@ namespace MIROVIA.Win
 			SptVenueMainTainInfo model = (SptVenueMainTainInfo)bindingManager.Current;
 
 			HTFrmSptVenueMaintain01 frm = new HTFrmSptVenueMaintain01();
-            frm._WinStatus = NorneRixStatus.Modify;
+            frm._WinStatus = WinStatus.Modify;
 			frm._listType = _listType;
 			frm._listModel = _listModel;
 			frm._model = model;

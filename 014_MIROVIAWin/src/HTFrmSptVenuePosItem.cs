@@ -327,7 +327,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("", false);
             HTFrmSptVenuePosItem01 frmWin = new HTFrmSptVenuePosItem01();
-            frmWin._WinStatus = NorneRixStatus.toAdd;
+            frmWin._WinStatus = WinStatus.toAdd;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._modelType = _modelType;
@@ -354,7 +354,7 @@ namespace MIROVIA.Win
                 return;
 
             HTFrmSptVenuePosItem01 frmWin = new HTFrmSptVenuePosItem01();
-            frmWin._WinStatus = NorneRixStatus.toAmend;
+            frmWin._WinStatus = WinStatus.toAmend;
             frmWin._model = model;
             frmWin._listType = _listType;
             frmWin._listHandCardType = _listHandCardType;

@@ -15,7 +15,7 @@ namespace MIROVIA.Win
         /// Add or edit mode; the caller sets this along with the lookup lists, and _model when
         /// editing.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.toAdd;
+        public WinStatus _WinStatus = WinStatus.toAdd;
 
         private BLLSptVenuePos _BLLModel = MIROVIA.BLL.BLLSptVenuePos.GetInstance();
 
@@ -104,7 +104,7 @@ namespace MIROVIA.Win
             htButtonNormalBrowTrainCourse.Enabled = false;
 
             // _WinStatus must be set before the form loads, because this runs from the Load event.
-            if (this._WinStatus == Model.NorneRixStatus.toAdd)
+            if (this._WinStatus == Model.WinStatus.toAdd)
             {
                 SetFrmImageTitle("添加场馆消费方式", null);
 
@@ -125,7 +125,7 @@ namespace MIROVIA.Win
                 this.htNumericUpDownPosValue.Focus();
             }
 
-            else if (this._WinStatus == Model.NorneRixStatus.toAmend)
+            else if (this._WinStatus == Model.WinStatus.toAmend)
             {
                 SetFrmImageTitle("修改场馆消费方式", null);
 
@@ -388,7 +388,7 @@ namespace MIROVIA.Win
 
             this._model.Remark = this.htTextBoxRemark.Text;
 
-            if (this._WinStatus == Model.NorneRixStatus.toAdd)
+            if (this._WinStatus == Model.WinStatus.toAdd)
             {
                 this._model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // The new row goes to the end of the list: with 3 existing rows it gets ShowIndex
@@ -405,11 +405,11 @@ namespace MIROVIA.Win
             // succeeds.
             try
             {
-                if (this._WinStatus == Model.NorneRixStatus.toAdd)
+                if (this._WinStatus == Model.WinStatus.toAdd)
                 {
                     this._BLLModel.Add(this._model);
                 }
-                else if (this._WinStatus == Model.NorneRixStatus.toAmend)
+                else if (this._WinStatus == Model.WinStatus.toAmend)
                 {
                     this._BLLModel.Update(this._model);
                 }

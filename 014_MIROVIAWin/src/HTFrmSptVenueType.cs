@@ -174,7 +174,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("", false);
             HTFrmSptVenueType01 frmWin = new HTFrmSptVenueType01();
-            frmWin._WinStatus = NorneRixStatus.WinStatusNew;
+            frmWin._WinStatus = WinStatus.WinStatusNew;
             frmWin._listModel = _listModel;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;
@@ -196,7 +196,7 @@ namespace MIROVIA.Win
                 return;
 
             HTFrmSptVenueType01 frmWin = new HTFrmSptVenueType01();
-            frmWin._WinStatus = NorneRixStatus.WinStatusEdit;
+            frmWin._WinStatus = WinStatus.WinStatusEdit;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;

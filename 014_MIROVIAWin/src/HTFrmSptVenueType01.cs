@@ -17,7 +17,7 @@ namespace MIROVIA.Win
     public class HTFrmSptVenueType01 : HTBaseWinShow01
     {
         // Fields
-        public NorneRixStatus _WinStatus = NorneRixStatus.WinStatusNew;
+        public WinStatus _WinStatus = WinStatus.WinStatusNew;
         private BLLSptVenueType _BLLModel = BLLSptVenueType.GetInstance();
         public SptVenueTypeInfo _model;
         public List<SptVenueTypeInfo> _listModel;
@@ -61,7 +61,7 @@ namespace MIROVIA.Win
             this._model.RowUDTime = new DateTime?(DateTime.Now);
             this._model.VenueTypeName = this.htTextBoxVenueTypeName.Text;
             this._model.Remark = this.htTextBoxRemark.Text;
-            if (this._WinStatus == NorneRixStatus.WinStatusNew)
+            if (this._WinStatus == WinStatus.WinStatusNew)
             {
                 this._model.RowStatus = Convert.ToInt32(HTRowStatus.RowStatusNormal);
                 // New entries go after the existing ones: with 4 types in the list this gives 5.
@@ -74,11 +74,11 @@ namespace MIROVIA.Win
             }
             try
             {
-                if (this._WinStatus == NorneRixStatus.WinStatusNew)
+                if (this._WinStatus == WinStatus.WinStatusNew)
                 {
                     this._BLLModel.Add(this._model);
                 }
-                else if (this._WinStatus == NorneRixStatus.WinStatusEdit)
+                else if (this._WinStatus == WinStatus.WinStatusEdit)
                 {
                     this._BLLModel.Update(this._model);
                 }
@@ -161,7 +161,7 @@ namespace MIROVIA.Win
         {
             this.htTextBoxVenueTypeName.Text = "";
             this.htTextBoxRemark.Text = "";
-            if (this._WinStatus == NorneRixStatus.WinStatusNew)
+            if (this._WinStatus == WinStatus.WinStatusNew)
             {
                 base.SetFrmImageTitle("添加场馆类型", null);
                 this._model = new SptVenueTypeInfo();
@@ -171,7 +171,7 @@ namespace MIROVIA.Win
                 base.Show();
                 this.htTextBoxVenueTypeName.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.WinStatusEdit)
+            else if (this._WinStatus == WinStatus.WinStatusEdit)
             {
                 base.SetFrmImageTitle("修改场馆类型", null);
                 if (this._model != null)

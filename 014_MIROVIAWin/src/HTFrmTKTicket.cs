@@ -373,7 +373,7 @@ namespace MIROVIA.Win
 
             // The chosen type is offered as the new ticket's type; the dialog can pick another.
             HTFrmTKTicket01 frmWin = new HTFrmTKTicket01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._modelType = _modelType;
@@ -403,7 +403,7 @@ namespace MIROVIA.Win
             TKTicketInfo model = (TKTicketInfo)bmBase.Current;
 
             HTFrmTKTicket01 frmWin = new HTFrmTKTicket01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._listPricePlan = _listPricePlan;

@@ -19,7 +19,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 窗体状态（添加10,修改20）
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
         /// <summary>
         /// 所有数据
@@ -112,7 +112,7 @@ namespace MIROVIA.Win
             // Called directly for the same reason as ChgIsPricePlan above.
             ChgIsEndDay();
             htTextBoxRemark.Text = "";
-            if (this._WinStatus == NorneRixStatus.Add)
+            if (this._WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加门票", null);
                 this._model = new TKTicketInfo();
@@ -127,7 +127,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxTicketName.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.Modify)
+            else if (this._WinStatus == WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改门票", null);
                 if (this._model != null)
@@ -256,7 +256,7 @@ namespace MIROVIA.Win
             this._model.Remark = this.htTextBoxRemark.Text;
             // Creation fields are set only on Add, so Modify keeps the original creator, order and
             // owner.
-            if (this._WinStatus == NorneRixStatus.Add)
+            if (this._WinStatus == WinStatus.Add)
             {
                 this._model.RowStatus = Convert.ToInt32(HTRowStatus.Active);
                 // Places the new ticket last. For example, 4 existing tickets give a ShowIndex of
@@ -268,11 +268,11 @@ namespace MIROVIA.Win
             }
             try
             {
-                if (this._WinStatus == NorneRixStatus.Add)
+                if (this._WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(this._model);
                 }
-                else if (this._WinStatus == NorneRixStatus.Modify)
+                else if (this._WinStatus == WinStatus.Modify)
                 {
                     _BLLModel.Update(this._model);
                 }

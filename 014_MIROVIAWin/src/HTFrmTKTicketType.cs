@@ -214,7 +214,7 @@ namespace MIROVIA.Win
             WriteMsg("", false);
 
             HTFrmTKTicketType01 frmWin = new HTFrmTKTicketType01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             frmWin._listVenue = _listVenue;
             if (frmWin.ShowDialog() != DialogResult.OK)
@@ -241,7 +241,7 @@ namespace MIROVIA.Win
             TKTicketTypeInfo model = (TKTicketTypeInfo)bmBase.Current;
 
             HTFrmTKTicketType01 frmWin = new HTFrmTKTicketType01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._listVenue = _listVenue;
             frmWin._model = model;

@@ -19,7 +19,7 @@ namespace MIROVIA.Win
         /// new model that has a fresh SysID.
         /// </summary>
         public TKTicketTypeInfo _model;
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         /// <summary>
         /// Needed in Add mode only, where its Count sets the new ShowIndex; it must not be null
         /// then.
@@ -44,7 +44,7 @@ namespace MIROVIA.Win
         {
             htTextBoxTicketTypeName.Text = "";
             htTextBoxRemark.Text = "";
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加门票类型", null);
                 _model = new TKTicketTypeInfo();
@@ -52,7 +52,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxTicketTypeName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Modify)
+            else if (_WinStatus == WinStatus.Modify)
             {
                 this.SetFrmImageTitle("修改门票类型", null);
                 if (_model != null)
@@ -122,7 +122,7 @@ namespace MIROVIA.Win
             _model.VenueType = _modelVenue.VenueType;
             _model.VenueTypeName = _modelVenue.VenueTypeName;
             _model.Remark = htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 //添加时添加
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
@@ -137,12 +137,12 @@ namespace MIROVIA.Win
             //添加或修改信息
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     //添加
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Modify)
+                else if (_WinStatus == WinStatus.Modify)
                 {
                     //修改
                     _BLLModel.Update(_model);

@@ -662,7 +662,7 @@ namespace MIROVIA.Win
         private void NewData()
         {
             HTFrmTKTicketVoucher01 win = new HTFrmTKTicketVoucher01();
-            win._WinStatus = NorneRixStatus.NewNext;
+            win._WinStatus = WinStatus.NewNext;
             win._listTicket = _listTicket;
 
             if (win.ShowDialog() == DialogResult.OK)
@@ -703,7 +703,7 @@ namespace MIROVIA.Win
             }
 
             HTFrmTKTicketVoucher01 win = new HTFrmTKTicketVoucher01();
-            win._WinStatus = NorneRixStatus.Modify;
+            win._WinStatus = WinStatus.Modify;
             win._listTicket = _listTicket;
             // The dialog receives the same object that is in _listModel, so FillData redraws from
             // it without a new query.

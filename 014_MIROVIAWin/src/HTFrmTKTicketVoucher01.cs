@@ -26,7 +26,7 @@ namespace MIROVIA.Win
         /// This must be set before the dialog is shown. Any value other than AddNew or Update
         /// leaves the fields blank and _model unchanged.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.AddNew;
+        public WinStatus _WinStatus = WinStatus.AddNew;
 
         /// <summary>
         /// This list is shown in the browse dialog and, in Update mode, searched for the record's
@@ -91,7 +91,7 @@ namespace MIROVIA.Win
             //备注
             this.htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 this.SetFrmImageTitle("添加门票凭证", null);
 
@@ -113,7 +113,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxVoucherName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle("修改门票凭证", null);
 
@@ -257,7 +257,7 @@ namespace MIROVIA.Win
             //备注
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.AddNew)
+            if (_WinStatus == WinStatus.AddNew)
             {
                 // Creation fields are set only for a new record; an update keeps the stored Part,
                 // CreateBy and CreateDay.
@@ -278,11 +278,11 @@ namespace MIROVIA.Win
             try
             {
                 #region 保存
-                if (_WinStatus == NorneRixStatus.AddNew)
+                if (_WinStatus == WinStatus.AddNew)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

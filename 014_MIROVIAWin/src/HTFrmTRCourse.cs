@@ -356,7 +356,7 @@ namespace MIROVIA.Win
 
             // The chosen type is offered as the new course's type; the dialog can pick another.
             HTFrmTRCourse01 frmWin = new HTFrmTRCourse01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._modelType = _modelType;
@@ -385,7 +385,7 @@ namespace MIROVIA.Win
             TRCourseInfo model = (TRCourseInfo)bmBase.Current;
 
             HTFrmTRCourse01 frmWin = new HTFrmTRCourse01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._listType = _listType;
             frmWin._listTrainerType = _listTrainerType;

@@ -22,7 +22,7 @@ namespace MIROVIA.Win
         /// Callers switch to Update and set _model before showing the form, because InitWin reads
         /// these on Load.
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         BLLTRCourse _BLLModel = BLLTRCourse.GetInstance();
         public List<TRCourseTypeInfo> _listType;
         public TRCourseTypeInfo _modelType;
@@ -67,7 +67,7 @@ namespace MIROVIA.Win
             this.htNumericUpDownOutAfter.Value = 0;
             this.htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加课程");
                 _model = new TRCourseInfo();
@@ -83,7 +83,7 @@ namespace MIROVIA.Win
                 this.Show();
                 this.htTextBoxCourseName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle("修改课程");
                 if (_model != null)
@@ -197,7 +197,7 @@ namespace MIROVIA.Win
             _model.InBefore = System.Convert.ToInt32(this.htNumericUpDownInBefore.Value);
             _model.OutAfter = System.Convert.ToInt32(this.htNumericUpDownOutAfter.Value);
             _model.Remark = this.htTextBoxRemark.Text;
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = System.Convert.ToInt32(HTRowStatus.actived);
                 // Places the new course after the existing ones, e.g. 5 listed courses give
@@ -214,11 +214,11 @@ namespace MIROVIA.Win
             // stays open for correction.
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

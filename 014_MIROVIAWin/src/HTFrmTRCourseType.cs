@@ -198,7 +198,7 @@ namespace MIROVIA.Win
             WriteMsg("", false);
 
             HTFrmTRCourseType01 frmWin = new HTFrmTRCourseType01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;
@@ -224,7 +224,7 @@ namespace MIROVIA.Win
             TRCourseTypeInfo model = (TRCourseTypeInfo)bmBase.Current;
 
             HTFrmTRCourseType01 frmWin = new HTFrmTRCourseType01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

@@ -15,7 +15,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 获得或设置窗体状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
         /// <summary>
         /// 实例化后将泛型集合对象传入，用于新增时排序编号自动加1
@@ -51,7 +51,7 @@ namespace MIROVIA.Win
             htTextBoxCourseTypeName.Text = "";
             htTextBoxRemark.Text = "";
 
-            if (this._WinStatus == NorneRixStatus.Add)
+            if (this._WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加课程类型",null);
                 // Add mode always replaces any passed-in object with a new one that has a fresh
@@ -62,7 +62,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxCourseTypeName.Focus();
             }
-            else if (this._WinStatus == NorneRixStatus.Edit)
+            else if (this._WinStatus == WinStatus.Edit)
             {
                 SetFrmImageTitle("修改课程类型",null);
 
@@ -101,7 +101,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 // Creation fields are set only when adding, so an edit keeps the original creator
                 // and creation date.
@@ -118,11 +118,11 @@ namespace MIROVIA.Win
             // 保存数据库数据
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Edit)
+                else if (_WinStatus == WinStatus.Edit)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -214,7 +214,7 @@ namespace MIROVIA.Win
             WriteMsg("", false);
 
             HTFrmTRTimeSection01 frmWin = new HTFrmTRTimeSection01();
-            frmWin._WinStatus = NorneRixStatus.新增;
+            frmWin._WinStatus = WinStatus.新增;
             frmWin._listModel = _listModel;
             if (frmWin.ShowDialog() != DialogResult.OK)
                 return;
@@ -240,7 +240,7 @@ namespace MIROVIA.Win
             TRTimeSectionInfo model = (TRTimeSectionInfo)bmBase.Current;
 
             HTFrmTRTimeSection01 frmWin = new HTFrmTRTimeSection01();
-            frmWin._WinStatus = NorneRixStatus.修改;
+            frmWin._WinStatus = WinStatus.修改;
             frmWin._listModel = _listModel;
             frmWin._model = model;
             if (frmWin.ShowDialog() != DialogResult.OK)

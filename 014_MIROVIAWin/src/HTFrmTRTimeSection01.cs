@@ -22,7 +22,7 @@ namespace MIROVIA.Win
         public TRTimeSectionInfo _model;
 
         //窗口状态，默认是添加(#正常#)
-        public NorneRixStatus _WinStatus = NorneRixStatus.添加;
+        public WinStatus _WinStatus = WinStatus.添加;
 
         //数据层实例化(#正常#)
         BLLTRTimeSection _BLLModel = BLLTRTimeSection.GetInstance();
@@ -75,7 +75,7 @@ namespace MIROVIA.Win
 
             htTextBoxRemark.Text = "";
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 this.SetFrmImageTitle("添加时段", null);
 
@@ -87,7 +87,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxTimeSectionName.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.修改)
+            else if (_WinStatus == WinStatus.修改)
             {
                 this.SetFrmImageTitle("修改时段", null);
 
@@ -168,7 +168,7 @@ namespace MIROVIA.Win
             _model.IsAllNotHoliday1 = this.htCheckBoxIsAllNotHoliday1.Checked;
             _model.Remark = htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.添加)
+            if (_WinStatus == WinStatus.添加)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.正常);
                 // A new row is placed after the existing ones: with 4 rows in _listModel it gets
@@ -185,11 +185,11 @@ namespace MIROVIA.Win
             // open for another try.
             try
             {
-                if (_WinStatus == NorneRixStatus.添加)
+                if (_WinStatus == WinStatus.添加)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.修改)
+                else if (_WinStatus == WinStatus.修改)
                 {
                     _BLLModel.Update(_model);
                 }

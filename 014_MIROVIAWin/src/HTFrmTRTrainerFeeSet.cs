@@ -541,7 +541,7 @@ namespace MIROVIA.Win
         {
             // The dialog gets the same list instances this window holds, not copies.
             HTFrmTRTrainerFeeSet01 winAddEdit = new HTFrmTRTrainerFeeSet01();
-            winAddEdit._WinStatus = NorneRixStatus.新增;
+            winAddEdit._WinStatus = WinStatus.新增;
             winAddEdit._listTrainer = this._listTrainer;
             winAddEdit._listCourse = this._listCourse;
             winAddEdit._listModel = this._listModel;
@@ -582,7 +582,7 @@ namespace MIROVIA.Win
             }
             TRTrainerFeeInfo model = (TRTrainerFeeInfo)bmb.Current;
             HTFrmTRTrainerFeeSet01 winAddEdit = new HTFrmTRTrainerFeeSet01();
-            winAddEdit._WinStatus = NorneRixStatus.修改;
+            winAddEdit._WinStatus = WinStatus.修改;
             winAddEdit._listTrainer = this._listTrainer;
             winAddEdit._listCourse = this._listCourse;
             winAddEdit._listModel = this._listModel;

@@ -12,7 +12,7 @@ namespace MIROVIA.Win
     {
         public List<TRTrainerFeeInfo> _listModel = null;
         public TRTrainerFeeInfo _model = null;
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
 
         public List<TRCourseInfo> _listCourse = null;
         public TRCourseInfo _modelCourse = null; 
@@ -47,7 +47,7 @@ namespace MIROVIA.Win
             htNumericUpDownFeeValue.Value = 0;  
             htTextBoxRemark.Text = "";  
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加提成参数", null);
                 _model = new TRTrainerFeeInfo();
@@ -57,7 +57,7 @@ namespace MIROVIA.Win
                 Show();
                 htNumericUpDownFeeValue.Focus(); 
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle("修改提成参数", null); 
                 if (_model != null)
@@ -140,7 +140,7 @@ namespace MIROVIA.Win
             _model.FeeValue = htNumericUpDownFeeValue.Value;
             _model.Remark = htTextBoxRemark.Text ;
 
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 _model.Part = Guid.Parse(HTGlobalInfo.gsPartSysID);
@@ -153,11 +153,11 @@ namespace MIROVIA.Win
             // stays open for another try.
             try
             {
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel . Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -246,7 +246,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmWXResponse01 winAddEdit = new HTFrmWXResponse01();
-            winAddEdit._WinStatus = NorneRixStatus.Add;
+            winAddEdit._WinStatus = WinStatus.Add;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -278,7 +278,7 @@ namespace MIROVIA.Win
             }
             WXResponseInfo model = (WXResponseInfo)bmb.Current;
             HTFrmWXResponse01 winAddEdit = new HTFrmWXResponse01();
-            winAddEdit._WinStatus = NorneRixStatus.Update;
+            winAddEdit._WinStatus = WinStatus.Update;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -25,7 +25,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 窗口状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.Add;
+        public WinStatus _WinStatus = WinStatus.Add;
         /// <summary>
         /// 微信回复业务类
         /// </summary>
@@ -108,7 +108,7 @@ namespace MIROVIA.Win
             }
 
             //
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 //
                 SetFrmImageTitle("添加微信回复");
@@ -122,7 +122,7 @@ namespace MIROVIA.Win
                 this.Show();
                 htTextBoxRequestText.Focus();
             }
-            else if (_WinStatus == NorneRixStatus.Update)
+            else if (_WinStatus == WinStatus.Update)
             {
                 SetFrmImageTitle("修改微信号");
                 if (_model != null)
@@ -183,7 +183,7 @@ namespace MIROVIA.Win
             _model.Remark = htTextBoxRemark.Text;
 
             //
-            if (_WinStatus == NorneRixStatus.Add)
+            if (_WinStatus == WinStatus.Add)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Enable);
                 // New rules go last: with 3 rules in _listModel, the new one gets ShowIndex 4.
@@ -204,11 +204,11 @@ namespace MIROVIA.Win
             {
                 // A failure from the business layer is shown in the message area and leaves the
                 // form open with the edits kept.
-                if (_WinStatus == NorneRixStatus.Add)
+                if (_WinStatus == WinStatus.Add)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.Update)
+                else if (_WinStatus == WinStatus.Update)
                 {
                     _BLLModel.Update(_model);
                 }

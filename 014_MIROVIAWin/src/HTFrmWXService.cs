@@ -243,7 +243,7 @@ namespace MIROVIA.Win
         {
             WriteMsg("");
             HTFrmWXService01 winAddEdit = new HTFrmWXService01();
-            winAddEdit._WinStatus = NorneRixStatus.WinAdd;
+            winAddEdit._WinStatus = WinStatus.WinAdd;
             winAddEdit._listModel = this._listModel;
             if (winAddEdit.ShowDialog() != DialogResult.OK)
             {
@@ -275,7 +275,7 @@ namespace MIROVIA.Win
             }
             WXServiceInfo model = (WXServiceInfo)bmb.Current;
             HTFrmWXService01 winAddEdit = new HTFrmWXService01();
-            winAddEdit._WinStatus = NorneRixStatus.WinModi;
+            winAddEdit._WinStatus = WinStatus.WinModi;
             winAddEdit._listModel = this._listModel;
             // The dialog changes this instance of _listModel in place.
             winAddEdit._model = model;

@@ -16,7 +16,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 当前窗体状态
         /// </summary>
-        public NorneRixStatus _WinStatus = NorneRixStatus.WinAdd;
+        public WinStatus _WinStatus = WinStatus.WinAdd;
 
         private BLLWXService _BLLModel = MIROVIA.BLL.BLLWXService.GetInstance();
         #endregion
@@ -57,7 +57,7 @@ namespace MIROVIA.Win
             this.htTextBoxAESKey.Enabled = false;
             this.htTextBoxRemark.Text = "";
             //状态 
-            if (_WinStatus == NorneRixStatus.WinAdd)
+            if (_WinStatus == WinStatus.WinAdd)
             {
                 base.SetFrmImageTitle("添加微信号", null);
                 // In add mode any _model set by the caller is replaced by a new record with a
@@ -69,7 +69,7 @@ namespace MIROVIA.Win
                 this.htTextBoxWXNo.Focus();
                 return;
             }
-            if (_WinStatus == NorneRixStatus.WinModi)
+            if (_WinStatus == WinStatus.WinModi)
             {
                 base.SetFrmImageTitle("修改微信号", null);
                 // In modify mode the caller supplies the record to edit; without it the fields
@@ -140,7 +140,7 @@ namespace MIROVIA.Win
             _model.IsAES = this.htCheckBoxIsAES.Checked;
             _model.Remark = this.htTextBoxRemark.Text;
 
-            if (_WinStatus == NorneRixStatus.WinAdd)
+            if (_WinStatus == WinStatus.WinAdd)
             {
                 _model.RowStatus = Convert.ToInt32(HTRowStatus.Active);
                 // In add mode the caller must assign _listModel first; the new entry goes after
@@ -157,11 +157,11 @@ namespace MIROVIA.Win
             try
             {
                 //BLLBase方式提交
-                if (_WinStatus == NorneRixStatus.WinAdd)
+                if (_WinStatus == WinStatus.WinAdd)
                 {
                     _BLLModel.Add(_model);
                 }
-                else if (_WinStatus == NorneRixStatus.WinModi)
+                else if (_WinStatus == WinStatus.WinModi)
                 {
                     _BLLModel.Update(_model);
                 }

@@ -184,13 +184,13 @@ namespace MIROVIA.App
             // without being cached, so the next click tries to create it again.
             if (objDll is HTBaseWin03)
             {
-                HTBaseWin03 norneRix03 = (HTBaseWin03)objDll;
-                norneRix03.SetParentFrm(this);
-                norneRix03.Dock = DockStyle.Fill;
-                this.htPanelMain.Controls.Add(norneRix03);
-                norneRix03.BringToFront();
+                HTBaseWin03 win03 = (HTBaseWin03)objDll;
+                win03.SetParentFrm(this);
+                win03.Dock = DockStyle.Fill;
+                this.htPanelMain.Controls.Add(win03);
+                win03.BringToFront();
                 // The window is cached only after it is added to the panel.
-                this.HTDictWin.Add(sysID, norneRix03);
+                this.HTDictWin.Add(sysID, win03);
                 return;
             }
         }

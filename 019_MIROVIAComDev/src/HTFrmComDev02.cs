@@ -133,7 +133,7 @@ namespace MIROVIA.ComDev
                 dr["DevVer"] = devInfo.HTDevVer;
                 dr["Remark"] = "";
                 HTFrmComDev21 frm = new HTFrmComDev21();
-                frm.m_WinStatus = NorneRixStatus.WinStatus_Add;
+                frm.m_WinStatus = WinStatus.WinStatus_Add;
                 frm.m_dtData = m_dtData;
                 frm.m_drData = dr;
                 frm.m_strDevIPAddr = devInfo.HTDevIPAddr;
@@ -207,7 +207,7 @@ namespace MIROVIA.ComDev
                 return;
             }
             HTFrmComDev21 frm = new HTFrmComDev21();
-            frm.m_WinStatus = NorneRixStatus.WinStatus_Edit;
+            frm.m_WinStatus = WinStatus.WinStatus_Edit;
             frm.m_dtData = m_dtData;
             frm.m_drData = dr;
             frm.m_strDevIPAddr = Convert.ToString(dr["DevIPAddr"]);

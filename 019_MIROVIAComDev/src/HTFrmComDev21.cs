@@ -13,7 +13,7 @@ namespace MIROVIA.ComDev
 {
     public partial class HTFrmComDev21 : MIROVIA.Controls.HTBaseWinShow01
     {
-        public NorneRixStatus m_WinStatus = NorneRixStatus.WinStatus_Add;
+        public WinStatus m_WinStatus = WinStatus.WinStatus_Add;
         public DataTable m_dtData = null;
         public DataRow m_drData = null;
         public String m_strNewSysID = "";
@@ -79,7 +79,7 @@ namespace MIROVIA.ComDev
                 htTextBoxRemark.Text = Convert.ToString(m_drData["Remark"]);
             }
 
-            if (m_WinStatus == NorneRixStatus.WinStatus_Add)
+            if (m_WinStatus == WinStatus.WinStatus_Add)
             {
                 this.SetFrmImageTitle("添加设备", null);
 
@@ -90,7 +90,7 @@ namespace MIROVIA.ComDev
                 this.Show();
                 htTextBoxDevName.Focus();
             }
-            else if (m_WinStatus == NorneRixStatus.WinStatus_Edit)
+            else if (m_WinStatus == WinStatus.WinStatus_Edit)
             {
                 this.SetFrmImageTitle("修改设备", null);
 
@@ -333,7 +333,7 @@ namespace MIROVIA.ComDev
                 }
             }
 
-            if (m_WinStatus == NorneRixStatus.WinStatus_Add)
+            if (m_WinStatus == WinStatus.WinStatus_Add)
             {
                 strOperation = "Insert Into Com_Dev( "
                              + "SysID ,DevID ,DevName ,DevType ,IsActive  ,DevMACAddr ,DevIPAddr ,DevGateIPAddr ,DevMaskCode ,DevPort  ,DataServerIPAddr ,DataServerPort ,EvtServerIPAddr ,EvtServerPort ,DevVer ,Part  ,CreateBy ,CreateDay ,ModifyBy ,ModifyDay ,Remark ,RowStatus ,RowUDTime ) "
@@ -385,7 +385,7 @@ namespace MIROVIA.ComDev
 
                 strRetMsg = "新增设备["+htTextBoxDevMACAddr.Text.Trim()+"]成功 ★设备管理-■设备管理";
             }
-            else if (m_WinStatus == NorneRixStatus.WinStatus_Edit)
+            else if (m_WinStatus == WinStatus.WinStatus_Edit)
             {
                 // The row is found by its existing SysID, which is never changed on edit.
                 strOperation = "Update Com_Dev Set DevID = " + Convert.ToInt32(htNumericUpDownDevID.Value).ToString() + " ,DevName = '" + SqlStr(htTextBoxDevName.Text.Trim()) 

@@ -173,7 +173,7 @@ namespace MIROVIA.GLMng
 
             // The dialog fills the new row and adds it to m_dtData after the insert.
             HTFrmMngRecord11 frmNew = new HTFrmMngRecord11();
-            frmNew.m_WinStatus = NorneRixStatus.NewAdd;
+            frmNew.m_WinStatus = WinStatus.NewAdd;
             frmNew.m_dtData = m_dtData;
             frmNew.m_drData = m_dtData.NewRow();
             if (frmNew.ShowDialog() == DialogResult.OK)
@@ -192,7 +192,7 @@ namespace MIROVIA.GLMng
             }
 
             HTFrmMngRecord11 frmModify = new HTFrmMngRecord11();
-            frmModify.m_WinStatus = NorneRixStatus.ModifyRec;
+            frmModify.m_WinStatus = WinStatus.ModifyRec;
             frmModify.m_dtData = m_dtData;
             frmModify.m_drData = drData;
             if (frmModify.ShowDialog() == DialogResult.OK)

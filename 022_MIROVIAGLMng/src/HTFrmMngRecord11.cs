@@ -15,7 +15,7 @@ namespace MIROVIA.GLMng
         /// adds it. For ModifyRec, it must be an existing row that has SysID.
         /// </summary>
         public DataRow m_drData;
-        public MIROVIA.Model.NorneRixStatus m_WinStatus = MIROVIA.Model.NorneRixStatus.NewAdd;
+        public MIROVIA.Model.WinStatus m_WinStatus = MIROVIA.Model.WinStatus.NewAdd;
         /// <summary>
         /// Filled only for a new record; SaveData uses it as the SysID of the inserted row.
         /// </summary>
@@ -44,7 +44,7 @@ namespace MIROVIA.GLMng
 
             htTextBoxRemark.Text = "";
 
-            if (m_WinStatus == MIROVIA.Model.NorneRixStatus.NewAdd)
+            if (m_WinStatus == MIROVIA.Model.WinStatus.NewAdd)
             {
                 this.SetFrmImageTitle("添加单据类型", null);
 
@@ -55,7 +55,7 @@ namespace MIROVIA.GLMng
                 this.Show();
                 htTextBoxRecordTypeName.Focus();
             }
-            else if (m_WinStatus == MIROVIA.Model.NorneRixStatus.ModifyRec)
+            else if (m_WinStatus == MIROVIA.Model.WinStatus.ModifyRec)
             {
                 this.SetFrmImageTitle("修改单据类型", null);
 
@@ -194,7 +194,7 @@ namespace MIROVIA.GLMng
                 }
             }
 
-            if (m_WinStatus == MIROVIA.Model.NorneRixStatus.NewAdd)
+            if (m_WinStatus == MIROVIA.Model.WinStatus.NewAdd)
             {
                 strSQL = "Insert Into GL_RecordType(";
                 strSQL += " SysID ,";
@@ -284,7 +284,7 @@ namespace MIROVIA.GLMng
 
                 strInfo = "新增单据编码规则[" + htTextBoxRecordTypeName.Text.Trim() + "]成功 ★单据管理-■单据编号规则";
             }
-            else if (m_WinStatus == MIROVIA.Model.NorneRixStatus.ModifyRec)
+            else if (m_WinStatus == MIROVIA.Model.WinStatus.ModifyRec)
             {
                 strSQL = " Update GL_RecordType Set";
                 strSQL += "  RecordTypeID = " + htTextBoxRecordTypeID.Text.Trim() + "";

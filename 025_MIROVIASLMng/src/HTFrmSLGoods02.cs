@@ -85,7 +85,7 @@ namespace MIROVIA.SLMng
                 return;
             }
             HTFrmSLGoods21 frm = new HTFrmSLGoods21();
-            frm.m_WinStatus = NorneRixStatus.Add;
+            frm.m_WinStatus = WinStatus.Add;
             frm.m_dtData = m_dtData;
             frm.m_drData = m_dtData.NewRow();
             frm.ShowDialog();
@@ -102,7 +102,7 @@ namespace MIROVIA.SLMng
                 return;
             }
             HTFrmSLGoods21 frm = new HTFrmSLGoods21();
-            frm.m_WinStatus = NorneRixStatus.Update;
+            frm.m_WinStatus = WinStatus.Update;
             frm.m_dtData = m_dtData;
             frm.m_drData = dr;
             frm.ShowDialog();

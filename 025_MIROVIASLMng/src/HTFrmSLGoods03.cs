@@ -153,7 +153,7 @@ namespace MIROVIA.SLMng
             {
                 return;
             }
-            frm.m_WinStatus = NorneRixStatus.New;
+            frm.m_WinStatus = WinStatus.New;
             frm.m_drData = m_dtData.NewRow();
             DataRow dr = CurrentRow();
             if (dr != null)
@@ -179,7 +179,7 @@ namespace MIROVIA.SLMng
             {
                 return;
             }
-            frm.m_WinStatus = NorneRixStatus.Modify;
+            frm.m_WinStatus = WinStatus.Modify;
             frm.m_drData = dr;
             if (frm.ShowDialog() == DialogResult.OK)
                 NoticeTo((int)HTUpdateCode.SLGoodsUpdate);

@@ -21,7 +21,7 @@ namespace MIROVIA.SLMng
         /// Must be set before the form loads. InitWin reads it once to choose the title and whether
         /// fields are filled from m_drData.
         /// </summary>
-        public NorneRixStatus m_WinStatus = NorneRixStatus.Add; // 窗口状态	
+        public WinStatus m_WinStatus = WinStatus.Add; // 窗口状态	
         public DataTable m_dtData; // 表格数据
         public DataRow m_drData;  // 行数据
         /// <summary>
@@ -50,7 +50,7 @@ namespace MIROVIA.SLMng
             htTextBoxRemark.Text = ""; // 备注
 
 
-            if (m_WinStatus == NorneRixStatus.Add)
+            if (m_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle("添加商品类型");
 
@@ -61,7 +61,7 @@ namespace MIROVIA.SLMng
                 htTextBoxGoodsTypeName.Focus();
 
             }
-            else if (m_WinStatus == NorneRixStatus.Update)
+            else if (m_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle("修改商品类型");
 
@@ -102,7 +102,7 @@ namespace MIROVIA.SLMng
                 return false;
             }
 
-            if (m_WinStatus == NorneRixStatus.Add)
+            if (m_WinStatus == WinStatus.Add)
             {
                 #region 新增
 
@@ -156,7 +156,7 @@ namespace MIROVIA.SLMng
 
                 #endregion
             }
-            else if (m_WinStatus == NorneRixStatus.Update)
+            else if (m_WinStatus == WinStatus.Update)
             {
                 #region 修改
 

@@ -29,7 +29,7 @@ namespace MIROVIA.SLMng
         /// This value chooses insert or update in SaveData and the title and loading path in
         /// InitWin.
         /// </summary>
-        public NorneRixStatus m_WinStatus = NorneRixStatus.New;
+        public WinStatus m_WinStatus = WinStatus.New;
         public string m_strNewSysID = "";
         /// <summary>
         /// When not empty, this preselects the goods type for a new item.
@@ -244,7 +244,7 @@ namespace MIROVIA.SLMng
             htButtonNormalBrowPricePlan.Enabled = false;
             htTextBoxLeasePricePlan.Enabled = false;
 
-            if (m_WinStatus == NorneRixStatus.New)
+            if (m_WinStatus == WinStatus.New)
             {
                 SetFrmImageTitle("添加商品", null);
                 // The new key is made once, when the form loads. It is reused for the goods
@@ -261,7 +261,7 @@ namespace MIROVIA.SLMng
                 return;
             }
 
-            if (m_WinStatus == NorneRixStatus.Modify)
+            if (m_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改商品", null);
 
@@ -413,14 +413,14 @@ namespace MIROVIA.SLMng
         {
             // 赋值相关
             string strMessage = "";
-            if (m_WinStatus == NorneRixStatus.New)
+            if (m_WinStatus == WinStatus.New)
             {
                 QueryDataGoodsExt();
 
                 return;
             }
 
-            if (m_WinStatus == NorneRixStatus.Modify)
+            if (m_WinStatus == WinStatus.Modify)
             {
                 // Modify requires m_drData to be set. InitWin tolerates null, but this line does
                 // not.
@@ -575,7 +575,7 @@ namespace MIROVIA.SLMng
             // NewRow gives a detached row. It reaches the grid and the SaveData change list only
             // if it is added to m_dtGoodsExt.
             frm.m_drData = m_dtGoodsExt.NewRow();
-            frm.m_WinStatus = NorneRixStatus.New;
+            frm.m_WinStatus = WinStatus.New;
             frm.ShowDialog();
 
         }//NewData
@@ -592,7 +592,7 @@ namespace MIROVIA.SLMng
             HTFrmSLGoods33 frm = new HTFrmSLGoods33();
             frm.m_dtData = m_dtGoodsExt;
             frm.m_drData = drv.Row;
-            frm.m_WinStatus = NorneRixStatus.Modify;
+            frm.m_WinStatus = WinStatus.Modify;
             frm.ShowDialog();
 
         }//ModifyData
@@ -712,7 +712,7 @@ namespace MIROVIA.SLMng
 
            string strCreateSysID = "";
             // 更新
-            if (m_WinStatus == NorneRixStatus.New)
+            if (m_WinStatus == WinStatus.New)
             {
                 // ShowIndex for a new item is the number of items already of the chosen type, so
                 // it lands after them. For example, with 3 rows of that type the new row gets 3.
@@ -815,7 +815,7 @@ namespace MIROVIA.SLMng
                 strLogText = "新增商品[" + htTextBoxGoodsNo.Text.Trim() + "]成功 ★商品管理-■商品管理";
 
             }
-            else if (m_WinStatus == NorneRixStatus.Modify)
+            else if (m_WinStatus == WinStatus.Modify)
             {
                 // The update keys on SysID and leaves CreateBy, CreateDay and ShowIndex unchanged,
                 // so a change of type keeps the old position.

@@ -16,7 +16,7 @@ namespace MIROVIA.SLMng
 		/// The caller sets the mode and the row before showing the form. In edit mode InitWin reads
 		/// the row's fields; in add mode SaveData fills them.
 		/// </summary>
-		public NorneRixStatus m_WinStatus = NorneRixStatus.NorneRixStatusAdd;
+		public WinStatus m_WinStatus = WinStatus.WinStatusAdd;
 		public DataTable m_dtData = null;
 		public DataRow  m_drData = null;
 		
@@ -43,7 +43,7 @@ namespace MIROVIA.SLMng
             htTextBoxFieldValue.Text = "";
             htTextBoxRemark.Text = "";
 
-            if (m_WinStatus == NorneRixStatus.NorneRixStatusAdd)
+            if (m_WinStatus == WinStatus.WinStatusAdd)
             {
                 SetFrmImageTitle("添加商品扩展属性", null);
 
@@ -54,7 +54,7 @@ namespace MIROVIA.SLMng
                 Show();
                 htTextBoxFieldName.Focus();
             }
-            else if (m_WinStatus == NorneRixStatus.NorneRixStatusEdit)
+            else if (m_WinStatus == WinStatus.WinStatusEdit)
             {
                 SetFrmImageTitle("修改商品扩展属性", null);
 
@@ -325,7 +325,7 @@ namespace MIROVIA.SLMng
 
             // Adding stamps both the creator and the modifier. Editing only updates the modifier
             // and leaves SysID, CreateBy and CreateDay as they were.
-            if (m_WinStatus == NorneRixStatus.NorneRixStatusAdd)
+            if (m_WinStatus == WinStatus.WinStatusAdd)
             {
                 m_drData["SysID"] = m_strNewSysID;
                 m_drData["FieldName"] = htTextBoxFieldName.Text.Trim();
@@ -344,7 +344,7 @@ namespace MIROVIA.SLMng
                 // already in a table, makes this line throw.
                 m_drData.Table.Rows.Add(m_drData);
             }
-            else if (m_WinStatus == NorneRixStatus.NorneRixStatusEdit)
+            else if (m_WinStatus == WinStatus.WinStatusEdit)
             {
                 m_drData["FieldName"] = htTextBoxFieldName.Text.Trim();
                 m_drData["FieldType"] = iFieldType;
@@ -363,7 +363,7 @@ namespace MIROVIA.SLMng
             // OpenWin calls ChgField, which fills name, type and value from the current suggestion
             // row whenever the left grid has rows. In edit mode InitWin runs after it so the
             // record's own fields are shown; in add mode InitWin runs first.
-            if (m_WinStatus == NorneRixStatus.NorneRixStatusEdit)
+            if (m_WinStatus == WinStatus.WinStatusEdit)
             {
                 OpenWin();
                 InitWin();

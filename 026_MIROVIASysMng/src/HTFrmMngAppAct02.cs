@@ -174,7 +174,7 @@ namespace MIROVIA.SysMng
 
             // The dialog fills the new row and adds it to m_dtData after the insert.
             HTFrmMngAppAct21 frmNew = new HTFrmMngAppAct21();
-            frmNew.m_WinStatus = NorneRixStatus.Add;
+            frmNew.m_WinStatus = WinStatus.Add;
             frmNew.m_dtData = m_dtData;
             frmNew.m_drData = m_dtData.NewRow();
             if (frmNew.ShowDialog() == DialogResult.OK)
@@ -194,7 +194,7 @@ namespace MIROVIA.SysMng
             }
 
             HTFrmMngAppAct21 frmModify = new HTFrmMngAppAct21();
-            frmModify.m_WinStatus = NorneRixStatus.Update;
+            frmModify.m_WinStatus = WinStatus.Update;
             frmModify.m_dtData = m_dtData;
             frmModify.m_drData = drData;
             if (frmModify.ShowDialog() == DialogResult.OK)

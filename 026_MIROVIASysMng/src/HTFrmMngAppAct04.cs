@@ -263,7 +263,7 @@ namespace MIROVIA.SysMng
 
             // The dialog fills the new row and adds it to m_dtData after the insert.
             HTFrmMngAppAct41 frmNew = new HTFrmMngAppAct41();
-            frmNew.m_WinStatus = NorneRixStatus.HTAppend;
+            frmNew.m_WinStatus = WinStatus.HTAppend;
             frmNew.m_dtApp = m_dtApp;
             frmNew.m_strAppSysID = Convert.ToString(drvApp["SysID"]);
             frmNew.m_strAppName = Convert.ToString(drvApp["AppName"]);
@@ -285,7 +285,7 @@ namespace MIROVIA.SysMng
             }
 
             HTFrmMngAppAct41 frmModify = new HTFrmMngAppAct41();
-            frmModify.m_WinStatus = NorneRixStatus.HTModify;
+            frmModify.m_WinStatus = WinStatus.HTModify;
             frmModify.m_dtApp = m_dtApp;
             frmModify.m_dtData = m_dtData;
             frmModify.m_drData = drData;

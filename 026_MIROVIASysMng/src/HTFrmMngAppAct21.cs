@@ -25,7 +25,7 @@ namespace MIROVIA.SysMng
         /// <summary>
         /// 窗体状态
         /// </summary>
-        public NorneRixStatus m_WinStatus = NorneRixStatus.Add;
+        public WinStatus m_WinStatus = WinStatus.Add;
         /// <summary>
         /// 新项目的系统编号
         /// </summary>
@@ -61,7 +61,7 @@ namespace MIROVIA.SysMng
             this.htRadioButtonValueTransType10.Checked = true;
             this.htRadioButtonEndDayTransType10.Checked = true;
 
-            if (m_WinStatus == NorneRixStatus.Add)
+            if (m_WinStatus == WinStatus.Add)
             {
                 this.SetFrmImageTitle( "添加应用");
 
@@ -76,7 +76,7 @@ namespace MIROVIA.SysMng
                 // cannot take focus.
                 this.htTextBoxAppName.Focus();
             }
-            else if (m_WinStatus == NorneRixStatus.Update)
+            else if (m_WinStatus == WinStatus.Update)
             {
                 this.SetFrmImageTitle( "修改应用");
                 if (m_drData != null)
@@ -226,7 +226,7 @@ namespace MIROVIA.SysMng
                 ilEndDayTransType = Convert.ToInt32(HTTransType.Add);
             }
             /**********************   保存数据  **********************/
-            if (this.m_WinStatus == NorneRixStatus.Add)
+            if (this.m_WinStatus == WinStatus.Add)
             {
                 // Every text value has its single quotes doubled before being embedded. Numeric
                 // values come from Int32 and need no quoting. IsFix is always 'N' for entries
@@ -297,7 +297,7 @@ namespace MIROVIA.SysMng
                 // must be set. Adding a row that already belongs to a table throws.
                 this.m_drData.Table.Rows.Add(m_drData);
             }
-            else if (this.m_WinStatus == NorneRixStatus.Update)
+            else if (this.m_WinStatus == WinStatus.Update)
             {
                 // IsFix, CreateBy, CreateDay and ShowIndex are left unchanged on edit.
                 ls_sql = "Update Mng_App Set AppName = '" + this.htTextBoxAppName.Text.Trim().Replace("'", "''")

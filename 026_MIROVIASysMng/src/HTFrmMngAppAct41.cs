@@ -10,7 +10,7 @@ namespace MIROVIA.SysMng
 {
     public partial class HTFrmMngAppAct41 : HTBaseWinShow01
     {
-        public NorneRixStatus m_WinStatus = NorneRixStatus.HTAppend;
+        public WinStatus m_WinStatus = WinStatus.HTAppend;
         public string m_strNewSysID = "";
         public DataTable m_dtApp = null;
         public string m_strAppSysID = "";
@@ -43,7 +43,7 @@ namespace MIROVIA.SysMng
             htNumericUpDownActMoney.Value = 0;
             htCheckBoxIsPrice.Checked = false;
 
-            if (m_WinStatus == NorneRixStatus.HTAppend)
+            if (m_WinStatus == WinStatus.HTAppend)
             {
                 SetFrmImageTitle("添加应用操作", null);
 
@@ -59,7 +59,7 @@ namespace MIROVIA.SysMng
 
                 htTextBoxActName.Focus();
             }
-            else if (m_WinStatus == NorneRixStatus.HTModify)
+            else if (m_WinStatus == WinStatus.HTModify)
             {
                 SetFrmImageTitle("修改应用操作", null);
 
@@ -169,7 +169,7 @@ namespace MIROVIA.SysMng
                 return false;
             }
 
-            if (m_WinStatus == NorneRixStatus.HTAppend)
+            if (m_WinStatus == WinStatus.HTAppend)
             {
                 // Numbers are written with two decimals even for count-type values, so 5 becomes
                 // 5.00 and 12.5 becomes 12.50.
@@ -252,7 +252,7 @@ namespace MIROVIA.SysMng
 
                 m_drData.Table.Rows.Add(m_drData);
             }
-            else if (m_WinStatus == NorneRixStatus.HTModify)
+            else if (m_WinStatus == WinStatus.HTModify)
             {
                 // Only editable fields change here. CreateBy, CreateDay, RowStatus and ShowIndex
                 // keep their stored values.

@@ -89,7 +89,7 @@ namespace MIROVIA.SysMng
                 return;
             }
             HTFrmMngPart31 frm = new HTFrmMngPart31();
-            frm.m_WinStatus = NorneRixStatus.New;
+            frm.m_WinStatus = WinStatus.New;
             frm.m_dtData = m_dtData;
             frm.m_drData = m_dtData.NewRow();
             if (frm.ShowDialog() == DialogResult.OK)
@@ -107,7 +107,7 @@ namespace MIROVIA.SysMng
                 return;
             }
             HTFrmMngPart31 frm = new HTFrmMngPart31();
-            frm.m_WinStatus = NorneRixStatus.Modify;
+            frm.m_WinStatus = WinStatus.Modify;
             frm.m_dtData = m_dtData;
             frm.m_drData = dr;
             if (frm.ShowDialog() == DialogResult.OK)

@@ -29,7 +29,7 @@ namespace MIROVIA.SysMng
     /// <summary>
     /// 窗体工作状态
     /// </summary>
-    public NorneRixStatus m_WinStatus = NorneRixStatus.New;
+    public WinStatus m_WinStatus = WinStatus.New;
 
     /// <summary>
     /// 业务系统标识
@@ -68,7 +68,7 @@ namespace MIROVIA.SysMng
       htTextBoxLinkInfo.Text = "";
       htTextBoxRemark.Text = "";
 
-      if (m_WinStatus == NorneRixStatus.New)
+      if (m_WinStatus == WinStatus.New)
       {
         this.SetFrmImageTitle("添加分店", null);
         // A fresh key is made each time the form opens in New mode. The insert and the ShowIndex
@@ -78,7 +78,7 @@ namespace MIROVIA.SysMng
         this.Show();
         htTextBoxShowName.Focus();
       }
-      else if (m_WinStatus == NorneRixStatus.Modify)
+      else if (m_WinStatus == WinStatus.Modify)
       {
         this.SetFrmImageTitle("修改分店", null);
         if (m_drData != null)
@@ -116,7 +116,7 @@ namespace MIROVIA.SysMng
 
       // New mode expects m_drData to be a detached row of m_dtData's table. It is filled here and
       // added to the table before the SQL runs.
-      if (m_WinStatus == NorneRixStatus.New)
+      if (m_WinStatus == WinStatus.New)
       {
         //新增记录SQL
         strCmdText = "Insert Into Mng_Shop(" + " SysID " + ",ShopName " + ",RecordPreFix " + ",Address " + ",Linker " + ",LinkInfo "
@@ -161,7 +161,7 @@ namespace MIROVIA.SysMng
         //写操作日志
         strLog = "新增分店[" + htTextBoxShowName.Text.Trim() + "]成功 ★公司分店-■分店信息";
       }
-      else if (m_WinStatus == NorneRixStatus.Modify)
+      else if (m_WinStatus == WinStatus.Modify)
       {
         //修改记录SQL
         strCmdText = "Update Mng_Shop Set "

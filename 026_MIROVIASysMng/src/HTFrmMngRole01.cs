@@ -163,7 +163,7 @@ namespace MIROVIA.SysMng
 
             // The dialog fills the new row and adds it to m_dtData after the insert.
             HTFrmMngRole11 frmNew = new HTFrmMngRole11();
-            frmNew.m_WinStatus = NorneRixStatus.Add;
+            frmNew.m_WinStatus = WinStatus.Add;
             frmNew.m_dtData = m_dtData;
             frmNew.m_drData = m_dtData.NewRow();
             if (frmNew.ShowDialog() == DialogResult.OK)
@@ -183,7 +183,7 @@ namespace MIROVIA.SysMng
             }
 
             HTFrmMngRole11 frmModify = new HTFrmMngRole11();
-            frmModify.m_WinStatus = NorneRixStatus.Modify;
+            frmModify.m_WinStatus = WinStatus.Modify;
             frmModify.m_dtData = m_dtData;
             frmModify.m_drData = drData;
             if (frmModify.ShowDialog() == DialogResult.OK)

@@ -168,7 +168,7 @@ namespace MIROVIA.SysMng
 
             // The dialog fills the new row and adds it to m_dtData after the insert.
             HTFrmMngRole31 frmNew = new HTFrmMngRole31();
-            frmNew.m_WinStatus = NorneRixStatus.WIN_ADDNEW;
+            frmNew.m_WinStatus = WinStatus.WIN_ADDNEW;
             frmNew.m_dtData = m_dtData;
             frmNew.m_drData = m_dtData.NewRow();
             if (frmNew.ShowDialog() == DialogResult.OK)
@@ -188,7 +188,7 @@ namespace MIROVIA.SysMng
             }
 
             HTFrmMngRole31 frmModify = new HTFrmMngRole31();
-            frmModify.m_WinStatus = NorneRixStatus.WIN_UPDATE;
+            frmModify.m_WinStatus = WinStatus.WIN_UPDATE;
             frmModify.m_dtData = m_dtData;
             frmModify.m_drData = drData;
             if (frmModify.ShowDialog() == DialogResult.OK)

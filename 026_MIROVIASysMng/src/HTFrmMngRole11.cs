@@ -22,7 +22,7 @@ namespace MIROVIA.SysMng
         /// <summary>
         /// 窗体现在的状态
         /// </summary>
-        public NorneRixStatus m_WinStatus = NorneRixStatus.Add;
+        public WinStatus m_WinStatus = WinStatus.Add;
 
         /// <summary>
         /// Key for a role created in Add mode. It is generated in InitWin and used both as SysID in
@@ -41,7 +41,7 @@ namespace MIROVIA.SysMng
 
             // Only Add and Modify are handled. Any other status leaves both boxes blank and sets
             // no title.
-            if (m_WinStatus == NorneRixStatus.Add)
+            if (m_WinStatus == WinStatus.Add)
             {
                 SetFrmImageTitle("添加角色");
 
@@ -52,7 +52,7 @@ namespace MIROVIA.SysMng
                 this.Show();
                 htTextBoxRoleName.Focus();
             }
-            else if (m_WinStatus == NorneRixStatus.Modify)
+            else if (m_WinStatus == WinStatus.Modify)
             {
                 SetFrmImageTitle("修改角色");
 
@@ -93,7 +93,7 @@ namespace MIROVIA.SysMng
             #endregion
 
             #region 数据保存
-            if (m_WinStatus == NorneRixStatus.Add)
+            if (m_WinStatus == WinStatus.Add)
             {
                 #region 保存新增角色数据
                 // Roles created here always get IsSuper 'N'. Part and the creator come from the
@@ -149,7 +149,7 @@ namespace MIROVIA.SysMng
                 strLog = "新增角色[" + htTextBoxRoleName.Text.Trim() + "]成功 ★" + " 操作员权限-■角色管理";
                 #endregion
             }
-            else if (m_WinStatus == NorneRixStatus.Modify)
+            else if (m_WinStatus == WinStatus.Modify)
             {
                 #region 保存修改角色数据
                 strSQL = "Update Mng_Role Set "

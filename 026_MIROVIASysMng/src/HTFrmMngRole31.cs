@@ -22,7 +22,7 @@ namespace MIROVIA.SysMng
         /// </summary>
         public DataTable m_dtData;			//外部传入,用于存放记录的数据
         public DataRow m_drData;            //外部传入,需要处理的行数据
-        public NorneRixStatus m_WinStatus = NorneRixStatus.WIN_ADDNEW;            //窗口状态(新增10、修改20、浏览30)
+        public WinStatus m_WinStatus = WinStatus.WIN_ADDNEW;            //窗口状态(新增10、修改20、浏览30)
         public string m_strNewSysID = "";   //新增操作员系统编码
 
         public HTFrmMngRole31()
@@ -43,7 +43,7 @@ namespace MIROVIA.SysMng
             htTextBoxRemark.Text = "";
             //----------------------------------
             //是否新添加
-            if (m_WinStatus == NorneRixStatus.WIN_ADDNEW)
+            if (m_WinStatus == WinStatus.WIN_ADDNEW)
             {
                 // The new SysID is generated once per form open, so a save retried after a failure
                 // reuses the same key.
@@ -58,7 +58,7 @@ namespace MIROVIA.SysMng
             }
             //----------------------------------
             //是否修改
-            if (m_WinStatus == NorneRixStatus.WIN_UPDATE)
+            if (m_WinStatus == WinStatus.WIN_UPDATE)
             {
                 SetFrmImageTitle("修改操作员", null);
                 //----------------------------------
@@ -124,7 +124,7 @@ namespace MIROVIA.SysMng
             string passwdEncrypt = HTSecurityInfo.Encryptor(HTGlobalInfo.gsOprtPWDDefault, HTGlobalInfo.gsSecurityKey);
             //----------------------------------
             //是否新添加
-            if (m_WinStatus == NorneRixStatus.WIN_ADDNEW)
+            if (m_WinStatus == WinStatus.WIN_ADDNEW)
             {
                 //----------------------------------
                 //校验
@@ -225,7 +225,7 @@ namespace MIROVIA.SysMng
             }
             //----------------------------------
             //是否修改
-            else if (m_WinStatus == NorneRixStatus.WIN_UPDATE)
+            else if (m_WinStatus == WinStatus.WIN_UPDATE)
             {
                 //准备更新操作员
                 strSQL = "Update Mng_Oprt Set OprtName = '" + SqlText(htTextBoxOprtName.Text.Trim()) + "' "  
