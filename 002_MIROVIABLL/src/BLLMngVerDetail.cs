@@ -234,7 +234,7 @@ namespace MIROVIA.BLL
                 num4 = num2;
                 if (num4 > (length - num3))
                 {
-                    num4 = Convert.ToInt32((long) (length - num3));
+                    num4 = Convert.ToInt32(length - num3);
                 }
                 num3 += stream.Read(data, num3, num4);
             }

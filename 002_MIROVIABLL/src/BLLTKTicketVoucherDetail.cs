@@ -105,7 +105,7 @@ namespace MIROVIA.BLL
 
         public List<HTQueryField> GetQueryField()
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetQueryField();
+            return dal.GetQueryField();
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace MIROVIA.BLL
 
         public List<HTSortField> GetSortField()
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetSortField();
+            return dal.GetSortField();
         }
 
         public HTSortField GetSortField(string strFieldName)
@@ -209,7 +209,7 @@ namespace MIROVIA.BLL
 
         public bool Exists(Guid? sysID)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).Exists(sysID);
+            return dal.Exists(sysID);
         }
 
         public void Add(TKTicketVoucherDetailInfo model)
@@ -222,7 +222,7 @@ namespace MIROVIA.BLL
                 // The log entry is written before the insert. If the insert throws, Complete is
                 // skipped, and the log row is rolled back along with it.
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                ((IDAL<TKTicketVoucherDetailInfo>)dal).Add(model);
+                dal.Add(model);
                 scope.Complete();
             }
         }
@@ -236,7 +236,7 @@ namespace MIROVIA.BLL
             {
                 string strLog = "修改" + GetModelLog(model) + "成功！";
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                bResult = ((IDAL<TKTicketVoucherDetailInfo>)dal).Update(model);
+                bResult = dal.Update(model);
                 if (bResult)
                 {
                     scope.Complete();
@@ -269,7 +269,7 @@ namespace MIROVIA.BLL
             {
                 string strLog = "删除" + GetModelLog(model) + "成功！";
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                bResult = ((IDAL<TKTicketVoucherDetailInfo>)dal).Delete(model);
+                bResult = dal.Delete(model);
                 if (bResult)
                 {
                     scope.Complete();
@@ -287,7 +287,7 @@ namespace MIROVIA.BLL
             bool bResult = false;
             using (TransactionScope scope = new TransactionScope(TransactionScopeOption.Required))
             {
-                bResult = ((IDAL<TKTicketVoucherDetailInfo>)dal).Remove(sysID);
+                bResult = dal.Remove(sysID);
                 if (bResult)
                 {
                     scope.Complete();
@@ -298,12 +298,12 @@ namespace MIROVIA.BLL
 
         public TKTicketVoucherDetailInfo GetModel(Guid? sysID)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModel(sysID);
+            return dal.GetModel(sysID);
         }
 
         public List<TKTicketVoucherDetailInfo> GetModelAll()
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelAll();
+            return dal.GetModelAll();
         }
 
         /// <summary>
@@ -312,22 +312,22 @@ namespace MIROVIA.BLL
         /// </summary>
         public TKTicketVoucherDetailInfo GetModelWithCache(Guid? sysID)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelWithCache(sysID);
+            return dal.GetModelWithCache(sysID);
         }
 
         public List<TKTicketVoucherDetailInfo> GetModelAllWithCache()
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelAllWithCache();
+            return dal.GetModelAllWithCache();
         }
 
         public int GetModelCount(List<HTQueryInfo> listQuery)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelCount(listQuery);
+            return dal.GetModelCount(listQuery);
         }
 
         public List<TKTicketVoucherDetailInfo> GetModelList(List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelList(listQuery, listSort);
+            return dal.GetModelList(listQuery, listSort);
         }
 
         /// <summary>
@@ -336,7 +336,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<TKTicketVoucherDetailInfo> GetModelList(int nPageIndex, int nPageSize, List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            return ((IDAL<TKTicketVoucherDetailInfo>)dal).GetModelList(nPageIndex, nPageSize, listQuery, listSort);
+            return dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
         }
     }
 }

@@ -98,7 +98,7 @@ namespace MIROVIA.BLL
 
         public List<HTQueryField> GetQueryField()
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetQueryField();
+            return dal.GetQueryField();
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace MIROVIA.BLL
 
         public List<HTSortField> GetSortField()
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetSortField();
+            return dal.GetSortField();
         }
 
         public HTSortField GetSortField(string strFieldName)
@@ -173,7 +173,7 @@ namespace MIROVIA.BLL
 
         public bool Exists(Guid? sysID)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).Exists(sysID);
+            return dal.Exists(sysID);
         }
 
         public void Add(TRShopCourseInfo model)
@@ -184,7 +184,7 @@ namespace MIROVIA.BLL
             {
                 string strLog = "添加" + GetModelLog(model) + "成功！";
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                ((IDAL<TRShopCourseInfo>)dal).Add(model);
+                dal.Add(model);
                 scope.Complete();
             }
         }
@@ -198,7 +198,7 @@ namespace MIROVIA.BLL
             {
                 string strLog = "修改" + GetModelLog(model) + "成功！";
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                bResult = ((IDAL<TRShopCourseInfo>)dal).Update(model);
+                bResult = dal.Update(model);
                 if (bResult)
                 {
                     scope.Complete();
@@ -232,7 +232,7 @@ namespace MIROVIA.BLL
             {
                 string strLog = "删除" + GetModelLog(model) + "成功！";
                 _BLLLog.Add(strLog, HTLogType.Operation, model.SysID.ToString());
-                bResult = ((IDAL<TRShopCourseInfo>)dal).Delete(model);
+                bResult = dal.Delete(model);
                 if (bResult)
                 {
                     scope.Complete();
@@ -249,7 +249,7 @@ namespace MIROVIA.BLL
             bool bResult = false;
             using (TransactionScope scope = new TransactionScope(TransactionScopeOption.Required))
             {
-                bResult = ((IDAL<TRShopCourseInfo>)dal).Remove(sysID);
+                bResult = dal.Remove(sysID);
                 if (bResult)
                 {
                     scope.Complete();
@@ -260,12 +260,12 @@ namespace MIROVIA.BLL
 
         public TRShopCourseInfo GetModel(Guid? sysID)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModel(sysID);
+            return dal.GetModel(sysID);
         }
 
         public List<TRShopCourseInfo> GetModelAll()
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelAll();
+            return dal.GetModelAll();
         }
 
         /// <summary>
@@ -273,27 +273,27 @@ namespace MIROVIA.BLL
         /// </summary>
         public TRShopCourseInfo GetModelWithCache(Guid? sysID)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelWithCache(sysID);
+            return dal.GetModelWithCache(sysID);
         }
 
         public List<TRShopCourseInfo> GetModelAllWithCache()
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelAllWithCache();
+            return dal.GetModelAllWithCache();
         }
 
         public int GetModelCount(List<HTQueryInfo> listQuery)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelCount(listQuery);
+            return dal.GetModelCount(listQuery);
         }
 
         public List<TRShopCourseInfo> GetModelList(List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelList(listQuery, listSort);
+            return dal.GetModelList(listQuery, listSort);
         }
 
         public List<TRShopCourseInfo> GetModelList(int nPageIndex, int nPageSize, List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            return ((IDAL<TRShopCourseInfo>)dal).GetModelList(nPageIndex, nPageSize, listQuery, listSort);
+            return dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
         }
     }
 }

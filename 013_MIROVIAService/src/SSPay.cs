@@ -86,7 +86,7 @@ namespace MIROVIA.Service
                     // AMT is in cents, so 1250 must equal a PayValue of 12.50. A mismatch throws
                     // into the catch below and returns false, even though PayStatus was already
                     // set to Success.
-                    if (Convert.ToDecimal(sRESP.ORDER_RESP.AMT / 100m) != model.PayValue)
+                    if (sRESP.ORDER_RESP.AMT / 100m != model.PayValue)
                     {
                         throw new Exception("付款额不正确:" + sRESP.ORDER_RESP.AMT);
                     }
@@ -246,7 +246,7 @@ namespace MIROVIA.Service
 
                             // This is the same cents check as in Pay. A mismatch is caught below
                             // and returns false.
-                            if (Convert.ToDecimal(sRESP.QUERY_RESP.AMT / 100m) != model.PayValue)
+                            if (sRESP.QUERY_RESP.AMT / 100m != model.PayValue)
                             {
                                 throw new Exception("付款额不正确:" + sRESP.QUERY_RESP.AMT);
                             }
