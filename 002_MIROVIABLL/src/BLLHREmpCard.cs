@@ -266,8 +266,7 @@ namespace MIROVIA.BLL
         public HREmpCardInfo GetModelByCardInfo(string strCardInfo, bool bContainInvalidCard = false)
         {
             // When bContainInvalidCard is false, the DAL is asked to leave out invalid cards.
-            HREmpCardInfo modelCardInfo = dal.GetModelByCardInfo(strCardInfo, bContainInvalidCard);
-            return modelCardInfo;
+            return dal.GetModelByCardInfo(strCardInfo, bContainInvalidCard);
         }
 
         /// <summary>

@@ -153,9 +153,7 @@ namespace MIROVIA.BLL
         public InvShopStorageInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvShopStorageInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -163,9 +161,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvShopStorageInfo> GetModelAll()
         {
-            List<InvShopStorageInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

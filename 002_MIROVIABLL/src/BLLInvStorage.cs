@@ -153,9 +153,7 @@ namespace MIROVIA.BLL
         public InvStorageInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvStorageInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -163,9 +161,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvStorageInfo> GetModelAll()
         {
-            List<InvStorageInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

@@ -152,9 +152,7 @@ namespace MIROVIA.BLL
         public InvStorageGoodsInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvStorageGoodsInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -162,9 +160,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvStorageGoodsInfo> GetModelAll()
         {
-            List<InvStorageGoodsInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

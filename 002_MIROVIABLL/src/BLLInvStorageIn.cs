@@ -154,9 +154,7 @@ namespace MIROVIA.BLL
         public InvStorageInInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvStorageInInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -164,9 +162,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvStorageInInfo> GetModelAll()
         {
-            List<InvStorageInInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

@@ -151,9 +151,7 @@ namespace MIROVIA.BLL
         public InvStorageInDetailInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvStorageInDetailInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -161,9 +159,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvStorageInDetailInfo> GetModelAll()
         {
-            List<InvStorageInDetailInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

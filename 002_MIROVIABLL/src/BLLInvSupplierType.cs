@@ -160,9 +160,7 @@ namespace MIROVIA.BLL
         public InvSupplierTypeInfo GetModel(Guid? sysID)
         {
             //得出该实体
-            InvSupplierTypeInfo model = dal.GetModel(sysID);
-
-            return model;
+            return dal.GetModel(sysID);
         }
 
         /// <summary>
@@ -170,9 +168,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<InvSupplierTypeInfo> GetModelAll()
         {
-            List<InvSupplierTypeInfo> list = dal.GetModelAll();
-
-            return list;
+            return dal.GetModelAll();
         }
 
         /// <summary>

@@ -159,8 +159,7 @@ namespace MIROVIA.BLL
             theQueryField = GetQueryField("UseTime");
             listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.LessThan, dtEndDay.ToString("yyyy-MM-dd"), false));
 
-            int nCount = GetModelCount(listQuery);
-            return nCount;
+            return GetModelCount(listQuery);
         }
 
         /// <summary>
@@ -188,8 +187,7 @@ namespace MIROVIA.BLL
             theSortField = GetSortField("UseTime");
             listSort.Add(new MIROVIA.Model.HTSortInfo(theSortField, MIROVIA.Model.HTQuerySortType.Desc));
 
-            List<MIROVIA.Model.TKTicketBillInfo> listM = GetModelList(nIndex, 10, listQuery, listSort);
-            return listM;
+            return GetModelList(nIndex, 10, listQuery, listSort);
         }
 
         /// <summary>
@@ -214,8 +212,7 @@ namespace MIROVIA.BLL
             theSortField = GetSortField("SellTime");
             listSort.Add(new MIROVIA.Model.HTSortInfo(theSortField, MIROVIA.Model.HTQuerySortType.Desc));
 
-            List<MIROVIA.Model.TKTicketBillInfo> listM = GetModelList(nIndex, 10, listQuery, listSort);
-            return listM;
+            return GetModelList(nIndex, 10, listQuery, listSort);
         }
 
         /// <summary>
@@ -245,8 +242,7 @@ namespace MIROVIA.BLL
             theSortField = GetSortField("UseTime");
             listSort.Add(new MIROVIA.Model.HTSortInfo(theSortField, MIROVIA.Model.HTQuerySortType.Desc));
 
-            List<MIROVIA.Model.TKTicketBillInfo> listM = GetModelList(nIndex, 10, listQuery, listSort);
-            return listM;
+            return GetModelList(nIndex, 10, listQuery, listSort);
         }
 
         /// <summary>

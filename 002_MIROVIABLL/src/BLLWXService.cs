@@ -711,8 +711,7 @@ namespace MIROVIA.BLL
             var query = this.GetModelAll();
             // Null when no account is active. When several are active, the first in GetModelAll's
             // order wins.
-            MIROVIA.Model.WXServiceInfo model = query.FirstOrDefault(a => a.IsActive == true);
-            return model;
+            return query.FirstOrDefault(a => a.IsActive == true);
         }
         #endregion
     }

@@ -436,8 +436,7 @@ namespace MIROVIA.BLL
         {
             // Counts with the same filter list used by GetModelList, so a pager can work out the
             // page count from it.
-            int nRecordCount = dal.GetModelCount(listQuery);
-            return nRecordCount;
+            return dal.GetModelCount(listQuery);
         }
 
         /// <summary>
@@ -445,8 +444,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<SLGoodsExtInfo> GetModelList(List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            List<SLGoodsExtInfo> ret = dal.GetModelList(listQuery, listSort);
-            return ret;
+            return dal.GetModelList(listQuery, listSort);
         }
 
         /// <summary>
@@ -456,8 +454,7 @@ namespace MIROVIA.BLL
         {
             // The page index base and size rules belong to the data layer. This method only passes
             // them through.
-            List<SLGoodsExtInfo> ret = dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
-            return ret;
+            return dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
         }
 
         #endregion

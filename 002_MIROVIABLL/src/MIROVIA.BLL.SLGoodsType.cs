@@ -422,8 +422,7 @@ namespace MIROVIA.BLL
         public int GetModelCount(List<HTQueryInfo> listQuery)
         {
             // Uses the same filter list as the list queries, for paging.
-            int nRecordCount = dal.GetModelCount(listQuery);
-            return nRecordCount;
+            return dal.GetModelCount(listQuery);
         }
 
         /// <summary>
@@ -431,8 +430,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<SLGoodsTypeInfo> GetModelList(List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            List<SLGoodsTypeInfo> ret = dal.GetModelList(listQuery, listSort);
-            return ret;
+            return dal.GetModelList(listQuery, listSort);
         }
 
         /// <summary>
@@ -440,8 +438,7 @@ namespace MIROVIA.BLL
         /// </summary>
         public List<SLGoodsTypeInfo> GetModelList(int nPageIndex, int nPageSize, List<HTQueryInfo> listQuery, List<HTSortInfo> listSort)
         {
-            List<SLGoodsTypeInfo> ret = dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
-            return ret;
+            return dal.GetModelList(nPageIndex, nPageSize, listQuery, listSort);
         }
 
         #endregion
