@@ -158,39 +158,39 @@ namespace MIROVIA.BLL
             #region 支付方式
             // Payment modes are optional. A missing mode leaves its global id unchanged and does
             // not fail startup.
-            BLLGLPayMode bllGetInstance = BLLGLPayMode.GetInstance();
+            BLLGLPayMode bllPayMode = BLLGLPayMode.GetInstance();
             GLPayModeInfo modelPayMode = null;
 
             //现金账户
-            modelPayMode = bllGetInstance.GetModelByMoney();
+            modelPayMode = bllPayMode.GetModelByMoney();
             if (modelPayMode != null)
             {
                 HTGlobalInfo.gsPayModeMoneySysID = modelPayMode.SysID.ToString();
             }
 
             // 银行卡账户
-            modelPayMode = bllGetInstance.GetModelByBank();
+            modelPayMode = bllPayMode.GetModelByBank();
             if (modelPayMode != null)
             {
                 HTGlobalInfo.gsPayModeBankCardSysID = modelPayMode.SysID.ToString();
             }
 
             // 员工卡账户
-            modelPayMode = bllGetInstance.GetModelByEmpCard();
+            modelPayMode = bllPayMode.GetModelByEmpCard();
             if (modelPayMode != null)
             {
                 HTGlobalInfo.gsPayModeEmpCardSysID = modelPayMode.SysID.ToString();
             }
 
             // 微信账户
-            modelPayMode = bllGetInstance.GetModelByWXPay();
+            modelPayMode = bllPayMode.GetModelByWXPay();
             if (modelPayMode != null)
             {
                 HTGlobalInfo.gsPayModeWXPaySysID = modelPayMode.SysID.ToString();
             }
 
             // 扫码账户
-            modelPayMode = bllGetInstance.GetModelBySSPay();
+            modelPayMode = bllPayMode.GetModelBySSPay();
             if (modelPayMode != null)
             {
                 HTGlobalInfo.gsPayModeSSPaySysID = modelPayMode.SysID.ToString();
