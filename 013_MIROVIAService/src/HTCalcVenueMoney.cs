@@ -128,14 +128,14 @@ namespace MIROVIA.Service
 
             decimal decCalcVenueMoney = 0M;
 
-            int nSeconds = 0;
+            int nAddMinutes = 0;
             do
             {
                 // Step 2.2.3 是否需要加价
                 if (!bModelPriceIsSecond)
                 {
                     decCalcVenueMoney = decModelPriceFirstPrice;
-                    nSeconds = nModelPriceFirstTime;
+                    nAddMinutes = nModelPriceFirstTime;
                 }
                 else
                 {
@@ -145,12 +145,12 @@ namespace MIROVIA.Service
                             _StartTime, _CurrTime) < nModelPriceFirstCountTime)
                     {
                         decCalcVenueMoney = decModelPriceFirstPrice;
-                        nSeconds = nModelPriceFirstTime;
+                        nAddMinutes = nModelPriceFirstTime;
                     }
                     else
                     {
                         decCalcVenueMoney = decModelPriceSecondPrice;
-                        nSeconds = nModelPriceSecondTime;
+                        nAddMinutes = nModelPriceSecondTime;
                     }
                 }
 
@@ -165,7 +165,7 @@ namespace MIROVIA.Service
 
                 // The unit length is added as minutes. A unit may run past the band end and is
                 // still charged in full.
-                _CurrTime = _CurrTime.AddMinutes(nSeconds);
+                _CurrTime = _CurrTime.AddMinutes(nAddMinutes);
                 if (_CurrTime >= _EndTime) return;
 
                 // A leftover shorter than SecondDiffTime minutes is not charged.
