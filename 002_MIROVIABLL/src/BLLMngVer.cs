@@ -263,37 +263,37 @@ namespace MIROVIA.BLL
             List<string> list = new List<string>();
             if (File.Exists(strFileName))
             {
-                string str = "";
+                string strBatch = "";
                 // Encoding.Default is the machine's ANSI code page, so scripts must be saved in
                 // that code page for non-ASCII text to survive.
                 StreamReader reader = new StreamReader(strFileName, Encoding.Default);
                 while (true)
                 {
-                    string str2;
-                    if ((str2 = reader.ReadLine()) == null)
+                    string strLine;
+                    if ((strLine = reader.ReadLine()) == null)
                     {
-                        if (str != "")
+                        if (strBatch != "")
                         {
-                            list.Add(str);
+                            list.Add(strBatch);
                         }
                         reader.Close();
                         break;
                     }
                     // Blank lines are dropped everywhere, including inside string literals of the
                     // script.
-                    if (str2.Trim() != "")
+                    if (strLine.Trim() != "")
                     {
-                        if (str2.Trim().ToUpper() == "GO".ToUpper())
+                        if (strLine.Trim().ToUpper() == "GO".ToUpper())
                         {
                             // Two GO lines in a row add an empty batch here, since only the
                             // end-of-file batch is checked for emptiness.
-                            list.Add(str);
-                            str = "";
+                            list.Add(strBatch);
+                            strBatch = "";
                         }
                         else
                         {
                             // Lines of "a" then "b" build "a\n  b\n  ".
-                            str = str + str2 + "\n  ";
+                            strBatch = strBatch + strLine + "\n  ";
                         }
                     }
                 }

@@ -220,23 +220,23 @@ namespace MIROVIA.BLL
         /// </summary>
         public void SaveFileData(Guid? sysID, FileInfo info)
         {
-            BLLMngVerDetail sproc = BLLMngVerDetail.GetInstance();
+            BLLMngVerDetail bllVerDetail = BLLMngVerDetail.GetInstance();
             FileStream stream = info.OpenRead();
             long length = stream.Length;
             byte[] data = new byte[length];
-            int num2 = 0x800;
-            int num3 = 0;
-            int num4 = 0;
+            int nChunkSize = 0x800;
+            int nOffset = 0;
+            int nCount = 0;
             // Read can return fewer bytes than asked, so the loop keeps reading until the whole
             // length is filled; a 5000-byte file takes chunks of 2048, 2048 and 904.
-            while (num3 < length)
+            while (nOffset < length)
             {
-                num4 = num2;
-                if (num4 > (length - num3))
+                nCount = nChunkSize;
+                if (nCount > (length - nOffset))
                 {
-                    num4 = Convert.ToInt32(length - num3);
+                    nCount = Convert.ToInt32(length - nOffset);
                 }
-                num3 += stream.Read(data, num3, num4);
+                nOffset += stream.Read(data, nOffset, nCount);
             }
             stream.Close();
             this.dal.SaveFileData(sysID, data);
