@@ -238,7 +238,7 @@ namespace MIROVIA.Controls
                 // One pixel is added to the measured text height as a margin.
                 nTemp += 1;
                 m_rectText = new Rectangle(rectClient.Left, rectClient.Top,
-                                                    nTempWidth, Convert.ToInt32(nTemp));
+                                                    nTempWidth, nTemp);
                 // The image box starts below the text plus m_nTextDiffImage. Example: client
                 // 200×100, Padding 0, text height 16 gives an image box starting at y=18 with
                 // height 82.
