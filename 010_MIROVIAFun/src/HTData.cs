@@ -114,8 +114,7 @@ namespace MIROVIA.Fun
         /// <returns>连接字符串</returns>
         public string GetSQLConnStr(string strServer, string strUser, string strPWD, string strName, int nTimeOut)
         {
-            string strSqlConn = "Initial Catalog=" + strName + ";Data Source=" + strServer + ";Password=" + strPWD + ";User ID=" + strUser + ";Connect Timeout =" + nTimeOut.ToString();
-            return strSqlConn;
+            return "Initial Catalog=" + strName + ";Data Source=" + strServer + ";Password=" + strPWD + ";User ID=" + strUser + ";Connect Timeout =" + nTimeOut.ToString();
         }
         /// <summary>
         /// 获取SQL数据库连接字符串
@@ -133,8 +132,7 @@ namespace MIROVIA.Fun
         {
             string strSqlConn = "";
             strSqlConn = "Initial Catalog=" + m_strDBName + ";Data Source=" + m_strDBServer + ";Password=" + m_strDBPWD + ";User ID=" + m_strDBUser + ";Connect Timeout =" + m_nDBTimeOut.ToString();
-            SqlConnection sqlDBConn = new SqlConnection(strSqlConn);
-            return sqlDBConn;
+            return new SqlConnection(strSqlConn);
         }
         /// <summary>
         /// 检查数据库连接是否可以打开

@@ -82,8 +82,7 @@ namespace MIROVIA.Fun
         /// </summary>
         public string GetSQLConnStr(string strServer, string strUser, string strPWD, string strName, int nTimeOut)
         {
-            string strRet = "Initial Catalog=" + strName + ";Data Source=" + strServer + ";Password=" + strPWD + ";User ID=" + strUser + ";Connect Timeout =" + nTimeOut.ToString();
-            return strRet;
+            return "Initial Catalog=" + strName + ";Data Source=" + strServer + ";Password=" + strPWD + ";User ID=" + strUser + ";Connect Timeout =" + nTimeOut.ToString();
         }
         public string GetSQLConnStr()
         {
