@@ -410,7 +410,7 @@ namespace MIROVIA.Fun
         private static byte[] GetKeyA(byte nSector, UInt32 nCardSN)
         {
             byte[] arrApp = infoSys.GuidApp.ToByteArray();
-            byte[] arrCardSN = BitConverter.GetBytes((UInt32)nCardSN);
+            byte[] arrCardSN = BitConverter.GetBytes(nCardSN);
             byte[] arrKeyTemp = HTRF.DESEncryptor(arrApp, arrCardSN);
             byte[] arrKeyRes = new byte[6];
             Array.Copy(arrKeyTemp, arrKeyRes, 6);
