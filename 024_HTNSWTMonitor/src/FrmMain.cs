@@ -1639,7 +1639,7 @@ namespace HTNSWTMonitor
                 strLeft = "Left" + i.ToString();
                 if (ConfigurationManager.AppSettings.AllKeys.Contains(strLeft))
                 {
-                    _dictDevShop.Add(Convert.ToString(ConfigurationManager.AppSettings[strLeft].Trim()), true);
+                    _dictDevShop.Add(ConfigurationManager.AppSettings[strLeft].Trim(), true);
                 }
             }
             for (int i = 0; i < 10; i++)
@@ -1647,7 +1647,7 @@ namespace HTNSWTMonitor
                 strLeft = "Right" + i.ToString();
                 if (ConfigurationManager.AppSettings.AllKeys.Contains(strLeft))
                 {
-                    _dictDevShop.Add(Convert.ToString(ConfigurationManager.AppSettings[strLeft].Trim()), false);
+                    _dictDevShop.Add(ConfigurationManager.AppSettings[strLeft].Trim(), false);
                 }
             }
 
