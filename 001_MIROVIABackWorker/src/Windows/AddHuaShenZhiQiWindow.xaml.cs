@@ -30,23 +30,23 @@ namespace MIROVIA.BackWorker.Windows
 
             if (!Int32.TryParse(tbHSZQ1.Text, out int hszq1))
             {
-                hszq1 = Convert.ToInt32("0");
+                hszq1 = 0;
             }
             if (!Int32.TryParse(tbHSZQ2.Text, out int hszq2))
             {
-                hszq2 = Convert.ToInt32("0");
+                hszq2 = 0;
             }
             if (!Int32.TryParse(tbHSZQ3.Text, out int hszq3))
             {
-                hszq3 = Convert.ToInt32("0");
+                hszq3 = 0;
             }
             if (!Int32.TryParse(tbHSZQ4.Text, out int hszq4))
             {
-                hszq4 = Convert.ToInt32("0");
+                hszq4 = 0;
             }
             if (!Int32.TryParse(tbHSZQ5.Text, out int hszq5))
             {
-                hszq5 = Convert.ToInt32("0");
+                hszq5 = 0;
             }
 
             return hszq1 + "," + hszq2 + "," + hszq3 + "," + hszq4 + "," + hszq5;
