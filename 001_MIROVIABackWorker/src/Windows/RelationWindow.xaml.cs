@@ -152,9 +152,8 @@ namespace MIROVIA.BackWorker.Windows
                                 // With both boxes checked, a role must be a talent with an empty
                                 // School.UUID. With only isSanXiu, it needs an empty School.UUID.
                                 // With only isTianJiao, it must be a talent. With neither, every
-                                // role passes. IsTalent is cast to bool, so it must hold a value
-                                // whenever isTianJiao is checked.
-                                if ((istj && issx) && (bool)item.IsTalent && string.IsNullOrEmpty(item.School.UUID))
+                                // role passes.
+                                if ((istj && issx) && item.IsTalent && string.IsNullOrEmpty(item.School.UUID))
                                 {
                                     // Adds a new Role that shares the source's fields and JToken.
                                     // The grid's selection therefore holds these new objects, not
@@ -165,7 +164,7 @@ namespace MIROVIA.BackWorker.Windows
                                 {
                                     roles.Add(new Role(item.UUID, item.Name, item.Grade, item.School) { JToken = item.JToken });
                                 }
-                                else if (istj && !issx && (bool)item.IsTalent)
+                                else if (istj && !issx && item.IsTalent)
                                 {
                                     roles.Add(new Role(item.UUID, item.Name, item.Grade, item.School) { JToken = item.JToken });
                                 }

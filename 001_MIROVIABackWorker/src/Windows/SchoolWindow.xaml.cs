@@ -55,7 +55,7 @@ namespace MIROVIA.BackWorker.Windows
                         // A Grade with ID 0 matches every role.
                         if (item.Grade.Name.Contains(_VM.Grade.Name) || _VM.Grade.ID == 0)
                         {
-                            if ((istj && issx) && (bool)item.IsTalent && string.IsNullOrEmpty(item.School.UUID))
+                            if ((istj && issx) && item.IsTalent && string.IsNullOrEmpty(item.School.UUID))
                             {
                                 roles.Add(item);
                             }
@@ -63,7 +63,7 @@ namespace MIROVIA.BackWorker.Windows
                             {
                                 roles.Add(item);
                             }
-                            else if (istj && !issx && (bool)item.IsTalent)
+                            else if (istj && !issx && item.IsTalent)
                             {
                                 roles.Add(item);
                             }
