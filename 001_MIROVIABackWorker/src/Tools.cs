@@ -585,12 +585,12 @@ namespace MIROVIA.BackWorker
                 }
             }
 
-            double msy = 0;
+            double number = 0;
             // When no key matches, s itself is read as a number, so a literal "20" gives 20.
             // Anything else becomes 0 without an error.
-            if (double.TryParse(s, out msy))
+            if (double.TryParse(s, out number))
             {
-                return msy;
+                return number;
             }
 
             return 0;
