@@ -1966,7 +1966,7 @@ namespace HTNSWTMonitor
                 // Statuses below 50 push an inserted single-use card back out. The success
                 // branches further down swallow it with ControlTunKa instead. This step runs
                 // before the per-status screen and beep.
-                if (_VenuePosInfo.Status < 50)
+                if (_VenuePosInfo.Status < Convert.ToInt32(VenuePosStatus.OK_VenueGrant))
                 {
                     //刷次卡强制吐卡
                     if (nDevCard == Convert.ToInt32(DevCardType.EatingCard))

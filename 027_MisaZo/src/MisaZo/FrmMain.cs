@@ -1533,7 +1533,7 @@ namespace MisaZo
             }
 
             //检测是否要吐卡
-            if (_VenueInfo.Status < 50 && nDevCard == Convert.ToInt32(DevCardType.EatingCard))
+            if (_VenueInfo.Status < Convert.ToInt32(VenuePosStatus.OK_VenueGrant) && nDevCard == Convert.ToInt32(DevCardType.EatingCard))
             {
                 ControlTuKa(nSocket);
             }
