@@ -1905,34 +1905,34 @@ namespace HTNSWTMonitor
             {
                 //测试代码
                 //写死几个测试卡
-                FCPCardInfo fcpcarda = _listTmpCard.FirstOrDefault(a => a._CardNo == nCardSN.ToString("0000000000"));
+                FCPCardInfo tempCard = _listTmpCard.FirstOrDefault(a => a._CardNo == nCardSN.ToString("0000000000"));
                 // Local card table, loaded only in debug mode. Matches answer here and return
                 // before the debounce stamp, so they never start a debounce window and never reach
                 // the backend.
-                if (fcpcarda != null)
+                if (tempCard != null)
                 {
                     // Local balance rule. The first read on a new day resets the balance to 36.
                     // Each further read that day subtracts 1. The cards start with _PosDay set to
                     // yesterday, so the first read shows 36, the second 35 and the third 34.
-                    if (fcpcarda._PosDay.Date == DateTime.Now.Date)
+                    if (tempCard._PosDay.Date == DateTime.Now.Date)
                     {
-                        fcpcarda._CardMoney -= 1;
+                        tempCard._CardMoney -= 1;
                     }
                     else
                     {
                         //充值
-                        fcpcarda._CardMoney = 36;
-                        fcpcarda._PosDay = DateTime.Now.Date;
+                        tempCard._CardMoney = 36;
+                        tempCard._PosDay = DateTime.Now.Date;
                     }
 
                     // The pos value is fixed at 1, so the device screen always shows "1.00" for
                     // this charge.
-                    this.ControlShowEmpApp(nSocket, fcpcarda._EmpName, 1, fcpcarda._CardMoney);
+                    this.ControlShowEmpApp(nSocket, tempCard._EmpName, 1, tempCard._CardMoney);
                     this.ControlBeepOK(nSocket);
                     // ControlGateOpen closes the gate relay before opening it. A gate still open
                     // from an earlier read therefore gets a fresh pulse of inOpenGateTimeOut.
                     this.ControlGateOpen(nSocket);
-                    ControlShowEmpApp(fcp.DevIP, fcpcarda._EmpName, "游泳次卡", fcpcarda._CardMoney, fcpcarda._CardEndDay);
+                    ControlShowEmpApp(fcp.DevIP, tempCard._EmpName, "游泳次卡", tempCard._CardMoney, tempCard._CardEndDay);
                     return;
                 }
 
