@@ -253,8 +253,7 @@ namespace MisaZo
             string strBGPicFile = System.Configuration.ConfigurationManager.AppSettings["BGPicFile"].Trim();
             if (!File.Exists(strBGPicFile))
             {
-                string strErrMsg = "背景缓冲文件不存在！";
-                WriteLog(strErrMsg); return;
+                WriteLog("背景缓冲文件不存在！"); return;
             }
             byte nIndex = 0x00;
             byte[] arrBGPicFile = System.Text.Encoding.ASCII.GetBytes(strBGPicFile);
