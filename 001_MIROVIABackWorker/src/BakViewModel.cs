@@ -23,18 +23,18 @@ namespace MIROVIA.BackWorker
 
         private void ClearBak()
         {
-            Messenger.Default.Send<object>(null, 13);
+            Messenger.Default.Send<object>(null, MessengerToken.BackWorker_ClearBak);
         }
 
         private void ReBak()
         {
             // Sends null when nothing has arrived on token 10 yet.
-            Messenger.Default.Send<string>(_FileName, 12);
+            Messenger.Default.Send<string>(_FileName, MessengerToken.BackWorker_ReBak);
         }
 
         private void LoadingBak()
         {
-            Messenger.Default.Send<object>(null, 11);
+            Messenger.Default.Send<object>(null, MessengerToken.BackWorker_LoadingBak);
         }
 
         private void SelectedBakChanged(Data obj)
@@ -60,7 +60,7 @@ namespace MIROVIA.BackWorker
         {
             // Token 10 carries the selected backup. Its UUID is kept for the restore request on
             // token 12.
-            Messenger.Default.Register<Data>(this, 10, SelectedBakChanged);
+            Messenger.Default.Register<Data>(this, MessengerToken.BackWorker_SelectedBakChanged, SelectedBakChanged);
         }
     }
 }

@@ -101,7 +101,7 @@ namespace MIROVIA.BackWorker
                     await DressHelper.SetRoleToJson(Role.JToken, Role);
 
                     // Token 500 is sent only after the role has been written back to its JSON.
-                    Messenger.Default.Send(Role, 500);
+                    Messenger.Default.Send(Role, MessengerToken.BackWorker_SaveRole);
                 }
             }
             catch (Exception ex)
@@ -134,7 +134,7 @@ namespace MIROVIA.BackWorker
 
                         if (DialogService.ShowQuestion("导入成功，是否保存？"))
                         {
-                            Messenger.Default.Send(Role, 500);
+                            Messenger.Default.Send(Role, MessengerToken.BackWorker_SaveRole);
                         }
                     }
                 }
@@ -196,8 +196,8 @@ namespace MIROVIA.BackWorker
 
         protected override void RegMessenger()
         {
-            Messenger.Default.Register<LoadingArgs>(this, 1, Loading);
-            Messenger.Default.Register<Role>(this, 2, SelectedRoleChanged);
+            Messenger.Default.Register<LoadingArgs>(this, MessengerToken.BackWorker_Loading, Loading);
+            Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SelectedRoleChanged, SelectedRoleChanged);
         }
 
         public override void Cleanup()

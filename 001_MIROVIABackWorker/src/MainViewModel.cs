@@ -187,11 +187,11 @@ namespace MIROVIA.BackWorker
 
                 // Needs both RoleList and SchoolList to be filled.
                 SetSchoolName();
-                Messenger.Default.Send(new LoadingArgs(this.RoleList, this.SchoolList, this.DataWorldJObject), 1);
+                Messenger.Default.Send(new LoadingArgs(this.RoleList, this.SchoolList, this.DataWorldJObject), MessengerToken.BackWorker_Loading);
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -249,7 +249,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -280,7 +280,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -309,7 +309,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -336,21 +336,21 @@ namespace MIROVIA.BackWorker
                         this.PointY = (int)(JToken)GlobalHelper.GetValue(role.JToken, "y");
 
                         this.SelectedUUID = role.UUID;
-                        Messenger.Default.Send(role, 2);
+                        Messenger.Default.Send(role, MessengerToken.BackWorker_SelectedRoleChanged);
                     }
                     break;
 
                 case School school:
 
                     {
-                        Messenger.Default.Send(school, 3);
+                        Messenger.Default.Send(school, MessengerToken.BackWorker_SelectedSchoolChanged);
                     }
                     break;
 
                 case Data data:
 
                     {
-                        Messenger.Default.Send(data, 10);
+                        Messenger.Default.Send(data, MessengerToken.BackWorker_SelectedBakChanged);
                     }
                     break;
             }
@@ -372,7 +372,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
         }
 
@@ -441,7 +441,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -495,7 +495,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -520,7 +520,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -555,7 +555,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -633,7 +633,7 @@ namespace MIROVIA.BackWorker
             }
             catch (Exception ex)
             {
-                this.Send(ex, 0);
+                this.Send(ex, MessengerToken.BackWorker_Exception);
             }
             finally
             {
@@ -694,14 +694,14 @@ namespace MIROVIA.BackWorker
         {
             // Loaded data goes out on tokens 1, 2, 3 and 10, and saves come in on 500 to 502. Only
             // recipients registered with the same token and type receive a message.
-            Messenger.Default.Register<int>(this, 1000, SetBusyState);
-            Messenger.Default.Register<Role>(this, 500, SaveRole);
-            Messenger.Default.Register<Role>(this, 502, SaveRoleLog);
-            Messenger.Default.Register<School>(this, 501, SaveSchool);
-            Messenger.Default.Register<object>(this, 11, LoadingBak);
-            Messenger.Default.Register<string>(this, 12, ReBak);
-            Messenger.Default.Register<object>(this, 13, ClearBak);
-            Messenger.Default.Register<object>(this, 14, AllArtistrySkill);
+            Messenger.Default.Register<int>(this, MessengerToken.BackWorker_BusyStateChanged, SetBusyState);
+            Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SaveRole, SaveRole);
+            Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SaveRoleLog, SaveRoleLog);
+            Messenger.Default.Register<School>(this, MessengerToken.BackWorker_SaveSchool, SaveSchool);
+            Messenger.Default.Register<object>(this, MessengerToken.BackWorker_LoadingBak, LoadingBak);
+            Messenger.Default.Register<string>(this, MessengerToken.BackWorker_ReBak, ReBak);
+            Messenger.Default.Register<object>(this, MessengerToken.BackWorker_ClearBak, ClearBak);
+            Messenger.Default.Register<object>(this, MessengerToken.BackWorker_AllArtistrySkill, AllArtistrySkill);
         }
 
         protected override void Clear()

@@ -227,7 +227,7 @@ namespace MIROVIA.BackWorker
                     TaoistSeedList = await Global.GetDataList(conn, "TaoistSeed", 3, false, false, 0, true, 2);
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -272,7 +272,7 @@ namespace MIROVIA.BackWorker
                     }
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
         #endregion
@@ -327,11 +327,11 @@ namespace MIROVIA.BackWorker
                     // Listeners on tokens 500 and 502 are told only after SetRole has finished
                     // writing into the world object.
                     await PropertyHelper.SetRole(Role, _DataWorldJObject);
-                    Messenger.Default.Send(Role, 500);
-                    Messenger.Default.Send(Role, 502);
+                    Messenger.Default.Send(Role, MessengerToken.BackWorker_SaveRole);
+                    Messenger.Default.Send(Role, MessengerToken.BackWorker_SaveRoleLog);
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -364,7 +364,7 @@ namespace MIROVIA.BackWorker
                     }
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -398,7 +398,7 @@ namespace MIROVIA.BackWorker
                     }
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -439,7 +439,7 @@ namespace MIROVIA.BackWorker
                     }
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -462,7 +462,7 @@ namespace MIROVIA.BackWorker
                     DialogService.ShowInfo("设置成功，应用修改后生效。");
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
 
@@ -530,7 +530,7 @@ namespace MIROVIA.BackWorker
                     }
                 }
             }
-            catch (Exception ex) { Send(ex, 0); }
+            catch (Exception ex) { Send(ex, MessengerToken.BackWorker_Exception); }
             finally { SendBusyState(-1); }
         }
         #endregion
@@ -557,8 +557,8 @@ namespace MIROVIA.BackWorker
         {
             // Token 1 delivers LoadingArgs and token 2 the selected Role. Senders must use the
             // same tokens.
-            Messenger.Default.Register<LoadingArgs>(this, 1, Loading);
-            Messenger.Default.Register<Role>(this, 2, SelectedRoleChanged);
+            Messenger.Default.Register<LoadingArgs>(this, MessengerToken.BackWorker_Loading, Loading);
+            Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SelectedRoleChanged, SelectedRoleChanged);
         }
 
         /// <summary>

@@ -100,7 +100,7 @@ namespace MIROVIA.BackWorker
         public void SendBusyState(int value)
         {
             // Broadcasts the delta on token 1000. Whoever receives it does the counting.
-            Messenger.Default.Send(value, 1000);
+            Messenger.Default.Send(value, MessengerToken.BackWorker_BusyStateChanged);
         }
 
         /// <summary>

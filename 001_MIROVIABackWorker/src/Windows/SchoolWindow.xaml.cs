@@ -89,7 +89,7 @@ namespace MIROVIA.BackWorker.Windows
                 _IsSave = true;
                 // MVVM Light delivers this only to recipients registered for SchoolUnitArgs with
                 // token 8.
-                Messenger.Default.Send(new SchoolUnitArgs(role, _Parameter), 8);
+                Messenger.Default.Send(new SchoolUnitArgs(role, _Parameter), MessengerToken.BackWorker_AddSchoolUnit);
             }
         }
 
@@ -116,7 +116,7 @@ namespace MIROVIA.BackWorker.Windows
             if (dataGrid.SelectedItem is Role role)
             {
                 _IsSave = true;
-                Messenger.Default.Send(new SchoolUnitArgs(role, _Parameter), 8);
+                Messenger.Default.Send(new SchoolUnitArgs(role, _Parameter), MessengerToken.BackWorker_AddSchoolUnit);
             }
         }
     }
