@@ -319,12 +319,12 @@ namespace MIROVIA.BackWorker
                     // "&piece&" is replaced.
                     if (!System.Text.RegularExpressions.Regex.IsMatch(t, "[\\u4e00-\\u9fa5]"))
                     {
-                        string[] t11 = t.Split('|');
-                        if (t11.Length > 1)
+                        string[] terms = t.Split('|');
+                        if (terms.Length > 1)
                         {
                             // "0.##" keeps at most two decimals and drops trailing zeros: 3.14159
                             // gives "3.14" and 3.0 gives "3".
-                            tips = tips.Replace($"&{t}&", GetSkillValue(conn, grade, t11, isSkillEffect).ToString("0.##"));
+                            tips = tips.Replace($"&{t}&", GetSkillValue(conn, grade, terms, isSkillEffect).ToString("0.##"));
                         }
                         else
                         {
@@ -560,8 +560,8 @@ namespace MIROVIA.BackWorker
                         if (reader.Read())
                         {
                             hasEffectValue = true;
-                            string t11 = reader.GetString(14).Split('|')[0];
-                            double rate = double.Parse(t11.Substring(1, t11.Length - 1));
+                            string rateText = reader.GetString(14).Split('|')[0];
+                            double rate = double.Parse(rateText.Substring(1, rateText.Length - 1));
                             return (double)reader.GetFloat(index) * rate;
                         }
                     }
