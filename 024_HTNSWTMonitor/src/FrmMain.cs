@@ -372,7 +372,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -450,7 +449,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -519,7 +517,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -588,7 +585,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -657,7 +653,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -726,7 +721,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -795,7 +789,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -865,7 +858,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -931,7 +923,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -1000,7 +991,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -1092,7 +1082,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -1172,7 +1161,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
@@ -1253,7 +1241,6 @@ namespace HTNSWTMonitor
 
             Byte[] arrText = new Byte[1024];
             Byte[] arrName = new Byte[1024];
-            int iImg = 180;
 
             int intX;
             int intY;
