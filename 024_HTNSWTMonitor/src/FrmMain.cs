@@ -1606,7 +1606,6 @@ namespace HTNSWTMonitor
             htPanelMain.Dock = DockStyle.Fill;
 
             writeTXT = new WriteTXTCallback(WriteTXT);
-            object sendLock = new object();
 
             //获取区域配置
             inShowScreenTimeOut = Convert.ToInt32(ConfigurationManager.AppSettings["ShowScreenTimeOut"].Trim());

@@ -1333,7 +1333,6 @@ namespace MisaZo
         private void InitWin()
         {
             writeTXT = new WriteTXTCallback(WriteTXT);
-            object oLock = new object();
 
             //获取控屏等待时间（1秒=1000毫秒）
             inShowScreenTimeOut = Convert.ToInt32(ConfigurationManager.AppSettings["ShowScreenTimeOut"].Trim());

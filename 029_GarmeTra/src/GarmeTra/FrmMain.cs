@@ -77,8 +77,6 @@ namespace GarmeTra
         {
             this.writeTXT = new WriteTXTCallback(this.WriteTXT);
 
-            object objSyn = new object();
-
             //调试信息
             htTextBoxInfo.Text = "第三次世界大战就要爆发了";
             htRadioButtonAllow.Checked = true;
