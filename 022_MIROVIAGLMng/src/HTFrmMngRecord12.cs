@@ -151,7 +151,7 @@ namespace MIROVIA.GLMng
                     // inside its string literal.
                     sSql = " Update GL_RecordType Set "
                         + " ShowIndex = " + iShowIndex + " "
-                        + " ,ModifyBy = '" + Convert.ToString(HTGlobalInfo.gsOprtNoName).Replace("'", "''") + "' "
+                        + " ,ModifyBy = '" + HTGlobalInfo.gsOprtNoName.Replace("'", "''") + "' "
                         + " ,ModifyDay = getdate() "
                         + " ,RowUDTime = getdate() "
                         + " Where SysID = '" + sSysID.Replace("'", "''") + "' "

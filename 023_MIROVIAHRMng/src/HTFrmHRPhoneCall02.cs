@@ -425,9 +425,9 @@ namespace MIROVIA.HRMng
             if (this.htComboBoxOprt.Text.Trim().Length > 0)
             {
                 strSQL += " And ( HR_PhoneCall.CreateBy = '" +
-                    SqlValue(Convert.ToString(this.htComboBoxOprt.Text)) + "' ";
+                    SqlValue(this.htComboBoxOprt.Text) + "' ";
                 strSQL += " Or HR_PhoneCall.ModifyBy = '" +
-                    SqlValue(Convert.ToString(this.htComboBoxOprt.Text)) + "' ";
+                    SqlValue(this.htComboBoxOprt.Text) + "' ";
                 strSQL += " ) ";
             }
 

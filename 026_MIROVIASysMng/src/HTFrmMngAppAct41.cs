@@ -212,9 +212,9 @@ namespace MIROVIA.SysMng
                     "," + Convert.ToDecimal(htNumericUpDownActMoney.Value).ToString("0.00") + " " +
                     ",'" + (htCheckBoxIsPrice.Checked ? "Y" : "N") + "' " +
                     " " +
-                    ",'" + Convert.ToString(HTGlobalInfo.gsOprtNoName).Replace("'", "''") + "' " +
+                    ",'" + HTGlobalInfo.gsOprtNoName.Replace("'", "''") + "' " +
                     ", getdate() " +
-                    ",'" + Convert.ToString(HTGlobalInfo.gsOprtNoName).Replace("'", "''") + "' " +
+                    ",'" + HTGlobalInfo.gsOprtNoName.Replace("'", "''") + "' " +
                     ", getdate() " +
                     ",'" + htTextBoxRemark.Text.Trim().Replace("'", "''") + "' " +
                     ", " + Convert.ToInt32(HTRowStatus.HTAdd).ToString() + "" +
@@ -271,7 +271,7 @@ namespace MIROVIA.SysMng
                     ",ActMoney = " + Convert.ToDecimal(htNumericUpDownActMoney.Value).ToString("0.00") + " " +
                     ",IsPrice = '" + (htCheckBoxIsPrice.Checked ? "Y" : "N") + "' " +
                     " " +
-                    ",ModifyBy = '" + Convert.ToString(HTGlobalInfo.gsOprtNoName).Replace("'", "''") + "' " +
+                    ",ModifyBy = '" + HTGlobalInfo.gsOprtNoName.Replace("'", "''") + "' " +
                     ", ModifyDay = getdate() " +
                     ", Remark = '" + htTextBoxRemark.Text.Trim().Replace("'", "''") + "' " +
                     " " +

@@ -119,7 +119,7 @@ namespace MIROVIA.SysMng
                 DataView dv = m_dtData.Copy().DefaultView;
                 // Single quotes are doubled to stay inside the string literal, e.g. A'B becomes
                 // 'A''B'.
-                dv.RowFilter = "SysApp = '" + Convert.ToString(m_strFilter).Replace("'", "''") + "' ";
+                dv.RowFilter = "SysApp = '" + m_strFilter.Replace("'", "''") + "' ";
                 // Rows go in by view order, which has no Sort set. Positions count from 0.
                 for (int iRow = 0; iRow < dv.Count; iRow++)
                 {
@@ -163,7 +163,7 @@ namespace MIROVIA.SysMng
 
                         // Also stamps the operator and the server time of the change.
                         strSql = " Update Mng_AppAct Set  ShowIndex = " + iShowIndex + " "
-                               + " ,ModifyBy = '" + Convert.ToString(HTGlobalInfo.gsOprtNoName).Replace("'", "''") + "' "
+                               + " ,ModifyBy = '" + HTGlobalInfo.gsOprtNoName.Replace("'", "''") + "' "
                                + " ,ModifyDay = getdate() "
                                + " ,RowUDTime = getdate() "
                                + " Where SysID = '" + sSysID.Replace("'", "''") + "' ";
