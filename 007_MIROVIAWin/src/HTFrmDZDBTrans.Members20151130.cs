@@ -391,8 +391,7 @@ namespace MIROVIA.Win
                 strEmpBirthday = "2000-01-01";
                 if (row["EmpBirthday"] != DBNull.Value)
                 {
-                    DateTime dtTemp = Convert.ToDateTime(row["EmpBirthday"]);
-                    strEmpBirthday = dtTemp.ToString("yyyy-MM-dd");
+                    strEmpBirthday = Convert.ToDateTime(row["EmpBirthday"]).ToString("yyyy-MM-dd");
                 }
 
                 // 开户时间

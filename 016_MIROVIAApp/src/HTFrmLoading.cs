@@ -39,8 +39,7 @@ namespace MIROVIA.App
             strImgPath += "InitImg.jpg";
             if (System.IO.File.Exists(strImgPath) == true)
             {
-                Image image1 = Image.FromFile(strImgPath);
-                this.BackgroundImage = image1;
+                this.BackgroundImage = Image.FromFile(strImgPath);
             }
             Application.DoEvents();
 

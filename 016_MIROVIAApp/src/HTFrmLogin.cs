@@ -86,8 +86,7 @@ namespace MIROVIA.App
             // Image.FromFile keeps the file locked while the image is in use.
             if (File.Exists(strFile) == true)
             {
-                Image image1 = Image.FromFile(strFile);
-                this.BackgroundImage = image1;
+                this.BackgroundImage = Image.FromFile(strFile);
             }
         }
 

@@ -1032,8 +1032,7 @@ namespace MIROVIA.SLMng
         {
             // The spell code is rebuilt from the name on every change, which replaces any manual
             // edit.
-            string strText = PelraRiaTrans.GetChineseSpell(htTextBoxGoodsName.Text.Trim());
-            htTextBoxSpellCode.Text = strText;
+            htTextBoxSpellCode.Text = PelraRiaTrans.GetChineseSpell(htTextBoxGoodsName.Text.Trim());
         }
 
         private void htCheckBoxCanSell_CheckedChanged(object sender, EventArgs e)

@@ -470,8 +470,7 @@ namespace MIROVIA.SysMng
             // until RefreshWin runs QueryData again.
             if (nCode == (int)HTUpdateCode.isPart)
             {
-                string sTemp = Convert.ToString(objValue);
-                htLabelPart.Text = sTemp;
+                htLabelPart.Text = Convert.ToString(objValue);
             }
         }
 
