@@ -425,14 +425,14 @@ namespace MIROVIA.SLMng
 
             //第一步：
 
-            bool nValue = htCheckBoxIsGoodsActive.Checked;
+            bool bIsGoodsActive = htCheckBoxIsGoodsActive.Checked;
 
             // "Y" and "N" are the forms ChgPart reads back; changing them means changing those
             // reads too.
             if (!HTDataInfo.ExecCmdBySQL(PelraRiaData.SetParam(HTParamClass.PartLimit.ToString(),
                 strSysID,
                 HTParamKey.IsGoodsActive.ToString(),
-                nValue ? "Y" : "N",
+                bIsGoodsActive ? "Y" : "N",
                 "是否启用商品营业"), 
                 ref strErr, true))
             {
@@ -466,12 +466,12 @@ namespace MIROVIA.SLMng
 
             //第一步：
 
-            bool nValue = htCheckBoxIsAllGoods.Checked;
+            bool bIsAllGoods = htCheckBoxIsAllGoods.Checked;
 
             if (!HTDataInfo.ExecCmdBySQL(PelraRiaData.SetParam(HTParamClass.PartLimit.ToString(),
                 strSysID,
                 HTParamKey.IsAllGoods.ToString(),
-                nValue ? "Y" : "N",
+                bIsAllGoods ? "Y" : "N",
                 "是否授权全部商品"), 
                 ref strErr, true))
             {
@@ -740,7 +740,7 @@ namespace MIROVIA.SLMng
             // Defaults used when no parameter row is stored: goods active, all goods allowed,
             // scope by goods type, price 1.
             int nValue = (int)HTScoreType.NumberOne;
-            bool nBoolean = true;
+            bool bValue = true;
             // Single quotes are doubled because the key goes inside quoted literals, both in the
             // SQL below and in the RowFilter expression, which uses the same escaping.
             string strPartKey = (strPartSysID ?? "").Replace("'", "''");
@@ -760,11 +760,11 @@ namespace MIROVIA.SLMng
             if (dtTemp.Rows.Count > 0)
             {
                 // Only "Y" reads as true, so any other stored text turns the flag off.
-                nBoolean = Convert.ToString(dtTemp.Rows[0][0]) == "Y";
+                bValue = Convert.ToString(dtTemp.Rows[0][0]) == "Y";
             }
-            htCheckBoxIsGoodsActive.Checked = nBoolean;
+            htCheckBoxIsGoodsActive.Checked = bValue;
 
-            if (!nBoolean)
+            if (!bValue)
             {
                 htCheckBoxIsAllGoods.Visible = false;
                 htRadioButtonSetByGoods.Visible = false;
@@ -814,7 +814,7 @@ namespace MIROVIA.SLMng
                 }
 
                 //第二步：是否授权全部商品
-                nBoolean = true;
+                bValue = true;
                 dtTemp = HTDataInfo.GetDataBySQL("Select ParamValue From Mng_Param "
                                                           + " Where RowStatus = " + ((int)HTRowStatus.Active).ToString()
                                                           + " And ParamClass = '" + HTParamClass.PartLimit.ToString() + "' "
@@ -828,13 +828,13 @@ namespace MIROVIA.SLMng
                 }
                 if (dtTemp.Rows.Count > 0)
                 {
-                    nBoolean = Convert.ToString(dtTemp.Rows[0][0]) == "Y";
+                    bValue = Convert.ToString(dtTemp.Rows[0][0]) == "Y";
                 }
-                htCheckBoxIsAllGoods.Checked = nBoolean;
+                htCheckBoxIsAllGoods.Checked = bValue;
 
                 // With all goods allowed, single grants are not shown, so the scope buttons are
                 // hidden and the list is emptied.
-                if (nBoolean)
+                if (bValue)
                 {
                     htRadioButtonSetByGoods.Visible = false;
                     htRadioButtonSetByGoodsType.Visible = false;
