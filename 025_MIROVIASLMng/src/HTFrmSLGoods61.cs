@@ -36,7 +36,7 @@ namespace MIROVIA.SLMng
         /// <summary>
         /// 授权范围类型
         /// </summary>
-        public int m_nScopeType = 20;
+        public int m_nScopeType = (int)Model.HTScoreType.类型;
 
         /// <summary>
         /// 构造函数
