@@ -97,7 +97,7 @@ namespace MIROVIA.Win
             try
             {
                 // If the read fails, the run returns before any row is written.
-                ds = _DBSrc.GetData("" + strTable + "", null);
+                ds = _DBSrc.GetData(strTable, null);
             }
             catch (Exception tex)
             {
@@ -192,7 +192,7 @@ namespace MIROVIA.Win
 
                 try
                 {
-                    ds = BLLsql.GetDataBySQL("" + strWhere + "");
+                    ds = BLLsql.GetDataBySQL(strWhere);
                 }
                 catch (Exception tex)
                 {
