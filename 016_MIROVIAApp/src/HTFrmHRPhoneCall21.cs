@@ -49,29 +49,29 @@ namespace MIROVIA.App
         //函数-获取数据
         private void OpenWin()
         {
-            string strTemp = "";
+            string strSQL = "";
             string strError = "";
             System.Data.DataTable tbTemp = null;
             // Join each membership to its definition, keeping only rows in normal status. The
             // column aliases here are the names FillData looks up, so renaming one breaks the grid
             // setup.
-            strTemp = "Select Mng_App.SysID ,Mng_App.AppName ,Mng_App.AppType  ,HR_EmpApp.CurrValue ,HR_EmpApp.EndDay ,HR_EmpApp.CashMoney From HR_EmpApp ,Mng_App  Where HR_EmpApp.SysApp = Mng_App.SysID  And HR_EmpApp.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString();
+            strSQL = "Select Mng_App.SysID ,Mng_App.AppName ,Mng_App.AppType  ,HR_EmpApp.CurrValue ,HR_EmpApp.EndDay ,HR_EmpApp.CashMoney From HR_EmpApp ,Mng_App  Where HR_EmpApp.SysApp = Mng_App.SysID  And HR_EmpApp.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString();
             // With no member id, "1 = 0" still returns an empty table with the same columns, so
             // the grid shows headers and no rows.
             if (this.m_strEmpSysID == "")
             {
-                strTemp = strTemp + " And 1 = 0 ";
+                strSQL = strSQL + " And 1 = 0 ";
             }
             else
             {
                 // Doubling single quotes keeps the id inside the SQL string literal.
-                strTemp = strTemp + " And HR_EmpApp.Emp = '" + (this.m_strEmpSysID ?? "").Replace("'", "''") + "' ";
+                strSQL = strSQL + " And HR_EmpApp.Emp = '" + (this.m_strEmpSysID ?? "").Replace("'", "''") + "' ";
             }
             // Style 121 cut to 10 characters compares dates only, so a time membership still shows
             // on its expiry day whatever its time of day. Other types need a balance above zero,
             // so zero or negative rows are hidden.
-            strTemp = strTemp + " And ((  Mng_App.AppType = " + Convert.ToInt32(HTAppType.TimeType).ToString() + " And Convert(varchar(10) ,HR_EmpApp.EndDay ,121) >= Convert(varchar(10) ,getdate() ,121)  )  OR  (Mng_App.AppType <> " + Convert.ToInt32(HTAppType.TimeType).ToString() + " And HR_EmpApp.CurrValue > 0  ))  Order By Mng_App.ShowIndex ";
-            tbTemp = HTDataInfo.GetDataBySQL(strTemp, ref strError);
+            strSQL = strSQL + " And ((  Mng_App.AppType = " + Convert.ToInt32(HTAppType.TimeType).ToString() + " And Convert(varchar(10) ,HR_EmpApp.EndDay ,121) >= Convert(varchar(10) ,getdate() ,121)  )  OR  (Mng_App.AppType <> " + Convert.ToInt32(HTAppType.TimeType).ToString() + " And HR_EmpApp.CurrValue > 0  ))  Order By Mng_App.ShowIndex ";
+            tbTemp = HTDataInfo.GetDataBySQL(strSQL, ref strError);
             // A null table means the query failed; the grid keeps its previous contents and the
             // error is shown.
             if (tbTemp == null)

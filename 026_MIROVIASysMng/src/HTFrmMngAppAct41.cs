@@ -70,22 +70,22 @@ namespace MIROVIA.SysMng
                     // Any value other than "Y", including DBNull, reads as unchecked.
                     htCheckBoxCanModify.Checked = Convert.ToString(m_drData["CanModify"]) == "Y";
 
-                    string strTemp = Convert.ToString(m_drData["SysApp"]);
-                    string strTemp2 = "";
+                    string strAppSysID = Convert.ToString(m_drData["SysApp"]);
+                    string strAppName = "";
                     // The filter is applied to a copy so the caller's default view of m_dtApp is
                     // left unfiltered.
                     DataView dv = m_dtApp.Copy().DefaultView;
-                    dv.RowFilter = "SysID = '" + strTemp + "' ";
+                    dv.RowFilter = "SysID = '" + strAppSysID + "' ";
                     // If the app does not match exactly one row, the name stays empty. ChgApp is
                     // then skipped, and saving stops with the empty-application message.
                     if (dv.Count == 1)
                     {
-                        strTemp2 = Convert.ToString(dv[0]["AppName"]);
+                        strAppName = Convert.ToString(dv[0]["AppName"]);
                     }
                     // Tag holds the app SysID that is saved, and Text holds only the displayed
                     // name.
-                    htTextBoxApp.Tag = strTemp;
-                    htTextBoxApp.Text = strTemp2;
+                    htTextBoxApp.Tag = strAppSysID;
+                    htTextBoxApp.Text = strAppName;
                     // NumericUpDown throws if a stored value lies outside Minimum..Maximum, which
                     // the designer sets to 0..100000.
                     htNumericUpDownActValue.Value = Convert.ToDecimal(m_drData["ActValue"]);
