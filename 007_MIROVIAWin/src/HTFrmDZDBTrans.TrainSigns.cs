@@ -45,7 +45,7 @@ namespace MIROVIA.Win
             string strPayRecordNo = "";
 
 
-            decimal decCashMoney = 0;
+            decimal decLeftNum = 0;
 
             string strCourseNo = "";
             string strCourseName = "";
@@ -149,7 +149,7 @@ namespace MIROVIA.Win
                 decTrainNum = it.TrainNum;
                 decRegNum = it.RegNum;
                 // The old price is divided by 100 before use. For example, 120000 becomes 1200.
-                decimal decTrainerTime = it.Price / 100;
+                decimal decPrice = it.Price / 100;
                 dtStartDay = it.StartDay;
                 dtEndDay = it.EndDay;
 
@@ -172,14 +172,14 @@ namespace MIROVIA.Win
                 strTrainerNo = it.TrainerNo;
 
                 //剩余的课
-                decCashMoney = decTrainNum - decRegNum;
+                decLeftNum = decTrainNum - decRegNum;
 
                 // Remaining value is the per-lesson price times the lessons left, rounded to two
                 // places. With price 120000, trainnum 10 and regnum 0: 1200 / 10 * 10 = 1200.00.
                 // The query always returns regnum as 0, so this equals price / 100 apart from
                 // rounding. A trainnum of 0 throws here and is not caught.
-                decTrainerTime = decTrainerTime / decTrainNum * (decTrainNum - decRegNum);
-                decTrainerTime = PelraRiaCalc.GetDecimal(decTrainerTime, 2);
+                decPrice = decPrice / decTrainNum * (decTrainNum - decRegNum);
+                decPrice = PelraRiaCalc.GetDecimal(decPrice, 2);
 
                 // The course lookup matches names in the form "name[no]". This suffix must be
                 // added before the lookup on line 205, and it is added once per row because
@@ -243,7 +243,7 @@ namespace MIROVIA.Win
                 // below. Otherwise a number is used up with no pay row, or a pay row is written
                 // with an empty number.
                 strBillRecordNo = bllType.GetRecordNo(Convert.ToInt32(HTRecordType.Train));
-                if (decTrainerTime > 0)
+                if (decPrice > 0)
                 {
                     strPayRecordNo = bllType.GetRecordNo(Convert.ToInt32(HTRecordType.TrainPay));
                 }
@@ -273,12 +273,12 @@ namespace MIROVIA.Win
                 modelTrainSign.Trainer = modelTrainer.SysID;
                 // TrainNum takes the count of lessons left, not the old total. RegNum and
                 // PatchRegNum start at 0, so the new system counts usage from this point.
-                modelTrainSign.TrainNum = decCashMoney;
+                modelTrainSign.TrainNum = decLeftNum;
                 modelTrainSign.DefaultRegNum = modelCourse.DefaultRegNum;
                 // TrainTime is fixed at 90 for every imported enrolment, whatever the old record
                 // held.
                 modelTrainSign.TrainTime = 90;
-                modelTrainSign.TrainPrice = decTrainerTime;
+                modelTrainSign.TrainPrice = decPrice;
                 modelTrainSign.InBefore = intInbefore;
                 modelTrainSign.OutAfter = intOutafter;
                 modelTrainSign.WeekDay = intWeekDay;
@@ -295,8 +295,8 @@ namespace MIROVIA.Win
                 modelTrainSign.RegNum = 0;
                 modelTrainSign.PatchRegNum = 0;
                 // CashMoney, the bill totals, the bill line and the payment all carry the same
-                // decTrainerTime. This makes the bill balance with one payment and no discount.
-                modelTrainSign.CashMoney = decTrainerTime;
+                // decPrice. This makes the bill balance with one payment and no discount.
+                modelTrainSign.CashMoney = decPrice;
                 modelTrainSign.BillRecordNo = strBillRecordNo;
                 modelTrainSign.PayRecordNo = strPayRecordNo;
                 // Part and Shop come from the logged-in session. Each must hold a Guid string, or
@@ -324,9 +324,9 @@ namespace MIROVIA.Win
                 // The bill is written as already settled, with PayBy and PayDay filled at import
                 // time.
                 modelMaster.BillStatus = Convert.ToInt32(HTBillStatus.BillOver);
-                modelMaster.PayValue = decTrainerTime;
-                modelMaster.RealValue = decTrainerTime;
-                modelMaster.CostValue = decTrainerTime;
+                modelMaster.PayValue = decPrice;
+                modelMaster.RealValue = decPrice;
+                modelMaster.CostValue = decPrice;
                 modelMaster.RunValue = 0;
                 modelMaster.DiscountValue = 0;
                 modelMaster.PresentValue = 0;
@@ -362,8 +362,8 @@ namespace MIROVIA.Win
                 // The description shows the lessons left to two decimals. For example, 10 becomes
                 // "-10.00" after the course name.
                 modelDetail.BillInfo = modelEmp.EmpNoName + "报名" + modelTrainSign.CourseName + "-" + modelTrainSign.TrainNum.ToString("0.00");
-                modelDetail.RealValue = decTrainerTime;
-                modelDetail.CostValue = decTrainerTime;
+                modelDetail.RealValue = decPrice;
+                modelDetail.CostValue = decPrice;
                 modelDetail.DiscountValue = 0;
                 modelDetail.PresentValue = 0;
                 modelDetail.Part = Guid.Parse(HTGlobalInfo.gsPartSysID);
@@ -377,7 +377,7 @@ namespace MIROVIA.Win
                 bllDetail.Add(modelDetail);
 
                 //账务明细 支付
-                if (decTrainerTime > 0)
+                if (decPrice > 0)
                 {
                     // The payment is written only for a value above zero. A zero-value enrolment
                     // gets a bill and a bill line but no payment, and its PayRecordNo is empty.
@@ -392,12 +392,12 @@ namespace MIROVIA.Win
                     // Every imported payment uses the single pay mode held in _modelPayMode.
                     modelPay.PayMode = _modelPayMode.SysID;
                     modelPay.PayModeName = _modelPayMode.PayModeName;
-                    modelPay.PayValue = decTrainerTime;
+                    modelPay.PayValue = decPrice;
                     modelPay.ChargeValue = 0;
-                    modelPay.RealValue = decTrainerTime;
+                    modelPay.RealValue = decPrice;
                     modelPay.PayRate = 1;
-                    modelPay.CostValue = decTrainerTime;
-                    modelPay.CashMoney = decTrainerTime;
+                    modelPay.CostValue = decPrice;
+                    modelPay.CashMoney = decPrice;
                     modelPay.Part = Guid.Parse(HTGlobalInfo.gsPartSysID);
                     modelPay.Shop = Guid.Parse(HTGlobalInfo.gsShopSysID);
                     modelPay.Computer = HTGlobalInfo.gsComputer;
