@@ -182,7 +182,7 @@ namespace MIROVIA.Win
                 decPrice = PelraRiaCalc.GetDecimal(decPrice, 2);
 
                 // The course lookup matches names in the form "name[no]". This suffix must be
-                // added before the lookup on line 205, and it is added once per row because
+                // added before the course lookup below, and it is added once per row because
                 // strCourseName is reset from the row above.
                 strCourseName = strCourseName + "[" + strCourseNo + "]";
 
