@@ -38,7 +38,7 @@ namespace MIROVIA.SLMng
         /// <summary>
         /// Written to ScopeType in new rows and inserts, and used to match existing grants.
         /// </summary>
-        public int m_nScopeType = (int)HTScoreType.NumberOne;  //商品类型
+        public int m_nScopeType = (int)HTScoreType.Type;  //商品类型
 
         /// <summary>
         /// Categories not yet actively granted to this branch. Its row states are always accepted,

@@ -48,7 +48,7 @@ namespace MIROVIA.SLMng
         /// <summary>
         /// 范围类型
         /// </summary>
-        public int m_nScopeType = (int)HTScoreType.NumberTwo;
+        public int m_nScopeType = (int)HTScoreType.Item;
 
         #endregion
 

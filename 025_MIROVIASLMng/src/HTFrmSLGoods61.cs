@@ -36,7 +36,7 @@ namespace MIROVIA.SLMng
         /// <summary>
         /// 授权范围类型
         /// </summary>
-        public int m_nScopeType = (int)Model.HTScoreType.类型;
+        public int m_nScopeType = (int)Model.HTScoreType.Type;
 
         /// <summary>
         /// 构造函数

@@ -31,7 +31,7 @@ namespace MIROVIA.SLMng
 
         public string m_strShopSysID = "";
         public string m_strShopName = "";
-        public int m_nScopeType = (int)HTScoreType.单品;
+        public int m_nScopeType = (int)HTScoreType.Item;
 
         private DataTable m_dtShopGoodsCurr = new DataTable();
         #endregion
