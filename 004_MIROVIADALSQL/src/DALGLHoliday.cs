@@ -300,18 +300,18 @@ namespace MIROVIA.DALSQL
 					        new SqlParameter("@SysID", SqlDbType.UniqueIdentifier ,16)			};
                 parameters[0].Value = sysID;
 
-                List<GLHolidayInfo> lemcTerminalInfos = GetModelList(strSql.ToString(), "", parameters);
+                List<GLHolidayInfo> result = GetModelList(strSql.ToString(), "", parameters);
                 // A missing record is not cached, so repeated lookups of an unknown id always
                 // query the database.
-                if (lemcTerminalInfos.Count > 0)
+                if (result.Count > 0)
                 {
                     if (DBHelpSQL.IsDBCache)
                     {
                         // Every entry uses the policy built from the "GL_Holiday" key list. That
                         // policy, from DBHelpSQL, decides when entries expire or are evicted.
-                        cache.Set(cacheKey, lemcTerminalInfos[0], GetGLHolidayInfoPolicy());
+                        cache.Set(cacheKey, result[0], GetGLHolidayInfoPolicy());
                     }
-                    return lemcTerminalInfos[0];
+                    return result[0];
                 }
                 else
                 {

@@ -241,13 +241,13 @@ namespace MIROVIA.DALSQL
         {
             // The key joins the prefix with the upper-cased Guid text, so every lookup of the same
             // id maps to one cache entry. A null id produces the bare prefix as key.
-            string strFddCacheKey = _strCacheKey + sysID.ToString().ToUpper();
+            string strCacheKey = _strCacheKey + sysID.ToString().ToUpper();
             ObjectCache cache = MemoryCache.Default;
             // The cache is consulted only when DBHelpSQL.IsDBCache is on. With it off, every call
             // goes to the database.
-            if (DBHelpSQL.IsDBCache && cache[strFddCacheKey] != null)
+            if (DBHelpSQL.IsDBCache && cache[strCacheKey] != null)
             {
-                return (MngClientInfo)cache[strFddCacheKey];
+                return (MngClientInfo)cache[strCacheKey];
             }
 
             StringBuilder strSql = new StringBuilder();
@@ -271,7 +271,7 @@ namespace MIROVIA.DALSQL
                     // The entry's lifetime comes from the same policy as the full list. An item
                     // and the list are therefore expired together whenever the "Mng_Client"
                     // dependency changes.
-                    cache.Set(strFddCacheKey, list[0], GetMngClientInfoPolicy(), null);
+                    cache.Set(strCacheKey, list[0], GetMngClientInfoPolicy(), null);
                 }
                 return list[0];
             }
@@ -286,11 +286,11 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<MngClientInfo> GetModelAll()
         {
-            string strFddCacheKey = _strCacheKey_All;
+            string strCacheKey = _strCacheKey_All;
             ObjectCache cache = MemoryCache.Default;
-            if (DBHelpSQL.IsDBCache && cache[strFddCacheKey] != null)
+            if (DBHelpSQL.IsDBCache && cache[strCacheKey] != null)
             {
-                return (List<MngClientInfo>)cache[strFddCacheKey];
+                return (List<MngClientInfo>)cache[strCacheKey];
             }
 
             // The whole table is read with only the Normal-row filter and the default ShowIndex
@@ -300,7 +300,7 @@ namespace MIROVIA.DALSQL
             {
                 // An empty result is cached too. Later calls return that same list instance until
                 // the policy expires it, so callers must not modify it.
-                cache.Set(strFddCacheKey, list, GetMngClientInfoPolicy(), null);
+                cache.Set(strCacheKey, list, GetMngClientInfoPolicy(), null);
             }
             return list;
         }
@@ -541,9 +541,9 @@ namespace MIROVIA.DALSQL
         {
             // Cached entries depend on the "Mng_Client" key, which DBHelpSQL turns into the expiry
             // policy shared by single-item and full-list entries.
-            string[] aFddCacheKey = { "Mng_Client" };
+            string[] arrCacheKey = { "Mng_Client" };
 
-            return DBHelpSQL.GetCacheItemPolicy(new List<string>(aFddCacheKey));
+            return DBHelpSQL.GetCacheItemPolicy(new List<string>(arrCacheKey));
         }
 
         /// <summary>

@@ -561,10 +561,10 @@ namespace MIROVIA.DALSQL
             // If several rows share a RecordNo, the one with the lowest ShowIndex is returned, and
             // only Certify rows are searched.
             strSort.Append("RP_Record.ShowIndex ");
-            List<RPRecordInfo> listXBRecordInfo = GetModelList(strWhere.ToString(), strSort.ToString(), parameters);
-            if (listXBRecordInfo.Count > 0)
+            List<RPRecordInfo> listRPRecordInfo = GetModelList(strWhere.ToString(), strSort.ToString(), parameters);
+            if (listRPRecordInfo.Count > 0)
             {
-                return listXBRecordInfo[0];
+                return listRPRecordInfo[0];
             }
             else
             {
