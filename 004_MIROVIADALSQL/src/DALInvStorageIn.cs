@@ -502,7 +502,7 @@ namespace MIROVIA.DALSQL
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append(" Update Inv_StorageIn Set ");
-            strSql.Append(" RowStatus = " + Convert.ToInt32((int)HTRowStatus.Deleted).ToString());
+            strSql.Append(" RowStatus = " + Convert.ToInt32(HTRowStatus.Deleted).ToString());
             strSql.Append(" ,RowUDTime = GetDate() ");
             strSql.Append(" ,ModifyBy = @ModifyBy ");
             strSql.Append(" ,ModifyDay = GetDate() ");

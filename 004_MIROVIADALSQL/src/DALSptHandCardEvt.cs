@@ -28,7 +28,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" From Spt_HandCardEvt");
             // Rows marked deleted count as absent, so Exists returns false for an event that
             // Delete has soft-deleted.
-            strSql.Append(" Where RowStatus = " + Convert.ToInt32((int)HTRowStatus.Enabled));
+            strSql.Append(" Where RowStatus = " + Convert.ToInt32(HTRowStatus.Enabled));
             strSql.Append(" And SysID = @SysID ");
             SqlParameter[] parameters = {
 					new SqlParameter("@SysID", SqlDbType.UniqueIdentifier,16)			};
@@ -76,7 +76,7 @@ namespace MIROVIA.DALSQL
 			strSql.Append(" ,@Remark ");
             // New rows always start enabled, and RowUDTime, CreateDay and ModifyDay all take the
             // server clock, not the caller's time.
-            strSql.Append(" ," + Convert.ToInt32((int)HTRowStatus.Enabled));
+            strSql.Append(" ," + Convert.ToInt32(HTRowStatus.Enabled));
 			strSql.Append(" ,GetDate() ");
             strSql.Append(" ,GetDate() ");
             strSql.Append(" ,GetDate() ");
@@ -176,7 +176,7 @@ namespace MIROVIA.DALSQL
 			strSql.Append(" Update Spt_HandCardEvt Set ");
             // Soft delete: the row stays in the table with the deleted status and leaves every
             // lookup in this class, which filters on the enabled status.
-            strSql.Append(" RowStatus = " + Convert.ToInt32((int)HTRowStatus.Deleted));
+            strSql.Append(" RowStatus = " + Convert.ToInt32(HTRowStatus.Deleted));
 			strSql.Append(" ,RowUDTime = GetDate() ");
 			strSql.Append(" ,ModifyBy = @ModifyBy ");
             strSql.Append(" ,ModifyDay = GetDate() ");
@@ -516,7 +516,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" And Spt_HandCard.CardType = Spt_HandCardType.SysID ");
             // Only the event row's status is filtered here; the card and card type rows are joined
             // whatever their RowStatus.
-            strSql.Append(" And Spt_HandCardEvt.RowStatus = " + Convert.ToInt32((int)HTRowStatus.Enabled));  
+            strSql.Append(" And Spt_HandCardEvt.RowStatus = " + Convert.ToInt32(HTRowStatus.Enabled));  
             return strSql.ToString();
         }
         /// <summary>
