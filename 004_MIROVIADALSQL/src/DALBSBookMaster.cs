@@ -510,8 +510,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
             // Count(1) always returns exactly one row, so the scalar is never empty here.
-            int nCount = Convert.ToInt32(DBHelpSQL.GetObject(strSql.ToString(), sqlParameters));
-            return nCount;
+            return Convert.ToInt32(DBHelpSQL.GetObject(strSql.ToString(), sqlParameters));
         }
 
         /// <summary>

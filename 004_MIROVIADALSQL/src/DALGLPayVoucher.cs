@@ -590,8 +590,7 @@ namespace MIROVIA.DALSQL
             // The policy depends on both tables that the list query joins, so a change to either
             // table can affect cached voucher data.
             List<string> listTables = new List<string>() { "GL_PayMode", "GL_PayVoucher" };
-            CacheItemPolicy cachePolicy = DBHelpSQL.GetCacheItemPolicy(listTables);
-            return cachePolicy;
+            return DBHelpSQL.GetCacheItemPolicy(listTables);
         }
 
         private void TransData(GLPayVoucherInfo model, DataRow drRow)

@@ -535,8 +535,7 @@ namespace MIROVIA.DALSQL
                 sb.Append(" " + strWhere);
             // Count(1) yields a SQL int, which arrives as a boxed Int32; that is why the direct
             // cast to int works.
-            int nCount = (int)DBHelpSQL.GetObject(sb.ToString(), sqlParameters);            
-            return nCount;
+            return (int)DBHelpSQL.GetObject(sb.ToString(), sqlParameters);
         }
         #endregion
 

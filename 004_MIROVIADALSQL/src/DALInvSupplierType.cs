@@ -440,8 +440,7 @@ namespace MIROVIA.DALSQL
             }
             // Count(1) always returns one row, so the value is zero, not null, when nothing
             // matches.
-            int nRet = Convert.ToInt32(DBHelpSQL.GetObject(strSql.ToString(), sqlParameters));
-            return nRet;
+            return Convert.ToInt32(DBHelpSQL.GetObject(strSql.ToString(), sqlParameters));
         }
         /// <summary>
         /// 分页得到对象集合。

@@ -372,8 +372,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strSort = new StringBuilder();
             // Sorted by ShowIndex, the same order as the default.
             strSort.Append("Mng_Log.ShowIndex ");
-            List<MngLogInfo> listModel = GetModelList(strWhere.ToString(), strSort.ToString(), parameters);
-            return listModel;
+            return GetModelList(strWhere.ToString(), strSort.ToString(), parameters);
         }
 
         public List<MngLogInfo> GetModelAll()

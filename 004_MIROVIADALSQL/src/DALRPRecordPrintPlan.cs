@@ -385,8 +385,7 @@ namespace MIROVIA.DALSQL
             // reads the table.
             if (DBHelpSQL.IsDBCache && cache[strKey] != null)
             {
-                RPRecordPrintPlanInfo modelCache = (RPRecordPrintPlanInfo)cache[strKey];
-                return modelCache;
+                return (RPRecordPrintPlanInfo)cache[strKey];
             }
             StringBuilder sbSqlWhere = new StringBuilder();
 					sbSqlWhere.Append(" And RP_RecordPrintPlan.SysID = @SysID ");
@@ -424,8 +423,7 @@ namespace MIROVIA.DALSQL
             ObjectCache cache = MemoryCache.Default;
             if (DBHelpSQL.IsDBCache && cache[strKey] != null)
             {
-                List<RPRecordPrintPlanInfo> listModelCache = (List<RPRecordPrintPlanInfo>)cache[strKey];
-                return listModelCache;
+                return (List<RPRecordPrintPlanInfo>)cache[strKey];
             }
             
             string strWhere = "";

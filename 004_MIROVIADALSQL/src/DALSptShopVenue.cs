@@ -510,8 +510,7 @@ namespace MIROVIA.DALSQL
             parameters[0].Value = nScopeType;
             parameters[1].Value = sysID;
 
-            List<SptShopVenueInfo> lisData = GetModelList(strSql.ToString(), "", parameters);
-            return lisData;
+            return GetModelList(strSql.ToString(), "", parameters);
         }
 
         /// <summary>

@@ -507,9 +507,7 @@ namespace MIROVIA.DALSQL
             }
 
             // Count(1) on SQL Server returns an int, so the direct cast matches the scalar type.
-            int nCount = (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters);
-
-            return nCount;
+            return (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters);
         }
         /// <summary>
         /// 得到数据列表By条件分页

@@ -480,8 +480,7 @@ namespace MIROVIA.DALSQL
                 strSql.Append(" " + strWhere);
             }
             // Count(1) returns a SQL int, so the boxed result unboxes to int.
-            int nCount = (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters, -1);
-            return nCount;
+            return (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters, -1);
         }
         //获得前N行数据列表
         private List<NavWinInfo> GetModelList(int nPageIndex, int nPageSize, String strWhere, String strSort, SqlParameter[] sqlParameters = null)

@@ -438,8 +438,7 @@ namespace MIROVIA.DALSQL
             }
             // Count(1) comes back as a SQL int, so the unboxing cast to int matches. The count
             // uses the same join and row status filter as the lists.
-            int nRet = (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters);
-            return nRet;
+            return (int)DBHelpSQL.GetObject(strSql.ToString(), sqlParameters);
         }
         // 查询数据（分页查询）
         private List<RPSectionFieldInfo> GetModelList(int nPageIndex, int nPageSize, string strWhere, string strSort, SqlParameter[] sqlParameters = null)
