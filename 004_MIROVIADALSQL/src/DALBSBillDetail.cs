@@ -880,8 +880,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are exposed, so the list is always empty.
-            List<HTQueryField> listQuery = new List<HTQueryField>();
-            return listQuery;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -890,8 +889,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are exposed, so the list is always empty.
-            List<HTSortField> listSort = new List<HTSortField>();
-            return listSort;
+            return new List<HTSortField>();
         }
         #endregion DALSQL 条件及排序语句
         #region DBInfo 动态SQL相关  

@@ -652,9 +652,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<MIROVIA.Model.HTQueryField> GetQueryField()
         {
-            List<MIROVIA.Model.HTQueryField> listQueryField = new List<MIROVIA.Model.HTQueryField>();
-
-            return listQueryField;
+            return new List<MIROVIA.Model.HTQueryField>();
         }
 
         /// <summary>
@@ -662,9 +660,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<MIROVIA.Model.HTSortField> GetSortField()
         {
-            List<MIROVIA.Model.HTSortField> listSortField = new List<MIROVIA.Model.HTSortField>();
-
-            return listSortField;
+            return new List<MIROVIA.Model.HTSortField>();
         }
 
         /// <summary>

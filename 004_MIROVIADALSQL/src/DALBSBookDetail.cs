@@ -837,9 +837,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No fields are offered for querying. Callers get an empty list.
-            List<HTQueryField> listField = new List<HTQueryField>();
-           
-            return listField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -848,9 +846,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No fields are offered for sorting. Callers get an empty list.
-            List<HTSortField> listField = new List<HTSortField>();
-            
-            return listField;
+            return new List<HTSortField>();
         }
         #endregion
         #region 自定义SQL语句

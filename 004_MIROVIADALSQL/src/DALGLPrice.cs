@@ -835,8 +835,7 @@ namespace MIROVIA.DALSQL
 		/// </summary>
 		public List<HTQueryField> GetQueryField()
 		{
-			List<HTQueryField> listQuery = new List<HTQueryField>();
-			return listQuery;
+			return new List<HTQueryField>();
 		}
 		#endregion
 
@@ -846,8 +845,7 @@ namespace MIROVIA.DALSQL
 		/// </summary>
 		public List<HTSortField> GetSortField()
 		{
-			List<HTSortField> listSort = new List<HTSortField>();
-			return listSort;
+			return new List<HTSortField>();
 		}
 		#endregion
 

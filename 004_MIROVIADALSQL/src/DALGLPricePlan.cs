@@ -504,9 +504,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -514,9 +512,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listSortField = new List<HTSortField>();
-
-            return listSortField;
+            return new List<HTSortField>();
         }
         #endregion
 

@@ -670,8 +670,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // An empty list means this table offers no query fields for the filter UI.
-            List<HTQueryField> listQuery = new List<HTQueryField>();
-            return listQuery;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获取排序信息
@@ -679,8 +678,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // An empty list means this table offers no sort fields.
-            List<HTSortField> listSort = new List<HTSortField>();
-            return listSort;
+            return new List<HTSortField>();
         }
         /// <summary>
         /// 获取查询的字段列表

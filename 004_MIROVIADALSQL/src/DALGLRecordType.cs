@@ -846,15 +846,13 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list returned is always empty, so this type offers no query fields.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         public List<HTSortField> GetSortField()
         {
             // The list returned is always empty, so no sort fields are offered.
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
         /// <summary>
         /// 获取Select SQL

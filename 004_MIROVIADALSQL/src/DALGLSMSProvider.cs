@@ -547,9 +547,7 @@ namespace MIROVIA.DALSQL
         public List<MIROVIA.Model.HTQueryField> GetQueryField()
         {
             // Always empty: no field of this table is offered for querying.
-            List<MIROVIA.Model.HTQueryField> listQueryField = new List<MIROVIA.Model.HTQueryField>();
-
-            return listQueryField;
+            return new List<MIROVIA.Model.HTQueryField>();
         }
 
         /// <summary>

@@ -745,8 +745,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> ls = new List<HTQueryField>();
-            return ls;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -754,8 +753,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> ls = new List<HTSortField>();
-            return ls;
+            return new List<HTSortField>();
         }
 
         #endregion DAL Extend

@@ -573,9 +573,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> ls = new List<HTQueryField>();
-
-            return ls;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -583,9 +581,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> ls = new List<HTSortField>();
-
-            return ls;
+            return new List<HTSortField>();
         }
         #region  SQL片段
 

@@ -718,8 +718,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list is always empty, so no query fields are exposed for this table.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获取排序相关信息
@@ -728,8 +727,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // The list is always empty, so no sort fields are exposed for this table.
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
         /// <summary>
         /// 获取查询的语句

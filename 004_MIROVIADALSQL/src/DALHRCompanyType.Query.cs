@@ -20,8 +20,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // Returns an empty list, so no query fields are exposed for this type.
-            List<HTQueryField> oQueryFieldList = new List<HTQueryField>();
-            return oQueryFieldList;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -31,8 +30,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // Returns an empty list, so no sort fields are exposed for this type.
-            List<HTSortField> oSortFieldList = new List<HTSortField>();
-            return oSortFieldList;
+            return new List<HTSortField>();
         }
         #endregion
 

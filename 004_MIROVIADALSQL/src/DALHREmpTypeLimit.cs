@@ -684,9 +684,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are offered, so callers get an empty list.
-            List<HTQueryField> outList = new List<HTQueryField>();
-
-            return outList;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获得排序字段
@@ -694,9 +692,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are offered, so callers get an empty list.
-            List<HTSortField> outList = new List<HTSortField>();
-
-            return outList;
+            return new List<HTSortField>();
         }
         private string GetSelectSQL()
         {

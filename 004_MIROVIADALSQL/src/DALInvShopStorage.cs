@@ -543,9 +543,7 @@ namespace MIROVIA.DALSQL
 		/// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listFiled = new List<HTQueryField>();
-            
-            return listFiled;
+            return new List<HTQueryField>();
         }
 
 		/// <summary>
@@ -553,9 +551,7 @@ namespace MIROVIA.DALSQL
 		/// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listFiled = new List<HTSortField>();
-
-            return listFiled;
+            return new List<HTSortField>();
         }
 
         /// <summary>

@@ -559,9 +559,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list is always empty, so no fields are offered for querying.
-            List<HTQueryField> result = new List<HTQueryField>();
-
-            return result;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -570,9 +568,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // The list is always empty, so no fields are offered for sorting.
-            List<HTSortField> result = new List<HTSortField>();
-
-            return result;
+            return new List<HTSortField>();
         }
 
         /// <summary>

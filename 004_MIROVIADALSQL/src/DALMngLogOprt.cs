@@ -580,8 +580,7 @@ namespace MIROVIA.DALSQL
         public List<Model.HTQueryField> GetQueryField()
         {
             // These return empty lists, so this table offers no query or sort fields.
-            List<Model.HTQueryField> listField = new List<Model.HTQueryField>();
-            return listField;
+            return new List<Model.HTQueryField>();
         }
 
         /// <summary>
@@ -589,8 +588,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<Model.HTSortField> GetSortField()
         {
-            List<Model.HTSortField> listField = new List<Model.HTSortField>();
-            return listField;
+            return new List<Model.HTSortField>();
         }
 
         private string GetSelectSQL()

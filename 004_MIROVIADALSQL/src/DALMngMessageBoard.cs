@@ -460,9 +460,7 @@ namespace MIROVIA.DALSQL
         /// <returns>查询字段</returns>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listVal = new List<HTQueryField>();
-
-            return listVal;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 取排序字段
@@ -470,9 +468,7 @@ namespace MIROVIA.DALSQL
         /// <returns>排序字段</returns>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listVal = new List<HTSortField>();
-
-            return listVal;
+            return new List<HTSortField>();
         }
 
         /// <summary>

@@ -474,8 +474,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list is always empty, so no fields are offered for querying.
-            List<HTQueryField> _List = new List<HTQueryField>();
-            return _List;
+            return new List<HTQueryField>();
         }
 
 

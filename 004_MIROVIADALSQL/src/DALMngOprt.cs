@@ -926,16 +926,14 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // These methods always return empty lists.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 得到排序字段
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
         /// <summary>
         /// 获得查询数据列表SQL

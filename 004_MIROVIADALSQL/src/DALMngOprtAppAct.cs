@@ -664,8 +664,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // This returns an empty list, so no field is listed for checking queries.
-            List<HTQueryField> queryFields = new List<HTQueryField>();
-            return queryFields;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -673,8 +672,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> sortFields = new List<HTSortField>();
-            return sortFields;
+            return new List<HTSortField>();
         }
         #endregion 查询和排序所需要的字段
 

@@ -534,14 +534,12 @@ namespace MIROVIA.DALSQL
         public List<MIROVIA.Model.HTQueryField> GetQueryField()
         {
             // An empty list means no fields are offered for querying.
-            List<MIROVIA.Model.HTQueryField> listFiles = new List<MIROVIA.Model.HTQueryField>();
-            return listFiles;
+            return new List<MIROVIA.Model.HTQueryField>();
         }
 
         public List<MIROVIA.Model.HTSortField> GetSortField()
         {
-            List<MIROVIA.Model.HTSortField> listFiles = new List<MIROVIA.Model.HTSortField>();
-            return listFiles;
+            return new List<MIROVIA.Model.HTSortField>();
         }
         #endregion Init
 

@@ -390,17 +390,13 @@ namespace MIROVIA.DALSQL
             public List<HTQueryField> GetQueryField()
             {
                 // No fields are offered for querying or sorting, so callers receive an empty list.
-                List<HTQueryField> items = new List<HTQueryField>();
-
-                return items;
+                return new List<HTQueryField>();
             }
 
             //得到可以排序的字段
             public List<HTSortField> GetSortField()
             {
-                List<HTSortField> items = new List<HTSortField>();
-
-                return items;
+                return new List<HTSortField>();
             }
             #endregion
 

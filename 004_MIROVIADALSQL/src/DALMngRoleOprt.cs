@@ -470,9 +470,7 @@ namespace MIROVIA.DALSQL
         /// <returns></returns>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -481,9 +479,7 @@ namespace MIROVIA.DALSQL
         /// <returns></returns>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listSortField = new List<HTSortField>();
-
-            return listSortField;
+            return new List<HTSortField>();
         }
 
         /// <summary>

@@ -725,8 +725,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> ls = new List<HTQueryField>();
-            return ls;
+            return new List<HTQueryField>();
         }
         #endregion
 
@@ -736,8 +735,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> ls = new List<HTSortField>();
-            return ls;
+            return new List<HTSortField>();
         }
         #endregion
 

@@ -532,8 +532,7 @@ namespace MIROVIA.DALSQL
 		public List<HTQueryField> GetQueryField()
 		{
 			// No query fields are declared for this table, so callers get an empty list.
-			List<HTQueryField> listData = new List<HTQueryField>();
-			return listData;
+			return new List<HTQueryField>();
 		}
 
 		/// <summary>
@@ -542,8 +541,7 @@ namespace MIROVIA.DALSQL
 		public List<HTSortField> GetSortField()
 		{
 			// No sort fields are declared for this table, so callers get an empty list.
-			List<HTSortField> listData = new List<HTSortField>();
-			return listData;
+			return new List<HTSortField>();
 		}
 
 		#region 公共方法

@@ -568,13 +568,11 @@ namespace MIROVIA.DALSQL
 
         public List<HTQueryField> GetQueryField()
         {
-			List<HTQueryField> list=new List<HTQueryField>();
-            return list;
+			return new List<HTQueryField>();
         }
         public List<HTSortField> GetSortField()
         {
-			List<HTSortField> list=new List<HTSortField>();
-            return list;
+			return new List<HTSortField>();
         }
         private string GetSelectSQL()
         {

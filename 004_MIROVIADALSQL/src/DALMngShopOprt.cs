@@ -556,9 +556,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are set up for this table, so callers get an empty list.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         #endregion
@@ -570,9 +568,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listSortField = new List<HTSortField>();
-
-            return listSortField;
+            return new List<HTSortField>();
         }
 
         #endregion

@@ -659,16 +659,14 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list is always empty, so no fields are offered for querying.
-            List<HTQueryField> listField = new List<HTQueryField>();
-            return listField;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获取所有可排序字段
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listField = new List<HTSortField>();
-            return listField;
+            return new List<HTSortField>();
         }
 
         /// <summary>

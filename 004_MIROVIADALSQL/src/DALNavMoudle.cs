@@ -659,9 +659,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are offered, so the list is always empty.
-            List<HTQueryField> listData = new List<HTQueryField>();
-
-            return listData;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -670,9 +668,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are offered, so the list is always empty.
-            List<HTSortField> listData = new List<HTSortField>();
-
-            return listData;
+            return new List<HTSortField>();
         }
 
         /// <summary>

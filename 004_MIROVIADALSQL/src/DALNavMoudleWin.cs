@@ -660,8 +660,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // An empty list is returned, so no fields are offered for querying.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -670,8 +669,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // An empty list is returned, so no fields are offered for sorting.
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
 
         #endregion QuerySort

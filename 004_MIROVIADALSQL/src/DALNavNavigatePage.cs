@@ -646,9 +646,7 @@ namespace MIROVIA.DALSQL
         {
 
             // No query fields are offered, so the returned list is always empty.
-            List<HTQueryField> listField = new List<HTQueryField>();
-
-            return listField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -657,9 +655,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are offered, so the returned list is always empty.
-            List<HTSortField> listField = new List<HTSortField>();
-
-            return listField;
+            return new List<HTSortField>();
         }
 
         /// <summary>

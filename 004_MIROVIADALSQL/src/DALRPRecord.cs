@@ -635,9 +635,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // This returns an empty list, so no query fields are offered for this table.
-            List<HTQueryField> lstQueryField = new List<HTQueryField>();
-
-            return lstQueryField;
+            return new List<HTQueryField>();
         }
         #endregion //收集查询字段
 
@@ -649,9 +647,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // This returns an empty list, so no sort fields are offered for this table.
-            List<HTSortField> lstSortField = new List<HTSortField>();
-
-            return lstSortField;
+            return new List<HTSortField>();
         }
         #endregion //收集排序字段
         #region SQL

@@ -702,8 +702,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> list = new List<HTQueryField>();
-			return list;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -711,8 +710,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> list = new List<HTSortField>();
-			return list;
+            return new List<HTSortField>();
         }
 
         /// <summary>

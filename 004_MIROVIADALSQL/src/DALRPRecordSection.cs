@@ -640,8 +640,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // With an empty field list, no query field is offered for this entity.
-            List<HTQueryField> listField = new List<HTQueryField>();
-            return listField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -649,8 +648,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listField = new List<HTSortField>();
-            return listField;
+            return new List<HTSortField>();
         }
 
 

@@ -665,8 +665,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -674,8 +673,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
 
         /// <summary>

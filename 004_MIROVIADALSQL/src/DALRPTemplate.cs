@@ -852,9 +852,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The list is returned empty, so this table offers no fuzzy-search fields.
-            List<HTQueryField> listFile = new List<HTQueryField>();
-
-            return listFile;
+            return new List<HTQueryField>();
         }
         #endregion
 
@@ -865,9 +863,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // The list is returned empty, so this table offers no selectable sort fields.
-            List<HTSortField> listFile = new List<HTSortField>();
-
-            return listFile;
+            return new List<HTSortField>();
         }
         #endregion
 

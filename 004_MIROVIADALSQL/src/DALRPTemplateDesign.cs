@@ -691,13 +691,11 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listField = new List<HTQueryField>();
-            return listField;
+            return new List<HTQueryField>();
         }
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listField = new List<HTSortField>();
-            return listField;
+            return new List<HTSortField>();
         }
         #endregion
         #region 基础语句相关=========================================

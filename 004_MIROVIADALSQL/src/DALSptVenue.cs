@@ -747,9 +747,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listField = new List<HTQueryField>();
-
-            return listField;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -757,9 +755,7 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listField = new List<HTSortField>();
-
-            return listField;
+            return new List<HTSortField>();
         }
 
         private string GetSelectSQL()

@@ -734,8 +734,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are defined for this table, so the result is always empty.
-            List<HTQueryField> listQuery = new List<HTQueryField>();
-            return listQuery;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -744,8 +743,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are defined for this table, so the result is always empty.
-            List<HTSortField> listSort = new List<HTSortField>();
-            return listSort;
+            return new List<HTSortField>();
         }
 
         #region 公用方法

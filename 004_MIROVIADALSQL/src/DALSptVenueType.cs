@@ -409,15 +409,11 @@ namespace MIROVIA.DALSQL
         /// </summary>
         public List<HTQueryField> GetQueryField()
         {
-            List<HTQueryField> listData = new List<HTQueryField>();
-
-            return listData;
+            return new List<HTQueryField>();
         }
         public List<HTSortField> GetSortField()
         {
-            List<HTSortField> listData = new List<HTSortField>();
-
-            return listData;
+            return new List<HTSortField>();
         }
         #region SQL代码
 

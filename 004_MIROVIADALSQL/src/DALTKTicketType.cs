@@ -552,8 +552,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // Returns an empty list, so no field is offered for filtering.
-            List<HTQueryField> listQueryField = new List<HTQueryField>();
-            return listQueryField;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获取可以排序的字段
@@ -561,8 +560,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // Returns an empty list, so no field is offered for sorting.
-            List<HTSortField> listSortField = new List<HTSortField>();
-            return listSortField;
+            return new List<HTSortField>();
         }
 		
         /// <summary>

@@ -664,8 +664,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No fields are exposed for querying, so callers get an empty list.
-            List<HTQueryField> list = new List<HTQueryField>();
-            return list;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获得所有排序字段
@@ -673,8 +672,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No fields are exposed for sorting, so callers get an empty list.
-            List<HTSortField> list = new List<HTSortField>();
-            return list;
+            return new List<HTSortField>();
         }
         /// <summary>
         /// The column names are qualified with Nav_Win because the paged query also selects SysID

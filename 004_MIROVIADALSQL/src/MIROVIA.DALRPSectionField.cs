@@ -644,8 +644,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // This returns an empty list, so no query fields are offered for this table.
-            List<HTQueryField> listQuery = new List<HTQueryField>();
-            return listQuery;
+            return new List<HTQueryField>();
         }
         /// <summary>
         /// 获取排序条件
@@ -653,8 +652,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // This returns an empty list, so no sort fields are offered either.
-            List<HTSortField> listSort = new List<HTSortField>();
-            return listSort;
+            return new List<HTSortField>();
         }
         // 获取查询相关的SQL
         private string GetSelectSQL()

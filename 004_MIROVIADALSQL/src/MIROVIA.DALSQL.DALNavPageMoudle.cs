@@ -669,9 +669,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // No query fields are declared, so this always returns an empty list.
-            List<HTQueryField> listData = new List<HTQueryField>();
-
-            return listData;
+            return new List<HTQueryField>();
         }
 
         /// <summary>
@@ -680,9 +678,7 @@ namespace MIROVIA.DALSQL
         public List<HTSortField> GetSortField()
         {
             // No sort fields are declared, so this always returns an empty list.
-            List<HTSortField> listData = new List<HTSortField>();
-
-            return listData;
+            return new List<HTSortField>();
         }
 
         /// <summary>
