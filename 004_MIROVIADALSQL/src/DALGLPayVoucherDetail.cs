@@ -399,7 +399,7 @@ namespace MIROVIA.DALSQL
 		{
 		    // No extra filter or sort, so the fixed joins, the Normal filter and the default order
 		    // apply.
-		    return GetModelList("", "", (SqlParameter[])null);
+		    return GetModelList("", "", null);
 		}
         /// <summary>
         /// 获取指定范围数据
@@ -643,7 +643,7 @@ namespace MIROVIA.DALSQL
             // GetObject yields a single value, so only one of the duplicated voucher numbers is
             // reported even when several are repeated; an empty result means no Normal row shares
             // a number with another.
-            string strResult = Convert.ToString(DBHelpSQL.GetObject(strSql.ToString(), (SqlParameter[])null));
+            string strResult = Convert.ToString(DBHelpSQL.GetObject(strSql.ToString(), null));
             if (strResult != "")
             {
                 // The check throws rather than returning a result, so callers must treat an
