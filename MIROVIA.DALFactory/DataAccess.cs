@@ -61,1163 +61,997 @@ namespace MIROVIA.DALFactory
 		public static IDALBSBillDeposit CreateDALBSBillDeposit()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillDeposit";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillDeposit)objDAL;
+			return (IDALBSBillDeposit)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillDetail CreateDALBSBillDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillDetail)objDAL;
+			return (IDALBSBillDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillInvoice CreateDALBSBillInvoice()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillInvoice";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillInvoice)objDAL;
+			return (IDALBSBillInvoice)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillLog CreateDALBSBillLog()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillLog";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillLog)objDAL;
+			return (IDALBSBillLog)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillMaster CreateDALBSBillMaster()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillMaster";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillMaster)objDAL;
+			return (IDALBSBillMaster)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillPay CreateDALBSBillPay()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillPay";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillPay)objDAL;
+			return (IDALBSBillPay)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBillSpecialEvt CreateDALBSBillSpecialEvt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBillSpecialEvt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBillSpecialEvt)objDAL;
+			return (IDALBSBillSpecialEvt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBookDetail CreateDALBSBookDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBookDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBookDetail)objDAL;
+			return (IDALBSBookDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSBookMaster CreateDALBSBookMaster()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSBookMaster";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSBookMaster)objDAL;
+			return (IDALBSBookMaster)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSHandOver CreateDALBSHandOver()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSHandOver";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSHandOver)objDAL;
+			return (IDALBSHandOver)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSNetPay CreateDALBSNetPay()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSNetPay";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSNetPay)objDAL;
+			return (IDALBSNetPay)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALBSOtherInOut CreateDALBSOtherInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALBSOtherInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALBSOtherInOut)objDAL;
+			return (IDALBSOtherInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALDB CreateDALDB()
 		{
 			string strClassNamespace = AssemblyPath + ".DALDB";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALDB)objDAL;
+			return (IDALDB)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLHoliday CreateDALGLHoliday()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLHoliday";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLHoliday)objDAL;
+			return (IDALGLHoliday)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPayMode CreateDALGLPayMode()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPayMode";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPayMode)objDAL;
+			return (IDALGLPayMode)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPayVoucher CreateDALGLPayVoucher()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPayVoucher";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPayVoucher)objDAL;
+			return (IDALGLPayVoucher)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPayVoucherDetail CreateDALGLPayVoucherDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPayVoucherDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPayVoucherDetail)objDAL;
+			return (IDALGLPayVoucherDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPrice CreateDALGLPrice()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPrice";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPrice)objDAL;
+			return (IDALGLPrice)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPricePlan CreateDALGLPricePlan()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPricePlan";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPricePlan)objDAL;
+			return (IDALGLPricePlan)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLPricePlanDetail CreateDALGLPricePlanDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLPricePlanDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLPricePlanDetail)objDAL;
+			return (IDALGLPricePlanDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLRecordType CreateDALGLRecordType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLRecordType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLRecordType)objDAL;
+			return (IDALGLRecordType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLSMSData CreateDALGLSMSData()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLSMSData";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLSMSData)objDAL;
+			return (IDALGLSMSData)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLSMSDesign CreateDALGLSMSDesign()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLSMSDesign";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLSMSDesign)objDAL;
+			return (IDALGLSMSDesign)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLSMSField CreateDALGLSMSField()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLSMSField";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLSMSField)objDAL;
+			return (IDALGLSMSField)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLSMSProvider CreateDALGLSMSProvider()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLSMSProvider";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLSMSProvider)objDAL;
+			return (IDALGLSMSProvider)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLTimeSection CreateDALGLTimeSection()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLTimeSection";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLTimeSection)objDAL;
+			return (IDALGLTimeSection)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLTimeSectionDay CreateDALGLTimeSectionDay()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLTimeSectionDay";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLTimeSectionDay)objDAL;
+			return (IDALGLTimeSectionDay)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALGLUnit CreateDALGLUnit()
 		{
 			string strClassNamespace = AssemblyPath + ".DALGLUnit";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALGLUnit)objDAL;
+			return (IDALGLUnit)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCardDeposit CreateDALHRCardDeposit()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCardDeposit";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCardDeposit)objDAL;
+			return (IDALHRCardDeposit)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCardEvt CreateDALHRCardEvt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCardEvt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCardEvt)objDAL;
+			return (IDALHRCardEvt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCardType CreateDALHRCardType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCardType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCardType)objDAL;
+			return (IDALHRCardType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCompany CreateDALHRCompany()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCompany";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCompany)objDAL;
+			return (IDALHRCompany)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCompanyEmp CreateDALHRCompanyEmp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCompanyEmp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCompanyEmp)objDAL;
+			return (IDALHRCompanyEmp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRCompanyType CreateDALHRCompanyType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRCompanyType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRCompanyType)objDAL;
+			return (IDALHRCompanyType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmp CreateDALHREmp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmp)objDAL;
+			return (IDALHREmp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpApp CreateDALHREmpApp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpApp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpApp)objDAL;
+			return (IDALHREmpApp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpCard CreateDALHREmpCard()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpCard";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpCard)objDAL;
+			return (IDALHREmpCard)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpEvt CreateDALHREmpEvt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpEvt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpEvt)objDAL;
+			return (IDALHREmpEvt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpExt CreateDALHREmpExt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpExt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpExt)objDAL;
+			return (IDALHREmpExt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpInOut CreateDALHREmpInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpInOut)objDAL;
+			return (IDALHREmpInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpInOutSum CreateDALHREmpInOutSum()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpInOutSum";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpInOutSum)objDAL;
+			return (IDALHREmpInOutSum)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpLog CreateDALHREmpLog()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpLog";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpLog)objDAL;
+			return (IDALHREmpLog)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpNoCreate CreateDALHREmpNoCreate()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpNoCreate";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpNoCreate)objDAL;
+			return (IDALHREmpNoCreate)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpType CreateDALHREmpType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpType)objDAL;
+			return (IDALHREmpType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHREmpTypeLimit CreateDALHREmpTypeLimit()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHREmpTypeLimit";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHREmpTypeLimit)objDAL;
+			return (IDALHREmpTypeLimit)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRPhoneBlack CreateDALHRPhoneBlack()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRPhoneBlack";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRPhoneBlack)objDAL;
+			return (IDALHRPhoneBlack)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALHRPhoneCall CreateDALHRPhoneCall()
 		{
 			string strClassNamespace = AssemblyPath + ".DALHRPhoneCall";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALHRPhoneCall)objDAL;
+			return (IDALHRPhoneCall)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvShopStorage CreateDALInvShopStorage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvShopStorage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvShopStorage)objDAL;
+			return (IDALInvShopStorage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorage CreateDALInvStorage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorage)objDAL;
+			return (IDALInvStorage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageGoods CreateDALInvStorageGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageGoods)objDAL;
+			return (IDALInvStorageGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageIn CreateDALInvStorageIn()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageIn";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageIn)objDAL;
+			return (IDALInvStorageIn)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageInDetail CreateDALInvStorageInDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageInDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageInDetail)objDAL;
+			return (IDALInvStorageInDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageInOut CreateDALInvStorageInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageInOut)objDAL;
+			return (IDALInvStorageInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageInventory CreateDALInvStorageInventory()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageInventory";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageInventory)objDAL;
+			return (IDALInvStorageInventory)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageInventoryData CreateDALInvStorageInventoryData()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageInventoryData";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageInventoryData)objDAL;
+			return (IDALInvStorageInventoryData)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageInventoryDetail CreateDALInvStorageInventoryDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageInventoryDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageInventoryDetail)objDAL;
+			return (IDALInvStorageInventoryDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageLoss CreateDALInvStorageLoss()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageLoss";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageLoss)objDAL;
+			return (IDALInvStorageLoss)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageLossDetail CreateDALInvStorageLossDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageLossDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageLossDetail)objDAL;
+			return (IDALInvStorageLossDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageOut CreateDALInvStorageOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageOut)objDAL;
+			return (IDALInvStorageOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageOutDetail CreateDALInvStorageOutDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageOutDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageOutDetail)objDAL;
+			return (IDALInvStorageOutDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageTransfer CreateDALInvStorageTransfer()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageTransfer";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageTransfer)objDAL;
+			return (IDALInvStorageTransfer)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvStorageTransferDetail CreateDALInvStorageTransferDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvStorageTransferDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvStorageTransferDetail)objDAL;
+			return (IDALInvStorageTransferDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvSupplier CreateDALInvSupplier()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvSupplier";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvSupplier)objDAL;
+			return (IDALInvSupplier)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALInvSupplierType CreateDALInvSupplierType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALInvSupplierType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALInvSupplierType)objDAL;
+			return (IDALInvSupplierType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngApp CreateDALMngApp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngApp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngApp)objDAL;
+			return (IDALMngApp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngAppAct CreateDALMngAppAct()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngAppAct";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngAppAct)objDAL;
+			return (IDALMngAppAct)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngClient CreateDALMngClient()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngClient";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngClient)objDAL;
+			return (IDALMngClient)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngFun CreateDALMngFun()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngFun";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngFun)objDAL;
+			return (IDALMngFun)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngLog CreateDALMngLog()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngLog";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngLog)objDAL;
+			return (IDALMngLog)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngLogOprt CreateDALMngLogOprt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngLogOprt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngLogOprt)objDAL;
+			return (IDALMngLogOprt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngMessageBoard CreateDALMngMessageBoard()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngMessageBoard";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngMessageBoard)objDAL;
+			return (IDALMngMessageBoard)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngNavigate CreateDALMngNavigate()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngNavigate";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngNavigate)objDAL;
+			return (IDALMngNavigate)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngNavigateFun CreateDALMngNavigateFun()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngNavigateFun";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngNavigateFun)objDAL;
+			return (IDALMngNavigateFun)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngNavigatePage CreateDALMngNavigatePage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngNavigatePage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngNavigatePage)objDAL;
+			return (IDALMngNavigatePage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngNotice CreateDALMngNotice()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngNotice";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngNotice)objDAL;
+			return (IDALMngNotice)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngOprt CreateDALMngOprt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngOprt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngOprt)objDAL;
+			return (IDALMngOprt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngOprtAppAct CreateDALMngOprtAppAct()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngOprtAppAct";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngOprtAppAct)objDAL;
+			return (IDALMngOprtAppAct)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngOprtFun CreateDALMngOprtFun()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngOprtFun";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngOprtFun)objDAL;
+			return (IDALMngOprtFun)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngParam CreateDALMngParam()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngParam";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngParam)objDAL;
+			return (IDALMngParam)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngPart CreateDALMngPart()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngPart";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngPart)objDAL;
+			return (IDALMngPart)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngPartOprt CreateDALMngPartOprt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngPartOprt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngPartOprt)objDAL;
+			return (IDALMngPartOprt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngProject CreateDALMngProject()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngProject";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngProject)objDAL;
+			return (IDALMngProject)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngRole CreateDALMngRole()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngRole";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngRole)objDAL;
+			return (IDALMngRole)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngRoleFun CreateDALMngRoleFun()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngRoleFun";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngRoleFun)objDAL;
+			return (IDALMngRoleFun)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngRoleOprt CreateDALMngRoleOprt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngRoleOprt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngRoleOprt)objDAL;
+			return (IDALMngRoleOprt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngShop CreateDALMngShop()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngShop";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngShop)objDAL;
+			return (IDALMngShop)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngShopApp CreateDALMngShopApp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngShopApp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngShopApp)objDAL;
+			return (IDALMngShopApp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngShopComputer CreateDALMngShopComputer()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngShopComputer";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngShopComputer)objDAL;
+			return (IDALMngShopComputer)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngShopOprt CreateDALMngShopOprt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngShopOprt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngShopOprt)objDAL;
+			return (IDALMngShopOprt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngShopScope CreateDALMngShopScope()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngShopScope";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngShopScope)objDAL;
+			return (IDALMngShopScope)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngVer CreateDALMngVer()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngVer";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngVer)objDAL;
+			return (IDALMngVer)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngVerDetail CreateDALMngVerDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngVerDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngVerDetail)objDAL;
+			return (IDALMngVerDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALMngVerUpdate CreateDALMngVerUpdate()
 		{
 			string strClassNamespace = AssemblyPath + ".DALMngVerUpdate";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALMngVerUpdate)objDAL;
+			return (IDALMngVerUpdate)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavFun CreateDALNavFun()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavFun";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavFun)objDAL;
+			return (IDALNavFun)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavMoudle CreateDALNavMoudle()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavMoudle";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavMoudle)objDAL;
+			return (IDALNavMoudle)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavMoudleWin CreateDALNavMoudleWin()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavMoudleWin";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavMoudleWin)objDAL;
+			return (IDALNavMoudleWin)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavNavigate CreateDALNavNavigate()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavNavigate";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavNavigate)objDAL;
+			return (IDALNavNavigate)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavNavigatePage CreateDALNavNavigatePage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavNavigatePage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavNavigatePage)objDAL;
+			return (IDALNavNavigatePage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavPage CreateDALNavPage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavPage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavPage)objDAL;
+			return (IDALNavPage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavPageMoudle CreateDALNavPageMoudle()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavPageMoudle";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavPageMoudle)objDAL;
+			return (IDALNavPageMoudle)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALNavWin CreateDALNavWin()
 		{
 			string strClassNamespace = AssemblyPath + ".DALNavWin";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALNavWin)objDAL;
+			return (IDALNavWin)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPDesign CreateDALRPDesign()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPDesign";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPDesign)objDAL;
+			return (IDALRPDesign)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPDesignControl CreateDALRPDesignControl()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPDesignControl";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPDesignControl)objDAL;
+			return (IDALRPDesignControl)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPRecord CreateDALRPRecord()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPRecord";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPRecord)objDAL;
+			return (IDALRPRecord)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPRecordPrintPlan CreateDALRPRecordPrintPlan()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPRecordPrintPlan";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPRecordPrintPlan)objDAL;
+			return (IDALRPRecordPrintPlan)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPRecordSection CreateDALRPRecordSection()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPRecordSection";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPRecordSection)objDAL;
+			return (IDALRPRecordSection)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPSection CreateDALRPSection()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPSection";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPSection)objDAL;
+			return (IDALRPSection)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPSectionField CreateDALRPSectionField()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPSectionField";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPSectionField)objDAL;
+			return (IDALRPSectionField)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPTemplate CreateDALRPTemplate()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPTemplate";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPTemplate)objDAL;
+			return (IDALRPTemplate)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALRPTemplateDesign CreateDALRPTemplateDesign()
 		{
 			string strClassNamespace = AssemblyPath + ".DALRPTemplateDesign";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALRPTemplateDesign)objDAL;
+			return (IDALRPTemplateDesign)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLGoods CreateDALSLGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLGoods)objDAL;
+			return (IDALSLGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLGoodsExt CreateDALSLGoodsExt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLGoodsExt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLGoodsExt)objDAL;
+			return (IDALSLGoodsExt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLGoodsType CreateDALSLGoodsType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLGoodsType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLGoodsType)objDAL;
+			return (IDALSLGoodsType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLGoodsVoucher CreateDALSLGoodsVoucher()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLGoodsVoucher";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLGoodsVoucher)objDAL;
+			return (IDALSLGoodsVoucher)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLLeaseGoods CreateDALSLLeaseGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLLeaseGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLLeaseGoods)objDAL;
+			return (IDALSLLeaseGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLPartGoods CreateDALSLPartGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLPartGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLPartGoods)objDAL;
+			return (IDALSLPartGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLSellGoods CreateDALSLSellGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLSellGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLSellGoods)objDAL;
+			return (IDALSLSellGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSLShopGoods CreateDALSLShopGoods()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSLShopGoods";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSLShopGoods)objDAL;
+			return (IDALSLShopGoods)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptHandCard CreateDALSptHandCard()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptHandCard";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptHandCard)objDAL;
+			return (IDALSptHandCard)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptHandCardBill CreateDALSptHandCardBill()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptHandCardBill";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptHandCardBill)objDAL;
+			return (IDALSptHandCardBill)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptHandCardEvt CreateDALSptHandCardEvt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptHandCardEvt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptHandCardEvt)objDAL;
+			return (IDALSptHandCardEvt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptHandCardGrant CreateDALSptHandCardGrant()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptHandCardGrant";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptHandCardGrant)objDAL;
+			return (IDALSptHandCardGrant)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptHandCardType CreateDALSptHandCardType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptHandCardType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptHandCardType)objDAL;
+			return (IDALSptHandCardType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptShopVenue CreateDALSptShopVenue()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptShopVenue";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptShopVenue)objDAL;
+			return (IDALSptShopVenue)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenue CreateDALSptVenue()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenue";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenue)objDAL;
+			return (IDALSptVenue)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueBill CreateDALSptVenueBill()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueBill";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueBill)objDAL;
+			return (IDALSptVenueBill)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueBook CreateDALSptVenueBook()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueBook";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueBook)objDAL;
+			return (IDALSptVenueBook)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueEntry CreateDALSptVenueEntry()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueEntry";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueEntry)objDAL;
+			return (IDALSptVenueEntry)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueEvt CreateDALSptVenueEvt()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueEvt";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueEvt)objDAL;
+			return (IDALSptVenueEvt)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueGrant CreateDALSptVenueGrant()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueGrant";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueGrant)objDAL;
+			return (IDALSptVenueGrant)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueInOut CreateDALSptVenueInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueInOut)objDAL;
+			return (IDALSptVenueInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueMainTain CreateDALSptVenueMainTain()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueMainTain";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueMainTain)objDAL;
+			return (IDALSptVenueMainTain)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenuePos CreateDALSptVenuePos()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenuePos";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenuePos)objDAL;
+			return (IDALSptVenuePos)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenuePrice CreateDALSptVenuePrice()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenuePrice";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenuePrice)objDAL;
+			return (IDALSptVenuePrice)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueRunAnalyse CreateDALSptVenueRunAnalyse()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueRunAnalyse";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueRunAnalyse)objDAL;
+			return (IDALSptVenueRunAnalyse)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALSptVenueType CreateDALSptVenueType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALSptVenueType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALSptVenueType)objDAL;
+			return (IDALSptVenueType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKShopTicket CreateDALTKShopTicket()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKShopTicket";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKShopTicket)objDAL;
+			return (IDALTKShopTicket)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicket CreateDALTKTicket()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicket";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicket)objDAL;
+			return (IDALTKTicket)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketAutoNo CreateDALTKTicketAutoNo()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketAutoNo";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketAutoNo)objDAL;
+			return (IDALTKTicketAutoNo)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketBill CreateDALTKTicketBill()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketBill";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketBill)objDAL;
+			return (IDALTKTicketBill)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketPackage CreateDALTKTicketPackage()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketPackage";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketPackage)objDAL;
+			return (IDALTKTicketPackage)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketPackageInOut CreateDALTKTicketPackageInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketPackageInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketPackageInOut)objDAL;
+			return (IDALTKTicketPackageInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketShare CreateDALTKTicketShare()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketShare";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketShare)objDAL;
+			return (IDALTKTicketShare)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketType CreateDALTKTicketType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketType)objDAL;
+			return (IDALTKTicketType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketVoucher CreateDALTKTicketVoucher()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketVoucher";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketVoucher)objDAL;
+			return (IDALTKTicketVoucher)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTKTicketVoucherDetail CreateDALTKTicketVoucherDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTKTicketVoucherDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTKTicketVoucherDetail)objDAL;
+			return (IDALTKTicketVoucherDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRCourse CreateDALTRCourse()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRCourse";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRCourse)objDAL;
+			return (IDALTRCourse)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRCourseTimeSection CreateDALTRCourseTimeSection()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRCourseTimeSection";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRCourseTimeSection)objDAL;
+			return (IDALTRCourseTimeSection)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRCourseType CreateDALTRCourseType()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRCourseType";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRCourseType)objDAL;
+			return (IDALTRCourseType)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRShopCourse CreateDALTRShopCourse()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRShopCourse";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRShopCourse)objDAL;
+			return (IDALTRShopCourse)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTimeSection CreateDALTRTimeSection()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTimeSection";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTimeSection)objDAL;
+			return (IDALTRTimeSection)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTrainReg CreateDALTRTrainReg()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTrainReg";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTrainReg)objDAL;
+			return (IDALTRTrainReg)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTrainSign CreateDALTRTrainSign()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTrainSign";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTrainSign)objDAL;
+			return (IDALTRTrainSign)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTrainSignBack CreateDALTRTrainSignBack()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTrainSignBack";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTrainSignBack)objDAL;
+			return (IDALTRTrainSignBack)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTrainerFee CreateDALTRTrainerFee()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTrainerFee";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTrainerFee)objDAL;
+			return (IDALTRTrainerFee)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTRTrainerInOut CreateDALTRTrainerInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTRTrainerInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTRTrainerInOut)objDAL;
+			return (IDALTRTrainerInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALTest CreateDALTest()
 		{
 			string strClassNamespace = AssemblyPath + ".DALTest";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALTest)objDAL;
+			return (IDALTest)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXBillDetail CreateDALWXBillDetail()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXBillDetail";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXBillDetail)objDAL;
+			return (IDALWXBillDetail)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXBillMaster CreateDALWXBillMaster()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXBillMaster";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXBillMaster)objDAL;
+			return (IDALWXBillMaster)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXEmp CreateDALWXEmp()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXEmp";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXEmp)objDAL;
+			return (IDALWXEmp)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXEmpInOut CreateDALWXEmpInOut()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXEmpInOut";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXEmpInOut)objDAL;
+			return (IDALWXEmpInOut)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXMedia CreateDALWXMedia()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXMedia";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXMedia)objDAL;
+			return (IDALWXMedia)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXMenu CreateDALWXMenu()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXMenu";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXMenu)objDAL;
+			return (IDALWXMenu)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXResponse CreateDALWXResponse()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXResponse";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXResponse)objDAL;
+			return (IDALWXResponse)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXService CreateDALWXService()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXService";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXService)objDAL;
+			return (IDALWXService)CreateObject(AssemblyPath, strClassNamespace);
 		}
 
 		public static IDALWXTicketBill CreateDALWXTicketBill()
 		{
 			string strClassNamespace = AssemblyPath + ".DALWXTicketBill";
-			object objDAL = CreateObject(AssemblyPath, strClassNamespace);
-			return (IDALWXTicketBill)objDAL;
+			return (IDALWXTicketBill)CreateObject(AssemblyPath, strClassNamespace);
 		}
 	}
 
