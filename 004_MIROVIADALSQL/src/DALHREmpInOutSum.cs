@@ -24,7 +24,7 @@ namespace MIROVIA.DALSQL
 		{
 			// Each entry pairs a report field key with the qualified SQL column it filters on, so
 			// the column text must match the tables that the report query joins.
-			List<HTQueryField> sqlQf = new List<HTQueryField>()
+			List<HTQueryField> listQueryField = new List<HTQueryField>()
 			{
 				new HTQueryField("InOutTime", "HR_EmpInOut.InOutTime", HTQueryFieldType.HTDateTime, "操作时间", "yyyy-MM-dd", null),
 				new HTQueryField("EmpTypeName", "HR_EmpType.EmpTypeName", HTQueryFieldType.HTVarChar, "会员类型", "", null),
@@ -43,7 +43,7 @@ namespace MIROVIA.DALSQL
 				new HTQueryField("ModifyBy", "HR_EmpInOut.ModifyBy", HTQueryFieldType.HTVarChar, "操作员", "", null),
 				new HTQueryField("Remark", "HR_EmpInOut.Remark", HTQueryFieldType.HTVarChar, "备注", "", null),
 			};
-			return sqlQf;
+			return listQueryField;
 		}
 		/// <summary>
 		/// 排序字段
@@ -52,7 +52,7 @@ namespace MIROVIA.DALSQL
 		{
 			// Sort keys map to qualified columns. "AppShowIndex" sorts by the application's
 			// display order, not by its name.
-			List<HTSortField> sqlQf = new List<HTSortField>()
+			List<HTSortField> listSortField = new List<HTSortField>()
 			{
 				new HTSortField("InOutTime", "HR_EmpInOut.InOutTime", "操作时间"),
 				new HTSortField("EmpNo", "HR_Emp.EmpNo", "会员编号"),
@@ -60,7 +60,7 @@ namespace MIROVIA.DALSQL
 				new HTSortField("AppShowIndex", "Mng_App.ShowIndex", "应用序号"),
 				new HTSortField("AppName", "Mng_App.AppName", "系统应用名称"),
 			};
-			return sqlQf;
+			return listSortField;
 		}
 
         #endregion
