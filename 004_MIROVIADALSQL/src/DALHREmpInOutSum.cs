@@ -118,8 +118,7 @@ namespace MIROVIA.DALSQL
             DataSet ds = DBHelpSQL.GetData(strSql.ToString(), parameters.ToArray(), 0);
 
             List<HREmpInOutSumInfo> modelList = new List<HREmpInOutSumInfo>();
-            DataRowCollection drc = ds.Tables[0].Rows;
-			foreach (DataRow dr in drc)
+			foreach (DataRow dr in ds.Tables[0].Rows)
 			{
 				modelList.Add(TransData(dr));
 			}
