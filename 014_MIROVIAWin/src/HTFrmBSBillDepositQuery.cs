@@ -441,7 +441,7 @@ namespace MIROVIA.Win
 
             // Each name must match a property of BSBillDepositInfo. An unknown name returns null
             // from the column indexer and fails on the next line.
-            col1=(DataGridViewColumn)this.htDataGridView1.Columns["BillRecordNo"];
+            col1=this.htDataGridView1.Columns["BillRecordNo"];
             col1.HeaderText="营业单号";
             col1.Width = 150;
             col1.ReadOnly = true;
@@ -449,7 +449,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["InOutTime"];
+            col1 = this.htDataGridView1.Columns["InOutTime"];
             col1.HeaderText = "收支时间";
             col1.Width = 150;
             col1.ReadOnly = true;
@@ -458,7 +458,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["InMoney"];
+            col1 = this.htDataGridView1.Columns["InMoney"];
             col1.HeaderText = "收押金";
             col1.Width = 80;
             col1.ReadOnly = true;
@@ -467,7 +467,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["OutMoney"];
+            col1 = this.htDataGridView1.Columns["OutMoney"];
             col1.HeaderText = "退押金";
             col1.Width = 80;
             col1.ReadOnly = true;
@@ -477,7 +477,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["Computer"];
+            col1 = this.htDataGridView1.Columns["Computer"];
             col1.HeaderText = "计算机";
             col1.Width = 120;
             col1.ReadOnly = true;
@@ -485,7 +485,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["ComputerIP"];
+            col1 = this.htDataGridView1.Columns["ComputerIP"];
             col1.HeaderText = "IP地址";
             col1.Width = 120;
             col1.ReadOnly = true;
@@ -494,7 +494,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
            
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["CreateBy"];
+            col1 = this.htDataGridView1.Columns["CreateBy"];
             col1.HeaderText = "创建人";
             col1.Width = 140;
             col1.ReadOnly = true;
@@ -502,7 +502,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["CreateDay"];
+            col1 = this.htDataGridView1.Columns["CreateDay"];
             col1.HeaderText = "创建时间";
             col1.Width = 150;
             col1.ReadOnly = true;
@@ -511,14 +511,14 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
             col1.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["ModifyBy"];
+            col1 = this.htDataGridView1.Columns["ModifyBy"];
             col1.HeaderText = "修改人";
             col1.Width = 140;
             col1.ReadOnly = true;
             col1.HeaderCell.Style.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["ModifyDay"];
+            col1 = this.htDataGridView1.Columns["ModifyDay"];
             col1.HeaderText = "修改时间";
             col1.Width = 150;
             col1.ReadOnly = true;
@@ -527,7 +527,7 @@ namespace MIROVIA.Win
             col1.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
 
 
-            col1 = (DataGridViewColumn)this.htDataGridView1.Columns["Remark"];
+            col1 = this.htDataGridView1.Columns["Remark"];
             col1.HeaderText = "备注";
             col1.Width = 300;
             col1.ReadOnly = true;

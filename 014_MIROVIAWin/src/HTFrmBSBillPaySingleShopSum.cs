@@ -156,7 +156,7 @@ namespace MIROVIA.Win
                       + "   ,Sum(BS_BillPay.CashMoney) As CashMoney "
                       + " From GL_PayMode "
                       + "   ,BS_BillPay "
-                      + " Where BS_BillPay.RowStatus = " + Convert.ToInt32((int) HTRowStatus.Normal).ToString()
+                      + " Where BS_BillPay.RowStatus = " + ((int)HTRowStatus.Normal).ToString()
                       + " And BS_BillPay.PayMode = GL_PayMode.SysID "
                       + " And BS_BillPay.PayMode <> '" + Global.HTGlobalInfo.gsPayModeEmpCardSysID + "'"
                       + " And Convert(varchar(10) ,BS_BillPay.PayTime ,121) >= '" + lvDateTimeStart.ToString("yyyy-MM-dd") + "'"
@@ -192,7 +192,7 @@ namespace MIROVIA.Win
                       + "   ,Sum(BS_BillPay.CashMoney) As CashMoney "
                       + " From Mng_App "
                       + "   ,BS_BillPay "
-                      + " Where BS_BillPay.RowStatus = " + Convert.ToInt32((int) HTRowStatus.Normal).ToString()
+                      + " Where BS_BillPay.RowStatus = " + ((int)HTRowStatus.Normal).ToString()
                       + " And BS_BillPay.SysApp = Mng_App.SysID "
                       + " And BS_BillPay.PayMode = '" + Global.HTGlobalInfo.gsPayModeEmpCardSysID + "'"
                       + " And Convert(varchar(10) ,BS_BillPay.PayTime ,121) >= '" + lvDateTimeStart.ToString("yyyy-MM-dd") + "'"
@@ -231,7 +231,7 @@ namespace MIROVIA.Win
                       + "   ,TR_Course "
                       + "   ,TR_TrainSign "
                       + "   ,TR_TrainReg "
-                      + " Where TR_TrainReg.RowStatus = " + Convert.ToInt32((int)HTRowStatus.Normal).ToString()
+                      + " Where TR_TrainReg.RowStatus = " + ((int)HTRowStatus.Normal).ToString()
                       + " And TR_Course.CourseType = TR_CourseType.SysID "
                       + " And TR_TrainReg.TrainSign = TR_TrainSign.SysID "
                       + " And TR_TrainSign.Course = TR_Course.SysID "

@@ -35,8 +35,8 @@ namespace MIROVIA.Win
         {
             htDataGridView1.BeginInit();
             List<RPSectionFieldInfo> tmpList = new List<RPSectionFieldInfo>();
-            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<RPSectionFieldInfo>((IList<RPSectionFieldInfo>)tmpList);
-            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<RPSectionFieldInfo>((IList<RPSectionFieldInfo>)_listModel);
+            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<RPSectionFieldInfo>(tmpList);
+            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<RPSectionFieldInfo>(_listModel);
             htDataGridView1.AutoGenerateColumns = false;
 
             htDataGridView1.AllowUserToAddRows = false;

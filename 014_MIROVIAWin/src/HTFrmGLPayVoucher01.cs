@@ -92,7 +92,7 @@ namespace MIROVIA.Win
                    _modelPayMode = _listPayMode.FirstOrDefault(a => a.SysID == _model.PayMode);
                    htTextBoxPayMode.Text = _model.PayModeName;
                    htTextBoxPayVoucher.Text = _model.PayVoucherName;
-                   decimal ss = (decimal)_model.MoneyValue;
+                   decimal ss = _model.MoneyValue;
                    // Setting a value outside Minimum..Maximum throws ArgumentOutOfRangeException.
                    // This control accepts 0 to 100,000,000 with two decimals.
                    htNumericUpDownMoneyValue.Value = ss;

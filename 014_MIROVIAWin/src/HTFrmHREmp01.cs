@@ -143,7 +143,7 @@ namespace MIROVIA.Win
             {
                 if (k is HTButtonGlassWin)
                 {
-                    ((HTButtonGlass)(HTButtonGlassWin)k).SetSelect(false);
+                    ((HTButtonGlassWin)k).SetSelect(false);
                 }
             }
 

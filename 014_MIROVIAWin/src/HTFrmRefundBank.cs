@@ -126,7 +126,7 @@ namespace MIROVIA.Win
 
             // Results are written only after validation passes. On failure, the properties keep
             // their earlier values.
-            _decPayValue = (decimal)this.htNumericUpDownPayValue.Value;
+            _decPayValue = this.htNumericUpDownPayValue.Value;
             // Parsed back from the box text, so the local amount is the two-place rounded figure
             // shown.
             _decCostValue = Convert.ToDecimal(this.htTextBoxCostValue.Text);
