@@ -92,10 +92,9 @@ namespace MIROVIA.Win
                    _modelPayMode = _listPayMode.FirstOrDefault(a => a.SysID == _model.PayMode);
                    htTextBoxPayMode.Text = _model.PayModeName;
                    htTextBoxPayVoucher.Text = _model.PayVoucherName;
-                   decimal ss = _model.MoneyValue;
                    // Setting a value outside Minimum..Maximum throws ArgumentOutOfRangeException.
                    // This control accepts 0 to 100,000,000 with two decimals.
-                   htNumericUpDownMoneyValue.Value = ss;
+                   htNumericUpDownMoneyValue.Value = _model.MoneyValue;
                    htDateTimePickerStartDay.Value = (DateTime)_model.StartDay;
                    htDateTimePickerEndDay.Value = (DateTime)_model.EndDay;
                    // The stored value must be between 0 and 10.

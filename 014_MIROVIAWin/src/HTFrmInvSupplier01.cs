@@ -132,8 +132,7 @@ namespace MIROVIA.Win
         {
             // Both sides are upper-cased so the match ignores case. First() throws if no type in
             // _listType has this SysID, so the id must come from that list.
-            InvSupplierTypeInfo info = _listType.Where(a => a.SysID.ToString().ToUpper() == strSysID.ToUpper()).First();
-            return info;
+            return _listType.Where(a => a.SysID.ToString().ToUpper() == strSysID.ToUpper()).First();
         }
 
         private void BrowSupplierType()
