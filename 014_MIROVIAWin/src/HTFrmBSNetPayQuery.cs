@@ -235,16 +235,16 @@ namespace MIROVIA.Win
             htTextBoxOprt.Text = "";
             htTextBoxRemark.Text = "";
             //--
-            List<System.Collections.DictionaryEntry> ktlist;
-            ktlist = new List<System.Collections.DictionaryEntry>();
+            List<System.Collections.DictionaryEntry> listTransType;
+            listTransType = new List<System.Collections.DictionaryEntry>();
             // The blank first entry means no filter, because QueryData skips a combo whose Text is
             // empty.
-            ktlist.Add(new System.Collections.DictionaryEntry("", ""));
-            ktlist.Add(new System.Collections.DictionaryEntry("付款", Convert.ToInt32(HTNetPayTransType.Sale)));
-            ktlist.Add(new System.Collections.DictionaryEntry("退款", Convert.ToInt32(HTNetPayTransType.Refund)));
+            listTransType.Add(new System.Collections.DictionaryEntry("", ""));
+            listTransType.Add(new System.Collections.DictionaryEntry("付款", Convert.ToInt32(HTNetPayTransType.Sale)));
+            listTransType.Add(new System.Collections.DictionaryEntry("退款", Convert.ToInt32(HTNetPayTransType.Refund)));
             htComboBoxTransType.DisplayMember = "Key";
             htComboBoxTransType.ValueMember = "Value";
-            htComboBoxTransType.DataSource = ktlist;
+            htComboBoxTransType.DataSource = listTransType;
             htComboBoxTransType.DropDownStyle = ComboBoxStyle.DropDownList;
             if (htComboBoxTransType.Items.Count > 1)
             {

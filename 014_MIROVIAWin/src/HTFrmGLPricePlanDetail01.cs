@@ -83,19 +83,19 @@ namespace MIROVIA.Win
         /// <returns></returns>
         public bool SaveData()
         {
-            string stro = "";
+            string strErr = "";
             WriteMsg("", false);
             // The check covers both the text boxes and the selected records.
             if (htTextBoxTimeSectionName.Text.Trim() == "" || _currTimeSection == null)
             {
-                stro = "时段名称不能为空！";
-                WriteMsg(stro, false);
+                strErr = "时段名称不能为空！";
+                WriteMsg(strErr, false);
                 return false;
             }
             if (htTextBoxPriceName.Text.Trim() == "" || _currPrice == null)
             {
-                stro = "价格名称不能为空！";
-                WriteMsg(stro, false);
+                strErr = "价格名称不能为空！";
+                WriteMsg(strErr, false);
                 return false;
             }
             _model.RowUDTime = DateTime.Now;
@@ -129,8 +129,8 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
-                stro = ex.Message;
-                WriteMsg(stro, false);
+                strErr = ex.Message;
+                WriteMsg(strErr, false);
                 return false;
             }
             return true;

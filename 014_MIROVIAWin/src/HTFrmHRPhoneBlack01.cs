@@ -96,13 +96,13 @@ namespace MIROVIA.Win
         /// <returns></returns>
         public Boolean SaveData()
         {
-            String LordStr = "";
+            String strErr = "";
             this.WriteMsg("", false);
             // Whitespace-only input counts as empty, but the text saved below is not trimmed.
             if (this.htTextBoxPhone.Text.Trim() == "")
             {
-                LordStr = "来电号码不能为空！";
-                this.WriteMsg(LordStr, false);
+                strErr = "来电号码不能为空！";
+                this.WriteMsg(strErr, false);
                 return false;
             }
             // Computer, operator and modify times are overwritten on every save, in both modes.
@@ -138,8 +138,8 @@ namespace MIROVIA.Win
             }
             catch (Exception ex)
             {
-                LordStr = ex.Message;
-                this.WriteMsg(LordStr, false);
+                strErr = ex.Message;
+                this.WriteMsg(strErr, false);
                 return false;
             }
             return true;

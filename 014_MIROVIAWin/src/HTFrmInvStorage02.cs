@@ -65,33 +65,33 @@ namespace MIROVIA.Win
             this.htDataGridView1.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.htDataGridView1.MultiSelect = false;
             this.htDataGridView1.ColumnHeadersHeight = 28;
-            DataGridViewColumn catint = null;
+            DataGridViewColumn column = null;
 
-            catint = new DataGridViewTextBoxColumn();
-            catint.Name = "SysID";
-            catint.DataPropertyName = "SysID";
-            catint.Visible = false;
-            this.htDataGridView1.Columns.Add(catint);
+            column = new DataGridViewTextBoxColumn();
+            column.Name = "SysID";
+            column.DataPropertyName = "SysID";
+            column.Visible = false;
+            this.htDataGridView1.Columns.Add(column);
 
-            catint = new DataGridViewTextBoxColumn();
-            catint.Name = "StorageName";
-            catint.DataPropertyName = "StorageName";
-            catint.HeaderText = "仓库名称";
-            catint.Width = 500;
-            catint.ReadOnly = true;
+            column = new DataGridViewTextBoxColumn();
+            column.Name = "StorageName";
+            column.DataPropertyName = "StorageName";
+            column.HeaderText = "仓库名称";
+            column.Width = 500;
+            column.ReadOnly = true;
             // A header click cannot re-sort the rows, which would change the order that gets
             // saved.
-            catint.SortMode = DataGridViewColumnSortMode.NotSortable; 
-            catint.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            catint.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            catint.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            this.htDataGridView1.Columns.Add(catint);
+            column.SortMode = DataGridViewColumnSortMode.NotSortable; 
+            column.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            column.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            this.htDataGridView1.Columns.Add(column);
 
-            catint = new DataGridViewTextBoxColumn();
-            catint.Name = "ShowIndex";
-            catint.DataPropertyName = "ShowIndex";
-            catint.Visible = false;
-            this.htDataGridView1.Columns.Add(catint);
+            column = new DataGridViewTextBoxColumn();
+            column.Name = "ShowIndex";
+            column.DataPropertyName = "ShowIndex";
+            column.Visible = false;
+            this.htDataGridView1.Columns.Add(column);
             #endregion
             //添加行
             int iCount = 0;

@@ -586,27 +586,27 @@ namespace MIROVIA.Win
 
 
 
-            System.Collections.Generic.List<string> listop0 = new System.Collections.Generic.List<string>();
-            listop0.Add("RecordNo");
-            listop0.Add("RecordStatusName");
-            listop0.Add("StorageName");
+            System.Collections.Generic.List<string> listColName = new System.Collections.Generic.List<string>();
+            listColName.Add("RecordNo");
+            listColName.Add("RecordStatusName");
+            listColName.Add("StorageName");
             
-            listop0.Add("SumMoney");
-            listop0.Add("MakeBy");
-            listop0.Add("MakeDay");
-            listop0.Add("CheckBy");
-            listop0.Add("CheckDay");
-            listop0.Add("Computer");
-            listop0.Add("ComputerIP");
-            listop0.Add("CreateBy");
-            listop0.Add("CreateDay");
-            listop0.Add("ModifyBy");
-            listop0.Add("ModifyDay");
-            listop0.Add("Remark");
+            listColName.Add("SumMoney");
+            listColName.Add("MakeBy");
+            listColName.Add("MakeDay");
+            listColName.Add("CheckBy");
+            listColName.Add("CheckDay");
+            listColName.Add("Computer");
+            listColName.Add("ComputerIP");
+            listColName.Add("CreateBy");
+            listColName.Add("CreateDay");
+            listColName.Add("ModifyBy");
+            listColName.Add("ModifyDay");
+            listColName.Add("Remark");
             
-            // Display order follows listop0: each name gets the next display index, starting at 0.
+            // Display order follows listColName: each name gets the next display index, starting at 0.
             int i = 0;
-            foreach (string sKey in listop0)
+            foreach (string sKey in listColName)
             {
                 MIROVIA.Fun.PelraRiaCommon.ChangeColumnDisplayIndex(this.htDataGridView1, sKey, i++);
             }
@@ -693,15 +693,15 @@ namespace MIROVIA.Win
 
 
 
-            System.Collections.Generic.List<string> listop0 = new System.Collections.Generic.List<string>();
-            listop0.Add("GoodsNoName");
-            listop0.Add("GoodsUnitName");
-            listop0.Add("OutValue");
-            listop0.Add("OutPrice");
-            listop0.Add("OutMoney");
+            System.Collections.Generic.List<string> listColName = new System.Collections.Generic.List<string>();
+            listColName.Add("GoodsNoName");
+            listColName.Add("GoodsUnitName");
+            listColName.Add("OutValue");
+            listColName.Add("OutPrice");
+            listColName.Add("OutMoney");
 
             int i = 0;
-            foreach (string sKey in listop0)
+            foreach (string sKey in listColName)
             {
                 MIROVIA.Fun.PelraRiaCommon.ChangeColumnDisplayIndex(this.htDataGridViewDetail, sKey, i++);
             }

@@ -845,14 +845,14 @@ namespace MIROVIA.Win
             // The currency manager belongs to the wrapper bound by the last FillData. Current is
             // therefore the selected row's payment object, which is then removed from _listPay
             // itself.
-            BindingManagerBase BMPubArticle = this.BindingContext[htDataGridView1.DataSource];
+            BindingManagerBase bmb = this.BindingContext[htDataGridView1.DataSource];
             // A double-click on an empty grid does nothing.
-            if (BMPubArticle.Count == 0)
+            if (bmb.Count == 0)
             {
                 return;
             }
-            BSBillPayInfo vppaTemp = (BSBillPayInfo)BMPubArticle.Current;
-            _listPay.Remove(vppaTemp);
+            BSBillPayInfo payInfo = (BSBillPayInfo)bmb.Current;
+            _listPay.Remove(payInfo);
                 
             FillData();
             // Rebinding and refilling the cash box put the removed amount back into the unpaid
