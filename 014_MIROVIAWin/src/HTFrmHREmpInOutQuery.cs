@@ -879,11 +879,11 @@ namespace MIROVIA.Win
                     {
                         if (nAppType == Convert.ToInt32(HTAppType.计次))
                         {
-                            e.Value = Convert.ToDecimal(rowInfo.InValue).ToString(" 0.00");
+                            e.Value = rowInfo.InValue.ToString(" 0.00");
                         }
                         else if (nAppType == Convert.ToInt32(HTAppType.储值))
                         {
-                            e.Value = Convert.ToDecimal(rowInfo.InValue).ToString(" 0");
+                            e.Value = rowInfo.InValue.ToString(" 0");
                         }
                         else if (nAppType == Convert.ToInt32(HTAppType.期限))
                         {
@@ -906,11 +906,11 @@ namespace MIROVIA.Win
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.计次))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.OutValue).ToString(" 0.00");
+                        e.Value = rowInfo.OutValue.ToString(" 0.00");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.储值))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.OutValue).ToString(" 0");
+                        e.Value = rowInfo.OutValue.ToString(" 0");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.期限))
                     {
@@ -924,11 +924,11 @@ namespace MIROVIA.Win
                     // whatever its direction.
                     if (nAppType == Convert.ToInt32(HTAppType.计次))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.ValueBefore).ToString(" 0.00");
+                        e.Value = rowInfo.ValueBefore.ToString(" 0.00");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.储值))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.ValueBefore).ToString(" 0");
+                        e.Value = rowInfo.ValueBefore.ToString(" 0");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.期限))
                     {
@@ -940,11 +940,11 @@ namespace MIROVIA.Win
                     int nAppType = rowInfo.AppType;
                     if (nAppType == Convert.ToInt32(HTAppType.计次))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.ValueAfter).ToString(" 0.00");
+                        e.Value = rowInfo.ValueAfter.ToString(" 0.00");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.储值))
                     {
-                        e.Value = Convert.ToDecimal(rowInfo.ValueAfter).ToString(" 0");
+                        e.Value = rowInfo.ValueAfter.ToString(" 0");
                     }
                     else if (nAppType == Convert.ToInt32(HTAppType.期限))
                     {

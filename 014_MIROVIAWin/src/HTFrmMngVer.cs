@@ -622,7 +622,7 @@ namespace MIROVIA.Win
             // data.
             base.UpdateData(nCode, objValue, sender);
 
-            switch ((HTUpdateCode)Convert.ToInt32(nCode))
+            switch ((HTUpdateCode)nCode)
             {
                 case HTUpdateCode.ReDraw:
                     // RefreshWin calls RefreshData, so a redraw keeps the row that was selected.
