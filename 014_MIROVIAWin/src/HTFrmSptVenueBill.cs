@@ -259,7 +259,7 @@ namespace MIROVIA.Win
 
             // Converts seconds to milliseconds. For example, an update time of 10 gives an
             // interval of 10000.
-            timer1.Interval = (int)_VenueBillUpdateTime * 1000;
+            timer1.Interval = _VenueBillUpdateTime * 1000;
             timer1.Start();
         }
         /// <summary>

@@ -229,7 +229,7 @@ namespace MIROVIA.Win
             htDataGridView1.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.EnableResizing;
             htDataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             htDataGridView1.MultiSelect = false;
-            htDataGridView1.ColumnHeadersHeight = (int)(28);
+            htDataGridView1.ColumnHeadersHeight = 28;
 
             // 隐藏列
             if (htDataGridView1.Columns["SysID"].Visible == true)
