@@ -70,35 +70,35 @@ namespace MIROVIA.Win
 
             // The columns are added in this order (SysID, CardTypeName, ShowIndex), and the cell
             // indexes used when filling rows depend on it.
-            DataGridViewColumn _hdmn = null;
+            DataGridViewColumn _column = null;
 
             //隐藏列
-            _hdmn = new DataGridViewTextBoxColumn();
-            _hdmn.Name = "SysID";
-            _hdmn.DataPropertyName = "SysID";
-            _hdmn.Visible = false;
-            this.htDataGridView1.Columns.Add(_hdmn);
+            _column = new DataGridViewTextBoxColumn();
+            _column.Name = "SysID";
+            _column.DataPropertyName = "SysID";
+            _column.Visible = false;
+            this.htDataGridView1.Columns.Add(_column);
 
 
-            _hdmn = new DataGridViewTextBoxColumn();
-            _hdmn.Name = "CardTypeName";
-            _hdmn.DataPropertyName = "CardTypeName";
-            _hdmn.HeaderText = "手牌类型名称";
-            _hdmn.Width = 500;
-            _hdmn.ReadOnly = true;
-            _hdmn.SortMode = DataGridViewColumnSortMode.NotSortable;
-            _hdmn.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _hdmn.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            _hdmn.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            this.htDataGridView1.Columns.Add(_hdmn);
+            _column = new DataGridViewTextBoxColumn();
+            _column.Name = "CardTypeName";
+            _column.DataPropertyName = "CardTypeName";
+            _column.HeaderText = "手牌类型名称";
+            _column.Width = 500;
+            _column.ReadOnly = true;
+            _column.SortMode = DataGridViewColumnSortMode.NotSortable;
+            _column.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            _column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            _column.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            this.htDataGridView1.Columns.Add(_column);
 
 
             //隐藏列
-            _hdmn = new DataGridViewTextBoxColumn();
-            _hdmn.Name = "ShowIndex";
-            _hdmn.DataPropertyName = "ShowIndex";
-            _hdmn.Visible = false;
-            this.htDataGridView1.Columns.Add(_hdmn);
+            _column = new DataGridViewTextBoxColumn();
+            _column.Name = "ShowIndex";
+            _column.DataPropertyName = "ShowIndex";
+            _column.Visible = false;
+            this.htDataGridView1.Columns.Add(_column);
 
 
             int _index = 0;

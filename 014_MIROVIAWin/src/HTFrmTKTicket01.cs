@@ -169,12 +169,12 @@ namespace MIROVIA.Win
         /// </summary>
         private void BrowPricePlanData()
         {
-            HTFrmBrowPricePlan _fbtt = new HTFrmBrowPricePlan();
-            _fbtt._listModel = this._listPricePlan;
+            HTFrmBrowPricePlan _frm = new HTFrmBrowPricePlan();
+            _frm._listModel = this._listPricePlan;
             // The selection is replaced only on OK; Cancel keeps the earlier choice.
-            if (_fbtt.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            if (_frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                this._modelPricePlan = _fbtt._model;
+                this._modelPricePlan = _frm._model;
                 this.htTextBoxPricePlan.Text = this._modelPricePlan.PricePlanName;
             }
         }
@@ -184,11 +184,11 @@ namespace MIROVIA.Win
         /// </summary>
         private void BrowTicketTypeData()
         {
-            HTFrmBrowTicketType _fbtt = new HTFrmBrowTicketType();
-            _fbtt._listModel = this._listType;
-            if (_fbtt.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+            HTFrmBrowTicketType _frm = new HTFrmBrowTicketType();
+            _frm._listModel = this._listType;
+            if (_frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                this._modelType = _fbtt._model;
+                this._modelType = _frm._model;
                 this.htTextBoxTicketType.Text = this._modelType.TicketTypeName;
             }
         }
