@@ -27,7 +27,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// Every row added by SaveData is stamped with this scope type.
         /// </summary>
-        private int _nScopeType = Convert.ToInt32(HTScoreType.SL_ShopGoodsControl01);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.按商品类型);
 
         private List<SLGoodsTypeInfo> _listLeft = new List<SLGoodsTypeInfo>();
         private List<SLGoodsTypeInfo> _listRight = new List<SLGoodsTypeInfo>();

@@ -31,7 +31,7 @@ namespace MIROVIA.Win
         /// ScopeType is only written on new rows. Existing rows in _listModel are matched by
         /// ScopeValue alone, so this value plays no part in deciding what is removed.
         /// </summary>
-        private int _nScopeType = Convert.ToInt32(HTScoreType.SLSHOP02);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.按商品);
         private List<SLGoodsInfo> _listLeft = new List<SLGoodsInfo>();
         private List<SLGoodsInfo> _listRight = new List<SLGoodsInfo>();
 

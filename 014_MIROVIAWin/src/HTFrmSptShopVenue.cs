@@ -366,11 +366,11 @@ namespace MIROVIA.Win
                 return;
             }
             strKey = Convert.ToString(HTParamKey.SptShopScopeType);
-            // With no stored scope type, Main is used, which means by venue type. Any other stored
+            // With no stored scope type, 场馆类型 is used, which means by venue type. Any other stored
             // value selects by venue.
-            int nScopeType = _BLLParam.GetIntValue(strClass, strIdentify, strKey, Convert.ToInt32(HTScoreType.Main));
+            int nScopeType = _BLLParam.GetIntValue(strClass, strIdentify, strKey, Convert.ToInt32(HTScoreType.场馆类型));
 
-            if (nScopeType == Convert.ToInt32(HTScoreType.Main))
+            if (nScopeType == Convert.ToInt32(HTScoreType.场馆类型))
             {
                 htRadioButtonSetByVenueType.Checked = true;
             }
@@ -461,15 +461,15 @@ namespace MIROVIA.Win
 
             strKey = Convert.ToString(HTParamKey.SptShopScopeType);
             strText = FunEnum.GetEnumFieldDescription(HTParamKey.SptShopScopeType);
-            // Main is kept if neither radio button is checked.
-            int nType = Convert.ToInt32(HTScoreType.Main);
+            // 场馆类型 is kept if neither radio button is checked.
+            int nType = Convert.ToInt32(HTScoreType.场馆类型);
             if (htRadioButtonSetByVenueType.Checked)
             {
-                nType = Convert.ToInt32(HTScoreType.Main);
+                nType = Convert.ToInt32(HTScoreType.场馆类型);
             }
             else if (htRadioButtonSetByVenue.Checked)
             {
-                nType = Convert.ToInt32(HTScoreType.Affiliate);
+                nType = Convert.ToInt32(HTScoreType.场馆);
             }
             _BLLParam.SetIntValue(strClass, strIdentify, strKey, nType, strText);
 

@@ -19,9 +19,9 @@ namespace MIROVIA.Win
     {
         /// <summary>
         /// Stored as ScopeType on every new assignment row, so rows this dialog writes carry the
-        /// TKShopTicket kind.
+        /// TicketType kind.
         /// </summary>
-        private int _nScopeType = Convert.ToInt32(HTScoreType.TKShopTicket);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.TicketType);
         /// <summary>
         /// _modelShop, _listTicketType and _listModel must all be set before the form loads,
         /// because InitWin reads them without null checks.

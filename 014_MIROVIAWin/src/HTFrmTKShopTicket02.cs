@@ -15,7 +15,7 @@ namespace MIROVIA.Win
 {
     public partial class HTFrmTKShopTicket02 : HTBaseWinShow01
     {
-        private int _nScopeType = Convert.ToInt32(HTScoreType.TECPLUSMT);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.Ticket);
 
         private List<TKTicketInfo> _listLeft = new List<TKTicketInfo>();
         private List<TKTicketInfo> _listRight = new List<TKTicketInfo>();

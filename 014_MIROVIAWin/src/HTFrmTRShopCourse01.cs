@@ -17,7 +17,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// Every new authorisation record gets this scope type.
         /// </summary>
-        private int _nScopeType = Convert.ToInt32(HTScoreType.收费订单);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.课程类型);
 
         private List<TRCourseTypeInfo> _listLeft = new List<TRCourseTypeInfo>();
         private List<TRCourseTypeInfo> _listRight = new List<TRCourseTypeInfo>();

@@ -24,7 +24,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// Stored as ScopeType on every new assignment row made in SaveData.
         /// </summary>
-        private int _nScopeType = Convert.ToInt32(HTScoreType.TR_Course);
+        private int _nScopeType = Convert.ToInt32(HTScoreType.课程);
         private List<TRCourseInfo> _listLeft = new List<TRCourseInfo>();
         private List<TRCourseInfo> _listRight = new List<TRCourseInfo>();
         private BLLTRShopCourse _BLLShopCourse = BLLTRShopCourse.GetInstance();
