@@ -336,7 +336,7 @@ namespace MIROVIA.Win
             if (htTextBoxOprt.Text.Trim().Length > 0)
             {
                 queryField = GetQueryField("CreateBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.Like, htTextBoxOprt.Text.ToString(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, queryField, HTQueryOperator.Like, htTextBoxOprt.Text, false));
             }
             if (textBoxRemark.Text.Trim() != "")
             {

@@ -372,7 +372,7 @@ namespace MIROVIA.Win
             if (htTextBoxOprt.Text.Trim().Length > 0)
             {
                 qField = GetQueryField("CreateBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.包含, htTextBoxOprt.Text.ToString(), false)); 
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.与, false, qField, HTQueryOperator.包含, htTextBoxOprt.Text, false)); 
             }
 
             //----客户说明-----

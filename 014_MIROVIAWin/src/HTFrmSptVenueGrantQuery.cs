@@ -253,7 +253,7 @@ namespace MIROVIA.Win
             if (this.htTextBoxOprt.Text.Trim().Length > 0)
             {
                 objFieldQuery = this._BLLModel.GetQueryField("CreateBy");
-                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.and, false, objFieldQuery, HTQueryOperator.包含, this.htTextBoxOprt.Text.ToString(), false));
+                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.and, false, objFieldQuery, HTQueryOperator.包含, this.htTextBoxOprt.Text, false));
             }
 
             //备注
