@@ -79,7 +79,7 @@ namespace MIROVIA.Win
         private void OpenWin()
         {
             string strNote = "进入窗口 ★商品销售";
-            _BLLLog.Add(strNote, HTLogType.E, "");
+            _BLLLog.Add(strNote, HTLogType.OpenWin, "");
 
             _nUpdateStorageTime = _BLLSellGoods.GetRefreshStorageTime();
             _bClickGoodsAdd = _BLLSellGoods.IsClickAddGoods();

@@ -41,7 +41,7 @@ namespace MIROVIA.Win
 
         private MIROVIA.Service.SVRRecordPrint _SVRRecordPrint = MIROVIA.Service.SVRRecordPrint.GetInstance();
 
-        private MIROVIA.Model.HTGoodsSellPriceType _ShopSellPrice = MIROVIA.Model.HTGoodsSellPriceType.g10;
+        private MIROVIA.Model.HTGoodsSellPriceType _ShopSellPrice = MIROVIA.Model.HTGoodsSellPriceType.SellPrice1;
 
         private MIROVIA.BLL.BLLMngParam _BLLParam = MIROVIA.BLL.BLLMngParam.GetInstance();
 
@@ -84,7 +84,7 @@ namespace MIROVIA.Win
         private void OpenWin()
         {
             string s = "进入窗口 ★售卖商品-■商品销售";
-            _BLLLog.Add(s, MIROVIA.Model.HTLogType.g30, "");
+            _BLLLog.Add(s, MIROVIA.Model.HTLogType.OpenWin, "");
 
             _modelBillMaster = _BLLBillMaster.GetModel(_BillRecordNo);
             // With an unknown bill number, loading stops here, so no categories or goods are
@@ -106,26 +106,26 @@ namespace MIROVIA.Win
 
         private void GetShopSellPriceType()
         {
-            // The tier is fixed at g10 here, so sale lines use SellPrice1.
-            _ShopSellPrice = MIROVIA.Model.HTGoodsSellPriceType.g10;
+            // The tier is fixed at SellPrice1 here, so sale lines use that price.
+            _ShopSellPrice = MIROVIA.Model.HTGoodsSellPriceType.SellPrice1;
 
         }
 
         /// <summary>
-        /// bIsEmp picks the employee price of the same tier. A tier outside g10, g20 and g30 yields
+        /// bIsEmp picks the employee price of the same tier. A tier outside SellPrice1, 2 and 3 yields
         /// a price of 0.
         /// </summary>
         private Decimal GetGoodsSellPrice(MIROVIA.Model.SLGoodsInfo info, bool bIsEmp = false)
         {
-            if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.g10)
+            if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.SellPrice1)
             {
                 return bIsEmp ? info.SellEmpPrice1 : info.SellPrice1;
             }
-            else if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.g20)
+            else if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.SellPrice2)
             {
                 return bIsEmp ? info.SellEmpPrice2 : info.SellPrice2;
             }
-            else if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.g30)
+            else if (_ShopSellPrice == MIROVIA.Model.HTGoodsSellPriceType.SellPrice3)
             {
                 return bIsEmp ? info.SellEmpPrice3 : info.SellPrice3;
             }
@@ -352,7 +352,7 @@ namespace MIROVIA.Win
                 sellGoodsInfo = new MIROVIA.Model.SLSellGoodsInfo();
 
                 sellGoodsInfo.SysID = Guid.NewGuid();
-                sellGoodsInfo.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.g20);
+                sellGoodsInfo.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.Normal);
                 sellGoodsInfo.RowUDTime = DateTime.Now;
 
                 sellGoodsInfo.Part = Guid.Parse(MIROVIA.Global.HTGlobalInfo.gsPartSysID);

@@ -592,7 +592,7 @@ namespace MIROVIA.Win
                 this.WriteMsg(vsMessage, false);
 
                 //打印消费记录
-                _SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.Type_1002).ToString(), vReturnBillRecordNo, false);
+                _SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), vReturnBillRecordNo, false);
             }
         }
 

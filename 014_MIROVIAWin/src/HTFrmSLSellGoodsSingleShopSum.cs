@@ -70,7 +70,7 @@ namespace MIROVIA.Win
             string sLogText = "进入窗口 ★单店销售统计";
             // The entry is logged on every opening, before the rights check and whatever its
             // result.
-            _BLLLog.Add(sLogText, MIROVIA.Model.HTLogType.c1_02_24, "");
+            _BLLLog.Add(sLogText, MIROVIA.Model.HTLogType.Normal, "");
 
             // Right keys are built from the form's Name, so renaming the form changes which rights
             // are checked.
@@ -141,7 +141,7 @@ namespace MIROVIA.Win
                 + " ,SL_SellGoods "
 
                 + " Where "
-                + " SL_SellGoods.RowStatus = " + Convert.ToInt32(MIROVIA.Model.HTRowStatus.c2_01).ToString()
+                + " SL_SellGoods.RowStatus = " + Convert.ToInt32(MIROVIA.Model.HTRowStatus.Normal).ToString()
                 + " And SL_Goods.GoodsType = SL_GoodsType.SysID "
                 + " And SL_SellGoods.Goods = SL_Goods.SysID "
                 + " And Convert(varchar(10) ,SL_SellGoods.SellTime ,121) >= '" + dt_SDay.ToString("yyyy-MM-dd") + "' "

@@ -80,7 +80,7 @@ namespace MIROVIA.Win
             string strOprtContent = "进入窗口 ★销售统计";
             // This is logged once, each time the window is constructed. No query runs on opening,
             // so the grid stays empty until a button is used.
-            this._BLLLog.Add(strOprtContent, Model.HTLogType.Player, "");
+            this._BLLLog.Add(strOprtContent, Model.HTLogType.System, "");
 
             /// 查询
             if (_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSLSellGoodsSum_Query") == false)

@@ -87,7 +87,7 @@ namespace MIROVIA.Win
         void OpenWin()
         {
             string sMsg = "进入窗口 ★手牌授权";
-            _BLLLog.Add(sMsg, HTLogType.tlThread, "");
+            _BLLLog.Add(sMsg, HTLogType.System, "");
             
             // This is the permission for changing grant settings. The field stays false until this
             // line runs.

@@ -88,7 +88,7 @@ namespace MIROVIA.Win
                 return;
             }
 
-            if (mHandCard.CardStatus != Convert.ToInt32(HTHandCardStatus.MASetOut))
+            if (mHandCard.CardStatus != Convert.ToInt32(HTHandCardStatus.Normal))
             {
                 msg = "手牌状态不正常，不可使用！";
                 this.WriteMsg(msg, true);

@@ -261,7 +261,7 @@ namespace MIROVIA.Win
                 // DateTime.Now is read separately for RowUDTime, CreateDay and ModifyDay, so the
                 // three values can differ by a few ticks.
                 mNew.RowUDTime = DateTime.Now;
-                mNew.RowStatus = Convert.ToInt32(HTRowStatus.ValidD);
+                mNew.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 mNew.Shop = _modelShop.SysID;
                 mNew.ShopName = _modelShop.ShopName;
                 mNew.ScopeType = _nScopeType;

@@ -73,7 +73,7 @@ namespace MIROVIA.Win
 				PointToDataGrid(model.SysID.ToString());
 
 				//通知其他窗口
-				this.NoticeTo((int)HTUpdateCode.V22Main_1, null, null);
+				this.NoticeTo((int)HTUpdateCode.HTFrmSptVenue_Update, null, null);
 			}
         }
 

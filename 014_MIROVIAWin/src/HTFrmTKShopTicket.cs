@@ -61,7 +61,7 @@ namespace MIROVIA.Win
 
             string strLog = "进入窗口 ★分店门票权限";
             // Every opening of the screen adds a log entry.
-            _BLLLog.Add(strLog, HTLogType.Tab_TKShopTicket_Enter, "");
+            _BLLLog.Add(strLog, HTLogType.OpenWin, "");
 
             #endregion
 

@@ -70,7 +70,7 @@ namespace MIROVIA.Win
         {
             string sErr = "";
             sErr = "进入窗口 ★教练佣金";
-            _BLLLog.Add(sErr, HTLogType._P_EnterWin, "");
+            _BLLLog.Add(sErr, HTLogType.OpenWin, "");
             // Rights are checked once, when the window opens. Without the right, the button stays
             // disabled for the life of the window.
             if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTRTrainerFee_Query"))

@@ -258,7 +258,7 @@ namespace MIROVIA.Win
             // Opening is logged from the constructor, so it is recorded each time the form is
             // constructed.
             string strLogInfo = "进入窗口 ★提成调整";
-            _BLLLog.Add(strLogInfo, HTLogType.Exam03, "");
+            _BLLLog.Add(strLogInfo, HTLogType.BaseData, "");
 
             // Permission keys are the form's Name plus a suffix, for example
             // "HTFrmTRTrainerInOut_Query". Changing Name changes which permissions are checked.

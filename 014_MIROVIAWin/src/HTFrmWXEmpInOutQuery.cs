@@ -226,7 +226,7 @@ namespace MIROVIA.Win
             // The entry is logged before the rights check, so an operator without query or export
             // rights is still logged as entering.
             string strRemark = "进入窗口 ★微信充值查询";
-            _BLLLog.Add(strRemark, Model.HTLogType.GatherPlan, "");
+            _BLLLog.Add(strRemark, Model.HTLogType.BaseData, "");
 
             //权限判断
             if (!_SVROprt.CheckOprtFun(Global.HTGlobalInfo.gsOprtSysID, "HTFrmWXEmpInOutQuery_Query"))
