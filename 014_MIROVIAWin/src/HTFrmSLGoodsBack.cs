@@ -199,8 +199,8 @@ namespace MIROVIA.Win
 
             // Binds an empty collection before the real one, so the grid rebinds even when
             // _listLeaseGoods is the same list whose items were just changed in place.
-            List<SLLeaseGoodsInfo> aaa = new List<SLLeaseGoodsInfo>();
-            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<SLLeaseGoodsInfo>(aaa);
+            List<SLLeaseGoodsInfo> listEmpty = new List<SLLeaseGoodsInfo>();
+            htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<SLLeaseGoodsInfo>(listEmpty);
 
             htDataGridView1.DataSource = new MIROVIA.Controls.BindingCollection<SLLeaseGoodsInfo>(_listLeaseGoods);
             htDataGridView1.AutoGenerateColumns = false;
@@ -307,21 +307,21 @@ namespace MIROVIA.Win
             col15.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
             //调整列次序
-            List<string> aa = new List<string>();
-            aa.Add("BillStatusName");
-            aa.Add("GoodsTypeName");
-            aa.Add("GoodsNoName");
-            aa.Add("GoodsUnitName");
-            aa.Add("LeaseNum");
-            aa.Add("StartTime");
-            aa.Add("EndTime");
-            aa.Add("BillValue");
-            aa.Add("CreateBy");
-            aa.Add("Remark");
+            List<string> listColName = new List<string>();
+            listColName.Add("BillStatusName");
+            listColName.Add("GoodsTypeName");
+            listColName.Add("GoodsNoName");
+            listColName.Add("GoodsUnitName");
+            listColName.Add("LeaseNum");
+            listColName.Add("StartTime");
+            listColName.Add("EndTime");
+            listColName.Add("BillValue");
+            listColName.Add("CreateBy");
+            listColName.Add("Remark");
 
-            // Display indexes follow the order of aa, from 0 for BillStatusName to 9 for Remark.
+            // Display indexes follow the order of listColName, from 0 for BillStatusName to 9 for Remark.
             int index = 0;
-            foreach (string t in aa)
+            foreach (string t in listColName)
             {
                 PelraRiaCommon.ChangeColumnDisplayIndex(htDataGridView1, t, index++);
             }

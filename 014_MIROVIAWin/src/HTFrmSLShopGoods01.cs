@@ -211,10 +211,10 @@ namespace MIROVIA.Win
 
             // With full-row selection and MultiSelect off, the current item is the one selected
             // row, so a double-click moves only that category.
-            SLGoodsTypeInfo mk = (SLGoodsTypeInfo)bindManager.Current;
+            SLGoodsTypeInfo model = (SLGoodsTypeInfo)bindManager.Current;
 
-            _listRight.Add(mk);
-            _listLeft.Remove(mk);
+            _listRight.Add(model);
+            _listLeft.Remove(model);
 
             FillDataLeft();
             FillDataRight();
@@ -240,10 +240,10 @@ namespace MIROVIA.Win
                 return;
             }
 
-            SLGoodsTypeInfo mk = (SLGoodsTypeInfo)bindManager.Current;
+            SLGoodsTypeInfo model = (SLGoodsTypeInfo)bindManager.Current;
 
-            _listRight.Remove(mk);
-            _listLeft.Add(mk);
+            _listRight.Remove(model);
+            _listLeft.Add(model);
 
             FillDataLeft();
             FillDataRight();
