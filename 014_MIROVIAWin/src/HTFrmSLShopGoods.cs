@@ -716,8 +716,7 @@ namespace MIROVIA.Win
                 return;
             }
             // Every item in this binding is a MngShopInfo, since FillData binds only _listShop.
-            MngShopInfo Temp = (MngShopInfo)(bm.Current);
-            _currShop = Temp;
+            _currShop = (MngShopInfo)(bm.Current);
 
             // Reloads the whole right-hand side for the newly selected shop.
             ChgShop();

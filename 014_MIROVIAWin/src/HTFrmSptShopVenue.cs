@@ -633,8 +633,7 @@ namespace MIROVIA.Win
 
             // The current item comes from the binding manager, so it matches the row shown even
             // after the user sorts columns.
-            MngShopInfo _model = (MngShopInfo)m.Current;
-            _currShop = _model;
+            _currShop = (MngShopInfo)m.Current;
             ChgShop();
         }
 

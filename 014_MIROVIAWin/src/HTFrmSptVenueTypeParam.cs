@@ -302,8 +302,7 @@ namespace MIROVIA.Win
 
             // The binding manager's current item follows the selected grid row, since selection is
             // full-row and single.
-            SptVenueTypeInfo modelTmp = (SptVenueTypeInfo)bm.Current;
-            ChgVenueType(modelTmp);
+            ChgVenueType((SptVenueTypeInfo)bm.Current);
         }
 
         private void SetBtnColor(HTButtonGlass currBtn,Color clrCurr)
