@@ -161,10 +161,10 @@ namespace MIROVIA.Win
             htDataGridView1.BeginInit();
 
             //清除空白行
-            List<SptVenueMainTainInfo> listEmit = new List<SptVenueMainTainInfo>();
+            List<SptVenueMainTainInfo> listEmpty = new List<SptVenueMainTainInfo>();
             // Binding an empty list first drops the rows of the previous binding before the new
             // list is bound.
-            htDataGridView1.DataSource = new BindingCollection<SptVenueMainTainInfo>(listEmit);
+            htDataGridView1.DataSource = new BindingCollection<SptVenueMainTainInfo>(listEmpty);
 
             //绑定数据列表
             htDataGridView1.DataSource = new BindingCollection<SptVenueMainTainInfo>(_listModel);

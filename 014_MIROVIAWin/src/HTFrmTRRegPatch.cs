@@ -348,8 +348,8 @@ namespace MIROVIA.Win
         {
             htDataGridView1.BeginInit();
 
-            List<MIROVIA.Model.TRTrainRegInfo> newArtReg = new List<TRTrainRegInfo>();
-            htDataGridView1.DataSource = new BindingCollection<MIROVIA.Model.TRTrainRegInfo>(newArtReg);
+            List<MIROVIA.Model.TRTrainRegInfo> listEmpty = new List<TRTrainRegInfo>();
+            htDataGridView1.DataSource = new BindingCollection<MIROVIA.Model.TRTrainRegInfo>(listEmpty);
             htDataGridView1.DataSource = new BindingCollection<MIROVIA.Model.TRTrainRegInfo>(_listShow);
 
             htDataGridView1.AutoGenerateColumns = false;
