@@ -339,7 +339,7 @@ namespace MIROVIA.Win
             {
                 // Columns are matched by DataPropertyName, compared in upper case.
                 string strColumnName = htDataGridView1.Columns[e.ColumnIndex].DataPropertyName.ToUpper();
-                int indexRow = Convert.ToInt32(e.RowIndex);
+                int indexRow = e.RowIndex;
                 BindingCollection<HTVenueBillItem> chg = htDataGridView1.DataSource as BindingCollection<HTVenueBillItem>;
                 int i;
                 if (strColumnName == "HTStartTime".ToUpper())
