@@ -622,7 +622,7 @@ namespace MIROVIA.Win
 
             // Only the base-info update code refreshes this screen. Other codes reach the base
             // class only.
-            if (nCode == Convert.ToInt32(HTUpdateCode.BaseInfo))
+            if (nCode == Convert.ToInt32(HTUpdateCode.SLGoodsUpdate))
             {
                 this.RefreshWin();
             }

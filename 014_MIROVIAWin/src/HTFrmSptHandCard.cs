@@ -521,7 +521,7 @@ namespace MIROVIA.Win
                 PointToDataGrid(win._model.SysID.ToString());
 
                 //通知刷新
-                this.NoticeTo((int)HTUpdateCode.MngSptHandCardInfo_Edit);
+                this.NoticeTo((int)HTUpdateCode.SptHandCardUpdate);
             }
         }
 
@@ -540,7 +540,7 @@ namespace MIROVIA.Win
                 FillData();
 
                 //通知刷新
-                this.NoticeTo((int)HTUpdateCode.MngSptHandCardInfo_Edit);
+                this.NoticeTo((int)HTUpdateCode.SptHandCardUpdate);
             }
         }
 
@@ -590,7 +590,7 @@ namespace MIROVIA.Win
             FillData();
 
             //通知刷新
-            this.NoticeTo((int)HTUpdateCode.MngSptHandCardInfo_Edit);
+            this.NoticeTo((int)HTUpdateCode.SptHandCardUpdate);
         }
 
         //挂失

@@ -544,7 +544,7 @@ namespace MIROVIA.Win
 
             // Only updates for the branch venue code reload this screen. Other codes go only to
             // the base class.
-            if ((HTUpdateCode)nCode == HTUpdateCode.SptShopVenue)
+            if ((HTUpdateCode)nCode == HTUpdateCode.HTFrmSptVenue_UpdateVenue)
             {
                 RefreshWin();
             }

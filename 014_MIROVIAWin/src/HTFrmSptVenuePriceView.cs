@@ -315,7 +315,7 @@ namespace MIROVIA.Win
             base.UpdateData(nCode, objValue, sender);
             // Only a database change notification triggers a full reload. Other codes are left to
             // the base class.
-            if (nCode == Convert.ToInt32(HTUpdateCode.数据库变更))
+            if (nCode == Convert.ToInt32(HTUpdateCode.HTFrmSptVenuePrice_UpdateVenueTypePrice))
             {
                 this.RefreshWin();
             }

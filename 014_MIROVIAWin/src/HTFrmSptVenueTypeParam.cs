@@ -444,7 +444,7 @@ namespace MIROVIA.Win
 
             // Only a venue-parameter update code triggers a reload; other codes go to the base
             // class alone.
-            if (nCode == (int)HTUpdateCode.场馆参数设置)
+            if (nCode == (int)HTUpdateCode.HTFrmSptVenueType_UpdateVenueType)
             {
                 RefreshWin();
             }

@@ -507,7 +507,7 @@ namespace MIROVIA.Win
 
             // Only the ShopBaseTicket update code reloads this screen. Other codes go to the base
             // class alone.
-            if (nCode == Convert.ToInt32(HTUpdateCode.ShopBaseTicket))
+            if (nCode == Convert.ToInt32(HTUpdateCode.TKTicketUpdate))
             {
                 this.RefreshWin();
             }

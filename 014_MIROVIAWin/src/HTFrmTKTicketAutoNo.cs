@@ -324,7 +324,7 @@ namespace MIROVIA.Win
 
             // Only the base-data update code triggers a refresh. Other codes are left to the base
             // class.
-            if (nCode == Convert.ToInt32(HTUpdateCode.基础数据值_更新))
+            if (nCode == Convert.ToInt32(HTUpdateCode.TKTicketUpdate))
             {
                 RefreshWin();
             }

@@ -674,7 +674,7 @@ namespace MIROVIA.Win
                 // Reselection has to come after FillData, because binding rebuilds the rows.
                 PointToDataGrid(win._model.SysID.ToString());
 
-                NoticeTo((int)HTUpdateCode.IsPropTKTicketVoucherChange, null, null);
+                NoticeTo((int)HTUpdateCode.TKTicketVoucherUpdate, null, null);
             }
         }
         /// <summary>
@@ -714,7 +714,7 @@ namespace MIROVIA.Win
                 FillData();
                 PointToDataGrid(model.SysID.ToString());
 
-                NoticeTo((int)HTUpdateCode.IsPropTKTicketVoucherChange, null, null);
+                NoticeTo((int)HTUpdateCode.TKTicketVoucherUpdate, null, null);
             }
         }
         /// <summary>
@@ -762,7 +762,7 @@ namespace MIROVIA.Win
 
             FillData();
             WriteMsg("审核成功！");
-            NoticeTo((int)HTUpdateCode.IsPropTKTicketVoucherChange,null,null);
+            NoticeTo((int)HTUpdateCode.TKTicketVoucherUpdate,null,null);
         }
         /// <summary>
         /// 禁用
@@ -816,7 +816,7 @@ namespace MIROVIA.Win
 
             FillData();
             WriteMsg("禁用成功！");
-            NoticeTo((int)HTUpdateCode.IsPropTKTicketVoucherChange, null, null);
+            NoticeTo((int)HTUpdateCode.TKTicketVoucherUpdate, null, null);
         }
         /// <summary>
         /// 修改有效期
@@ -841,7 +841,7 @@ namespace MIROVIA.Win
                 FillData();
                 PointToDataGrid(model.SysID.ToString());
 
-                NoticeTo((int)HTUpdateCode.IsPropTKTicketVoucherChange, null, null);
+                NoticeTo((int)HTUpdateCode.TKTicketVoucherUpdate, null, null);
             }
         }
         /// <summary>

@@ -501,7 +501,7 @@ namespace MIROVIA.Win
 
             // Only the branch update code triggers a refresh. Other codes are handled by the base
             // class alone.
-            if (nCode == Convert.ToInt32(HTUpdateCode.门店Index))
+            if (nCode == Convert.ToInt32(HTUpdateCode.HTFrmMngPart_UpdateShop))
             {
                 RefreshWin();
             }
