@@ -293,27 +293,27 @@ namespace MIROVIA.Win
                 // final argument. The operator block below follows the same pattern, so keep these
                 // flags in step when adding or removing a field from this set.
                 field = _BLLModel.GetQueryField("GoodsNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.LikeAll, htTextBoxEmpInfo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), false));
                 field = _BLLModel.GetQueryField("GoodsName");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndOr, false, field, HTQueryOperator.LikeAll, htTextBoxEmpInfo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, field, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), false));
                 field = _BLLModel.GetQueryField("SpellCode");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndOr, false, field, HTQueryOperator.LikeAll, htTextBoxEmpInfo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, field, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), false));
                 field = _BLLModel.GetQueryField("ScanCode");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndOr, false, field, HTQueryOperator.LikeAll, htTextBoxEmpInfo.Text.Trim(), true));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, field, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), true));
             }
 
             //
             if (htTextBoxGoodsType.Text.Trim().Length > 0)
             {
                 field = _BLLModel.GetQueryField("GoodsTypeName");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LikeAll, htTextBoxGoodsType.Text, false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Like, htTextBoxGoodsType.Text, false));
             }
 
             //
             if (htTextBoxBillRecordNo.Text.Trim().Length > 0)
             {
                 field = _BLLModel.GetQueryField("BillRecordNo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LikeAll, htTextBoxBillRecordNo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Like, htTextBoxBillRecordNo.Text.Trim(), false));
             }
 
             if (htComboBoxBillStatus.Text != "")
@@ -329,15 +329,15 @@ namespace MIROVIA.Win
                 // The operator text matches either the creator or the person who returned the
                 // goods, with the same first/last flag pattern as the goods search.
                 field = _BLLModel.GetQueryField("CreateBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.LikeAll, htTextBoxOprt.Text, false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, field, HTQueryOperator.Like, htTextBoxOprt.Text, false));
                 field = _BLLModel.GetQueryField("BackBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndOr, false, field, HTQueryOperator.LikeAll, htTextBoxOprt.Text.Trim(), true));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, field, HTQueryOperator.Like, htTextBoxOprt.Text.Trim(), true));
             }
             //
             if (this.textBoxTextRemark.Text.Trim() != "")
             {
                 field = _BLLModel.GetQueryField("Remark");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LikeAll, this.textBoxTextRemark.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.Like, this.textBoxTextRemark.Text.Trim(), false));
             }
             // 排序
             fieldSort = _BLLModel.GetSortField("StartTime");

@@ -253,20 +253,20 @@ namespace MIROVIA.Win
             if (htCheckBoxModifyDay.Checked)
             {
                 qf = _BLLModel.GetQueryField("ModifyDay");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.greateornoLess, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.noGreaterorLess, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.MoreEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             if (htCheckBoxStartTime.Checked)
             {
                 qf = _BLLModel.GetQueryField("StartTime");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.greateornoLess, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.noGreaterorLess, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.MoreEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             if (htCheckBoxEndTime.Checked)
             {
                 qf = _BLLModel.GetQueryField("EndTime");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.greateornoLess, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.noGreaterorLess, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.MoreEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, qf, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
 
             //卡号

@@ -116,11 +116,11 @@ namespace MIROVIA.Win
             if (htCheckBoxStartTime.Checked == true)
             {
                 field = GetQueryField("StartTime");
-                // Both bounds use the date only, so the pickers' times are dropped. LessThan is an
-                // alias of LessEqual and the field is compared as yyyy-MM-dd text, so both bounds
+                // Both bounds use the date only, so the pickers' times are dropped. The upper bound
+                // is LessEqual and the field is compared as yyyy-MM-dd text, so both bounds
                 // are inclusive and a record starting on the end day itself is matched.
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.GreatEqual, htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LessThan, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, field, HTQueryOperator.LessEqual, htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
 
             if (htTextBoxVenueInfo.Text.Trim().Length > 0)

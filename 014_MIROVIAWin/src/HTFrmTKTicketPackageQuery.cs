@@ -336,10 +336,10 @@ namespace MIROVIA.Win
                     HTQueryOperatorRelation.OR, true, _BLLModel.QueryField_EmpNo,
                     HTQueryOperator.Contains, htTextBoxEmpInfo.Text.Trim(), false));
                 _listQuery.Add(new HTQueryInfo(
-                    HTQueryOperatorRelation.OrBracketRight, false, _BLLModel.QueryField_EmpName,
+                    HTQueryOperatorRelation.Or, false, _BLLModel.QueryField_EmpName,
                     HTQueryOperator.Contains, htTextBoxEmpInfo.Text.Trim(), false));
                 _listQuery.Add(new HTQueryInfo(
-                    HTQueryOperatorRelation.OrBracketRight, false, _BLLModel.QueryField_WXEmpAlias,
+                    HTQueryOperatorRelation.Or, false, _BLLModel.QueryField_WXEmpAlias,
                     HTQueryOperator.Contains, htTextBoxEmpInfo.Text.Trim(), true));
             }
             if (htTextBoxOprt.Text.Trim().Length > 0)
@@ -350,7 +350,7 @@ namespace MIROVIA.Win
                     HTQueryOperatorRelation.OR, true, _BLLModel.QueryField_CreateBy,
                     HTQueryOperator.Contains, htTextBoxOprt.Text, false));
                 _listQuery.Add(new HTQueryInfo(
-                    HTQueryOperatorRelation.OrBracketRight, false, _BLLModel.QueryField_ModifyBy,
+                    HTQueryOperatorRelation.Or, false, _BLLModel.QueryField_ModifyBy,
                     HTQueryOperator.Contains, htTextBoxOprt.Text, true));
             }
 

@@ -308,7 +308,7 @@ namespace MIROVIA.Win
             {
                 field = _BLLModel.QueryField_RecordNo;
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.rAnd, false, field,
-                    HTQueryOperator.oLikeRight, htTextBoxWXBillRecordNo.Text.Trim(), false));
+                    HTQueryOperator.Like, htTextBoxWXBillRecordNo.Text.Trim(), false));
             }
             if (htComboBoxBillStatus.Text.Trim().Length > 0)
             {
@@ -320,25 +320,25 @@ namespace MIROVIA.Win
             {
                 field = _BLLModel.QueryField_BillRecordNo;
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.rAnd, false, field,
-                    HTQueryOperator.oLikeRight, htTextBoxBillRecordNo.Text.Trim(), false));
+                    HTQueryOperator.Like, htTextBoxBillRecordNo.Text.Trim(), false));
             }
             if (htTextBoxNetPayRecordNo.Text.Trim().Length > 0)
             {
                 field = _BLLModel.QueryField_NetPayRecordNo;
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.rAnd, false, field,
-                    HTQueryOperator.oLikeRight, htTextBoxNetPayRecordNo.Text.Trim(), false));
+                    HTQueryOperator.Like, htTextBoxNetPayRecordNo.Text.Trim(), false));
             }
             if (htTextBoxWXEmp.Text.Trim().Length > 0)
             {
                 field = _BLLModel.QueryField_WXEmpAlias;
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.rAnd, false, field,
-                    HTQueryOperator.oLikeRight, htTextBoxWXEmp.Text, false));
+                    HTQueryOperator.Like, htTextBoxWXEmp.Text, false));
             }
             if (textBoxTextRemark.Text.Trim() != "")
             {
                 field = _BLLModel.QueryField_Remark;
                 _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.rAnd, false, field,
-                    HTQueryOperator.oLikeRight, textBoxTextRemark.Text.Trim(), false));
+                    HTQueryOperator.Like, textBoxTextRemark.Text.Trim(), false));
             }
             // Descending record number is the only sort, which puts the newest bills first.
             fieldSort = _BLLModel.SortField_RecordNo;

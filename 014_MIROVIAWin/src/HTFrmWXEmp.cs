@@ -347,18 +347,18 @@ namespace MIROVIA.Win
                 hQueryField = _BLLModel.GetQueryField("CreateDay");
                 // The creation and modification filters share the same two pickers, so checking
                 // both applies one range to both fields.
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.GreaterThanOrEqual,
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.GreaterThanOrEqual,
                     htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.LessThanOrEqual,
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.LessThanOrEqual,
                     htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
 
             if (htCheckBoxModifyDay.Checked)
             {
                 hQueryField = _BLLModel.GetQueryField("ModifyDay");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.GreaterThanOrEqual,
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.GreaterThanOrEqual,
                     htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.LessThanOrEqual,
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.LessThanOrEqual,
                     htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             if (htTextBoxEmpInfo.Text.Trim().Length > 0)
@@ -368,23 +368,23 @@ namespace MIROVIA.Win
                 // sets the second argument; the second entry joins with OR and sets the last
                 // argument. The contact/city and operator filters repeat this pattern, so keep the
                 // flags matched when adding a pair.
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, true, hQueryField, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, hQueryField, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), false));
                 hQueryField = _BLLModel.GetQueryField("EmpAlias");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.OrHasLeft, false, hQueryField, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), true));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, hQueryField, HTQueryOperator.Like, htTextBoxEmpInfo.Text.Trim(), true));
             }
 
             if (htTextBoxLinkInfo.Text.Trim().Length > 0)
             {
                 hQueryField = _BLLModel.GetQueryField("LinkInfo");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, true, hQueryField, HTQueryOperator.Like, htTextBoxLinkInfo.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, hQueryField, HTQueryOperator.Like, htTextBoxLinkInfo.Text.Trim(), false));
                 hQueryField = _BLLModel.GetQueryField("City");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.OrHasLeft, false, hQueryField, HTQueryOperator.Like, htTextBoxLinkInfo.Text.Trim(), true));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, hQueryField, HTQueryOperator.Like, htTextBoxLinkInfo.Text.Trim(), true));
             }
 
             if (htComboBoxEmpStatus.Text.Trim().Length > 0)
             {
                 hQueryField = _BLLModel.GetQueryField("EmpStatus");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.Equal, Convert.ToString(htComboBoxEmpStatus.SelectedValue), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.Equal, Convert.ToString(htComboBoxEmpStatus.SelectedValue), false));
             }
 
             if (htCheckBoxIsReg.Checked)
@@ -392,20 +392,20 @@ namespace MIROVIA.Win
                 hQueryField = _BLLModel.GetQueryField("IsReg");
                 // When checked, only registered members are kept. When unchecked, no condition is
                 // added, so this box never selects unregistered members alone.
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.Equal, "Y", false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.Equal, "Y", false));
             }
             if (htTextBoxOprt.Text.Trim().Length > 0)
             {
                 hQueryField = _BLLModel.GetQueryField("CreateBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, true, hQueryField, HTQueryOperator.Like, htTextBoxOprt.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, true, hQueryField, HTQueryOperator.Like, htTextBoxOprt.Text.Trim(), false));
                 hQueryField = _BLLModel.GetQueryField("ModifyBy");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.OrHasLeft, false, hQueryField, HTQueryOperator.Like, htTextBoxOprt.Text.Trim(), true));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.Or, false, hQueryField, HTQueryOperator.Like, htTextBoxOprt.Text.Trim(), true));
             }
 
             if (textBoxTextRemark.Text.Trim() != "")
             {
                 hQueryField = _BLLModel.GetQueryField("Remark");
-                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.AndHasLeft, false, hQueryField, HTQueryOperator.Like, textBoxTextRemark.Text.Trim(), false));
+                _listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.And, false, hQueryField, HTQueryOperator.Like, textBoxTextRemark.Text.Trim(), false));
             }
 
             //------------------------------------------------

@@ -279,27 +279,27 @@ namespace MIROVIA.Win
                 // carries flags that no other condition uses, so keep the two together and in this
                 // order. The text goes in as typed, spaces included; only the emptiness test trims
                 // it.
-                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, true, queryField, Model.HTQueryOperator.LikeAny, htTextBoxEmpInfo.Text, false));
+                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, true, queryField, Model.HTQueryOperator.Like, htTextBoxEmpInfo.Text, false));
                 queryField = _BLLModel.QueryField_EmpName;
-                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.Or, false, queryField, Model.HTQueryOperator.LikeAny, htTextBoxEmpInfo.Text, true));
+                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.Or, false, queryField, Model.HTQueryOperator.Like, htTextBoxEmpInfo.Text, true));
             }
             if (htTextBoxAppName.Text.Trim().Length > 0)
             {
                 queryField = _BLLModel.QueryField_AppName;
-                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.LikeAny, htTextBoxAppName.Text.Trim(), false));
+                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.Like, htTextBoxAppName.Text.Trim(), false));
             }
             if (htTextBoxWXEmp.Text.Trim().Length > 0)
             {
                 queryField = _BLLModel.QueryField_WXEmpAlias;
                 // As with the member box, the alias is passed untrimmed.
-                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.LikeAny, htTextBoxWXEmp.Text, false));
+                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.Like, htTextBoxWXEmp.Text, false));
             }
             if (this.textBoxTextRemark.Text.Trim() != "")
             {
                 // The remark field is looked up by its name rather than through a dedicated
                 // property.
                 queryField = _BLLModel.GetQueryField("Remark");
-                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.LikeAny, textBoxTextRemark.Text.Trim(), false));
+                _listQuery.Add(new Model.HTQueryInfo(Model.HTQueryOperatorRelation.And, false, queryField, Model.HTQueryOperator.Like, textBoxTextRemark.Text.Trim(), false));
             }
 
             //排序条件
