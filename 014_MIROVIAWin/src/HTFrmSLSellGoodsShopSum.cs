@@ -146,7 +146,7 @@ namespace MIROVIA.Win
                            " ,SL_Goods " +
                            " ,Mng_Shop " +
                            " ,SL_SellGoods " +
-                           " Where SL_SellGoods.RowStatus = " + ((byte)HTRowStatus.Spare).ToString() +
+                           " Where SL_SellGoods.RowStatus = " + ((byte)HTRowStatus.Normal).ToString() +
                            " And SL_Goods.GoodsType = SL_GoodsType.SysID " +
                            " And SL_SellGoods.Goods = SL_Goods.SysID " +
                            " And SL_SellGoods.Shop = Mng_Shop.SysID " +

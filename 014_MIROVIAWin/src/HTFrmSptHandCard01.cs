@@ -97,7 +97,7 @@ namespace MIROVIA.Win
             // Each save creates a new record with a fresh key.
             _model.SysID = Guid.NewGuid();
             _model.RowUDTime = DateTime.Now;
-            _model.RowStatus = Convert.ToInt32(HTRowStatus.ADD);
+            _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
 
             _model.CardType = _modelCardType.SysID;
             _model.CardTypeName = _modelCardType.CardTypeName ;

@@ -411,7 +411,7 @@ namespace MIROVIA.Win
             //--
             model.SysID = Guid.NewGuid();
             model.RowUDTime = DateTime.Now;
-            model.RowStatus = (int)HTRowStatus.ADD;
+            model.RowStatus = (int)HTRowStatus.Normal;
             //--
             model.CardType = _modelCardType.SysID;
             model.CardTypeName = _modelCardType.CardTypeName;

@@ -144,7 +144,7 @@ namespace MIROVIA.Win
 
             if (_WinStatus == WinStatus.Create)
             {
-                _model.RowStatus = Convert.ToInt32(HTRowStatus.Show);
+                _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // The new venue goes to the end of the list. For example, 3 venues in _listModel
                 // gives ShowIndex 4. The caller must set _listModel before saving in Create mode.
                 _model.ShowIndex = _listModel.Count + 1;

@@ -189,7 +189,7 @@ namespace MIROVIA.Win
                 info = new SptVenueBookInfo();
                 info.SysID = Guid.NewGuid();
                 info.RowUDTime = DateTime.Now;
-                info.RowStatus = (int)HTRowStatus.申请;
+                info.RowStatus = (int)HTRowStatus.Normal;
 
                 // Guid.Parse runs outside the try below, so a malformed id throws out of SaveData
                 // instead of showing a message.

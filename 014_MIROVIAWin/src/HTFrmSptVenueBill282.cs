@@ -89,7 +89,7 @@ namespace MIROVIA.Win
                 modelVenueBill = new SptVenueBillInfo();
                 modelVenueBill.SysID = Guid.NewGuid();
                 modelVenueBill.RowUDTime = DateTime.Now;
-                modelVenueBill.RowStatus = Convert.ToInt32(HTRowStatus.Finish);
+                modelVenueBill.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // Guid.Parse throws FormatException if an item carries a malformed ID, which
                 // aborts loading.
                 modelVenueBill.Venue = Guid.Parse(item.HTVenueSysID);

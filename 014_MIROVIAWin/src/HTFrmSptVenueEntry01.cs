@@ -198,7 +198,7 @@ namespace MIROVIA.Win
 
             if (_WinStatus == WinStatus.Add)
             {
-                _model.RowStatus = Convert.ToInt32(HTRowStatus.待增);
+                _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // New rows go after the existing ones: with 4 rows in _listModel this gives 5.
                 // _listModel must be set in Add mode.
                 _model.ShowIndex = _listModel.Count + 1;

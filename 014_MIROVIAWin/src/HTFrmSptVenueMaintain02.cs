@@ -109,7 +109,7 @@ namespace MIROVIA.Win
 			{
 				model = new SptVenueMainTainInfo();
 				model.SysID = Guid.NewGuid();
-				model.RowStatus = Convert.ToInt32(HTRowStatus.WaitForAdd);
+				model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
 				model.RowUDTime = DateTime.Now;
 
 				model.ShowTitle = htTextBoxShowTitle.Text;

@@ -169,7 +169,7 @@ namespace MIROVIA.Win
 
             //数据赋到对象
             _model.SysID = System.Guid.NewGuid();
-            _model.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.Add);
+            _model.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.Normal);
             _model.RowUDTime = DateTime.Now;
             _model.VenueType = _modelVenueType.SysID;
             _model.VenueTypeName = _modelVenueType.VenueTypeName;

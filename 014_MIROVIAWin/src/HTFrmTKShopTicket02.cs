@@ -304,7 +304,7 @@ namespace MIROVIA.Win
                 // never re-added.
                 model.SysID = Guid.NewGuid();
                 model.RowUDTime = DateTime.Now;
-                model.RowStatus = Convert.ToInt32(HTRowStatus.CURRENT);
+                model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
 
                 model.Shop = _modelShop.SysID;
                 model.ShopName = _modelShop.ShopName;

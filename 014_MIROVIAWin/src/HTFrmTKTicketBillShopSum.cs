@@ -114,7 +114,7 @@ namespace MIROVIA.Win
 
             // Each ticket is paired with every shop, and two day-level aggregates are left-joined
             // on: sales by SellTime and uses by UseTime. Both count only bills whose RowStatus is
-            // UseFinish. A row is kept only when it was sold or used in the range, so either half
+            // Normal. A row is kept only when it was sold or used in the range, so either half
             // may come back null.
             sSQL = " Select  Mng_Shop.ShopName " +
                    "        ,TK_TicketType.TicketTypeName " +
@@ -130,7 +130,7 @@ namespace MIROVIA.Win
                    "                  ,Count(*) As SellNum " +
                    "                  ,Sum(BillValue) As SellMoney  " +
                    "           From TK_TicketBill " +
-                   "           Where RowStatus = " + ((int)HTRowStatus.UseFinish).ToString()+ 
+                   "           Where RowStatus = " + ((int)HTRowStatus.Normal).ToString()+ 
                                  " And Convert(varchar(10) ,SellTime ,121) >= '" + dtStartDate.ToString("yyyy-MM-dd") + "' " +
                                  " And Convert(varchar(10) ,SellTime ,121) <= '" + dtEndDate.ToString("yyyy-MM-dd") + "' " +
                    "           Group By Shop ,Ticket " + 
@@ -141,7 +141,7 @@ namespace MIROVIA.Win
                    "                  ,Count(*) As UseNum " +
                    "                  ,Sum(BillValue) As UseMoney  " +
                    "           From TK_TicketBill " +
-                   "           Where RowStatus = " + ((int)HTRowStatus.UseFinish).ToString()+ 
+                   "           Where RowStatus = " + ((int)HTRowStatus.Normal).ToString()+ 
                                  " And Convert(varchar(10) ,UseTime ,121) >= '" + dtStartDate.ToString("yyyy-MM-dd") +"' " +
                                  " And Convert(varchar(10) ,UseTime ,121) <= '" + dtEndDate.ToString("yyyy-MM-dd") +"' " +
                    "           Group By Shop ,Ticket " + 

@@ -112,7 +112,7 @@ namespace MIROVIA.Win
                         ",TR_Course " +
                         ",TR_TrainSign " +
                     " Where " +
-                        "TR_TrainSign.RowStatus = " + ((int)HTRowStatus.Posted).ToString() + " " +
+                        "TR_TrainSign.RowStatus = " + ((int)HTRowStatus.Normal).ToString() + " " +
                         "And TR_Course.CourseType = TR_CourseType.SysID " +
                         " And TR_TrainSign.Course = TR_Course.SysID " +
                         " And Convert(varchar(10) ,TR_TrainSign.SignTime ,121) >= '" + rq11.ToString("yyyy-MM-dd") + "' " +

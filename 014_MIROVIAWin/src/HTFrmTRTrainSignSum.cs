@@ -117,7 +117,7 @@ namespace MIROVIA.Win
                    " From TR_CourseType " +
                    " ,TR_Course " +
                    " ,TR_TrainSign " +
-                   " Where TR_TrainSign.RowStatus = " + Convert.ToInt32(HTRowStatus.Confirmed).ToString() +
+                   " Where TR_TrainSign.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString() +
                    " And TR_Course.CourseType = TR_CourseType.SysID " +
                    " And TR_TrainSign.Course = TR_Course.SysID " +
                    " And Convert(varchar(10) ,TR_TrainSign.SignTime ,121) >= '" + StartDateTime.ToString("yyyy-MM-dd") + "' " +
