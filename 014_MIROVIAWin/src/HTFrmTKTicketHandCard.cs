@@ -390,12 +390,12 @@ namespace MIROVIA.Win
             modelTicketBill.CardType = pModelHandCard.CardType;
             modelTicketBill.CardTypeName = pModelHandCard.CardTypeName;
 
-            modelTicketBill.TicketStatus = Convert.ToInt32(HTTicketStatus.Life);
+            modelTicketBill.TicketStatus = Convert.ToInt32(HTTicketStatus.Sell);
 
             modelTicketBill.BillValue = modelTicket.SellPrice;
 
-            modelTicketBill.SourceType = Convert.ToInt32(HTTicketSourceType.Point);
-            modelTicketBill.OwnerType = Convert.ToInt32(HTTicketOwnerType.BorrowOther);
+            modelTicketBill.SourceType = Convert.ToInt32(HTTicketSourceType.Package);
+            modelTicketBill.OwnerType = Convert.ToInt32(HTTicketOwnerType.Other);
 
             // A ticket with a fixed end day uses that date. Otherwise it expires EndDayNum days
             // after the sale, at the same time of day. For example, a sale at 10:00 with EndDayNum

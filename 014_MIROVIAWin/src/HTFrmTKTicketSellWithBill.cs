@@ -387,7 +387,7 @@ namespace MIROVIA.Win
                 model.TicketStatus = Convert.ToInt32(HTTicketStatus.待使用);
                 model.BillValue = modelTicket.SellPrice;
                 model.SourceType = Convert.ToInt32(HTTicketSourceType.售票处);
-                model.OwnerType = Convert.ToInt32(HTTicketOwnerType.商家所有);
+                model.OwnerType = Convert.ToInt32(HTTicketOwnerType.Other);
                 // Either a fixed expiry date, or a count of days from the moment of sale. With
                 // EndDayNum 30, a sale at 10:15 expires 30 days later at 10:15, because AddDays
                 // keeps the time of day.

@@ -611,14 +611,14 @@ namespace MIROVIA.Win
 
             TRTrainRegInfo model = (TRTrainRegInfo)bm.Current;
             string strRecordType = "";
-            // Private classes print the private slip. Every other type prints the other slip.
-            if (model.RegType == Convert.ToInt32(HTTrainRegType.Private))
+            // Regular classes print the class slip. Every other type prints the make-up slip.
+            if (model.RegType == Convert.ToInt32(HTTrainRegType.Reg))
             {
-                strRecordType = Convert.ToInt32(HTRecordPrint.TRTrainRegPriReport).ToString();
+                strRecordType = Convert.ToInt32(HTRecordPrint.TrainReg).ToString();
             }
             else
             {
-                strRecordType = Convert.ToInt32(HTRecordPrint.TRTrainRegNoReport).ToString();
+                strRecordType = Convert.ToInt32(HTRecordPrint.TrainRegPatch).ToString();
             }
 
             // Reprints by record number.
