@@ -523,7 +523,7 @@ namespace MIROVIA.Win
             strErr = "付款成功，付款金额:" + cdYajin.ToString("0.00");
             base.WriteMsg(strErr, false);
             //打印
-            _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.快捷出租).ToString(), strBill, false);
+            _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.SellGoods).ToString(), strBill, false);
 
             // Reload goods so the stock figures reflect the items just rented.
             QueryData();

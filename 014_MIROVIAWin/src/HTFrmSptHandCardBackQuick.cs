@@ -600,7 +600,7 @@ namespace MIROVIA.Win
                 this.ResetData();
                 // The receipt is printed last, after the screen is ready for the next scan, using
                 // the bill number saved above.
-                this._SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.回收手牌).ToString(), billRecordNo, false);
+                this._SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), billRecordNo, false);
             }
         }
     }

@@ -350,7 +350,7 @@ namespace MIROVIA.Win
             }
 
             // bRePrint is true from the print button and false after checkout.
-            _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.BSBillFrame).ToString(), _modelBillMaster.RecordNo,bRePrint);
+            _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.Bill).ToString(), _modelBillMaster.RecordNo,bRePrint);
         }
         private void PutDeposit()
         {

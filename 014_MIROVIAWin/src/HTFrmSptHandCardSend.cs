@@ -543,7 +543,7 @@ namespace MIROVIA.Win
             WriteMsg(err, false);
 
             //打印小票
-            _SVRRecordPrint.PrintRecord(Convert.ToInt32(MIROVIA.Model.HTRecordPrint.发手牌).ToString(), recordNoSpt, false);
+            _SVRRecordPrint.PrintRecord(Convert.ToInt32(MIROVIA.Model.HTRecordPrint.Bill).ToString(), recordNoSpt, false);
 
         }
 

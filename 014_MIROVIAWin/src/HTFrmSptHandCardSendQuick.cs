@@ -369,7 +369,7 @@ namespace MIROVIA.Win
             ResetData();
 
             //打印
-            this._SVRRecordPrint.PrintRecord(((int)HTRecordPrint.手牌发放记录单).ToString(), recordPrintSysID, false);
+            this._SVRRecordPrint.PrintRecord(((int)HTRecordPrint.Bill).ToString(), recordPrintSysID, false);
         }
 
         /// <summary>

@@ -546,7 +546,7 @@ namespace MIROVIA.Win
 
             // The receipt prints only after posting returned without an exception, using the text
             // the service returned.
-            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint.开场结算).ToString(), strPrint, false);
+            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), strPrint, false);
             return true;
         }
 

@@ -474,7 +474,7 @@ namespace MIROVIA.Win
             }
 
             //打印             
-            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint.场地结账).ToString(), strRecordNo, false);
+            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), strRecordNo, false);
             // Printing runs only after a successful save. An exception from printing is not caught
             // here, even though the bill is already stored.
             return true;            

@@ -587,7 +587,7 @@ namespace MIROVIA.Win
                 return false;
             }
             // Printing happens only after the save succeeds.
-            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint._结账单).ToString(), recordno, false);
+            SVRRecordPrint.GetInstance().PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), recordno, false);
             return true;
         }
 

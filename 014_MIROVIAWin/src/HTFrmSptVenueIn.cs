@@ -476,7 +476,7 @@ namespace MIROVIA.Win
 
 
             //打印
-            _SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.场馆入场).ToString(), strNo, false);
+            _SVRRecordPrint.PrintRecord(Convert.ToInt32(HTRecordPrint.Bill).ToString(), strNo, false);
         }
 
         /// <summary>

@@ -595,7 +595,7 @@ namespace MIROVIA.Win
 
 
                 // 打小票
-                _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.门票销售打印).ToString(), strSysBillID, false);
+                _SVRRecordPrint.PrintRecord(((int)HTRecordPrint.WXSellTicket).ToString(), strSysBillID, false);
 
                 QueryData();
 
