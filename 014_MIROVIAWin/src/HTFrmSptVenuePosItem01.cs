@@ -144,7 +144,7 @@ namespace MIROVIA.Win
                     
                     // Any value other than InHold shows as exit charging. In the same way, any
                     // UseType other than HandCard shows as card-retain.
-                    if (_model.InOutType == Convert.ToInt32(HTVenueInOutType.InHold))
+                    if (_model.InOutType == Convert.ToInt32(HTVenueInOutType.In))
                     {
                         htRadioButtonInOutType10.Checked = true;
                     }
@@ -152,7 +152,7 @@ namespace MIROVIA.Win
                     {
                         htRadioButtonInOutType20.Checked = true;
                     }
-                    if (_model.UseType == Convert.ToInt32(HTVenueEntryUseType.HandCard))
+                    if (_model.UseType == Convert.ToInt32(HTVenueEntryUseType.SwingCard))
                     {
                         htRadioButtonUseType10.Checked = true;
                     }
@@ -340,21 +340,21 @@ namespace MIROVIA.Win
                 strItemValueName = _modelCourse.CourseName;
             }
 
-            int nInType = Convert.ToInt32(HTVenueInOutType.InHold);
+            int nInType = Convert.ToInt32(HTVenueInOutType.In);
             if (this.htRadioButtonInOutType10.Checked)
             {
-                nInType = Convert.ToInt32(HTVenueInOutType.InHold);
+                nInType = Convert.ToInt32(HTVenueInOutType.In);
             }
             else
             {
-                nInType = Convert.ToInt32(HTVenueInOutType.OutHold);
+                nInType = Convert.ToInt32(HTVenueInOutType.Out);
             }
 
 
-            int nUseType = Convert.ToInt32(HTVenueEntryUseType.HandCard);
+            int nUseType = Convert.ToInt32(HTVenueEntryUseType.SwingCard);
             if (this.htRadioButtonUseType10.Checked)
             {
-                nUseType = Convert.ToInt32(HTVenueEntryUseType.HandCard);
+                nUseType = Convert.ToInt32(HTVenueEntryUseType.SwingCard);
             }
             else
             {
