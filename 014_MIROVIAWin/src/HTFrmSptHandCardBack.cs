@@ -145,8 +145,8 @@ namespace MIROVIA.Win
                     }
                 }
 
-                // Only a bill in 正在处理 may be loaded, whether it was found by tag or by number.
-                if (modelBillMaster.BillStatus != Convert.ToInt32(HTBillStatus.正在处理))
+                // Only a bill in Initial (未结账) may be loaded, whether it was found by tag or by number.
+                if (modelBillMaster.BillStatus != Convert.ToInt32(HTBillStatus.Initial))
                 {
                     this.WriteMsg("账单状态有误！", true);
                     return;

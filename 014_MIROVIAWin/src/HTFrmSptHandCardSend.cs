@@ -197,8 +197,8 @@ namespace MIROVIA.Win
                 }
 
 
-                // Only a bill in the 计时消费 state can take cards.
-                if (model.BillStatus != Convert.ToInt32(MIROVIA.Model.HTBillStatus.计时消费))
+                // Only a bill in the Initial (未结账) state can take cards.
+                if (model.BillStatus != Convert.ToInt32(MIROVIA.Model.HTBillStatus.Initial))
                 {
                     WriteMsg("账单状态有误！", true);
                     return;
