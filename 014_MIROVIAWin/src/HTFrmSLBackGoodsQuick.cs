@@ -319,7 +319,7 @@ namespace MIROVIA.Win
         {
             foreach (SLLeaseGoodsInfo model in _listModel)
             {
-                if (model.BillStatus == Convert.ToInt32(HTGoodsLeaseBillStatus.None)) //未处理
+                if (model.BillStatus == Convert.ToInt32(HTGoodsLeaseBillStatus.Lease)) //未处理
                 {
                     CalcMoney(model, false);
                 }
@@ -357,7 +357,7 @@ namespace MIROVIA.Win
             string msg = "";
             // A row can be settled only once; a returned or lost row keeps its status, time and
             // amount.
-            if (model.BillStatus != Convert.ToInt32(HTGoodsLeaseBillStatus.None)) //未处理
+            if (model.BillStatus != Convert.ToInt32(HTGoodsLeaseBillStatus.Lease)) //未处理
             {
                 msg = "商品已处理！";
                 this.WriteMsg(msg, true);

@@ -392,7 +392,7 @@ namespace MIROVIA.Win
             }
             else
             {
-                model.BillStatus = Convert.ToInt32(HTGoodsLeaseBillStatus.BackEnd);
+                model.BillStatus = Convert.ToInt32(HTGoodsLeaseBillStatus.Back);
             }
             // EndTime must be set before the price is calculated, because the calculation reads
             // EndTime.Value. StartTime.Value throws if StartTime is null.
