@@ -9,8 +9,8 @@ namespace MIROVIA.IDAL
 {
 	public interface IDALSptVenueRunAnalyse
 	{
-		DataTable GetVenueRunAnalyseData_1(DateTime dtStartTime,DateTime dtEndTime);
-		DataTable GetVenueRunAnalyseData_2(DateTime dtStartTime, DateTime dtEndTime);
+		DataTable GetVenueRunAnalyseBillData(DateTime dtStartTime,DateTime dtEndTime);
+		DataTable GetVenueRunAnalyseBookData(DateTime dtStartTime, DateTime dtEndTime);
 	}
 
 }

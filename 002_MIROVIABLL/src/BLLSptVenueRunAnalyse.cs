@@ -49,20 +49,20 @@ namespace MIROVIA.BLL
         /// <summary>
         /// 业绩情况-场馆预订
         /// </summary>
-        public DataTable GetVenueRunAnalyseData_1(DateTime dtStartTime, DateTime dtEndTime)
+        public DataTable GetVenueRunAnalyseBillData(DateTime dtStartTime, DateTime dtEndTime)
         {
-            // Booking performance for the given time range, returned exactly as the data layer
-            // builds it.
-            return dal.GetVenueRunAnalyseData_1(dtStartTime, dtEndTime);
+            // The venue bills lying wholly inside the time range, returned exactly as the data
+            // layer builds it.
+            return dal.GetVenueRunAnalyseBillData(dtStartTime, dtEndTime);
         }
 
         /// <summary>
         /// 业绩情况-详细费用
         /// </summary>
-        public DataTable GetVenueRunAnalyseData_2(DateTime dtStartTime, DateTime dtEndTime)
+        public DataTable GetVenueRunAnalyseBookData(DateTime dtStartTime, DateTime dtEndTime)
         {
-            // Detailed charges for the same kind of range, also returned unchanged.
-            return dal.GetVenueRunAnalyseData_2(dtStartTime, dtEndTime);
+            // The venue bookings lying wholly inside the time range, also returned unchanged.
+            return dal.GetVenueRunAnalyseBookData(dtStartTime, dtEndTime);
         }
     }
 }

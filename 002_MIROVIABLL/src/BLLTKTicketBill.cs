@@ -157,7 +157,7 @@ namespace MIROVIA.BLL
             theQueryField = GetQueryField("UseTime");
             listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.GreaterThanEqual, dtStartDay.ToString("yyyy-MM-dd"), false));
             theQueryField = GetQueryField("UseTime");
-            listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.LessThan, dtEndDay.ToString("yyyy-MM-dd"), false));
+            listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.LessEqual, dtEndDay.ToString("yyyy-MM-dd"), false));
 
             return GetModelCount(listQuery);
         }
@@ -179,7 +179,7 @@ namespace MIROVIA.BLL
             theQueryField = GetQueryField("UseTime");
             listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.GreaterThanEqual, dtStartDay.ToString("yyyy-MM-dd"), false));
             theQueryField = GetQueryField("UseTime");
-            listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.LessThan, dtEndDay.ToString("yyyy-MM-dd"), false));
+            listQuery.Add(new MIROVIA.Model.HTQueryInfo(MIROVIA.Model.HTQueryOperatorRelation.And, false, theQueryField, MIROVIA.Model.HTQueryOperator.LessEqual, dtEndDay.ToString("yyyy-MM-dd"), false));
 
             //排序
             MIROVIA.Model.HTSortField theSortField = null;

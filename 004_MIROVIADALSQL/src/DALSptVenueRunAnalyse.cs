@@ -25,7 +25,7 @@ namespace MIROVIA.DALSQL
         /// <summary>
         /// 得到场地运行分析数据
         /// </summary>
-        public DataTable GetVenueRunAnalyseData_1(DateTime dtStartTime,DateTime dtEndTime) 
+        public DataTable GetVenueRunAnalyseBillData(DateTime dtStartTime,DateTime dtEndTime) 
         {
             SqlParameter[] sqlParameters = new SqlParameter[] { 
 					  new SqlParameter("@StartTime",SqlDbType.VarChar,16)
@@ -48,7 +48,7 @@ namespace MIROVIA.DALSQL
         /// <summary>
         /// 得到场地运行分析数据
         /// </summary>
-        public DataTable GetVenueRunAnalyseData_2(DateTime dtStartTime, DateTime dtEndTime)
+        public DataTable GetVenueRunAnalyseBookData(DateTime dtStartTime, DateTime dtEndTime)
         {
             SqlParameter[] sqlParameters = new SqlParameter[] { 
 					  new SqlParameter("@StartTime",SqlDbType.VarChar,16)

@@ -254,7 +254,7 @@ namespace MIROVIA.Win
                                " ,Spt_VenueBill " +
                                " Where Spt_Venue.VenueType = Spt_VenueType.SysID " +
                                " And Spt_VenueBill.Venue = Spt_Venue.SysID " +
-                               " And Spt_VenueBill.RowStatus = " + Convert.ToInt32(HTRowStatus.Confirmed).ToString() +
+                               " And Spt_VenueBill.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString() +
                                " And Spt_VenueType.VenueTypeName like '%" + QUERY_VENUETYPE + "%' " +
                                " And Convert(varchar(10) ,Spt_VenueBill.StartTime ,121) >= '" + dtStartTime.ToString("yyyy-MM-dd") + "' " +
                                " And Convert(varchar(10) ,Spt_VenueBill.StartTime ,121) <= '" + dtEndTime.ToString("yyyy-MM-dd") + "' ", ref strErrMsg);
@@ -283,7 +283,7 @@ namespace MIROVIA.Win
                                             " ,Spt_VenueType " +
                                             " Where Spt_Venue.VenueType = Spt_VenueType.SysID " +
                                             " And Spt_VenueMainTain.Venue = Spt_Venue.SysID " +
-                                            " And Spt_VenueMainTain.RowStatus = " + Convert.ToInt32(HTRowStatus.Confirmed).ToString() +
+                                            " And Spt_VenueMainTain.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString() +
                                             " And Spt_VenueType.VenueTypeName like '%" + QUERY_VENUETYPE + "%' " +
                                             " And Convert(varchar(10) ,Spt_VenueMainTain.StartTime ,121) >= '" + dtStartTime.ToString("yyyy-MM-dd") + "' " +
                                             " And Convert(varchar(10) ,Spt_VenueMainTain.StartTime ,121) <= '" + dtEndTime.ToString("yyyy-MM-dd") + "' ", ref strErrMsg);
@@ -304,7 +304,7 @@ namespace MIROVIA.Win
                                             " ,Spt_VenueType " +
                                             " Where Spt_Venue.VenueType = Spt_VenueType.SysID " +
                                             " And Spt_VenueEvt.Venue = Spt_Venue.SysID " +
-                                            " And Spt_VenueEvt.RowStatus = " + Convert.ToInt32(HTRowStatus.Confirmed).ToString() +
+                                            " And Spt_VenueEvt.RowStatus = " + Convert.ToInt32(HTRowStatus.Normal).ToString() +
                                             " And Spt_VenueEvt.EvtType = " + Convert.ToInt32(HTVenueEvtType.VenueChg).ToString() +
                                             " And Spt_VenueType.VenueTypeName like '%" + QUERY_VENUETYPE + "%' " +
                                             " And Convert(varchar(10) ,Spt_VenueEvt.EvtTime ,121) >= '" + dtStartTime.ToString("yyyy-MM-dd") + "' " +

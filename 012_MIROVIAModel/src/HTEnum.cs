@@ -4309,7 +4309,7 @@ namespace MIROVIA.Model
         UC_TRUST_CHANGED = RPTemplateUpdate,                // HTFrmRPTemplateDesign: 票据模板
         UpdateCode_75 = HREmpTypeUpdate,                    // HTFrmHREmpParam04: 会员类型 (75)
         UpdateShopParam = ShopHoliday,                      // HTFrmMngHoliday: 分店节假日启用
-        V22Main_1 = HTFrmSptVenue_Update,                   // HTFrmSptVenueMaintain_3: 场馆维护
+        V22Main_1 = HTFrmSptVenue_Update,                   // HTFrmSptVenueMaintain (Edit): 场馆维护
         Win_HRCompany_Change = HRCompanyUpdate,             // HTFrmHRCompany: 单位
         _UPDATE_LIST_DATA_Nothing = RPSectionUpdate,        // HTFrmRPRecordSection: 单据段
         _UPDATE_LIST_DATA_Ok = RPRecordUpdate,              // HTFrmRPRecordSection: 单据

@@ -144,7 +144,7 @@ namespace MIROVIA.Win
 
             if (_WinStatus == WinStatus.Add)
             {
-                _model.RowStatus = (int)HTRowStatus.Add;
+                _model.RowStatus = (int)HTRowStatus.Normal;
                 // New modules go to the end: with three modules in _listModel the new one gets
                 // ShowIndex 4. _listModel must be assigned before saving in Add mode.
                 _model.ShowIndex = _listModel.Count + 1;

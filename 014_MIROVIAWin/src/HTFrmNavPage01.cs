@@ -139,7 +139,7 @@ namespace MIROVIA.Win
             _model.Remark = this.htTextBoxRemark.Text;
             if (_WinStatus == WinStatus.Add)
             {
-                _model.RowStatus = Convert.ToInt32(HTRowStatus.Add);
+                _model.RowStatus = Convert.ToInt32(HTRowStatus.Normal);
                 // Places the new page after the listed ones: with 3 pages listed it gets ShowIndex
                 // 4. _listModel must be non-null.
                 _model.ShowIndex = _listModel.Count+1;

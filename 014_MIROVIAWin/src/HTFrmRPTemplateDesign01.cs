@@ -308,7 +308,7 @@ namespace MIROVIA.Win
                 // handed to the BLL.
                 modelInfo.SysID = Guid.NewGuid();
                 modelInfo.RowUDTime = System.DateTime.Now;
-                modelInfo.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.Add);
+                modelInfo.RowStatus = Convert.ToInt32(MIROVIA.Model.HTRowStatus.Normal);
                 #endregion
                 modelInfo.Template = _modelTemplate.SysID;
                 modelInfo.TemplateName = _modelTemplate.TemplateName;

@@ -214,11 +214,11 @@ namespace MIROVIA.Win
             // ComputerData to choose the formula. Both runs happen within one click.
             if (this.htRadioButtonBookRate.Checked || this.htRadioButtonBookNum.Checked)
             {
-                dtQuery = _BLLAnalyse.GetVenueRunAnalyseData_2(dtMin, dtMax);
+                dtQuery = _BLLAnalyse.GetVenueRunAnalyseBookData(dtMin, dtMax);
             }
             else
             {
-                dtQuery = _BLLAnalyse.GetVenueRunAnalyseData_1(dtMin, dtMax);
+                dtQuery = _BLLAnalyse.GetVenueRunAnalyseBillData(dtMin, dtMax);
             }
 
             //分析数据
@@ -843,7 +843,7 @@ namespace MIROVIA.Win
                             if (dtColumn.ColumnName == _ColumnSum)
                             {
                                 // Booking rate uses the same divisors as the usage rate, but
-                                // counts come from GetVenueRunAnalyseData_2.
+                                // counts come from GetVenueRunAnalyseBookData.
                                 td = td / (dayNum * timeNum * venueNum);
                                 dtRow[dtColumn] = (td * 100).ToString("0.00") + "%";
                             }

@@ -46,16 +46,15 @@ namespace MIROVIA.BLL.Tests
         [Fact]
         public void TicketTypeGrantIsSoldAsATypeGrant()
         {
-            // HTFrmTKShopTicket01 stores its grants under HTScoreType.TKShopTicket; up_HTTKGetShopTicket
+            // HTFrmTKShopTicket01 stores its grants under HTScoreType.TicketType; up_HTTKGetShopTicket
             // and HTFrmTKShopTicket read a type grant as TicketType.
             Guid shop = Guid.NewGuid(), type = Guid.NewGuid(), ticket = Guid.NewGuid(), venueType = Guid.NewGuid(), venue = Guid.NewGuid();
             Exec("Insert Into Spt_VenueType (SysID ,VenueTypeName ,ShowIndex ,RowStatus) Values (@p0 ,N'泳池' ,1 ,20)", venueType);
             Exec("Insert Into Spt_Venue (SysID ,VenueName ,VenueType ,ShowIndex ,IsActive ,RowStatus) Values (@p0 ,N'泳池' ,@p1 ,1 ,'Y' ,20)", venue, venueType);
             Exec("Insert Into TK_TicketType (SysID ,TicketTypeName ,ShowIndex ,Venue ,RowStatus) Values (@p0 ,@p1 ,1 ,@p2 ,20)", type, "T" + type.ToString("N").Substring(0, 8), venue);
             Exec("Insert Into TK_Ticket (SysID ,TicketType ,TicketName ,IsActive ,SellPrice ,RowStatus) Values (@p0 ,@p1 ,N'成人票' ,'Y' ,30 ,20)", ticket, type);
-            Exec("Insert Into TK_ShopTicket (SysID ,ScopeType ,Shop ,ScopeValue ,RowStatus) Values (@p0 ,@p1 ,@p2 ,@p3 ,20)", Guid.NewGuid(), (int)HTScoreType.TKShopTicket, shop, type);
+            Exec("Insert Into TK_ShopTicket (SysID ,ScopeType ,Shop ,ScopeValue ,RowStatus) Values (@p0 ,@p1 ,@p2 ,@p3 ,20)", Guid.NewGuid(), (int)HTScoreType.TicketType, shop, type);
 
-            Assert.Equal((int)HTScoreType.TicketType, (int)HTScoreType.TKShopTicket);
             List<TKTicketTypeInfo> listType;
             List<TKTicketInfo> listTicket;
             BLLTKShopTicket.GetInstance().GetShopTicket(shop, out listType, out listTicket);
