@@ -1,5 +1,5 @@
 // Stand-in for Panuon.UI.Silver (a third-party WPF control library that NuGet does not serve here).
-// It holds only what 001 MIROVIA.BackWorker uses: WindowX, the root element of its XAML windows,
+// It holds only what MIROVIA.BackWorker uses: WindowX, the root element of its XAML windows,
 // here a plain WPF Window without Panuon's own chrome and styles.
 using System.Windows;
 

@@ -1,5 +1,5 @@
 // Stand-in for Senparc.Weixin (the third-party WeChat official-account SDK, which NuGet does not serve
-// here). It holds only the types and members that 002 MIROVIA.BLL and the 014 windows use: the
+// here). It holds only the types and members that MIROVIA.BLL and the MIROVIA.Win windows use: the
 // access-token registry, the menu, user-info and media API calls with their result classes.
 // It sends nothing outside this machine: the WeChat service cannot be reached from here, so every
 // API call answers as Senparc does when the request fails, with a result whose errcode is
@@ -39,7 +39,7 @@ namespace Senparc.Weixin.Entities
 
 namespace Senparc.Weixin.Context
 {
-    /// <summary>消息上下文 (this SDK part is only named by a using in 014; nothing of it is called)</summary>
+    /// <summary>消息上下文 (this SDK part is only named by a using in MIROVIA.Win; nothing of it is called)</summary>
     public interface IMessageContext
     {
     }
@@ -261,7 +261,7 @@ namespace Senparc.Weixin.MP.AdvancedAPIs
 
 namespace Senparc.Weixin.MP.AdvancedAPIs.GetPoi.Result
 {
-    /// <summary>门店信息结果 (only its namespace is named, by a using in 002 BLLGLRecordType)</summary>
+    /// <summary>门店信息结果 (only its namespace is named, by a using in BLLGLRecordType)</summary>
     public class GetPoiResultJson : WxJsonResult
     {
     }

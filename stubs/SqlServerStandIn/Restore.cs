@@ -1,4 +1,4 @@
-// BACKUP and RESTORE for the SQL Server stand-in (see Program.cs), as JalbeVo (020) creates a
+// BACKUP and RESTORE for the SQL Server stand-in (see Program.cs), as JalbeVo creates a
 // database from a seed backup: a backup is a copy of a catalog's SQLite file (BACKUP DATABASE
 // writes one); RESTORE VERIFYONLY checks it, RESTORE FILELISTONLY lists its data and log file,
 // RESTORE DATABASE copies it in under the given name (MOVE has nothing to move here).

@@ -1,6 +1,6 @@
 /*
  * Stand-in for FCPSDK.dll, the SDK of the networked gate / turnstile controllers that
- * HTNSWTMonitor (024) and MisaZo (027) listen to; no controller can be had here. Built as
+ * HTNSWTMonitor and MisaZo listen to; no controller can be had here. Built as
  * libfcpsdk.so and mapped to "FCPSDK.dll" by the programs' App.config. It has only the entry
  * points those programs declare, and computes nothing for them: it hands over card reads and
  * writes down the commands it is sent.

@@ -1,6 +1,6 @@
 /*
  * Stand-in for JD2000DLL.dll, the driver of the caller-ID box whose calls the main client
- * (016, declareJD) logs and checks against the phone blacklist; no box can be had here. Built
+ * (MIROVIA.App, declareJD) logs and checks against the phone blacklist; no box can be had here. Built
  * as libjd2000.so and mapped to "JD2000DLL.dll" by MIROVIA.App's App.config. The box opens
  * without fault and the line stays idle (dial tone); no key is ever pressed on it.
  *
