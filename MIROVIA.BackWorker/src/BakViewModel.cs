@@ -28,7 +28,7 @@ namespace MIROVIA.BackWorker
 
         private void ReBak()
         {
-            // Sends null when nothing has arrived on token 10 yet.
+            // Sends null when nothing has arrived on BackWorker_SelectedBakChanged yet.
             Messenger.Default.Send<string>(_FileName, MessengerToken.BackWorker_ReBak);
         }
 
@@ -58,8 +58,8 @@ namespace MIROVIA.BackWorker
 
         protected override void RegMessenger()
         {
-            // Token 10 carries the selected backup. Its UUID is kept for the restore request on
-            // token 12.
+            // BackWorker_SelectedBakChanged carries the selected backup. Its UUID is kept for the
+            // restore request on BackWorker_ReBak.
             Messenger.Default.Register<Data>(this, MessengerToken.BackWorker_SelectedBakChanged, SelectedBakChanged);
         }
     }

@@ -100,7 +100,7 @@ namespace MIROVIA.BackWorker
                 {
                     await DressHelper.SetRoleToJson(Role.JToken, Role);
 
-                    // Token 500 is sent only after the role has been written back to its JSON.
+                    // BackWorker_SaveRole is sent only after the role has been written back to its JSON.
                     Messenger.Default.Send(Role, MessengerToken.BackWorker_SaveRole);
                 }
             }
@@ -129,7 +129,7 @@ namespace MIROVIA.BackWorker
                     if (ofd.ShowDialog() == DialogResult.OK)
                     {
                         // The role is changed in memory even if the user then declines to save.
-                        // Only the message on token 500 depends on the answer.
+                        // Only the BackWorker_SaveRole message depends on the answer.
                         await DressHelper.Input(Role, ofd.FileName);
 
                         if (DialogService.ShowQuestion("导入成功，是否保存？"))
@@ -202,8 +202,8 @@ namespace MIROVIA.BackWorker
 
         public override void Cleanup()
         {
-            // Clear runs before unregistering. After Unregister, no messages on tokens 1 or 2
-            // reach this instance.
+            // Clear runs before unregistering. After Unregister, no messages on BackWorker_Loading
+            // or BackWorker_SelectedRoleChanged reach this instance.
             base.Cleanup();
             Clear();
             Messenger.Default.Unregister(this);

@@ -692,8 +692,9 @@ namespace MIROVIA.BackWorker
 
         protected override void RegMessenger()
         {
-            // Loaded data goes out on tokens 1, 2, 3 and 10, and saves come in on 500 to 502. Only
-            // recipients registered with the same token and type receive a message.
+            // Loaded data goes out on BackWorker_Loading, SelectedRoleChanged, SelectedSchoolChanged
+            // and SelectedBakChanged, and saves come in on BackWorker_SaveRole, SaveSchool and
+            // SaveRoleLog. Only recipients registered with the same token and type receive a message.
             Messenger.Default.Register<int>(this, MessengerToken.BackWorker_BusyStateChanged, SetBusyState);
             Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SaveRole, SaveRole);
             Messenger.Default.Register<Role>(this, MessengerToken.BackWorker_SaveRoleLog, SaveRoleLog);
@@ -730,7 +731,7 @@ namespace MIROVIA.BackWorker
         {
             base.Cleanup();
             this.Clear();
-            // After unregistering, tokens such as 500 and 501 no longer reach this instance.
+            // After unregistering, tokens such as BackWorker_SaveRole and SaveSchool no longer reach this instance.
             Messenger.Default.Unregister(this);
         }
     }

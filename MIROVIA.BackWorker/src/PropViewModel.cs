@@ -14,7 +14,7 @@ namespace MIROVIA.BackWorker
     /// <summary>
     /// 道具: the view model of the prop page and of its windows. It lists the selected role's
     /// z.allProps (names from ItemProps) and the ItemProps rows the prop window offers by type,
-    /// changes the role's props through PropHelper and then saves the role (token 500).
+    /// changes the role's props through PropHelper and then saves the role (BackWorker_SaveRole).
     /// </summary>
     public class PropViewModel : ViewModel, IAddDataCommand, IChangedDataCommand, IDelDataCommand, IClearAllDataCommand
     {
@@ -177,7 +177,7 @@ namespace MIROVIA.BackWorker
         }
 
         /// <summary>
-        /// The main view model learns every enabled 技艺书 and 丹方 (token 14).
+        /// The main view model learns every enabled 技艺书 and 丹方 (BackWorker_AllArtistrySkill).
         /// </summary>
         private void AllArtistrySkill()
         {

@@ -14,7 +14,7 @@ namespace MIROVIA.BackWorker
     /// <summary>
     /// 技能: the view model of the skill page and of the push-skill window. It lists the selected
     /// role's skills (k, with the slots a, s, g, d and f), writes them back through SkillHelper and
-    /// then saves the role (token 500).
+    /// then saves the role (BackWorker_SaveRole).
     /// </summary>
     public class SkillViewModel : ViewModel, ISaveDataCommand
     {

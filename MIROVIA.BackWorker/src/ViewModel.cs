@@ -99,7 +99,7 @@ namespace MIROVIA.BackWorker
         /// <param name="value">状态</param>
         public void SendBusyState(int value)
         {
-            // Broadcasts the delta on token 1000. Whoever receives it does the counting.
+            // Broadcasts the delta on BackWorker_BusyStateChanged. Whoever receives it does the counting.
             Messenger.Default.Send(value, MessengerToken.BackWorker_BusyStateChanged);
         }
 

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the lamp controller (灯控, device type 10) that the device windows of MIROVIA.ComDev
- * (MIROVIA.ComDev) reach over UDP; none can be had here. build.sh builds it as <outdir>/lampctl:
+ * reach over UDP; none can be had here. build.sh builds it as <outdir>/lampctl:
  *     lampctl [--port 20105] [--ip 127.0.0.1] [--mac 0012AB34CD56] [--id 1] [--on 1,3]
  * It listens on its port and answers the packets of MIROVIA.Fun's HTDev (0xBF, length, 0, MAC,
  * device type, command, status, data, 0, 0xED) that those windows send, and computes nothing:

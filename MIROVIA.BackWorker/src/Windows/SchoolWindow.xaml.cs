@@ -88,7 +88,7 @@ namespace MIROVIA.BackWorker.Windows
             {
                 _IsSave = true;
                 // MVVM Light delivers this only to recipients registered for SchoolUnitArgs with
-                // token 8.
+                // BackWorker_AddSchoolUnit.
                 Messenger.Default.Send(new SchoolUnitArgs(role, _Parameter), MessengerToken.BackWorker_AddSchoolUnit);
             }
         }
