@@ -441,7 +441,7 @@ namespace MIROVIA.DALSQL
             // The inner query numbers every matching row with Row_Number over the requested sort,
             // or over BillDay Desc when none is given, and keeps only the first nPageIndex *
             // nPageSize of them. For example, page 3 with a page size of 20 takes the top 60 rows.
-            strSql.Append(" BS_BillMaster.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "BS_BillMaster.BillDay Desc") + " ) As RowIndex ");
+            strSql.Append(" BS_BillMaster.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")//过滤条件

@@ -839,7 +839,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Row_Number needs an Order By, so an empty strSort falls back to newest payment first. The
             // same ordering decides both which rows fall inside Top and how RowIndex is numbered.
-            strSql.Append(" BS_BillPay.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "BS_BillPay.PayTime Desc") + " ) As RowIndex ");
+            strSql.Append(" BS_BillPay.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
@@ -1301,8 +1301,7 @@ namespace MIROVIA.DALSQL
         private string GetOrderSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // This default order applies only to the unpaged lists. The paged query orders by the
-            // caller's sort, or by PayTime descending when none is given.
+            // The default order of the lists, and of the paged query when the caller gives no sort.
             strSql.Append(" Order By BS_BillPay.PayTime Desc ");
             return strSql.ToString();
         }

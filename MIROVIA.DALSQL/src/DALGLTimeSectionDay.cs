@@ -334,11 +334,6 @@ namespace MIROVIA.DALSQL
             List<SqlParameter> lsPara = new List<SqlParameter>();
 
             DALQuerySort.Analyse(listQuery, listSort, strWhere, strSort, lsPara);
-            // An empty sort list falls back to the default order, as the paged query needs one.
-            if (strSort.ToString().Trim() == "")
-            {
-                strSort.Append(" GL_TimeSection.ShowIndex ,GL_TimeSectionDay.SectionDay ");
-            }
             return GetModelList(nPageIndex, nPageSize, strWhere.ToString(), strSort.ToString(), lsPara.ToArray());
 
         }
@@ -408,10 +403,9 @@ namespace MIROVIA.DALSQL
             // outer filter keeps those past the earlier pages. For page 3 with size 20, Top 60 is
             // taken and RowIndex 41 to 60 is returned.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            // Rows are numbered by strSort inside the subquery, so strSort must be a non-empty
-            // Order By list. Row_Number needs one, and the outer Order By TabA.RowIndex keeps that
-            // same order.
-            strSql.Append(" GL_TimeSectionDay.SysID ,Row_Number() Over ( Order By " + strSort + " ) As RowIndex ");
+            // Rows are numbered by strSort inside the subquery, or by GetOrderSQL's default when it
+            // is empty, as Row_Number needs an order; the outer Order By TabA.RowIndex keeps it.
+            strSql.Append(" GL_TimeSectionDay.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

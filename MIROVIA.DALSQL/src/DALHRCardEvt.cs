@@ -628,7 +628,7 @@ namespace MIROVIA.DALSQL
             strSqlPage.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Row_Number needs an Order By. As in the unpaged list, an empty strSort falls back to
             // the default EvtTime order.
-            strSqlPage.Append(" HR_CardEvt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "HR_CardEvt.EvtTime") + " ) As RowIndex ");
+            strSqlPage.Append(" HR_CardEvt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 
             strSqlPage.Append(GetFromSQL());
             strSqlPage.Append(GetWhereSQL());

@@ -572,8 +572,7 @@ namespace MIROVIA.DALSQL
         }
 
         /// <summary>
-        /// The page number is 1-based. The sort list must produce a non-empty order clause, which
-        /// the paged SQL requires.
+        /// The page number is 1-based. An empty sort list numbers the rows in GetOrderSQL's order.
         /// </summary>
         public List<HREmpInfo> GetModelList(int nPageIndex
                                          , int nPageSize

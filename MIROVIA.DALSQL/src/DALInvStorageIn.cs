@@ -689,7 +689,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + ((nPageIndex) * nPageSize).ToString());
             // The inner Order By decides which rows fall on which page. The outer query then sorts
             // by RowIndex to return them in that same order.
-            strSql.Append(" Inv_StorageIn.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageIn.MakeDay") + " ) As RowIndex ");
+            strSql.Append(" Inv_StorageIn.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

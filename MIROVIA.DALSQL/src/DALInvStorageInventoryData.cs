@@ -518,7 +518,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" Inv_StorageInventoryData.SysID ");
             // strSort is placed straight into Over ( Order By ... ). When it is empty, rows are
             // numbered in goods number order, like the unpaged list's default.
-            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
+            strSql.Append(" ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

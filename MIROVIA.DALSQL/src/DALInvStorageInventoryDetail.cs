@@ -468,7 +468,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" Inv_StorageInventoryDetail.SysID ");
             // Row_Number() needs an Order By list, so an empty strSort falls back to product
             // number order. The row numbers and the final order both come from it.
-            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
+            strSql.Append(" ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

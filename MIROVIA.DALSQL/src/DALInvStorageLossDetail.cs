@@ -559,7 +559,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString() );
             // strSort goes straight into Row_Number's Over clause. When it is empty the goods
             // number, the same default column as GetOrderSQL, is used as the sort key.
-            strSql.Append(" Inv_StorageLossDetail.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "SL_Goods.GoodsNo") + " ) As RowIndex ");
+            strSql.Append(" Inv_StorageLossDetail.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

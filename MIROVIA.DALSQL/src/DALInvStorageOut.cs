@@ -672,7 +672,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" Inv_StorageOut.SysID ");
             // strSort is placed into the SQL text as it is. When it is empty the default MakeDay
             // order is used, because Row_Number cannot run without one.
-            strSql.Append("       ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageOut.MakeDay") + " ) As RowIndex ");
+            strSql.Append("       ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -402,7 +402,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Row_Number needs an Order By, so an empty strSort falls back to MakeDay, as in the
             // unpaged list.
-            strSql.Append(" Inv_StorageTransfer.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Inv_StorageTransfer.MakeDay") + " ) As RowIndex ");
+            strSql.Append(" Inv_StorageTransfer.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -422,7 +422,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is placed into Over ( Order By ... ) as it stands; when it is empty the
             // default order from GetOrderSQL is used, as in the unpaged list.
-            strSql.Append(" Mng_LogOprt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : GetOrderSQL().Replace(" Order By ", "")) + " ) As RowIndex ");
+            strSql.Append(" Mng_LogOprt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

@@ -555,7 +555,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is placed into Row_Number() Over (Order By ...); an empty sort falls back to
             // ShowIndex order, as in the unpaged list.
-            strSql.Append(" Mng_Project.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_Project.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Mng_Project.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

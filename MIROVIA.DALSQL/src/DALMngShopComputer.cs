@@ -448,7 +448,7 @@ namespace MIROVIA.DALSQL
             // strSort is spliced into Row_Number() Over (Order By ...), which needs an order
             // clause, so an empty sort string falls back to ShowIndex, as the unpaged list
             // does.
-            strSql.Append(" Mng_ShopComputer.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Mng_Shop.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Mng_ShopComputer.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());	
 			strSql.Append(GetWhereSQL());	
 			if(strWhere.Trim()!="")

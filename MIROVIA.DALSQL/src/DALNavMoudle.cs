@@ -461,7 +461,7 @@ namespace MIROVIA.DALSQL
             // Take the first nPageIndex * nPageSize matching ids. For page 3 with size 20 that is
             // Top 60.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" Nav_Moudle.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Nav_Moudle.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Nav_Moudle.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

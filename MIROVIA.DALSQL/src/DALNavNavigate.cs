@@ -435,7 +435,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // Row_Number needs an Order By, so an empty strSort falls back to ShowIndex, as in the
             // unpaged query.
-            strSql.Append(" Nav_Navigate.SysID ," + "Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Nav_Navigate.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Nav_Navigate.SysID ," + "Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());

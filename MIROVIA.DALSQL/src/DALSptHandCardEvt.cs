@@ -338,7 +338,7 @@ namespace MIROVIA.DALSQL
             // strSort goes straight into Row_Number() Over ( Order By ... ), and SQL Server needs
             // an ordering there, so an empty sort list falls back to the default EvtTime order,
             // as the unpaged list does.
-            strSql.Append(" Spt_HandCardEvt.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_HandCardEvt.EvtTime Desc") + " ) As RowIndex ");
+            strSql.Append(" Spt_HandCardEvt.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
 			strSql.Append(GetFromSQL());
 			strSql.Append(GetWhereSQL());
 			if (strWhere.Trim()!="") strSql.Append(" " + strWhere);

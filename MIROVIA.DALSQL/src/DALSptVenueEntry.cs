@@ -497,7 +497,7 @@ namespace MIROVIA.DALSQL
             // strSort is used inside Row_Number() Over (Order By ...); an empty sort falls back to
             // ShowIndex, as in the unpaged list. The same ordering decides both which rows fall in the
             // Top set and which RowIndex each row gets.
-            strSql.Append(" Spt_VenueEntry.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueEntry.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueEntry.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim()!="")

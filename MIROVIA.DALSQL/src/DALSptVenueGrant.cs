@@ -870,7 +870,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
             // strSort is concatenated straight into the SQL text. It must hold column expressions
             // that are valid against the joined tables, such as those from GetSortField.
-            strSql.Append(" Spt_VenueGrant.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueGrant.GrantTime Desc") + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueGrant.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")

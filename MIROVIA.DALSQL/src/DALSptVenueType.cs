@@ -323,7 +323,7 @@ namespace MIROVIA.DALSQL
             // strSort is placed inside Over ( Order By ... ); an empty sort string falls back to
             // ShowIndex, as in the unpaged overload.
             strSql.Append(" ,( Select Top " + (nPageIndex * nPageSize).ToString());
-            strSql.Append(" Spt_VenueType.SysID ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "Spt_VenueType.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" Spt_VenueType.SysID ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "") { strSql.Append(" " + strWhere); }

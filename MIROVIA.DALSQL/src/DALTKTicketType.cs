@@ -419,7 +419,7 @@ namespace MIROVIA.DALSQL
             strSql.Append(" TK_TicketType.SysID ");
             // strSort sits inside Over(Order By …). When it is empty, ShowIndex is used, as in the
             // unpaged list.
-            strSql.Append(" ,Row_Number() Over ( Order By " + (strSort.Trim() != "" ? strSort : "TK_TicketType.ShowIndex") + " ) As RowIndex ");
+            strSql.Append(" ,Row_Number() Over ( " + (strSort.Trim() != "" ? " Order By " + strSort : GetOrderSQL()) + " ) As RowIndex ");
             strSql.Append(GetFromSQL());
             strSql.Append(GetWhereSQL());
             if (strWhere.Trim() != "")
