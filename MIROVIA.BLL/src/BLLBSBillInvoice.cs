@@ -101,17 +101,7 @@ namespace MIROVIA.BLL
                         + "]成功！";
                 _logBLL.Add(strLogText, HTLogType.其它, model.SysID.ToString());
 
-                // Update and Delete keep the amount copied to the bill master in Add in step
-                // with the invoice row.
-                BLLBSBillMaster _BLLMaster = BLLBSBillMaster.GetInstance();
-                BSBillMasterInfo modelInfo = _BLLMaster.GetModel(model.BillRecordNo);
-                if (modelInfo != null)
-                {
-                    modelInfo.InvoiceValue = model.InvoiceValue;
-                    modelInfo.ModifyBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
-                    modelInfo.ModifyDay = DateTime.Now;
-                    _BLLMaster.Update(modelInfo);
-                }
+                SetMasterInvoiceValue(model.BillRecordNo, model.InvoiceValue);
 
                 bResult = dal.Update(model);
                 if (bResult)
@@ -120,6 +110,22 @@ namespace MIROVIA.BLL
                 }
             }
             return bResult;
+        }
+        /// <summary>
+        /// Update and Delete keep the amount copied to the bill master in Add in step with the
+        /// invoice row; a bill that is not found is left alone.
+        /// </summary>
+        private void SetMasterInvoiceValue(string strBillRecordNo, decimal decInvoiceValue)
+        {
+            BLLBSBillMaster _BLLMaster = BLLBSBillMaster.GetInstance();
+            BSBillMasterInfo modelInfo = _BLLMaster.GetModel(strBillRecordNo);
+            if (modelInfo != null)
+            {
+                modelInfo.InvoiceValue = decInvoiceValue;
+                modelInfo.ModifyBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
+                modelInfo.ModifyDay = DateTime.Now;
+                _BLLMaster.Update(modelInfo);
+            }
         }
         /// <summary>
         /// 保存一条模型（增加或修改）
@@ -152,15 +158,7 @@ namespace MIROVIA.BLL
                 bResult = dal.Delete(model);
                 if (bResult)
                 {
-                    BLLBSBillMaster _BLLMaster = BLLBSBillMaster.GetInstance();
-                    BSBillMasterInfo modelInfo = _BLLMaster.GetModel(model.BillRecordNo);
-                    if (modelInfo != null)
-                    {
-                        modelInfo.InvoiceValue = 0;
-                        modelInfo.ModifyBy = MIROVIA.Global.HTGlobalInfo.gsOprtNoName;
-                        modelInfo.ModifyDay = DateTime.Now;
-                        _BLLMaster.Update(modelInfo);
-                    }
+                    SetMasterInvoiceValue(model.BillRecordNo, 0);
                     _TS.Complete();
                 }
             }
