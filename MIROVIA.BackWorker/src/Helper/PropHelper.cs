@@ -33,11 +33,7 @@ namespace MIROVIA.BackWorker.Helper
                                 // An item that props yields a match for, and that has an entry with
                                 // w[0] equal to 1, is merged into that entry. For example, an existing
                                 // count of 3 plus 5 gives 8. Any other item is appended as a new entry.
-                                if (ObservableCollectionHelper.GetSelectedItem(props, item.ID) != null && HasNumEntry(items, item.ID))
-                                {
-                                    ChangedNum(items, item.ID, item.Num);
-                                }
-                                else
+                                if (ObservableCollectionHelper.GetSelectedItem(props, item.ID) == null || !ChangedNum(items, item.ID, item.Num))
                                 {
                                     items.Add(item.ToJObject());
                                 }
@@ -297,23 +293,11 @@ namespace MIROVIA.BackWorker.Helper
             }
         }
 
-        private static bool HasNumEntry(JArray array, int id)
-        {
-            for (int i = 0; i < array.Count; i++)
-            {
-                if ((int)array[i]["w"][0] == 1 && (int)array[i]["w"][1] == id)
-                {
-                    return true;
-                }
-            }
-            return false;
-        }
-
         /// <summary>
-        /// Adds num to the first entry with w[0] equal to 1 and w[1] equal to id. Nothing changes
-        /// when no entry matches.
+        /// Adds num to the first entry with w[0] equal to 1 and w[1] equal to id, and says whether
+        /// one matched. Nothing changes when no entry matches.
         /// </summary>
-        private static void ChangedNum(JArray array, int id, int num)
+        private static bool ChangedNum(JArray array, int id, int num)
         {
             for (int i = 0; i < array.Count; i++)
             {
@@ -322,10 +306,11 @@ namespace MIROVIA.BackWorker.Helper
                     if ((int)array[i]["w"][1] == id)
                     {
                         array[i]["w"][2] = (int)array[i]["w"][2] + num;
-                        break;
+                        return true;
                     }
                 }
             }
+            return false;
         }
     }
 }
