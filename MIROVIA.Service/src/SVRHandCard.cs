@@ -471,7 +471,6 @@ namespace MIROVIA.Service
             BSBillDepositInfo modelBillDeposit = null;
 
             decimal decDeposit;
-            string strBillPayRecordNo = "";
             string strBillPayRecordNo_Back = "";
 
             using (TransactionScope ts = new TransactionScope(TransactionScopeOption.Required))

@@ -444,7 +444,7 @@ namespace MIROVIA.Service
                 {
                     // The booking row and the book detail that points to it by value are removed
                     // together.
-                    modelVenueBook = _BLLVenueBook.GetModel(sysID);
+                    modelVenueBook = bEvt ? _BLLVenueBook.GetModel(sysID) : null;
                     _BLLVenueBook.Delete(sysID);
                     _BLLBookDetail.DeleteByValue(sysID);
 
