@@ -235,7 +235,7 @@ namespace MIROVIA.Win
             // _nDiffDay is the day count behind both averages, which divide by TS_COUNT *
             // _nDiffDay. If it comes out as 0, those decimal divisions throw
             // DivideByZeroException.
-            _nDiffDay = (dtEndTime - dtStartTime).Days + 1;
+            _nDiffDay = PelraRiaTime.GetTimeSpan(Convert.ToInt32(HTTimeSpanType.Day), dtStartTime, dtEndTime, false) + 1;
 
 
             // Each query keeps only rows whose date falls between the two picked days, both days

@@ -231,7 +231,7 @@ namespace MIROVIA.Win
             {
                 // Both bounds compare against the date-only call-time field, so the time of day in
                 // the pickers has no effect.
-                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.JIESHU, false, this._BLLModel.QueryField_CallTime_yyyyMMdd, HTQueryOperator.DAYU, this.htDateTimePickerStartDay.Value.Date.AddDays(-1).ToString("yyyy-MM-dd"), false));
+                this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.JIESHU, false, this._BLLModel.QueryField_CallTime_yyyyMMdd, HTQueryOperator.MoreEqual, this.htDateTimePickerStartDay.Value.ToString("yyyy-MM-dd"), false));
                 this._listQuery.Add(new HTQueryInfo(HTQueryOperatorRelation.JIESHU, false, this._BLLModel.QueryField_CallTime_yyyyMMdd, HTQueryOperator.XIAOYU_HUOZHEDENGYU, this.htDateTimePickerEndDay.Value.ToString("yyyy-MM-dd"), false));
             }
             // Text filters are trimmed, and a blank box adds no condition.

@@ -197,7 +197,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 变更会员
         /// </summary>
-        private void ChgEmp()
+        private bool ChgEmp()
         {
             WriteMsg("", false);
             htTextBoxEmpRemark.Text = "";
@@ -218,7 +218,7 @@ namespace MIROVIA.Win
             {
                 strErr = exp.Message;
                 WriteMsg(strErr, true);
-                return;
+                return false;
             }
 
             _strEmpSysID = tEmpInfo.SysID.ToString();
@@ -227,6 +227,7 @@ namespace MIROVIA.Win
 
             _listEmpApp = _BLLEmpApp.GetModelListByEmp(tEmpInfo.SysID);
             FillDataApp();
+            return true;
         }
 
         /// <summary>
@@ -259,13 +260,9 @@ namespace MIROVIA.Win
             htTextBoxEmpInfo.Text = tCardInfo.EmpNo;
         
             // The card ID is stored only when the member check succeeds; otherwise the earlier
-            // member ID is restored.
-            string strEmpSysID = _strEmpSysID;
-            _strEmpSysID = "";
-            ChgEmp();
-            if (_strEmpSysID == "")
+            // member stays.
+            if (!ChgEmp())
             {
-                _strEmpSysID = strEmpSysID;
                 return;
             }
             _strCardSysID = tCardInfo.SysID.ToString();

@@ -251,8 +251,7 @@ namespace MIROVIA.Win
         {
             base.RefreshWin();
 
-            this.QueryData();
-            this.QueryComputerData();
+            this.ChgRecordPrint();
         }
 
         private void SaveData()

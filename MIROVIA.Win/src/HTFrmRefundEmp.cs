@@ -226,7 +226,7 @@ namespace MIROVIA.Win
         /// <summary>
         /// 会员变化
         /// </summary>
-        private void ChgEmp()
+        private bool ChgEmp()
         {
             WriteMsg("", false);
             this.htTextBoxEmpRemark.Text = "";
@@ -245,7 +245,7 @@ namespace MIROVIA.Win
             {
                 strErrMsg = ex.Message;
                 WriteMsg(strErrMsg, true);
-                return;
+                return false;
             }
 
             _strEmpSysID = modelEmp.SysID.ToString();
@@ -255,6 +255,7 @@ namespace MIROVIA.Win
             // The app list is reloaded and the buttons rebuilt on every successful member lookup.
             _listApp = _BLLApp.GetModelAll();
             FillDataApp();
+            return true;
         }
 
         /// <summary>
@@ -291,13 +292,9 @@ namespace MIROVIA.Win
 
 
             // The card ID is stored only when the member check succeeds; otherwise the earlier
-            // member ID is restored.
-            string strEmpSysID = _strEmpSysID;
-            _strEmpSysID = "";
-            ChgEmp();
-            if (_strEmpSysID == "")
+            // member stays.
+            if (!ChgEmp())
             {
-                _strEmpSysID = strEmpSysID;
                 return;
             }
             _strCardSysID = modelCard.SysID.ToString();

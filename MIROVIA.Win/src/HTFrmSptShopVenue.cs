@@ -29,6 +29,7 @@ namespace MIROVIA.Win
         BLLMngParam _BLLParam = BLLMngParam.GetInstance();
         BLLMngLog _BLLLog = BLLMngLog.GetInstance();
         SVRLoginOprt _SVROprt = SVRLoginOprt.GetInstance();
+        bool _bCanSave;                                     //是否可以授权
 
         #endregion
 
@@ -69,7 +70,8 @@ namespace MIROVIA.Win
 
             // Only the grant button depends on the save permission. The checkboxes and radio
             // buttons still save on click.
-            if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSptShopVenue_Save"))
+            _bCanSave = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSptShopVenue_Save");
+            if (!_bCanSave)
             {
                 htButtonNormalSet.Enabled = false;
             }
@@ -87,7 +89,7 @@ namespace MIROVIA.Win
             htCheckBoxIsAllVenue.Enabled = true;
             htRadioButtonSetByVenueType.Enabled = true;
             htRadioButtonSetByVenue.Enabled = true;
-            htButtonNormalSet.Enabled = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmSptShopVenue_Save");
+            htButtonNormalSet.Enabled = _bCanSave;
 
             _listShopVenue.Clear();
             FillDataScope();
@@ -542,8 +544,8 @@ namespace MIROVIA.Win
         {
             base.UpdateData(nCode, objValue, sender);
 
-            // Only updates for the branch venue code reload this screen. Other codes go only to
-            // the base class.
+            // Only the venue update code reloads this screen. Other codes go only to the base
+            // class.
             if ((HTUpdateCode)nCode == HTUpdateCode.HTFrmSptVenue_UpdateVenue)
             {
                 RefreshWin();

@@ -29,6 +29,7 @@ namespace MIROVIA.Win
         private BLLMngParam _BLLParam = BLLMngParam.GetInstance();
         private BLLMngLog _BLLLog = BLLMngLog.GetInstance();
         private SVRLoginOprt _SVROprt = SVRLoginOprt.GetInstance();
+        private bool _bCanSave;                             //是否可以授权
 
         public HTFrmTKShopTicket()
         {
@@ -68,7 +69,8 @@ namespace MIROVIA.Win
             #region "权限检查"
 
             // Permission is checked once, when the screen opens.
-            if (!_SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTKShopTicket_Save"))
+            _bCanSave = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTKShopTicket_Save");
+            if (!_bCanSave)
             {
                 this.htButtonNormalSet.Enabled = false;
             }
@@ -87,7 +89,7 @@ namespace MIROVIA.Win
             this.htCheckBoxIsAllTicket.Enabled = true;
             this.htRadioButtonSetByTicketType.Enabled = true;
             this.htRadioButtonSetByTicket.Enabled = true;
-            this.htButtonNormalSet.Enabled = _SVROprt.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmTKShopTicket_Save");
+            this.htButtonNormalSet.Enabled = _bCanSave;
             
             // Cleared before FillDataScope, so a branch that ends early in ChgShop shows an empty
             // scope grid.
@@ -505,7 +507,7 @@ namespace MIROVIA.Win
         {
             base.UpdateData(nCode, objValue, sender);
 
-            // Only the ShopBaseTicket update code reloads this screen. Other codes go to the base
+            // Only the TKTicketUpdate code reloads this screen. Other codes go to the base
             // class alone.
             if (nCode == Convert.ToInt32(HTUpdateCode.TKTicketUpdate))
             {
