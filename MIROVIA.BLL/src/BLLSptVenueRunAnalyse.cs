@@ -47,7 +47,7 @@ namespace MIROVIA.BLL
         private BLLSptVenueRunAnalyse() { }
 
         /// <summary>
-        /// 业绩情况-场馆预订
+        /// 业绩情况-详细费用
         /// </summary>
         public DataTable GetVenueRunAnalyseBillData(DateTime dtStartTime, DateTime dtEndTime)
         {
@@ -57,7 +57,7 @@ namespace MIROVIA.BLL
         }
 
         /// <summary>
-        /// 业绩情况-详细费用
+        /// 业绩情况-场馆预订
         /// </summary>
         public DataTable GetVenueRunAnalyseBookData(DateTime dtStartTime, DateTime dtEndTime)
         {

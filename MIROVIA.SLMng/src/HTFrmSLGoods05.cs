@@ -152,22 +152,22 @@ namespace MIROVIA.SLMng
                    + "  ,SL_PartGoods.Part "
                    + "  ,SL_PartGoods.ScopeType "
                    + "  ,SL_PartGoods.ScopeValue "
-                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberOne).ToString() + " Then SL_GoodsType.GoodsTypeName "
-                   + "   When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberTwo).ToString() + " Then TabGoods.GoodsTypeName "
+                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Type).ToString() + " Then SL_GoodsType.GoodsTypeName "
+                   + "   When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Item).ToString() + " Then TabGoods.GoodsTypeName "
                    + "   End As GoodsTypeName "
-                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberTwo).ToString() + " Then TabGoods.GoodsNoName "
+                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Item).ToString() + " Then TabGoods.GoodsNoName "
                    + "   End As GoodsNoName "
-                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberOne).ToString() + " Then SL_GoodsType.ShowIndex "
-                   + "   When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberTwo).ToString() + " Then TabGoods.GoodsTypeShowIndex "
+                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Type).ToString() + " Then SL_GoodsType.ShowIndex "
+                   + "   When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Item).ToString() + " Then TabGoods.GoodsTypeShowIndex "
                    + "   End As GoodsTypeShowIndex "
-                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberTwo).ToString() + " Then TabGoods.GoodsShowIndex "
+                   + "  ,Case When SL_PartGoods.ScopeType = " + ((int)HTScoreType.Item).ToString() + " Then TabGoods.GoodsShowIndex "
                    + "   End As GoodsShowIndex "
                    + "  ,SL_PartGoods.CreateBy "
                    + "  ,SL_PartGoods.CreateDay "
                    + "  ,SL_PartGoods.ModifyBy "
                    + "  ,SL_PartGoods.ModifyDay "
                    + " From SL_PartGoods "
-                   + " Left Join SL_GoodsType On SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberOne).ToString()
+                   + " Left Join SL_GoodsType On SL_PartGoods.ScopeType = " + ((int)HTScoreType.Type).ToString()
                    + " And SL_PartGoods.ScopeValue = SL_GoodsType.SysID "
                    + " Left Join ( "
                    + " Select SL_Goods.SysID "
@@ -179,7 +179,7 @@ namespace MIROVIA.SLMng
                    + "  ,SL_GoodsType "
                    + " Where SL_Goods.GoodsType = SL_GoodsType.SysID "
                    + " ) TabGoods "
-                   + " On SL_PartGoods.ScopeType = " + ((int)HTScoreType.NumberTwo).ToString()
+                   + " On SL_PartGoods.ScopeType = " + ((int)HTScoreType.Item).ToString()
                    + " And SL_PartGoods.ScopeValue = TabGoods.SysID "
                    + " Where SL_PartGoods.RowStatus = " + ((int)HTRowStatus.Active).ToString()
                    + " Order By SL_PartGoods.SysID ,GoodsTypeShowIndex ,GoodsShowIndex";
@@ -282,7 +282,7 @@ namespace MIROVIA.SLMng
         /// query, or the lookup returns null and the next line throws. NumberOne hides the goods
         /// column, NumberTwo shows it, and any other value leaves it as generated.
         /// </summary>
-        private void FillData2(int nType = (int)HTScoreType.NumberOne)
+        private void FillData2(int nType = (int)HTScoreType.Type)
         {
             //数据网格的数据填充！
 
@@ -338,11 +338,11 @@ namespace MIROVIA.SLMng
             htDataGridView2.Columns["GoodsTypeShowIndex"].Visible = false;
             htDataGridView2.Columns["GoodsShowIndex"].Visible = false;
 
-            if (nType == (int)HTScoreType.NumberOne)
+            if (nType == (int)HTScoreType.Type)
             {
                 htDataGridView2.Columns["GoodsNoName"].Visible = false;
             }
-            else if (nType == (int)HTScoreType.NumberTwo)
+            else if (nType == (int)HTScoreType.Item)
             {
                 htDataGridView2.Columns["GoodsNoName"].Visible = true;
             }
@@ -502,15 +502,15 @@ namespace MIROVIA.SLMng
 
             //第一步：
 
-            int nValue = (int)HTScoreType.NumberOne;
+            int nValue = (int)HTScoreType.Type;
 
             if (htRadioButtonSetByGoodsType.Checked)
             {
-                nValue = (int)HTScoreType.NumberOne;
+                nValue = (int)HTScoreType.Type;
             }
             else if (htRadioButtonSetByGoods.Checked)
             {
-                nValue = (int)HTScoreType.NumberTwo;
+                nValue = (int)HTScoreType.Item;
             }
 
             if (!HTDataInfo.ExecCmdBySQL(PelraRiaData.SetParam(HTParamClass.PartLimit.ToString(),
@@ -597,14 +597,14 @@ namespace MIROVIA.SLMng
             string strPartName = Convert.ToString(drCurr["PartName"]);
 
             // Stays NumberOne when neither scope button is checked.
-            int nType = (int)HTScoreType.NumberOne;
+            int nType = (int)HTScoreType.Type;
             if (htRadioButtonSetByGoodsType.Checked)
             {
-                nType = (int)HTScoreType.NumberOne;
+                nType = (int)HTScoreType.Type;
             }
             else if (htRadioButtonSetByGoods.Checked)
             {
-                nType = (int)HTScoreType.NumberTwo;
+                nType = (int)HTScoreType.Item;
             }
 
             // These checks read the check boxes as shown on screen, not the stored parameters.
@@ -622,7 +622,7 @@ namespace MIROVIA.SLMng
                 return;
             }
 
-            if (nType == (int)HTScoreType.NumberOne)
+            if (nType == (int)HTScoreType.Type)
             {
                 HTFrmSLGoods51 frmSLGoods51 = new HTFrmSLGoods51();
                 frmSLGoods51.m_strPartSysID = strSysID;
@@ -640,7 +640,7 @@ namespace MIROVIA.SLMng
                     PelraRiaData.WriteOprtLog("设置分部[" + strPartName + "]商品营业范围成功 ★商品管理-■分部营业范围", (int)HTLogType.Yes);
                 } 
             }
-            else if (nType == (int)HTScoreType.NumberTwo)
+            else if (nType == (int)HTScoreType.Item)
             {
                 HTFrmSLGoods52 frmSLGoods52 = new HTFrmSLGoods52();
                 frmSLGoods52.m_strPartSysID = strSysID;
@@ -739,7 +739,7 @@ namespace MIROVIA.SLMng
             string strErr = "";
             // Defaults used when no parameter row is stored: goods active, all goods allowed,
             // scope by goods type, price 1.
-            int nValue = (int)HTScoreType.NumberOne;
+            int nValue = (int)HTScoreType.Type;
             bool bValue = true;
             // Single quotes are doubled because the key goes inside quoted literals, both in the
             // SQL below and in the RowFilter expression, which uses the same escaping.
@@ -863,7 +863,7 @@ namespace MIROVIA.SLMng
                     }
                     // Any stored value other than NumberOne shows as by goods, while the filter
                     // below uses the stored number as it is.
-                    if (nValue == (int)HTScoreType.NumberOne)
+                    if (nValue == (int)HTScoreType.Type)
                     {
                         htRadioButtonSetByGoodsType.Checked = true;
                     }

@@ -118,7 +118,7 @@ namespace MIROVIA.Win
             /// <returns></returns>
             public bool PreFilterMessage(ref Message m)
             {
-                // Only these listed mouse messages reset the count.
+                // Only these listed mouse messages advance the count, which restarts each form's tick count.
                 if (m.Msg == 0x0200 || m.Msg == 0x0201 || m.Msg == 0x0204 || m.Msg == 0x0207)
                 {
                     _nOperIndex++;

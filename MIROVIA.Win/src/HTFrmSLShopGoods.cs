@@ -620,7 +620,7 @@ namespace MIROVIA.Win
         {
             base.UpdateData(nCode, objValue, sender);
 
-            // Only the base-info update code refreshes this screen. Other codes reach the base
+            // Only the SLGoodsUpdate code refreshes this screen. Other codes reach the base
             // class only.
             if (nCode == Convert.ToInt32(HTUpdateCode.SLGoodsUpdate))
             {

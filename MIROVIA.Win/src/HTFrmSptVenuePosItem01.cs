@@ -142,8 +142,8 @@ namespace MIROVIA.Win
                     htNumericUpDownPosValue.Value = _model.PosValue;
                     htNumericUpDownPosLimit.Value = _model.PosLimit;
                     
-                    // Any value other than InHold shows as exit charging. In the same way, any
-                    // UseType other than HandCard shows as card-retain.
+                    // Any value other than In shows as exit charging. In the same way, any
+                    // UseType other than SwingCard shows as card-retain.
                     if (_model.InOutType == Convert.ToInt32(HTVenueInOutType.In))
                     {
                         htRadioButtonInOutType10.Checked = true;

@@ -313,8 +313,8 @@ namespace MIROVIA.Win
         public override void UpdateData(int nCode, object objValue = null, List<object> sender = null)
         {
             base.UpdateData(nCode, objValue, sender);
-            // Only a database change notification triggers a full reload. Other codes are left to
-            // the base class.
+            // Only the venue-type price update code triggers a full reload. Other codes are left
+            // to the base class.
             if (nCode == Convert.ToInt32(HTUpdateCode.HTFrmSptVenuePrice_UpdateVenueTypePrice))
             {
                 this.RefreshWin();

@@ -442,7 +442,7 @@ namespace MIROVIA.Win
         {
             base.UpdateData(nCode, objValue, sender);
 
-            // Only a venue-parameter update code triggers a reload; other codes go to the base
+            // Only the venue-type update code triggers a reload; other codes go to the base
             // class alone.
             if (nCode == (int)HTUpdateCode.HTFrmSptVenueType_UpdateVenueType)
             {

@@ -322,7 +322,7 @@ namespace MIROVIA.Win
         {
             base.UpdateData(nCode, objValue, sender);
 
-            // Only the base-data update code triggers a refresh. Other codes are left to the base
+            // Only the TKTicketUpdate code triggers a refresh. Other codes are left to the base
             // class.
             if (nCode == Convert.ToInt32(HTUpdateCode.TKTicketUpdate))
             {
