@@ -187,9 +187,7 @@ namespace MIROVIA.Win.Tests
             string strRecordNo = "B" + DateTime.Now.ToString("HHmmssff");
             BLLBSBillMaster.GetInstance().Add(new BSBillMasterInfo { SysID = Guid.NewGuid(), RecordNo = strRecordNo, BillStatus = (int)HTBillStatus.Initial, BillDay = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000070");
-            WinFixture.Get<TextBox>(win, "htTextBoxRecordNo").Text = strRecordNo;
-            win.GetType().GetMethod("htTextBoxRecordNo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+            WinFixture.Scan(win, "htTextBoxRecordNo", strRecordNo);
 
             Assert.Equal(strRecordNo, WinFixture.Get<BSBillMasterInfo>(win, "_modelBillMaster")?.RecordNo);
         }

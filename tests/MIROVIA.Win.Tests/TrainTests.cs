@@ -56,20 +56,13 @@ namespace MIROVIA.Win.Tests
             return course;
         }
 
-        private static void PressEnter(object win, string strHandler)
-        {
-            win.GetType().GetMethod(strHandler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
-        }
-
         /// <summary>
         /// Signs the member up for the course through the window's buttons and returns the amount
         /// the pay dialog is opened with (null when it never opens); the dialog is then cancelled.
         /// </summary>
         private decimal? SignFreeCourse(HTBaseWin03 win, HREmpInfo emp, TRCourseInfo course, string strAddDate)
         {
-            WinFixture.Get<TextBox>(win, "htTextBoxEmpInfo").Text = emp.EmpNo;
-            PressEnter(win, "htTextBoxEmpInfo_KeyDown");
+            WinFixture.Scan(win, "htTextBoxEmpInfo", emp.EmpNo);
             decimal? decPay = null;
             _fx.Run(() =>
             {
@@ -129,10 +122,8 @@ namespace MIROVIA.Win.Tests
             // the first member's remark as it was.
             HREmpInfo emp = NewEmp(null, "keep me");
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000005B");
-            WinFixture.Get<TextBox>(win, "htTextBoxEmpInfo").Text = emp.EmpNo;
-            PressEnter(win, "htTextBoxEmpInfo_KeyDown");
-            WinFixture.Get<TextBox>(win, "htTextBoxCardInfo").Text = NewName("X");
-            PressEnter(win, "htTextBoxCardInfo_KeyDown");
+            WinFixture.Scan(win, "htTextBoxEmpInfo", emp.EmpNo);
+            WinFixture.Scan(win, "htTextBoxCardInfo", NewName("X"));
             WinFixture.Click(win, "htButtonNormalSaveEmpRemark");
 
             Assert.Equal("keep me", BLLHREmp.GetInstance().GetModel(emp.SysID).Remark);

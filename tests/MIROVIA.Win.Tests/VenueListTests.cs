@@ -248,24 +248,14 @@ namespace MIROVIA.Win.Tests
             return card;
         }
 
-        /// <summary>Types the text into the box and presses Enter, as a scanner does.</summary>
-        private static void Scan(object owner, string strBox, string strText)
-        {
-            Control box = WinFixture.Get<Control>(owner, strBox);
-            box.Text = strText;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-            Application.DoEvents();
-        }
-
         [Fact]
         public void HandCardScannedTwiceIsListedOnceAndItsDepositLeavesWithIt()
         {
             // 手牌发放: a card scanned twice is listed and charged once; 删除 takes its deposit off again.
             SptHandCardInfo card = AddHandCard(50);
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000030");
-            Scan(win, "htTextBoxHandCard", card.CardNo);
-            Scan(win, "htTextBoxHandCard", card.CardNo);
+            WinFixture.Scan(win, "htTextBoxHandCard", card.CardNo);
+            WinFixture.Scan(win, "htTextBoxHandCard", card.CardNo);
             NumericUpDown deposit = WinFixture.Get<NumericUpDown>(win, "htNumericUpDownDeposit");
             Assert.Single(WinFixture.Get<List<SptHandCardBillInfo>>(win, "_listModel"));
             Assert.Equal(50m, deposit.Value);
@@ -285,7 +275,7 @@ namespace MIROVIA.Win.Tests
             SptHandCardBillInfo bill = new SptHandCardBillInfo { SysID = Guid.NewGuid(), HandCard = card.SysID, CardType = card.CardType, CardTypeName = card.CardTypeName, CardNo = card.CardNo, CardShowNo = card.CardShowNo, BillStatus = 10, StartTime = DateTime.Now, RowStatus = 20, Part = _part, Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) };
             MIROVIA.Service.SVRHandCard.GetInstance().SendHandCard("", new List<SptHandCardBillInfo> { bill }, 0, new SavePayInfo(), "");
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000002B");
-            Scan(win, "htTextBoxRecordNo", card.CardNo);
+            WinFixture.Scan(win, "htTextBoxRecordNo", card.CardNo);
             SptHandCardInfo stored = BLLSptHandCard.GetInstance().GetModel(card.SysID);
             stored.CardStatus = 20;
             BLLSptHandCard.GetInstance().Update(stored);
@@ -329,7 +319,7 @@ namespace MIROVIA.Win.Tests
             SLGoodsInfo goods = new SLGoodsInfo { SysID = Guid.NewGuid(), GoodsNo = strScan, GoodsName = strScan, ScanCode = strScan, GoodsType = goodsType.SysID, GoodsUnit = unit.SysID, IsActive = true, CanLease = true, LeaseDeposit = 30, RowStatus = 20 };
             BLLSLGoods.GetInstance().Add(goods);
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000073");
-            Scan(win, "htTextBoxScanCode", strScan);
+            WinFixture.Scan(win, "htTextBoxScanCode", strScan);
             NumericUpDown deposit = WinFixture.Get<NumericUpDown>(win, "htNumericUpDownDeposit");
             Assert.Equal(30m, deposit.Value);
 

@@ -97,6 +97,16 @@ namespace MIROVIA.Win.Tests
                 .Invoke(button, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
         }
 
+        /// <summary>Types the text into the box and presses Enter, as a scanner does.</summary>
+        public static void Scan(object owner, string strBox, string strText)
+        {
+            Control box = Get<Control>(owner, strBox);
+            box.Text = strText;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+
         static readonly FieldInfo FormShown = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
 
         /// <summary>

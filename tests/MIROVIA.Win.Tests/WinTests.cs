@@ -167,9 +167,7 @@ namespace MIROVIA.Win.Tests
             BLLSLGoods.GetInstance().Add(goods);
             BLLSLShopGoods.GetInstance().Add(new SLShopGoodsInfo { SysID = Guid.NewGuid(), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID), ScopeType = 30, ScopeValue = goods.SysID, RowStatus = 20, Part = part });
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000075");
-            WinFixture.Get<TextBox>(win, "htTextBoxScanCode").Text = goods.ScanCode;
-            win.GetType().GetMethod("htTextBoxScanCode_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+            WinFixture.Scan(win, "htTextBoxScanCode", goods.ScanCode);
             _fx.Run(() => WinFixture.Click(win, "htButtonNormalPay"), f =>
             {
                 if (f is HTFrmPay)
@@ -318,9 +316,7 @@ namespace MIROVIA.Win.Tests
             string strRecordNo = "D" + DateTime.Now.ToString("HHmmssff");
             BLLBSBillMaster.GetInstance().Add(new BSBillMasterInfo { SysID = Guid.NewGuid(), RecordNo = strRecordNo, BillStatus = (int)HTBillStatus.Initial, BillDay = DateTime.Now, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID), Shop = Guid.Parse(HTGlobalInfo.gsShopSysID) });
             HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000095");
-            WinFixture.Get<TextBox>(win, "htTextBoxRecordNo").Text = strRecordNo;
-            win.GetType().GetMethod("htTextBoxRecordNo_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(win, new object[] { null, new KeyEventArgs(Keys.Return) });
+            WinFixture.Scan(win, "htTextBoxRecordNo", strRecordNo);
 
             Assert.Equal(strRecordNo, WinFixture.Get<BSBillMasterInfo>(win, "_modelBillMaster")?.RecordNo);
         }
