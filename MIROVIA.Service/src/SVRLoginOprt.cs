@@ -1,4 +1,4 @@
-using MIROVIA.BLL;
+﻿using MIROVIA.BLL;
 using MIROVIA.Model;
 
 namespace MIROVIA.Service
@@ -58,7 +58,8 @@ namespace MIROVIA.Service
         /// <param name="strUserPWD">用户密码</param>
         public bool Login(string strUser, string strUserPWD)
         {
-            return true;
+            string strMsg = "";
+            return MIROVIA.Global.PelraRiaData.CheckLogin(strUser, strUserPWD, ref strMsg) > 0;
         }
 
         /// <summary>

@@ -153,6 +153,10 @@ namespace MIROVIA.App.Tests
 
             Assert.True(PelraRiaData.CheckLogin("Admin", HTSecurityInfo.Encryptor("8888", HTGlobalInfo.gsSecurityKey), ref strMessage) > 0);
             Assert.Equal("Admin", HTGlobalInfo.gsOprtNo);
+
+            // The service's login checks the password the same way.
+            Assert.False(MIROVIA.Service.SVRLoginOprt.GetInstance().Login("Admin", HTSecurityInfo.Encryptor("1234", HTGlobalInfo.gsSecurityKey)));
+            Assert.True(MIROVIA.Service.SVRLoginOprt.GetInstance().Login("Admin", HTSecurityInfo.Encryptor("8888", HTGlobalInfo.gsSecurityKey)));
         }
 
         [Fact]
