@@ -706,7 +706,7 @@ namespace MIROVIA.Model
         /// Display text for TruncType, resolved through FunEnum.GetEnumFieldDescription with the
         /// enum type named in this line.
         /// </summary>
-        public string TruncTypeName { get { return FunEnum.GetEnumFieldDescription(typeof(HTRecordPrintSectionType), _TruncType); } }
+        public string TruncTypeName { get { return FunEnum.GetEnumFieldDescription(typeof(HTRecordPrintTruncType), _TruncType); } }
         /// <summary>
         /// Display text for FieldType, taken from the data field type enum.
         /// </summary>

@@ -63,6 +63,15 @@ namespace MIROVIA.BLL.Tests
         }
 
         [Fact]
+        public void PrintControlTruncTypeIsLabelledAsATruncType()
+        {
+            // HTFrmRPDesignControl01 fills TruncType from HTRecordPrintTruncType.
+            RPDesignControlInfo model = new RPDesignControlInfo();
+            model.TruncType = Convert.ToInt32(HTRecordPrintTruncType.NewLine);
+            Assert.Equal("换行", model.TruncTypeName);
+        }
+
+        [Fact]
         public void NewMemberCanBeToppedUpUntilFrozen()
         {
             // HTFrmHREmp01 saves a new member as Unused; top-up and refund check the status first.
