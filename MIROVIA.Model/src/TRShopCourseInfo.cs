@@ -37,8 +37,8 @@ namespace MIROVIA.Model
 		/// </summary>
 		public string ScopeTypeName
 		{
- 			// The label is looked up in HTScoreType rather than a shop-course enum, so it follows
- 			// whatever text that enum gives for 1 and 2.
+ 			// The label is looked up in HTScoreType, whose Type and Item (课程类型, 课程) the
+ 			// shop-course windows store.
  			get 
 			{
 				return FunEnum.GetEnumFieldDescription(typeof (HTScoreType), ScopeType); 
@@ -88,7 +88,7 @@ namespace MIROVIA.Model
 
 
         /// <summary>
-        /// 权限类型 1 按科目类型，2按科目
+        /// 权限类型（HTScoreType）：Type 按科目类型，Item 按科目
         /// </summary>
         [Field("int", 4)]
 		public int ScopeType { get; set; }
