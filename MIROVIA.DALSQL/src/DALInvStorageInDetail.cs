@@ -790,7 +790,7 @@ namespace MIROVIA.DALSQL
             listResult.Add(new HTQueryField("MakeDay", "Inv_StorageIn.MakeDay", HTQueryFieldType.DATETIME, "制单时间", "yyyy-MM-dd"));
             listResult.Add(new HTQueryField("StorageName", "Inv_Storage.StorageName", HTQueryFieldType.STRING, "仓库名称", ""));
             listResult.Add(new HTQueryField("SupplierName", "Inv_Supplier.SupplierName", HTQueryFieldType.STRING, "供应商名称", ""));
-            listResult.Add(new HTQueryField("GoodsTypeName", "SL_GoodsType.GoodsTypeName", HTQueryFieldType.STRING, "商品类型", ""));//只是用作搜索，没有添加到From中
+            listResult.Add(new HTQueryField("GoodsTypeName", "SL_GoodsType.GoodsTypeName", HTQueryFieldType.STRING, "商品类型", ""));//只是用作搜索
             listResult.Add(new HTQueryField("GoodsNo", "SL_Goods.GoodsNo", HTQueryFieldType.STRING, "商品编号", ""));
             listResult.Add(new HTQueryField("GoodsName", "SL_Goods.GoodsName", HTQueryFieldType.STRING, "商品名称", ""));
             listResult.Add(new HTQueryField("SpellCode", "SL_Goods.SpellCode", HTQueryFieldType.STRING, "商品简写", ""));
@@ -864,7 +864,7 @@ namespace MIROVIA.DALSQL
             StringBuilder strSql = new StringBuilder();
             // Every table named in the query fields or in caller conditions must appear here. If
             // it does not, the generated SQL refers to an unknown table.
-            strSql.Append(" From Inv_StorageInDetail ,Inv_StorageIn ,Inv_Storage ,Inv_Supplier ,SL_Goods ");
+            strSql.Append(" From Inv_StorageInDetail ,Inv_StorageIn ,Inv_Storage ,Inv_Supplier ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
 
             return strSql.ToString();
         }

@@ -770,9 +770,10 @@ namespace MIROVIA.DALSQL
         private string GetFromSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // The tables are comma-joined, so the join conditions live in GetWhereSQL. Any From
-            // list built here needs that Where after it.
-            strSql.Append(" From Inv_StorageInventoryData ,Inv_StorageInventory ,Inv_Storage ,SL_Goods ");
+            // The tables are comma-joined, so the join conditions live in GetWhereSQL; only the
+            // optional goods type is left-joined here. Any From list built here needs that Where
+            // after it.
+            strSql.Append(" From Inv_StorageInventoryData ,Inv_StorageInventory ,Inv_Storage ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
             return strSql.ToString();
         }
 

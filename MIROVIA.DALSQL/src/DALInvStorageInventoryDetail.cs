@@ -672,11 +672,11 @@ namespace MIROVIA.DALSQL
         {
             StringBuilder strSql = new StringBuilder();
             // GetFromSQL is used both as the main source and inside the paging subquery, so it
-            // must stay a plain table list that can be followed by a comma.
+            // must stay a table list that can be followed by a comma.
             strSql.Append(" From Inv_StorageInventoryDetail ");
             strSql.Append(" ,Inv_StorageInventory ");
             strSql.Append(" ,Inv_Storage ");
-            strSql.Append(" ,SL_Goods ");
+            strSql.Append(" ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
             return strSql.ToString();
         }
 

@@ -733,8 +733,6 @@ namespace MIROVIA.DALSQL
             listField.Add(new HTQueryField("MakeBy", "Inv_StorageLoss.MakeBy", HTQueryFieldType.stString, "制单人"));
             listField.Add(new HTQueryField("MakeDay", "Inv_StorageLoss.MakeDay", HTQueryFieldType.stDate, "制单时间", "yyyy-MM-dd"));
             listField.Add(new HTQueryField("StorageName", "Inv_Storage.StorageName", HTQueryFieldType.stString, "仓库名称"));
-            // SL_GoodsType is not in GetFromSQL, so a filter on this field refers to a table the
-            // list query does not join.
             listField.Add(new HTQueryField("GoodsTypeName", "SL_GoodsType.GoodsTypeName", HTQueryFieldType.stString, "商品类型"));
             listField.Add(new HTQueryField("GoodsNo", "SL_Goods.GoodsNo", HTQueryFieldType.stString, "商品编号"));
             listField.Add(new HTQueryField("GoodsName", "SL_Goods.GoodsName", HTQueryFieldType.stString, "商品名称"));
@@ -813,9 +811,10 @@ namespace MIROVIA.DALSQL
         private string GetFromSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // These are old-style comma joins, so every link condition lives in GetWhereSQL.
-            // Changing the table list without changing the conditions gives a cross product.
-            strSql.Append(" From Inv_StorageLossDetail ,Inv_StorageLoss ,Inv_Storage ,SL_Goods ");
+            // These are old-style comma joins, so every link condition but the left-joined goods
+            // type lives in GetWhereSQL. Changing the table list without changing the conditions
+            // gives a cross product.
+            strSql.Append(" From Inv_StorageLossDetail ,Inv_StorageLoss ,Inv_Storage ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
 
             return strSql.ToString();
         }

@@ -498,7 +498,7 @@ namespace MIROVIA.DALSQL
             // The first argument is the key the caller uses, and the second is the qualified
             // column put into the SQL. CheckBy, MakeBy, GoodsTypeName and the other fields not in
             // GetSelectSQL can be searched but are not returned. GoodsTypeName refers to
-            // SL_GoodsType, which GetFromSQL does not join.
+            // SL_GoodsType, which GetFromSQL left-joins.
             List<HTQueryField> ret = new List<HTQueryField>{
                  new HTQueryField("RecordNo","Inv_StorageOut.RecordNo", HTQueryFieldType.QFT_STRING,"单据号")
                 ,new HTQueryField("RecordStatus","Inv_StorageOut.RecordStatus", HTQueryFieldType.QFT_NUMBER,"单据状态")
@@ -577,9 +577,10 @@ namespace MIROVIA.DALSQL
         private string GetFromSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // The tables are listed with commas, so the join conditions in GetWhereSQL must always
-            // follow. Without them the result is a cross product.
-            strSql.Append(" From Inv_StorageOutDetail  ,Inv_StorageOut ,Inv_Storage ,Inv_Supplier ,SL_Goods ");
+            // The tables are listed with commas (the goods type is left-joined), so the join
+            // conditions in GetWhereSQL must always follow. Without them the result is a cross
+            // product.
+            strSql.Append(" From Inv_StorageOutDetail  ,Inv_StorageOut ,Inv_Storage ,Inv_Supplier ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
             return strSql.ToString();
         }
 

@@ -856,7 +856,7 @@ namespace MIROVIA.DALSQL
         public List<HTQueryField> GetQueryField()
         {
             // The second value is the qualified column used in generated conditions. Each table
-            // alias used here must exist in GetFromSQL, and SL_GoodsType does not.
+            // alias used here must exist in GetFromSQL.
             return new List<HTQueryField>{new HTQueryField("RecordNo","Inv_StorageTransfer.RecordNo",HTQueryFieldType.String,"单据号")
 			,new HTQueryField("RecordStatus","Inv_StorageTransfer.RecordStatus",HTQueryFieldType.Numeric,"单据状态")
 			,new HTQueryField("CheckBy","Inv_StorageTransfer.CheckBy",HTQueryFieldType.String,"审核人")
@@ -936,10 +936,11 @@ namespace MIROVIA.DALSQL
         private string GetFromSQL()
         {
             StringBuilder strSql = new StringBuilder();
-            // Comma join, with the join conditions written in GetWhereSQL. Inv_Storage appears
+            // Comma join, with the join conditions written in GetWhereSQL (the goods type alone is
+            // left-joined here). Inv_Storage appears
             // twice, under separate aliases for the source and target warehouse. Every query built
             // from this must also append GetWhereSQL, or the tables form a cross product.
-            strSql.Append(" From Inv_StorageTransferDetail ,Inv_StorageTransfer ,Inv_Storage As Inv_StorageSrc ,Inv_Storage As Inv_StorageTar  ,SL_Goods ");
+            strSql.Append(" From Inv_StorageTransferDetail ,Inv_StorageTransfer ,Inv_Storage As Inv_StorageSrc ,Inv_Storage As Inv_StorageTar  ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
             return strSql.ToString();
         }
         #endregion

@@ -105,5 +105,33 @@ namespace MIROVIA.DAL.Tests
             Assert.Equal(model.CompanyTypeName, read.CompanyTypeName);
             Assert.Equal("", read.Remark);
         }
+
+        [Fact]
+        public void StorageDetailListsFilterByGoodsTypeName()
+        {
+            // Each stock-sheet detail list offers GoodsTypeName; its count and paged list must run.
+            string strName = "G" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            Func<List<HTQueryField>, List<HTQueryInfo>> query = fields => new List<HTQueryInfo> { new HTQueryInfo(HTQueryOperatorRelation.And, false, fields.First(f => f.Key == "GoodsTypeName"), HTQueryOperator.Like, strName, false) };
+            List<HTSortInfo> listSort = new List<HTSortInfo>();
+
+            IDALInvStorageInDetail dalIn = DataAccess.CreateDALInvStorageInDetail();
+            Assert.Equal(0, dalIn.GetModelCount(query(dalIn.GetQueryField())));
+            Assert.Empty(dalIn.GetModelList(1, 10, query(dalIn.GetQueryField()), listSort));
+            IDALInvStorageInventoryData dalData = DataAccess.CreateDALInvStorageInventoryData();
+            Assert.Equal(0, dalData.GetModelCount(query(dalData.GetQueryField())));
+            Assert.Empty(dalData.GetModelList(1, 10, query(dalData.GetQueryField()), listSort));
+            IDALInvStorageInventoryDetail dalInventory = DataAccess.CreateDALInvStorageInventoryDetail();
+            Assert.Equal(0, dalInventory.GetModelCount(query(dalInventory.GetQueryField())));
+            Assert.Empty(dalInventory.GetModelList(1, 10, query(dalInventory.GetQueryField()), listSort));
+            IDALInvStorageLossDetail dalLoss = DataAccess.CreateDALInvStorageLossDetail();
+            Assert.Equal(0, dalLoss.GetModelCount(query(dalLoss.GetQueryField())));
+            Assert.Empty(dalLoss.GetModelList(1, 10, query(dalLoss.GetQueryField()), listSort));
+            IDALInvStorageOutDetail dalOut = DataAccess.CreateDALInvStorageOutDetail();
+            Assert.Equal(0, dalOut.GetModelCount(query(dalOut.GetQueryField())));
+            Assert.Empty(dalOut.GetModelList(1, 10, query(dalOut.GetQueryField()), listSort));
+            IDALInvStorageTransferDetail dalTransfer = DataAccess.CreateDALInvStorageTransferDetail();
+            Assert.Equal(0, dalTransfer.GetModelCount(query(dalTransfer.GetQueryField())));
+            Assert.Empty(dalTransfer.GetModelList(1, 10, query(dalTransfer.GetQueryField()), listSort));
+        }
     }
 }
