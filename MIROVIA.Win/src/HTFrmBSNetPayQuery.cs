@@ -309,6 +309,10 @@ namespace MIROVIA.Win
             {
                 htButtonNormalRefund.Enabled = false;
             }
+            if (!_oprtSVR.CheckOprtFun(HTGlobalInfo.gsOprtSysID, "HTFrmBSBillQuery_Counter"))
+            {
+                htButtonNormalCounter.Enabled = false;
+            }
             //---
             FillData();
         }

@@ -397,13 +397,13 @@ namespace MIROVIA.Win
                     jlkeji += Convert.ToDecimal(dt["YDKJE"]);
                 }
                 // 实收合计
-                if (jlkeji != 0)
+                if (rekeji != 0)
                 {
                     dt["DRSSHJ"] = rekeji;
                 }
 
                 // 应收合计
-                if (rekeji != 0)
+                if (jlkeji != 0)
                 {
                     dt["DRYSHJ"] = jlkeji;
                 }

@@ -214,6 +214,7 @@ namespace MIROVIA.Win
                 }
                 catch (Exception e)
                 {
+                    _modelDesign = null;
                     strErr = e.Message;
                     WriteMsg(strErr, true);
                     return;

@@ -456,5 +456,70 @@ namespace MIROVIA.Win.Tests
 
             Assert.Equal(new[] { DateTime.Today.AddHours(20) }, WinFixture.Get<List<SptVenueMainTainInfo>>(win, "_listModel").Select(m => m.StartTime.Value));
         }
+
+        [Fact]
+        public void BSNetPayCounterStaysOffWithoutReverseCheckoutRight()
+        {
+            // 移动支付查询: for an operator without 反结账, 反结账 is off.
+            MngOprtInfo oprt = new MngOprtInfo { SysID = Guid.NewGuid(), OprtNo = "O" + Guid.NewGuid().ToString("N").Substring(0, 8), OprtName = "Clerk", IsActive = true, RowStatus = 20, Part = Guid.Parse(HTGlobalInfo.gsPartSysID) };
+            BLLMngOprt.GetInstance().Add(oprt);
+            string strOprt = HTGlobalInfo.gsOprtSysID;
+            HTGlobalInfo.gsOprtSysID = oprt.SysID.ToString();
+            try
+            {
+                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000009F");
+
+                Assert.False(WinFixture.Get<Control>(win, "htButtonNormalCounter").Enabled);
+            }
+            finally
+            {
+                HTGlobalInfo.gsOprtSysID = strOprt;
+            }
+        }
+
+        [Fact]
+        public void DZNSWTRpt02DayTotalTakesNewCardDealsAlone()
+        {
+            // 日报表-项目: a day whose only takings are 40.00 of a member top-up (YDKJE) shows 40.00
+            // as its receivable total, in its row and in the totals row.
+            DateTime dtDay = new DateTime(2001, 1, 1).AddDays(new Random().Next(0, 3000));
+            Guid bill = Guid.NewGuid();
+            BLLBSBillDetail.GetInstance().Add(new BSBillDetailInfo { SysID = Guid.NewGuid(), Bill = bill, BillType = 30, BillTime = dtDay.AddHours(10), RowStatus = 20 });
+            BLLBSBillPay.GetInstance().Add(new BSBillPayInfo { SysID = Guid.NewGuid(), Bill = bill, PayTime = dtDay.AddHours(10), PayValue = 40m, CostValue = 40m, RealValue = 40m, CashMoney = 40m, RowStatus = 20 });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000A8");
+            WinFixture.Get<DateTimePicker>(win, "htDateTimePickerStartDay").Value = dtDay;
+            WinFixture.Get<DateTimePicker>(win, "htDateTimePickerEndDay").Value = dtDay;
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            System.Data.DataTable dt = WinFixture.Get<System.Data.DataTable>(win, "_dtData");
+            Assert.Equal(new object[] { 40m, 40m }, dt.Rows.Cast<System.Data.DataRow>().Select(r => r["DRYSHJ"]));
+        }
+
+        [Fact]
+        public void GLSMSDesignIsSavedAgainAfterFailedInsert()
+        {
+            // 短信设计: a type with no design; the first save fails as the design table is out of
+            // reach (renamed away, so the windows other tests left open keep their database), the
+            // second, with the table back, stores the design.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-00000000000B");
+            DataGridView grid = WinFixture.Get<DataGridView>(win, "htDataGridView1");
+            DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Last(r => BLLGLSMSDesign.GetInstance().GetModelByItemType(Convert.ToInt32(((System.Collections.DictionaryEntry)r.DataBoundItem).Value)) == null);
+            grid.CurrentCell = row.Cells["Key"];
+            int nItemType = Convert.ToInt32(((System.Collections.DictionaryEntry)row.DataBoundItem).Value);
+            string strDesign = "T" + Guid.NewGuid().ToString("N");
+            WinFixture.Get<TextBox>(win, "htTextBoxDesign").Text = strDesign;
+            BLLDB.GetInstance().ExecCmdBySQL("Alter Table GL_SMSDesign Rename To GL_SMSDesignOff");
+            try
+            {
+                WinFixture.Click(win, "htButtonNormalSave");
+            }
+            finally
+            {
+                BLLDB.GetInstance().ExecCmdBySQL("Alter Table GL_SMSDesignOff Rename To GL_SMSDesign");
+            }
+            WinFixture.Click(win, "htButtonNormalSave");
+
+            Assert.Equal(strDesign, BLLGLSMSDesign.GetInstance().GetModelByItemType(nItemType)?.MsgDesign);
+        }
     }
 }
