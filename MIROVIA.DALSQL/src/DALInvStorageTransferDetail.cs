@@ -937,9 +937,9 @@ namespace MIROVIA.DALSQL
         {
             StringBuilder strSql = new StringBuilder();
             // Comma join, with the join conditions written in GetWhereSQL (the goods type alone is
-            // left-joined here). Inv_Storage appears
-            // twice, under separate aliases for the source and target warehouse. Every query built
-            // from this must also append GetWhereSQL, or the tables form a cross product.
+            // left-joined here). Inv_Storage appears twice, under separate aliases for the source
+            // and target warehouse. Every query built from this must also append GetWhereSQL, or
+            // the tables form a cross product.
             strSql.Append(" From Inv_StorageTransferDetail ,Inv_StorageTransfer ,Inv_Storage As Inv_StorageSrc ,Inv_Storage As Inv_StorageTar  ,SL_Goods Left Join SL_GoodsType On SL_Goods.GoodsType = SL_GoodsType.SysID ");
             return strSql.ToString();
         }

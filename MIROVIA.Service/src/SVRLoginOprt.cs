@@ -1,4 +1,4 @@
-﻿using MIROVIA.BLL;
+using MIROVIA.BLL;
 using MIROVIA.Model;
 
 namespace MIROVIA.Service
