@@ -43,8 +43,8 @@ namespace MIROVIA.Win
         /// </summary>
         private readonly int    TS_COUNT = 28;
         /// <summary>
-        /// Slot labels use the same "HH:mm-HH:mm" text that GetTimeSpan builds from a bill. Bills
-        /// are matched to rows by string equality, so the format must stay identical.
+        /// Slot labels are "HH:mm-HH:mm" text. Bills are matched to rows by comparing their start
+        /// and end "HH:mm" with the labels as text, so the format must stay identical.
         /// </summary>
         private readonly string TS_XX0 = "08:30-09:00";
         private readonly string TS_XX1 = "09:00-09:30";
@@ -502,15 +502,16 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// A bill counts only in the slot whose label exactly equals its start and end text. For
-        /// example, 18:30 to 19:00 gives "18:30-19:00" and matches TS_FM1. A bill whose times do
-        /// not form one listed slot, such as 09:00-10:00, matches no row and adds to no figure.
+        /// A bill counts in every slot that starts at or after its start and before its end, and
+        /// its money is shared evenly between those slots. For example, 18:30 to 19:00 matches
+        /// TS_FM1 alone, and 09:00 to 10:00 adds half its money and one use to "09:00-09:30" and
+        /// to "09:30-10:00". The subtotal rows, whose TimeSpan is TS_ALL, are kept out.
         /// </summary>
         private void SetBillData(string strVenueName,DateTime dtStartTime,DateTime dtEndTime,decimal decBillMoney)
         {
             int nColIndex = m_dtData.Columns.IndexOf(strVenueName);
             DataView dvSource = m_dtData.DefaultView;
-            dvSource.RowFilter = "TimeSpan = '" + GetTimeSpan(dtStartTime,dtEndTime) + "' ";
+            dvSource.RowFilter = "TimeSpan >= '" + dtStartTime.ToString("HH:mm") + "' And TimeSpan < '" + dtEndTime.ToString("HH:mm") + "' And TimeSpan <> '" + TS_ALL + "' ";
             DataRowView drView = null;
 
             for (int i = 0; i < dvSource.Count; i++)
@@ -519,14 +520,16 @@ namespace MIROVIA.Win
                 if (Convert.ToString(drView["Item"]) == FSDSR)
                 {
                     // An untouched cell reads as "", so the first bill sets the value and later
-                    // ones add to it. For example, 50.00 and then 30.00 gives "80.00".
+                    // ones add to it. For example, 50.00 and then 30.00 gives "80.00". Each slot
+                    // has an income row and a use row, so half the view's count is the number of
+                    // slots that share the money.
                     if ((Convert.ToString(drView[nColIndex]) == ""))
                     {
-                        drView[nColIndex] = decBillMoney.ToString("0.00");
+                        drView[nColIndex] = (decBillMoney / (dvSource.Count / 2)).ToString("0.00");
                     }
                     else
                     {
-                        drView[nColIndex] = (Convert.ToDecimal(drView[nColIndex]) + decBillMoney).ToString("0.00");
+                        drView[nColIndex] = (Convert.ToDecimal(drView[nColIndex]) + decBillMoney / (dvSource.Count / 2)).ToString("0.00");
                     }
                 }
                 else if (Convert.ToString(drView["Item"]) == FSDSYCS)

@@ -496,6 +496,26 @@ namespace MIROVIA.Win.Tests
         }
 
         [Fact]
+        public void DZRptYY04CountsAnHourBillInBothItsHalfHourSlots()
+        {
+            // 使用率分时统计: a 60.00 bill on court B11(A) from 09:00 to 10:00, the length a venue
+            // bill has by default, shows 30.00 and one use in each of its two half-hour slots.
+            DateTime dtDay = new DateTime(2001, 1, 1).AddDays(new Random().Next(0, 3000));
+            Guid type = Guid.NewGuid(), venue = Guid.NewGuid();
+            BLLSptVenueType.GetInstance().Add(new SptVenueTypeInfo { SysID = type, VenueTypeName = "篮球", RowStatus = 20 });
+            BLLSptVenue.GetInstance().Add(new SptVenueInfo { SysID = venue, VenueName = "B11(A)", VenueType = type, RowStatus = 20 });
+            BLLSptVenueBill.GetInstance().Add(new SptVenueBillInfo { SysID = Guid.NewGuid(), Venue = venue, StartTime = dtDay.AddHours(9), EndTime = dtDay.AddHours(10), CashMoney = 60m, RowStatus = 20 });
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000B0");
+            WinFixture.Get<DateTimePicker>(win, "htDateTimePickerStartDay").Value = dtDay;
+            WinFixture.Get<DateTimePicker>(win, "htDateTimePickerEndDay").Value = dtDay;
+            WinFixture.Click(win, "htButtonNormalQuery");
+
+            System.Data.DataTable dt = WinFixture.Get<System.Data.DataTable>(win, "m_dtData");
+            Func<string, string, object> cell = (item, span) => dt.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Item"] == item && (string)r["TimeSpan"] == span)["B11(A)"];
+            Assert.Equal(new object[] { "30.00", "30.00", "1", "1" }, new[] { cell("分时段收入", "09:00-09:30"), cell("分时段收入", "09:30-10:00"), cell("分时段使用次数", "09:00-09:30"), cell("分时段使用次数", "09:30-10:00") });
+        }
+
+        [Fact]
         public void GLSMSDesignIsSavedAgainAfterFailedInsert()
         {
             // 短信设计: a type with no design; the first save fails as the design table is out of
