@@ -202,6 +202,9 @@ namespace JalbeVo
             // connection is using it.
             DBHelpSQL.DBName = "master";
             DBHelpSQL.DBTimeOut = 0;   
+            // Disables the button, so a click let through by WriteMsg's DoEvents cannot start a
+            // second restore.
+            Start();
             WriteMsg("开始创建账套...");
             this.Cursor = Cursors.WaitCursor;
             bRun = true;
@@ -279,9 +282,6 @@ namespace JalbeVo
                     strLogField = strLogicalName;
                 }
             }
-            // Disables the button, so a click let through by WriteMsg's DoEvents cannot start a
-            // second restore.
-            Start();
             //创建账套
             WriteMsg("正在创建账套...");
             // REPLACE overwrites any database of that name. MOVE puts the logical files from the
