@@ -515,18 +515,18 @@ namespace MIROVIA.Win
             int nColIndex = m_dtData.Columns.IndexOf(strVenueName);
 
             DataView dv = m_dtData.DefaultView;
-            // Bills are matched to rows only by exact text equality of "HH:mm-HH:mm". A bill whose
-            // start and end do not both fall on a slot boundary matches no row and adds nothing to
-            // takings or counts.
-            dv.RowFilter = "TimeSpan = '" + GetTimeSpan(dtStartTime, dtEndTime) + "' ";
+            // A bill counts in the income and use rows of every slot that its time overlaps, and
+            // its money is shared evenly between those slots. For example, 10:30 to 11:30 counts
+            // in 10:30-12:30, and 12:00 to 13:00 adds half its money to 10:30-12:30 and half to
+            // 12:30-14:30.
+            dv.RowFilter = "(Item = '" + this.FSDSR + "' Or Item = '" + this.FSDSYCS + "') And Substring(TimeSpan, 1, 5) < '" + dtEndTime.ToString("HH:mm") + "' And Substring(TimeSpan, 7, 5) > '" + dtStartTime.ToString("HH:mm") + "' ";
 
             DataRowView drvTmp = null;
             for (int i = 0; i < dv.Count; i++)
             {
                 drvTmp = dv[i];
-                // Summary rows carry a whole span such as TS_XX in their TimeSpan column. A bill
-                // running exactly across that span also matches them, so this Item check keeps
-                // such bills out of the summary rows.
+                // The filter keeps the summary rows out, and this Item check sorts the income row
+                // from the use row.
                 if (Convert.ToString(drvTmp["Item"]) == this.FSDSR)
                 {
                     //分时段收入
@@ -534,11 +534,11 @@ namespace MIROVIA.Win
                     {
                         // Cells hold text in "0.00" form, so each addition parses the running
                         // total back to decimal and formats it again.
-                        drvTmp[nColIndex] = decBillMoney.ToString("0.00");
+                        drvTmp[nColIndex] = (decBillMoney / (dv.Count / 2)).ToString("0.00");
                     }
                     else
                     {
-                        drvTmp[nColIndex] = (Convert.ToDecimal(drvTmp[nColIndex]) + decBillMoney).ToString("0.00");
+                        drvTmp[nColIndex] = (Convert.ToDecimal(drvTmp[nColIndex]) + decBillMoney / (dv.Count / 2)).ToString("0.00");
                     }
                 }
                 else if (Convert.ToString(drvTmp["Item"]) == this.FSDSYCS)

@@ -41,8 +41,8 @@ namespace MIROVIA.Win
         private readonly int TS_COUNT = 7;
 
         /// <summary>
-        /// The slot strings are compared as text against GetTimeSpan output. They must keep the
-        /// zero-padded 24-hour "HH:mm-HH:mm" form.
+        /// The two halves of each slot string are compared as text against a booking's "HH:mm"
+        /// start and end. They must keep the zero-padded 24-hour "HH:mm-HH:mm" form.
         /// </summary>
         private readonly string TS_XX0 = "08:30-10:30";
         private readonly string TS_XX1 = "10:30-12:30";
@@ -453,18 +453,16 @@ namespace MIROVIA.Win
             int iColIndex = m_dtData.Columns.IndexOf(strVenueName);
 
             DataView dataView = m_dtData.DefaultView;
-            // A booking lands in a row only when its own start and end, formatted as
-            // "HH:mm-HH:mm", exactly equal one of the slot strings. A 08:30 to 10:30 booking gives
-            // "08:30-10:30" and matches. A 09:00 to 11:00 booking matches no row and is left out
-            // of every total. The filter matches both the money row and the count row of that
-            // slot, so the loop below sorts them by Item.
-            dataView.RowFilter = "TimeSpan = '" + GetTimeSpan(dtStartTime, dtEndTime) + "' ";
+            // A booking lands in every slot that its time overlaps, and its money is shared evenly
+            // between those slots. A 08:30 to 10:30 booking matches 08:30-10:30 alone; a 09:00 to
+            // 11:00 booking adds half its money to 08:30-10:30 and half to 10:30-12:30. The filter
+            // matches both the money row and the count row of each slot, so the loop below sorts
+            // them by Item.
+            dataView.RowFilter = "(Item = '" + FSDSR + "' Or Item = '" + FSDSYCS + "') And Substring(TimeSpan, 1, 5) < '" + dtEndTime.ToString("HH:mm") + "' And Substring(TimeSpan, 7, 5) > '" + dtStartTime.ToString("HH:mm") + "' ";
             DataRowView dr = null;
             for (int i = 0; i < dataView.Count; i++)
             {
                 dr = dataView[i];
-                // The Item test is also what keeps a booking timed 08:30-22:30 out of the TS_ALL
-                // rows (subtotals, averages, no-shows), which share that TimeSpan text.
                 if (Convert.ToString(dr["Item"]) == FSDSR)
                 {
                     // Cells start as DBNull, which Convert.ToString turns into "". So the first
@@ -472,11 +470,11 @@ namespace MIROVIA.Win
                     // rounded to two places and parsed back on each add.
                     if (Convert.ToString(dr[iColIndex]) == "")
                     {
-                        dr[iColIndex] = decBillMoney.ToString("0.00");
+                        dr[iColIndex] = (decBillMoney / (dataView.Count / 2)).ToString("0.00");
                     }
                     else
                     {
-                        dr[iColIndex] = (Convert.ToDecimal(dr[iColIndex]) + decBillMoney).ToString("0.00");
+                        dr[iColIndex] = (Convert.ToDecimal(dr[iColIndex]) + decBillMoney / (dataView.Count / 2)).ToString("0.00");
                     }
                 }
                 else if (Convert.ToString(dr["Item"]) == FSDSYCS)

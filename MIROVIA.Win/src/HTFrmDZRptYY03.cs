@@ -507,18 +507,17 @@ namespace MIROVIA.Win
             int i = this.m_dtData.Columns.IndexOf(strVenueName);
 
             DataView dvData = this.m_dtData.DefaultView;
-            // Only a bill whose start and end, written as "HH:mm-HH:mm", equal one row's TimeSpan
-            // is counted. A bill from 19:00 to 19:30 matches the 19:00-19:30 rows. One from 19:00
-            // to 20:00 gives "19:00-20:00", which no row carries, so it adds nothing.
-            dvData.RowFilter = "TimeSpan = '" + this.GetTimeSpan(dtStartTime, dtEndTime) + "' ";
+            // A bill counts in every slot that its time overlaps, and its money is shared evenly
+            // between those slots. A bill from 19:00 to 19:30 matches the 19:00-19:30 rows. One
+            // from 19:00 to 20:00 adds half its money and one use to 19:00-19:30 and to
+            // 19:30-20:00.
+            dvData.RowFilter = "(Item = '" + this.FSDSR + "' Or Item = '" + this.FSDSYCS + "') And Substring(TimeSpan, 1, 5) < '" + dtEndTime.ToString("HH:mm") + "' And Substring(TimeSpan, 7, 5) > '" + dtStartTime.ToString("HH:mm") + "' ";
             DataRowView drvData = null;
             for (int j = 0; j < dvData.Count; j++)
             {
                 drvData = dvData[j];
-                // The filter returns both the income row and the use-count row for the slot, and
-                // Item decides which one gets the money and which one gets a count. Subtotal rows
-                // whose TimeSpan is a whole band, such as 09:30-18:30, fail both tests and are
-                // never written here.
+                // The filter returns both the income row and the use-count row for each slot, and
+                // Item decides which one gets the money and which one gets a count.
                 if (Convert.ToString(drvData["Item"]) == this.FSDSR)
                 {
                     // A new row leaves venue cells null, and Convert.ToString turns that into "".
@@ -527,11 +526,11 @@ namespace MIROVIA.Win
                     {
                         // Money is stored with two decimals so Convert.ToDecimal can read it back
                         // when the next bill for the same slot and court arrives.
-                        drvData[i] = decBillMoney.ToString("0.00");
+                        drvData[i] = (decBillMoney / (dvData.Count / 2)).ToString("0.00");
                     }
                     else
                     {
-                        drvData[i] = (Convert.ToDecimal(drvData[i]) + decBillMoney).ToString("0.00");
+                        drvData[i] = (Convert.ToDecimal(drvData[i]) + decBillMoney / (dvData.Count / 2)).ToString("0.00");
                     }
                 }
                 else if (Convert.ToString(drvData["Item"]) == this.FSDSYCS)

@@ -44,7 +44,8 @@ namespace MIROVIA.Win
         private readonly int    TS_COUNT = 28;
         /// <summary>
         /// Slot labels are "HH:mm-HH:mm" text. Bills are matched to rows by comparing their start
-        /// and end "HH:mm" with the labels as text, so the format must stay identical.
+        /// and end "HH:mm" with the two halves of a label as text, so the format must stay
+        /// identical.
         /// </summary>
         private readonly string TS_XX0 = "08:30-09:00";
         private readonly string TS_XX1 = "09:00-09:30";
@@ -502,16 +503,15 @@ namespace MIROVIA.Win
         }
 
         /// <summary>
-        /// A bill counts in every slot that starts at or after its start and before its end, and
-        /// its money is shared evenly between those slots. For example, 18:30 to 19:00 matches
-        /// TS_FM1 alone, and 09:00 to 10:00 adds half its money and one use to "09:00-09:30" and
-        /// to "09:30-10:00". The subtotal rows, whose TimeSpan is TS_ALL, are kept out.
+        /// A bill counts in every slot that its time overlaps, and its money is shared evenly
+        /// between those slots. For example, 18:30 to 19:00 matches TS_FM1 alone, and 09:00 to
+        /// 10:00 adds half its money and one use to "09:00-09:30" and to "09:30-10:00".
         /// </summary>
         private void SetBillData(string strVenueName,DateTime dtStartTime,DateTime dtEndTime,decimal decBillMoney)
         {
             int nColIndex = m_dtData.Columns.IndexOf(strVenueName);
             DataView dvSource = m_dtData.DefaultView;
-            dvSource.RowFilter = "TimeSpan >= '" + dtStartTime.ToString("HH:mm") + "' And TimeSpan < '" + dtEndTime.ToString("HH:mm") + "' And TimeSpan <> '" + TS_ALL + "' ";
+            dvSource.RowFilter = "(Item = '" + FSDSR + "' Or Item = '" + FSDSYCS + "') And Substring(TimeSpan, 1, 5) < '" + dtEndTime.ToString("HH:mm") + "' And Substring(TimeSpan, 7, 5) > '" + dtStartTime.ToString("HH:mm") + "' ";
             DataRowView drView = null;
 
             for (int i = 0; i < dvSource.Count; i++)

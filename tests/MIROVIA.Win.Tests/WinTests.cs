@@ -495,24 +495,29 @@ namespace MIROVIA.Win.Tests
             Assert.Equal(new object[] { 40m, 40m }, dt.Rows.Cast<System.Data.DataRow>().Select(r => r["DRYSHJ"]));
         }
 
-        [Fact]
-        public void DZRptYY04CountsAnHourBillInBothItsHalfHourSlots()
+        [Theory]
+        [InlineData("00000000-0000-0000-0015-0000000000B0", "篮球", "B11(A)", 9, "09:00-09:30", "09:30-10:00")]
+        [InlineData("00000000-0000-0000-0015-0000000000AF", "篮球", "B1(A)", 9.5, "09:30-10:00", "10:00-10:30")]
+        [InlineData("00000000-0000-0000-0015-0000000000AD", "足球", "F1(A)", 12, "10:30-12:30", "12:30-14:30")]
+        [InlineData("00000000-0000-0000-0015-0000000000AE", "足球", "F1(A)", 12, "10:30-12:30", "12:30-14:30")]
+        public void VenueSlotReportsShareAnHourBillBetweenTheSlotsItOverlaps(string strWin, string strVenueType, string strCourt, double dStartHour, string strSlot1, string strSlot2)
         {
-            // 使用率分时统计: a 60.00 bill on court B11(A) from 09:00 to 10:00, the length a venue
-            // bill has by default, shows 30.00 and one use in each of its two half-hour slots.
+            // 使用率分时统计, 开场个数统计表, 场地使用统计 and 场地全天统计: a 60.00 bill of an hour,
+            // the length a venue bill has by default, over two of the report's slots shows 30.00
+            // and one use in each.
             DateTime dtDay = new DateTime(2001, 1, 1).AddDays(new Random().Next(0, 3000));
             Guid type = Guid.NewGuid(), venue = Guid.NewGuid();
-            BLLSptVenueType.GetInstance().Add(new SptVenueTypeInfo { SysID = type, VenueTypeName = "篮球", RowStatus = 20 });
-            BLLSptVenue.GetInstance().Add(new SptVenueInfo { SysID = venue, VenueName = "B11(A)", VenueType = type, RowStatus = 20 });
-            BLLSptVenueBill.GetInstance().Add(new SptVenueBillInfo { SysID = Guid.NewGuid(), Venue = venue, StartTime = dtDay.AddHours(9), EndTime = dtDay.AddHours(10), CashMoney = 60m, RowStatus = 20 });
-            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000B0");
+            BLLSptVenueType.GetInstance().Add(new SptVenueTypeInfo { SysID = type, VenueTypeName = strVenueType, RowStatus = 20 });
+            BLLSptVenue.GetInstance().Add(new SptVenueInfo { SysID = venue, VenueName = strCourt, VenueType = type, RowStatus = 20 });
+            BLLSptVenueBill.GetInstance().Add(new SptVenueBillInfo { SysID = Guid.NewGuid(), Venue = venue, StartTime = dtDay.AddHours(dStartHour), EndTime = dtDay.AddHours(dStartHour + 1), CashMoney = 60m, RowStatus = 20 });
+            HTBaseWin03 win = _fx.Open(strWin);
             WinFixture.Get<DateTimePicker>(win, "htDateTimePickerStartDay").Value = dtDay;
             WinFixture.Get<DateTimePicker>(win, "htDateTimePickerEndDay").Value = dtDay;
             WinFixture.Click(win, "htButtonNormalQuery");
 
             System.Data.DataTable dt = WinFixture.Get<System.Data.DataTable>(win, "m_dtData");
-            Func<string, string, object> cell = (item, span) => dt.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Item"] == item && (string)r["TimeSpan"] == span)["B11(A)"];
-            Assert.Equal(new object[] { "30.00", "30.00", "1", "1" }, new[] { cell("分时段收入", "09:00-09:30"), cell("分时段收入", "09:30-10:00"), cell("分时段使用次数", "09:00-09:30"), cell("分时段使用次数", "09:30-10:00") });
+            Func<string, string, object> cell = (item, span) => dt.Rows.Cast<System.Data.DataRow>().Single(r => (string)r["Item"] == item && (string)r["TimeSpan"] == span)[strCourt];
+            Assert.Equal(new object[] { "30.00", "30.00", "1", "1" }, new[] { cell("分时段收入", strSlot1), cell("分时段收入", strSlot2), cell("分时段使用次数", strSlot1), cell("分时段使用次数", strSlot2) });
         }
 
         [Fact]
