@@ -80,7 +80,7 @@ namespace MIROVIA.HRMng
             this.htNumericUpDownMaxValue.Value = HTParamDefaultInfo.gdecEmpTypeMaxValue;
             this.htNumericUpDownCreditValue.Value = HTParamDefaultInfo.gdecEmpTypeCreditValue;
             this.htNumericUpDownDayLimitValue.Value = HTParamDefaultInfo.gdecEmpTypeDayLimitValue;
-            this.htNumericUpDownMonthLimitValue.Value = HTParamDefaultInfo.gdecEmpTypeDayLimitValue;
+            this.htNumericUpDownMonthLimitValue.Value = HTParamDefaultInfo.gdecEmpTypeMonthLimitValue;
 
         }
         #endregion

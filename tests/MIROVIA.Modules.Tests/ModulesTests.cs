@@ -160,6 +160,25 @@ namespace MIROVIA.Modules.Tests
         }
 
         [Fact]
+        public void HRMngAppLimitDefaultPutsTheMonthlyDefaultInTheMonthlyLimit()
+        {
+            // 会员参数-应用限制: 默认 puts the monthly default, not the daily one, in the monthly limit.
+            decimal decMonth = HTParamDefaultInfo.gdecEmpTypeMonthLimitValue;
+            HTParamDefaultInfo.gdecEmpTypeMonthLimitValue = 5000;
+            try
+            {
+                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000013");
+                WinFixture.Click(win, "htButtonNormalDefault");
+
+                Assert.Equal(5000m, WinFixture.Get<NumericUpDown>(win, "htNumericUpDownMonthLimitValue").Value);
+            }
+            finally
+            {
+                HTParamDefaultInfo.gdecEmpTypeMonthLimitValue = decMonth;
+            }
+        }
+
+        [Fact]
         public void ComDevDevicesAreListed()
         {
             // 设备管理: the devices on file are listed (the module keeps Com_Dev through HTDataInfo).
