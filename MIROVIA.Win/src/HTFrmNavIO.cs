@@ -212,8 +212,13 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\Page.xml";
-            // dtPage is set only inside the loop, so this write needs at least one NavigatePage
-            // row. The same holds for each level below.
+            // dtPage is set only inside the loop. With no NavigatePage row it gets an empty table,
+            // which ImportData reads back as a table with no rows. The same holds for each level
+            // below.
+            if (dtPage == null)
+            {
+                dtPage = new DataTable("Table");
+            }
             dtPage.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //Nav_PageMoudle
@@ -247,6 +252,10 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\PageMoudle.xml";
+            if (dtPageMoudle == null)
+            {
+                dtPageMoudle = new DataTable("Table");
+            }
             dtPageMoudle.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //Nav_Moudle
@@ -282,6 +291,10 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\Moudle.xml";
+            if (dtMoudle == null)
+            {
+                dtMoudle = new DataTable("Table");
+            }
             dtMoudle.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //Nav_MoudleWin
@@ -313,6 +326,10 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\MoudleWin.xml";
+            if (dtMoudleWin == null)
+            {
+                dtMoudleWin = new DataTable("Table");
+            }
             dtMoudleWin.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //Nav_Win
@@ -349,6 +366,10 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\Win.xml";
+            if (dtWin == null)
+            {
+                dtWin = new DataTable("Table");
+            }
             dtWin.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //Nav_Fun
@@ -380,6 +401,10 @@ namespace MIROVIA.Win
             }
             //写文件            
             strFileName = strPath + "\\Fun.xml";
+            if (dtFun == null)
+            {
+                dtFun = new DataTable("Table");
+            }
             dtFun.WriteXml(strFileName, XmlWriteMode.WriteSchema);
 
             //导出图片 //导出按钮图片

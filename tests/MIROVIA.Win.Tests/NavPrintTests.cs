@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,6 +51,37 @@ namespace MIROVIA.Win.Tests
 
             List<NavWinInfo> listWin = BLLNavNavigate.GetInstance().GetLocalWin("00000000-0000-0000-0010-000000000001", HTGlobalInfo.gsOprtSysID, HTGlobalInfo.gnRegType);
             Assert.Equal("MIROVIA.Win.HTFrmMngVer", listWin.Single(m => m.SysID == model.SysID).WinClass);
+        }
+
+        [Fact]
+        public void NavIOExportOfANavigationWithNoPagesImportsBack()
+        {
+            // 导航数据导入导出: a navigation with no pages yet (its fields set as 导航管理 sets them) is
+            // browsed and exported; the export finishes, and its folder imports back.
+            DateTime dtNow = DateTime.Now;
+            NavNavigateInfo model = new NavNavigateInfo { SysID = Guid.NewGuid(), NavigateName = "N" + Guid.NewGuid().ToString("N").Substring(0, 8), IsActive = true, ShowIndex = 99, RowStatus = 20, RowUDTime = dtNow, CreateBy = HTGlobalInfo.gsOprtNoName, CreateDay = dtNow, ModifyBy = HTGlobalInfo.gsOprtNoName, ModifyDay = dtNow, Remark = "" };
+            BLLNavNavigate.GetInstance().Add(model);
+            string strDir = Path.Combine(Path.GetTempPath(), model.NavigateName);
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-0000000000DB");
+            WinFixture.Get<TextBox>(win, "htTextBoxExportPath").Text = strDir;
+            _fx.Run(() => WinFixture.Click(win, "htButtonNormalBrowNavigate"), f =>
+            {
+                if (f.GetType().Name == "HTFrmBrowNavNavigate")
+                {
+                    WinFixture.Select<NavNavigateInfo>(WinFixture.Get<DataGridView>(f, "htDataGridView1"), m => m.SysID == model.SysID);
+                    WinFixture.Click(f, "htButtonNormalSave");
+                }
+            });
+            WinFixture.Click(win, "htButtonNormalExport");
+
+            // The message names the folder written: 生成完毕，生成目录：<folder>.
+            string strExport = WinFixture.Get<Control>(win, "htLabelMsg").Text;
+            WinFixture.Get<TextBox>(win, "htTextBoxImportPath").Text = strExport.Substring(strExport.IndexOf('：') + 1);
+            WinFixture.Click(win, "htButtonNormalImport");
+            string strImport = WinFixture.Get<Control>(win, "htLabelMsg").Text;
+            Directory.Delete(strDir, true);
+            Assert.Equal("导入完毕!", strImport);
+            Assert.Equal(model.NavigateName, BLLNavNavigate.GetInstance().GetModel(model.SysID).NavigateName);
         }
 
         [Fact]
