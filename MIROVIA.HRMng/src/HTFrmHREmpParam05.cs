@@ -311,9 +311,14 @@ namespace MIROVIA.HRMng
             string strSQL = "";
             string strMessage = "";
 
+            // As in ChgApp, both a type and a channel are needed to pick the limit row to save.
+            if (m_strCurrEmpTypeSysID == "" || m_strCurrAppSysID == "")
+            {
+                return;
+            }
 
-            // A copy is filtered so the shared view of m_dtApp is not left filtered. This expects
-            // the current channel to be a row of m_dtApp, since dv[0] is read with no count check.
+            // A copy is filtered so the shared view of m_dtApp is not left filtered. The current
+            // channel is a row of m_dtApp, since it was picked from its buttons.
             System.Data.DataView dv = m_dtApp.Copy().DefaultView;
             dv.RowFilter = "SysID = '" + m_strCurrAppSysID + "' ";
             System.Data.DataRowView drv = dv[0];

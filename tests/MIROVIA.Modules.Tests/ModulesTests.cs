@@ -179,6 +179,16 @@ namespace MIROVIA.Modules.Tests
         }
 
         [Fact]
+        public void HRMngAppLimitSaveWithNoChannelPickedLeavesTheWindowOpen()
+        {
+            // 会员参数-应用限制 with no channel to pick (no PC or POS channel on file): 保存 does
+            // nothing instead of throwing.
+            HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000013");
+            win.GetType().GetField("m_strCurrAppSysID", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(win, "");
+            WinFixture.Click(win, "htButtonNormalSave");
+        }
+
+        [Fact]
         public void ComDevDevicesAreListed()
         {
             // 设备管理: the devices on file are listed (the module keeps Com_Dev through HTDataInfo).
