@@ -584,14 +584,11 @@ namespace MIROVIA.Win
                     return;
                 }
 
-                // The order is clear, report, print, reload. The receipt is looked up by the bill
+                // The order is clear, print, reload, report. The receipt is looked up by the bill
                 // ID returned from the save. The tickets are reloaded only after the bill is
                 // empty, so no line can refer to a ticket that is missing from the new
-                // _listTicket.
+                // _listTicket. The report comes last because QueryData clears the message area.
                 ClearBill();
-
-                strErr = "付款成功，付款金额:" + frm.HTRealValue.ToString("0.00");
-                WriteMsg(strErr, false);
 
 
                 // 打小票
@@ -599,6 +596,8 @@ namespace MIROVIA.Win
 
                 QueryData();
 
+                strErr = "付款成功，付款金额:" + frm.HTRealValue.ToString("0.00");
+                WriteMsg(strErr, false);
             }
 
         }

@@ -62,6 +62,52 @@ namespace MIROVIA.Win.Tests
         }
 
         [Fact]
+        public void TKTicketSellShowsPaidMessage()
+        {
+            // 门票销售: a ticket button of the shop is clicked, 付款 opens the pay dialog, paid in
+            // cash; the message area then reports the payment.
+            Guid part = Guid.Parse(HTGlobalInfo.gsPartSysID);
+            SptVenueTypeInfo venueType = new SptVenueTypeInfo { SysID = Guid.NewGuid(), VenueTypeName = "VT", RowStatus = 20, Part = part };
+            BLLSptVenueType.GetInstance().Add(venueType);
+            SptVenueInfo venue = new SptVenueInfo { SysID = Guid.NewGuid(), VenueType = venueType.SysID, VenueName = "Pool", IsActive = true, RowStatus = 20, Part = part };
+            BLLSptVenue.GetInstance().Add(venue);
+            TKTicketTypeInfo type = new TKTicketTypeInfo { SysID = Guid.NewGuid(), TicketTypeName = NewName("T"), Venue = venue.SysID, RowStatus = 20, Part = part };
+            BLLTKTicketType.GetInstance().Add(type);
+            TKTicketInfo ticket = new TKTicketInfo { SysID = Guid.NewGuid(), TicketType = type.SysID, TicketName = NewName("K"), SellPrice = 30m, IsAutoNo = true, IsActive = true, EndDayNum = 1, RowStatus = 20, Part = part };
+            BLLTKTicket.GetInstance().Add(ticket);
+            BLLTKTicketAutoNo.GetInstance().Add(new TKTicketAutoNoInfo { SysID = Guid.NewGuid(), Ticket = ticket.SysID, PreFix = NewName("P"), NumLen = 4, FilterValue = "", RowStatus = 20, Part = part });
+            // The shop sells this ticket type alone (门店门票), so ticket types other cases add
+            // without a venue are not loaded; it sells all tickets again afterwards.
+            string strShop = HTGlobalInfo.gsShopSysID;
+            BLLTKShopTicket.GetInstance().Add(new TKShopTicketInfo { SysID = Guid.NewGuid(), Shop = Guid.Parse(strShop), ScopeType = 20, ScopeValue = type.SysID, RowStatus = 20, Part = part });
+            BLLMngParam.GetInstance().SetBoolValue("ShopTicket", strShop, "AllTicket", false);
+            try
+            {
+                HTBaseWin03 win = _fx.Open("00000000-0000-0000-0015-000000000049");
+                win.GetType().GetMethod("htButtonPanelTicket_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(win, new object[] { null, new HTButtonGlassListItemClickedEventArgs(new HTButtonGlass { HTSysID = ticket.SysID.ToString() }) });
+                _fx.Run(() => WinFixture.Click(win, "htButtonNormalPay"), f =>
+                {
+                    if (f is HTFrmPay)
+                    {
+                        WinFixture.Click(f, "htButtonNormalSave");
+                    }
+                    else if (WinFixture.MessageText(f) != null)
+                    {
+                        f.Close();
+                    }
+                });
+
+                Assert.Single(BLLTKTicketBill.GetInstance().GetModelAll(), m => m.Ticket == ticket.SysID);
+                Assert.StartsWith("付款成功", WinFixture.Get<Label>(win, "htLabelMsg").Text);
+            }
+            finally
+            {
+                BLLMngParam.GetInstance().SetBoolValue("ShopTicket", strShop, "AllTicket", true);
+            }
+        }
+
+        [Fact]
         public void TRCourseIsAddedWithTrainerGroup()
         {
             // 课程: a course type is picked, 新增 opens the course dialog, whose trainer group is
